@@ -1,0 +1,62 @@
+namespace RalriNix
+{
+    namespace _10_Play.G1.Wave._02_Eny01
+    {
+        /// <summary>
+        /// Picks enemy wave set 1 by difficulty. IN and EX share the H set. Any other difficulty
+        /// reports through the N set but draws nothing.
+        /// </summary>
+        public class Eny01
+        {
+            public bool IsOver
+            { 
+                get
+                {
+                    switch (Cfg.eDifficulty)
+                    {
+                        case AldeRen.EDifficulty.NN: return this._1N.IsAllWaveCplt;
+                        case AldeRen.EDifficulty.EX: return this._2H.IsAllWaveCplt;
+                        case AldeRen.EDifficulty.IN: return this._2H.IsAllWaveCplt;
+                        default: return this._1N.IsAllWaveCplt;
+                    }
+                }
+            }
+
+
+
+
+
+
+
+
+            public Eny01_1N _1N = new Eny01_1N();
+            public Eny01_2H _2H = new Eny01_2H();
+            public Eny01()
+            {
+            }
+            /// <summary>
+            /// Both sets are reset whatever the difficulty, so it can change before the next play.
+            /// </summary>
+            public void Init()
+            {
+                this._1N.Init();
+                this._2H.Init();
+            }
+            public void Draw()
+            {
+                switch (Cfg.eDifficulty)
+                {
+                    case AldeRen.EDifficulty.NN:
+                        this._1N.Draw();
+                        break;
+                    case AldeRen.EDifficulty.EX:
+                        this._2H.Draw();
+                        break;
+                    case AldeRen.EDifficulty.IN:
+                        this._2H.Draw();
+                        break;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,59 @@
+namespace RalriNix
+{
+    namespace _10_Play.G1.Wave._02_Eny02
+    {
+        /// <summary>
+        /// Picks enemy wave set 2 by difficulty. IN and EX share the H set. Any other difficulty
+        /// reports through the N set but draws nothing.
+        /// </summary>
+        public class Eny02
+        {
+            public bool IsOver
+            {
+                get
+                {
+                    switch (Cfg.eDifficulty)
+                    {
+                        case AldeRen.EDifficulty.NN: return this._1N.IsAllWaveCplt;
+                        case AldeRen.EDifficulty.EX: return this._2H.IsAllWaveCplt;
+                        case AldeRen.EDifficulty.IN: return this._2H.IsAllWaveCplt;
+                        default: return this._1N.IsAllWaveCplt;
+                    }
+                }
+            }
+
+
+
+
+
+            public Eny02_1N _1N = new Eny02_1N();
+            public Eny02_2H _2H = new Eny02_2H();
+            public Eny02()
+            {
+            }
+            /// <summary>
+            /// Both sets are reset whatever the difficulty.
+            /// </summary>
+            public void Init()
+            {
+                this._1N.Init();
+                this._2H.Init();
+            }
+            public void Draw()
+            {
+                switch (Cfg.eDifficulty)
+                {
+                    case AldeRen.EDifficulty.NN:
+                        this._1N.Draw();
+                        break;
+                    case AldeRen.EDifficulty.EX:
+                        this._2H.Draw();
+                        break;
+                    case AldeRen.EDifficulty.IN:
+                        this._2H.Draw();
+                        break;
+                }
+            }
+        }
+    }
+}

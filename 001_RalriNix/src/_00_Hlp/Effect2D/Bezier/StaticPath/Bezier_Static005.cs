@@ -1,0 +1,60 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using System.Runtime.Serialization.Json;
+
+using AldeRen;
+using PathSys;
+using CharaSys;
+using RalriNix._00_Hlp.Effect2D.Bezier.Base;
+
+namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
+{
+  /// <summary>
+  /// Preset trail falling from above the top edge to y 495 in base coordinates, ending near or
+  /// below the bottom.
+  /// </summary>
+  public class Bezier_Static005 : BezierStaticBase
+  {
+
+    #region Program
+    public Vector2 v0;
+    public Vector2 v1;
+    public Vector2 v2;
+    public Vector2 v3;
+    public Base_02 ctrl = new Base_02();
+
+    public Bezier_Static005() { }
+
+    public void Init()
+    {
+      //インスタンス
+      this.v0 = new Vector2(380f, -15f) * Res.V2;
+      this.v1 = new Vector2(410f, 100f) * Res.V2;
+      this.v2 = new Vector2(360f, 200f) * Res.V2;
+      this.v3 = new Vector2(200f, 495f) * Res.V2;
+
+      this.ctrl.Init(v0, v1, v2, v3, ptcCount, num, itv);
+    }
+
+    /// <summary>
+    /// Start point is used unscaled, while the other three points are scaled by Res.V2; pass a
+    /// screen-space position.
+    /// </summary>
+    public void Init(Vector2 _v0)
+    {
+      //インスタンス
+      this.v0 = _v0;
+      this.v1 = new Vector2(410f, 100f) * Res.V2;
+      this.v2 = new Vector2(360f, 200f) * Res.V2;
+      this.v3 = new Vector2(200f, 495f) * Res.V2;
+
+      this.ctrl.Init(v0, v1, v2, v3, ptcCount, num, itv);
+    }
+
+    public void Update()
+    {
+      this.ctrl.Update();
+    }
+    #endregion //Program
+  }//end - class
+}//end - namespace

@@ -1,0 +1,72 @@
+using Microsoft.Xna.Framework;
+using AldeRen;
+
+namespace RalriNix._01_Braver.Blt
+{
+    /// <summary>
+    /// Four-stream spread, set symmetrically at +/-0.03 and +/-0.09.
+    /// </summary>
+    public class _4WaySystem
+    {
+        public System.Collections.Generic.List<_1Way> ListBlt { get { return listBlt; } }
+
+        private System.Collections.Generic.List<_1Way> listBlt = new System.Collections.Generic.List<_1Way>();
+        private Vector2 v2Default = new Vector2(-9999f, -9999f);
+        public _4WaySystem()
+        {
+            Init();
+        }
+        private void Init()
+        {
+            listBlt.Clear();
+            // The new list replaces the cleared one, so a list fetched earlier from ListBlt no
+            // longer matches.
+            listBlt = new System.Collections.Generic.List<_1Way>();
+            listBlt.Add(new _1Way(0.09f, true));
+            listBlt.Add(new _1Way(0.03f, false));
+            listBlt.Add(new _1Way(-0.03f, false));
+            listBlt.Add(new _1Way(-0.09f, false));
+        }
+
+        public void Draw()
+        {
+            foreach (_1Way oneWay in listBlt)
+                oneWay.Draw();
+        }
+
+        /// <summary>
+        /// Stops testing after the first hit, so an enemy takes at most one hit per call.
+        /// </summary>
+        public void Draw_Sub_Normal(Vector2 _enyPos, Rectangle _enyRec, int _enyCenterX, int _enyCenterY, out Vector2 _pBltPos, out bool _isDecrease)
+        {
+            _pBltPos = v2Default;
+            _isDecrease = false;
+
+            foreach (_1Way oneWay in listBlt)
+                for (int i = 0; i < oneWay.Pos.Length; i++)
+                    if (!_isDecrease)
+                        if (!oneWay.IsColl[i])
+                            Draw_Sub_Normal_Sub(oneWay.Pos[i], oneWay.IsColl[i], _enyPos, _enyRec, _enyCenterX, _enyCenterY, out _pBltPos, out _isDecrease);
+        }
+        /// <summary>
+        /// The bool is passed by value, so the assignment below leaves IsColl on the bullet
+        /// unchanged.
+        /// </summary>
+        private void Draw_Sub_Normal_Sub(Vector2 _listV2, bool _listBool, Vector2 _enyPos, Rectangle _enyRec, int _enyCenterX, int _enyCenterY, out Vector2 _pBltPos, out bool _isDecrease)
+        {
+            _pBltPos = v2Default;
+            _isDecrease = false;
+            // Bullets outside the screen's vertical range never hit.
+            if (0f <= _listV2.Y && _listV2.Y <= AldeRen.Res.ScrH)
+                if (!_listBool)
+                    if (Game1.coll.EnyRec_BraverBlt(_enyPos, _enyRec, _enyCenterX, _enyCenterY, _listV2) != 0)
+                    {
+                        // The enemy position is reported as the hit point, not the bullet
+                        // position.
+                        _pBltPos = _enyPos;
+                        _listBool = true;
+                        _isDecrease = true;
+                    }
+        }
+    }
+}

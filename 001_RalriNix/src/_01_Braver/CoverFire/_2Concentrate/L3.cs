@@ -1,0 +1,41 @@
+using Microsoft.Xna.Framework;
+
+namespace RalriNix._01_Braver.CoverFire._2Concentrate
+{
+  public    class L3 : Base
+    {
+        /// <summary>
+        /// Innermost left shot: starts 15 units left and has the widest lean, at ScrW/2.5/12.
+        /// </summary>
+        Vector2 PosAdj = new Vector2(-15, 0) * AldeRen.Res.V2;
+        Vector2 pEd = new Vector2(-AldeRen.Res.ScrW / 2.5f / 12, -AldeRen.Res.ScrH);
+
+        #region Public Met.
+
+        public L3()
+        {
+        }
+
+
+
+        public void Init()
+        {
+            BaseInit();
+        }
+
+
+        public void Draw()
+        {
+            BaseDraw(PosAdj, pEd);
+        }
+
+
+
+        public void Draw_Sample(Vector2 _pBraver)
+        {
+            BaseDraw_Sample(PosAdj, _pBraver, pEd);
+        }
+
+        #endregion
+    }
+}

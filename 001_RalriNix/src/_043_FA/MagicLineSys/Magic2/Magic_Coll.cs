@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using AldeRen;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+using ContentSys;
+
+namespace RalriNix._043_FA.MagicLineSys.Magic2
+{
+    public static class Magic_Coll
+    {
+        public static List<Vector2> Pos = new List<Vector2>();
+        public static List<Rectangle> Rec = new List<Rectangle>();
+
+        public static void Add(List<Vector2> _Pos, List<Rectangle> _Rec)
+        {
+            for (int i = 0; i < _Pos.Count; i++)
+            {
+                Pos.Add(_Pos[i]);
+                Rec.Add(_Rec[i]);
+            }
+        }
+
+        public static void Clear()
+        {
+            Pos.Clear();
+            Rec.Clear();
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using AldeRen;
+using Microsoft.Xna.Framework;
+
+namespace RalriNix._06_Eny._1B._Circle._01_16圈
+{
+    /// <summary>
+    /// Ring volleys: BGNum rings of 16 bullets fanning out from the enemy, with ring i due after
+    /// itvLmt*i seconds.
+    /// </summary>
+    public class Blt
+    {
+        public int BGNum = 10;
+        public int BNum  = 16;
+        public Vector2[ , ] Pos;
+        public bool   [ , ] IsStorm;
+        /// <summary>
+        /// Spin rate for each bullet, random between 30 and 40, set once at construction.
+        /// </summary>
+        private float[ , ] roPrm;
+        private float[ , ] ro;
+        private const float roPrmMin = 30;
+        private const float roPrmMax = 40;
+        private float spdPrm = 1;
+        private float time = 0;
+        private float itvLmt;
+
+        public Blt(int _bgnum, float _itvLmt, float _spdPrm)
+        {
+            spdPrm     = _spdPrm;
+            itvLmt     = _itvLmt;
+
+            BGNum      = _bgnum;
+            Pos        = new Vector2[BGNum, BNum];
+            for (int i = 0; i < BGNum; i++) for (int j = 0; j < BNum; j++) Pos[i, j] = Vector2.Zero;
+            IsStorm    = new bool   [BGNum, BNum];
+
+            ro         = new float  [BGNum, BNum];
+            roPrm      = new float  [BGNum, BNum];
+            for (int i = 0; i < BGNum; i++) for (int j = 0; j < BNum; j++) roPrm[i, j] = RanHlp.Flt(roPrmMin, roPrmMax);
+        }
+        /// <summary>
+        /// Marks each ring unlaunched through column 0 only and zeroes the spin angles.
+        /// </summary>
+        public void Init()
+        {
+            time = 0;
+            IsStorm = new bool[BGNum, BNum];
+            for (int i = 0; i < BGNum; i++) { Pos[i, 0].X = 9999; for (int j = 0; j < BNum; j++) ro[i, j] = 0; }
+        }
+        public void Draw(Vector2 _enyPos, bool _isHp0)
+        {
+            // On enemy death the clock stops, so no further rings appear, though launched ones
+            // keep flying.
+            if (!_isHp0) time += Cfg.ItvPlus / AldeRen.Res.W;
+            for (int i = 0; i < BGNum; i++)
+            {
+                // Rings become due in index order, so the loop stops at the first ring still
+                // waiting.
+                if (time > itvLmt * i)
+                {
+                    if (Pos[i, 0].X == 9999)
+                        for (int j = 0; j < BNum; j++)
+                            Pos[i, j] = _enyPos;
+                    for (int j = 0; j < BNum; j++)
+                        if (!IsStorm[i, j])
+                        {
+                            ro[i, j] += Cfg.ItvPlus / AldeRen.Res.W * roPrm[i, j];
+                            // Steps outward along a fixed one of 16 directions at ItvPlus times
+                            // spdPrm, without dividing by Res.W.
+                            Pos[i, j] += Cir.c0016.cir[j] * Cfg.ItvPlus * spdPrm;
+                            Game1.Ctt.c.drawpicModel(Game1.sbBltA, Pos[i, j], Game1.Ctt.cShot.Pic_BltElps_Orange, ro[i, j]);
+                            Game1.coll._04x04_ForBraver(Pos[i, j]);
+                        }
+                }
+                else break;
+            }
+        }
+    }
+
+}

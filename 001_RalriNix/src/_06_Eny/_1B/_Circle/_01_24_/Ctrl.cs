@@ -1,0 +1,115 @@
+using AldeRen;
+using Microsoft.Xna.Framework;
+
+namespace RalriNix._06_Eny._1B._Circle._01_24圈
+{
+    /// <summary>
+    /// Controls one 24-bullet ring: it sweeps on death or bomb and ends on screen exit or when the
+    /// death counters expire.
+    /// </summary>
+    public class Ctrl : BltBase, IBlt
+    {
+        private Blt blt;
+        private int tmpI, tmpJ;
+        private float itvLmt = 12f;
+        private int bgNum = 1;
+        private float spdPrm = 270f;
+
+        public Ctrl()
+        {
+            blt = new Blt(bgNum, itvLmt, spdPrm);
+        }
+
+        /// <summary>
+        /// _spd is unused; spdPrm is fixed at construction.
+        /// </summary>
+        public void Init(float _spd)
+        {
+            BaseInit();
+            blt.Init();
+        }
+
+        public void Draw(Vector2 _enyPos, bool _isHp0)
+        {
+            if (IsOver) return;
+
+            // The sweep at the enemy happens once, on the first dead frame; after that only the
+            // storm effect draws until its limit.
+            if (_isHp0)
+            {
+                if (!storm.IsLoadPos)
+                {
+                    Draw_Hp0_StormColl(_enyPos, Game1.Storm_Small, storm.StormPos);
+                    breakFA.ListPos = storm.StormPos;
+
+                    storm.IsLoadPos = true;
+                }
+                else
+                {
+                    if (isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt)
+                    {
+                        storm.Draw(); breakFA.Draw();
+                    }
+                }
+                if (isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt)
+                {
+                    isHp0_BltDeadCount += MovTimeHlp.TElps;
+                }
+                if (isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt)
+                {
+                    isHp0_StormDeadCount += MovTimeHlp.TElps;
+                }
+            }
+            else
+            {
+                Draw_NoHp0_IsLastOutScreen();
+            }
+
+            // The bomb sweep around the player runs on every active frame, independent of enemy
+            // death.
+            if (MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, Cfg.eBombType)) Draw_Hp0_StormColl(Game1.Braver.PReal, Game1.Storm_Small, base.storm.BombPos);
+
+            // Sweeping before drawing keeps freshly swept bullets from drawing or hitting this
+            // frame.
+            if (isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt) blt.Draw(_enyPos, _isHp0);
+
+            if (isHp0_BltDeadCount >= IsHp0_BltDeadCount_Lmt) IsOver = true;
+            if (isHp0_StormDeadCount >= IsHp0_StormDeadCount_Lmt) IsOver = true;
+        }
+
+        private void Draw_Hp0_StormColl(Vector2 _pos, float _dist, System.Collections.Generic.List<Vector2> _listP)
+        {
+            if (blt == null) return;
+            if (blt.Pos == null) return;
+            // Unlaunched rings have 9999 only in column 0, so their other columns hold the zero
+            // vector and are still tested.
+            for (int i = 0; i < blt.Pos.GetLength(0); i++)
+                for (int j = 0; j < blt.Pos.GetLength(1); j++)
+                {
+                    if (blt.Pos[i, j].X != 9999)
+                    {
+                        distX = MathHelper.Distance(blt.Pos[i, j].X, _pos.X);
+                        distY = MathHelper.Distance(blt.Pos[i, j].Y, _pos.Y);
+                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        {
+                            _listP.Add(blt.Pos[i, j]);
+                            blt.IsStorm[i, j] = true;
+                            Game1.score.AddGem(1);
+                        }
+                    }
+                }
+        }
+        /// <summary>
+        /// The last bullet of the last ring decides the end; the ring ends once that bullet passes
+        /// the Chk3000 bound.
+        /// </summary>
+        private void Draw_NoHp0_IsLastOutScreen()
+        {
+            if (blt.Pos == null) return;
+            tmpI = blt.Pos.GetLength(0) - 1;
+            tmpJ = blt.Pos.GetLength(1) - 1;
+            bool b2 = blt.Pos[tmpI, tmpJ].X == 9999;
+            if (!b2) IsOver = ChkLastOutScreen.Chk3000(blt.Pos[tmpI, tmpJ]);
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using RalriNix._06_Eny;
+using RalriNix._06_Eny._1B;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+
+namespace RalriNix._06_Eny._3C.G1._02右上右下左下_自机狙
+{
+    /// <summary>
+    /// One bat in the chain. It gets a fresh path each time and shares the aimed 5-shot pattern.
+    /// </summary>
+    public class Init : InitBase
+    {
+        public _06_Eny._2Path._02右上右下左下 path;
+        public float EnyItv = 0.15f;
+
+        public _06_Eny._1B._Ptp._08_自机狙一颗一颗连续共5颗.Ctrl2 blt = new _06_Eny._1B._Ptp._08_自机狙一颗一颗连续共5颗.Ctrl2();
+
+
+        public Init() { }
+
+        public void InitPrm(float _hp, AldeRen.EBrkType _brk, Vector2 _spd, float _bSpd, Vector2 _amend)
+        {
+            Init(_brk);
+
+            // The path takes the speed, a zero, and the caller's offset.
+            path = new _06_Eny._2Path._02右上右下左下(new _043_FA._1.FA1C(_hp, Game1.Ctt.c蝙蝠.Pic),
+                _spd, 0, _amend);
+
+            blt.Init();
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using Microsoft.Xna.Framework;
+using AldeRen;
+using RalriNix._06_Eny._2Path;
+using RalriNix._006_Js._001_G._1;
+using RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不变;
+using RalriNix._006_Js._001_G._0_Ele._0_Cfg;
+
+using Game1;
+using RalriNix._006_Js._001_G._0_Ele._0_Cfg._1_Ptp_G;
+
+namespace RalriNix._06_Eny._3C.G3.屏中心圆环PTP_Braver1_Type1 {
+    /// <summary>
+    /// Holds the circle path, one bullet-line controller and a firing delay of 1.1.
+    /// </summary>
+    public class Init : InitBase {
+        public _12屏中心圆环PTP1 path;
+        public float EnyItv = 0.22f;
+        /// <summary>
+        /// Created once. InitPrm re-initialises it.
+        /// </summary>
+        public _06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不变.Ctrl blt1 = new _1B._Ptp._02_直线一排子弹目标随第一颗不变.Ctrl();
+        public float bltDelay = 0f;
+        /// <summary>
+        /// This is longer than the Braver2 variant's 0.35, so this enemy waits longer before its
+        /// first shot.
+        /// </summary>
+        public float bltDelayLmt = 1.1f;
+        public Init() {
+        }
+        /// <summary>
+        /// Builds a fresh path and resets the bullet and the delay. Repeated calls restart the
+        /// enemy.
+        /// </summary>
+        public void InitPrm( float _hp , EBrkType _brk , Vector2 _spd , Vector2 _amend , Vector2 _center , float _r , int _cirTime , int _score ) {
+            Init( _brk );
+            path = new _12屏中心圆环PTP1( new _043_FA._1.FA1C( _hp , Ctt.c青蛙.Pic ) , _spd , 0 , _amend , _center , _r , _cirTime , _score );
+            blt1.Init();
+            // The delay restarts from zero with each InitPrm.
+            bltDelay = 0;
+        }
+    }
+    public class EN : ENBase {
+        Vector2 center;
+        float r;
+        public Ctrl ctrl;
+        public bool IsOver_Blt {
+            // Bullet completion is read from blt1.
+            get { return ctrl.init.blt1.IsOver; }
+        }
+        public bool IsOver_Eny {
+            get { return ctrl.init.path.IsOver; }
+        }
+        public bool IsOver {
+            // Both the path and the bullets must be over.
+            get { return IsOver_Blt && IsOver_Eny; }
+        }
+        public bool IsBegin {
+            get { return !ctrl.init.path.isFirstRun; }
+        }
+        public bool IsHp0 {
+            get { return ctrl.init.path.IsHp0; }
+        }
+        //外部参数只需要关心怪物属性
+        public EN( Vector2 _center , float _r , string _cname , float _hp , float _nextLmt , EBrkType _brk , Vector2 _spd , Vector2 _amend , int _cirTime , int _score ) {
+            CName = _cname;
+            center = _center;
+            r = _r;
+            NextLmt = _nextLmt;
+            ctrl = new Ctrl( _hp , _brk , _spd , _amend , center , r , _cirTime , _score );
+        }
+        /// <summary>
+        /// Must run before Draw, because the path is only created here.
+        /// </summary>
+        public void Init() {
+            BaseInit();//1.最先执行
+            ctrl.Init();
+        }
+        public void Draw( string _s ) {
+            BaseDraw( ctrl.init.path.IsHp0 , ctrl.init.path.RealPos , _s + CName );//2.然后执行
+            ctrl.Draw();//3.最后执行
+        }
+    }
+}

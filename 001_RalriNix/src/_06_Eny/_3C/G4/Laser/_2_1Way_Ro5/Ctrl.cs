@@ -1,0 +1,33 @@
+using Microsoft.Xna.Framework;
+
+namespace RalriNix._06_Eny._3C.G4.Laser._2_1Way_Ro5
+{
+    public class Ctrl : CtrlBase
+    {
+        public Init init;
+        public Ctrl(int _radius)
+        {
+            // Init is created here rather than at the field, because its constructor needs the
+            // radius.
+            init = new Init(_radius);
+        }
+        public void Init(float _hp, AldeRen.EBrkType _brk, Vector2 _spd, float _bSpd, Vector2 _pBg, Vector2 _pEd, float _nextLmt, int _score)
+        {
+            BaseInit();
+            init.InitPrm(_hp, _brk, _spd, _bSpd, _pBg, _pEd, _nextLmt, _score);
+        }
+        public void Draw()
+        {
+            // Elapsed time advances only while the turret is alive and its path is still running.
+            if (!init.path.IsHp0) if (!init.path.IsOver) init.ElpsTime += AldeRen.MovTimeHlp.TElps;
+            init.path.Update();
+            init.path.Draw_HPCheck(init.eBrkType);
+            if (BaseDraw())
+            {
+                // The shot follows the turret's current position every frame it is drawn.
+                init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
+            }
+
+        }
+    }
+}

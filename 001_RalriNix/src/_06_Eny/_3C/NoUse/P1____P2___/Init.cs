@@ -1,0 +1,48 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+
+using AldeRen;
+using RalriNix._06_Eny._2Path._04PTP停留PTP;
+using RalriNix._043_FA._1;
+using RalriNix._06_Eny._2Path._05方向停止到达停止方向集合;
+using RalriNix._06_Eny._2Path._06方向停止方向停止方向;
+using RalriNix._06_Eny._2Path._07到达停止方向到达;
+using RalriNix._06_Eny._2Path._08瞬移;
+using RalriNix._06_Eny._2Path._09瞬移停顿向下瞬移200;
+using RalriNix._043_FA._3魔弹召唤2;
+using RalriNix._06_Eny._1B._Circle._12_发散圆形弹幕发散停止发散;
+using RalriNix._06_Eny._1B._Circle._02_圆球等运动轨迹;
+using RalriNix._06_Eny._1B._Ptp._02_圆球03圆形发散1Once;
+using RalriNix._06_Eny._1B._Ptp._06_追踪1心并追踪有间隔;
+using RalriNix._06_Eny._2Path._14;
+using RalriNix._06_Eny._1B._Circle._19_360椭圆三相多色子弹;
+using RalriNix._06_Eny._1B._Circle._08_蝴蝶圆球随机散射;
+using RalriNix._06_Eny._1B._Ptp._02;
+
+namespace RalriNix._06_Eny._3C.NoUse.P1到达停留P2_蝴蝶
+{
+    /// <summary>
+    /// Holds the path and the butterfly scatter bullets; path is null until InitPrm runs.
+    /// </summary>
+    public class Init : InitBase
+    {
+        //敌机2：路径控制器：停留点ptp
+        public P1到达停留P2 path = null;
+        //敌机间隔
+        public float EnyItv = 0.22f;
+        //组合子弹
+        public RalriNix._06_Eny._1B._Circle._08_蝴蝶圆球随机散射.Ctrl blt1 = new RalriNix._06_Eny._1B._Circle._08_蝴蝶圆球随机散射.Ctrl();
+        public Init() : base() { }
+        //初始化变量
+        public void InitPrm(float _hp, EBrkType _brk, Vector2 _pBg, Vector2 _pEd, Vector2 _spd, int _score)
+        {
+            // Break type is set before the path is built.
+            this.Init(_brk);
+            // The enemy waits at _pEd for the 停07 time with the 索伦之眼 sprite.
+            path = new P1到达停留P2(new FA1C(_hp,Game1.Ctt.c索伦之眼.Pic), _pBg, _pEd, _spd, 停07,_score);
+            // Resets the scatter pattern so it fires again from the start.
+            blt1.Init();
+        }
+    }
+}

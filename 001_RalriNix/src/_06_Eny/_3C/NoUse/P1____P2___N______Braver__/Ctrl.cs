@@ -1,0 +1,39 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+
+using AldeRen;
+
+namespace RalriNix._06_Eny._3C.NoUse.P1到达停留P2_直线N排子弹目标随Braver变化
+{
+    /// <summary>
+    /// Controller that passes bullet speed on to the bullets; firing waits until the path speed
+    /// reaches its limit.
+    /// </summary>
+    public class Ctrl : CtrlBase
+    {
+        public Init init = new Init();
+        public Ctrl() : base() { }
+        //初始化*【公共】
+        public void Init(float _hp, EBrkType _brk, Vector2 _pBg, Vector2 _pEd, Vector2 _spd, float _bSpd, int _score)
+        {
+            BaseInit();
+            // _bSpd reaches blt.Init as its second argument.
+            init.InitPrm(_hp, _brk, _pBg, _pEd, _spd, _bSpd, _score);
+        }
+        //Draw*【公共】
+        public void Draw()
+        {
+            // Time counts only while the enemy is alive and its path is not over.
+            if (init.path.IsHp0 == false && init.path.IsOver == false)
+                init.ElpsTime += MovTimeHlp.TElps;
+            init.path.Update();
+            init.path.Draw_HPCheck(init.eBrkType);
+            //速度达到1，才发射
+            if (init.path.MovSpdPrm >= init.path.MovSpdPrmLmt)
+                //按延时发射
+                if(BaseDraw())
+                    init.blt.Draw(init.path.RealPos,init.path.IsHp0);
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+
+using AldeRen;
+using RalriNix._06_Eny._2Path._04PTP停留PTP;
+using RalriNix._043_FA._1;
+using RalriNix._06_Eny._2Path._05方向停止到达停止方向集合;
+using RalriNix._06_Eny._1B._Circle._03_环绕;
+using RalriNix._06_Eny._1B._Ptp._13_延时后停顿PTP;
+using RalriNix._06_Eny._2Path._09瞬移停顿向下瞬移200;
+using RalriNix._06_Eny._1B._3C.Circle._10_左右摇摆4串动态;
+using RalriNix._06_Eny._1B._组合._01_;
+
+namespace RalriNix._06_Eny._3C.NoUse.左右摇摆4串动态
+{
+    /// <summary>
+    /// Holds the path and bullets for this variant; path is null until InitPrm runs.
+    /// </summary>
+    public class Init : InitBase
+    {
+        //敌机2：路径控制器：停留点ptp
+        public P1到达停留P2 path = null;
+        //敌机间隔
+        public float EnyItv = 0.22f;
+    
+        //组合子弹
+        public RalriNix._06_Eny._1B._组合._01_.Ctrl blt = new RalriNix._06_Eny._1B._组合._01_.Ctrl();
+
+
+        public Init() : base() { }
+        /// <summary>
+        /// Sets the break type, builds the path to the 停07 stop point, then resets the combined
+        /// bullets.
+        /// </summary>
+        public void InitPrm(float _hp, EBrkType _brk, Vector2 _pBg, Vector2 _pEd, Vector2 _spd,int _score)
+        {
+            this.Init(_brk);
+            path = new P1到达停留P2(new FA1C(_hp,Game1.Ctt.c索伦之眼.Pic),_pBg, _pEd, _spd,停07,_score);
+            blt.Init();
+        }
+    }
+}

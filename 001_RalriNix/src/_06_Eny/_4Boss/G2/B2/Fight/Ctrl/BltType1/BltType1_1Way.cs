@@ -1,0 +1,102 @@
+using AldeRen;
+using Microsoft.Xna.Framework;
+using System.Collections.Generic;
+
+using ImgSys;
+using CttSys;
+using PathSys;
+
+namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType1 {
+	/// <summary>
+	/// Controller for the single-direction BltType1 pattern, which has two position grids plus an
+	/// extra follower position for each Poss2 cell.
+	/// </summary>
+	public class BltType1_1Way : BltBase, IBlt{
+
+		public Blt.BltType1.BltType1_1Way blt = new RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType1.BltType1_1Way();
+
+		public BltType1_1Way(){
+		}
+
+		public void Init(){
+			base.BaseInit();
+			blt.Init();
+		}
+
+		public void Draw( Vector2 _enyPos , bool _isHp0 ){
+
+			if ( IsOver ) return;
+
+			if ( _isHp0 ){
+
+				if ( ! storm.IsLoadPos ){ 
+					Draw_Hp0_StormColl( _enyPos, Game1.Storm_Big2, storm.StormPos );
+
+					breakFA.ListPos = storm.StormPos;
+					storm.IsLoadPos = true;
+				} else {
+					if ( isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt ){
+						storm.Draw();
+						breakFA.Draw();
+					}
+				}
+
+				if  ( isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt ) isHp0_BltDeadCount += AldeRen.MovTimeHlp.TElps;
+				if  ( isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt ) isHp0_StormDeadCount += AldeRen.MovTimeHlp.TElps;
+			} else {
+				Draw_NoHp0_IsLastOutScreen();
+			}
+
+			if ( AldeRen.MovTimeHlp.IsBeginDefenseField( Game1.Braver.Bomb.IsBegin , Cfg.eBombType ) ){
+				Draw_Hp0_StormColl( Game1.Braver.PReal, Game1.Storm_Small, storm.BombPos );
+			}
+
+			if ( isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt ) blt.Draw( _enyPos , _isHp0 );
+			if  ( isHp0_BltDeadCount >= IsHp0_BltDeadCount_Lmt ) IsOver = true;
+			if  ( isHp0_StormDeadCount >= IsHp0_StormDeadCount_Lmt ) IsOver = true;
+		}
+
+		void Draw_Hp0_StormColl( Vector2 _pos , float _dist , List<Vector2> _listP ){
+			if ( blt == null ) return;
+			// All three arrays must exist; the ptp check inside the loop is repeated even though
+			// the early return already ensures it is set.
+			if ( blt.m1.Poss1 == null ) return;
+			if ( blt.m1.Poss2 == null ) return;
+			if ( blt.m1.ptp == null ) return;
+
+			for ( int a = 0 ; a < blt.m1.Poss1.GetLength(0) ; a ++ ){
+				for ( int b = 0 ; b < blt.m1.Poss1.GetLength(1) ; b ++ ){
+					Vector2 p = blt.m1.Poss1[a,b];
+					Draw_Hp0_StormColl_Sub1( blt.m1.Poss1[a,b] , _dist , ref _listP , ref blt.m1.IsStorm1[a,b] );
+				}
+			}
+			for ( int a = 0 ; a < blt.m1.Poss2.GetLength(0) ; a ++ ){
+				for ( int b = 0 ; b < blt.m1.Poss2.GetLength(1) ; b ++ ){
+					Vector2 p = blt.m1.Poss2[a,b];
+					Draw_Hp0_StormColl_Sub1( blt.m1.Poss2[a,b] , _dist , ref _listP , ref blt.m1.IsStorm2[a,b] );
+					// The follower position is swept only when its RealPos differs from BgPos, and
+					// its capture is recorded in IsStorm3.
+					if ( blt.m1.ptp != null ) if ( blt.m1.ptp[a,b] != null ) if ( blt.m1.ptp[a,b].BgPos != blt.m1.ptp[a,b].RealPos ){
+						Draw_Hp0_StormColl_Sub1( blt.m1.ptp[a,b].RealPos , _dist , ref _listP , ref blt.m1.IsStorm3[a,b] );
+					}
+				}
+			}
+		}
+
+		void Draw_Hp0_StormColl_Sub1( Vector2 _pos , float _dist , ref List<Vector2> _listP , ref bool _IsStorm ){
+			if ( _pos.X != 9999 ){
+				distX = 0;
+				distY = 0;
+				if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
+					_listP.Add( _pos );
+					_IsStorm = true;
+					Game1.score.AddGem(1);
+				}
+			}
+		}
+
+		void Draw_NoHp0_IsLastOutScreen(){
+			if ( ! IsOver ) IsOver = blt.IsOver;
+		}
+	}
+}

@@ -1,0 +1,141 @@
+using AldeRen;
+using Microsoft.Xna.Framework;
+using System.Collections.Generic;
+using _20_Stage._20_5Main;
+
+namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
+{
+    /// <summary>
+    /// Runs the 4-way pattern with the same death, storm and bomb handling as the other pattern
+    /// controllers.
+    /// </summary>
+    public class _07_4way : BltBase , IBlt
+    {
+        public Blt._07_4way blt = new Blt._07_4way();
+        public _07_4way() { }
+
+        public void Init()
+        {
+            BaseInit();
+            blt.Init();
+        }
+        public void Draw( Vector2 _enyPos , bool _isHp0 )
+        {
+            if ( IsOver ) return;
+            // The caught positions are loaded once on the first HP-zero frame. breakFA then shares
+            // that same list.
+            if ( _isHp0 )
+            {
+                if ( !storm.IsLoadPos )
+                {
+                    Draw_Hp0_StormColl( _enyPos , Game1.Storm_Big2 , storm.StormPos );
+                    breakFA.ListPos = storm.StormPos;
+                    storm.IsLoadPos = true;
+                }
+                else
+                {
+                    if ( isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt )
+                    {
+                        storm.Draw();
+                        breakFA.Draw();
+                    }
+                }
+                // The timers stop at their limits, so the checks below keep IsOver true from then
+                // on.
+                if ( isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt )
+                {
+                    isHp0_BltDeadCount += MovTimeHlp.TElps;
+                }
+                if ( isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt )
+                {
+                    isHp0_StormDeadCount += MovTimeHlp.TElps;
+                }
+            }
+            else
+            {
+                Draw_NoHp0_IsLastOutScreen();
+            }
+            // The bomb field catches bullets around the player's position into BombPos and can
+            // repeat on every frame it is active.
+            if ( MovTimeHlp.IsBeginDefenseField( Game1.Braver.Bomb.IsBegin, Cfg.eBombType ) )
+                Draw_Hp0_StormColl( Game1.Braver.PReal , Game1.Storm_Small , storm.BombPos );
+
+            // The pattern keeps running with _isHp0 until the bullet timer expires.
+            if ( isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt ) blt.Draw( _enyPos , _isHp0 );
+            if ( isHp0_BltDeadCount >= IsHp0_BltDeadCount_Lmt )
+            {
+                IsOver = true;
+            }
+            if ( isHp0_StormDeadCount >= IsHp0_StormDeadCount_Lmt )
+            {
+                IsOver = true;
+            }
+        }
+
+        /// <summary>
+        /// Scans both bullet layers and the emitters. Every position caught is recorded, marked and
+        /// paid one gem.
+        /// </summary>
+        private void Draw_Hp0_StormColl( Vector2 _pos , float _dist , List<Vector2> _listP )
+        {
+            if ( blt == null ) return;
+            if ( blt.RealPos1 == null ) return;
+            if ( blt.RealPos2 == null ) return;
+            for ( int i = 0; i < blt.RealPos1.GetLength( 0 ); i++ )
+            {
+                for ( int j = 0; j < blt.RealPos1.GetLength( 1 ); j++ )
+                {
+                    if ( blt.RealPos1[ i , j ].X == 9999 ) continue;
+                    distX = 0;
+                    distY = 0;
+                    if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
+                    {
+                        _listP.Add( blt.RealPos1[ i , j ] );
+                        blt.IsStorm1[ i , j ] = true;
+                        Game1.score.AddGem( 1 );
+                    }
+                }
+            }
+            for ( int i = 0; i < blt.RealPos2.GetLength( 0 ); i++ )
+            {
+                for ( int j = 0; j < blt.RealPos2.GetLength( 1 ); j++ )
+                {
+                    if ( blt.RealPos2[ i , j ].X == 9999 ) continue;
+                    distX = 0;
+                    distY = 0;
+                    if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
+                    {
+                        _listP.Add( blt.RealPos2[ i , j ] );
+                        blt.IsStorm2[ i , j ] = true;
+                        Game1.score.AddGem( 1 );
+                    }
+                }
+            }
+            for ( int i = 0; i < blt.APos.Length; i++ )
+            {
+                // Emitters use the same 9999 mark as bullets for "not in play".
+                if ( blt.APos[ i ].X == 9999 ) continue;
+                distX = 0;
+                distY = 0;
+                if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
+                {
+                    _listP.Add( blt.APos[ i ] );
+                    blt.IsStorm3[ i ] = true;
+                    Game1.score.AddGem( 1 );
+                }
+            }
+        }
+        /// <summary>
+        /// The pattern ends once the final slot is off screen. An unlaunched slot keeps IsOver
+        /// unchanged.
+        /// </summary>
+        private void Draw_NoHp0_IsLastOutScreen()
+        {
+            if ( blt == null ) return;
+            if ( blt.RealPos1 == null ) return;
+            V2Temp = blt.RealPos1[ blt.RealPos1.GetLength( 0 ) - 1 , blt.RealPos1.GetLength( 1 ) - 1 ];
+            if ( V2Temp.X == 9999 ) return;
+            IsOver = ChkLastOutScreen.Chk300( V2Temp );
+        }
+    } //class
+} //ns

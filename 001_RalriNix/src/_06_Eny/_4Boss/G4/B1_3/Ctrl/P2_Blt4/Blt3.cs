@@ -1,0 +1,206 @@
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+
+namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt4
+{
+    using RalriNix._06_Eny._4Boss.G4.B1_3.Blt.P2_Blt4;
+
+    /// <summary>
+    /// Wraps one shot set that has a straight grid (Pos1) and a three-dimensional left and right
+    /// pair (Pos2_L, Pos2_R).
+    /// </summary>
+    public class Blt3 : BltBase, IBlt
+    {
+        #region 變數.
+
+        int tmp1, tmp2;
+
+        public Blt.P2_Blt4.Blt3 blt = new Blt.P2_Blt4.Blt3();
+
+        #endregion
+
+        #region 建構.
+        public Blt3() { }
+        #endregion
+
+        #region 通用.
+        public void Init()
+        {
+            BaseInit();
+            blt.Init();
+        }
+
+        public void Draw(
+             Vector2 _enyPos,
+             bool _isHp0
+        )
+        {
+            // Same death sequence as the other patterns: one big-storm sweep, then the effects,
+            // and the pattern ends when either timer reaches its limit.
+            if (IsOver) return;
+
+            if (_isHp0)
+            {
+                if (!storm.IsLoadPos)
+                {
+                    Draw_Hp0_StormColl(_enyPos, Game1.Storm_Big, storm.StormPos);
+
+                    breakFA.ListPos = storm.StormPos;
+
+                    storm.IsLoadPos = true;
+                }
+                else
+                {
+                    if (isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt)
+                    {
+                        storm.Draw();
+                        breakFA.Draw();
+                    }
+                }
+
+                if (isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt)
+                {
+                    isHp0_BltDeadCount += AldeRen.MovTimeHlp.TElps;
+                }
+
+                if (isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt)
+                {
+                    isHp0_StormDeadCount += AldeRen.MovTimeHlp.TElps;
+                }
+            }
+            else
+            {
+                Draw_NoHp0_IsLastOutScreen();
+            }
+
+            if (AldeRen.MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, Cfg.eBombType))
+                Draw_Hp0_StormColl(Game1.Braver.PReal, Game1.Storm_Small, storm.BombPos);
+
+            if (isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt)
+                blt.Draw(_enyPos, _isHp0);
+
+            if (isHp0_BltDeadCount >= IsHp0_BltDeadCount_Lmt) IsOver = true;
+            if (isHp0_StormDeadCount >= IsHp0_StormDeadCount_Lmt) IsOver = true;
+        }
+        /// <summary>
+        /// Sweeps the grid first, then the left and right sets, all into the same list.
+        /// </summary>
+        private void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
+        {
+            Draw_Hp0_StormColl1(_pos, _dist, _listP);
+            Draw_Hp0_StormColl2(_pos, _dist, _listP);
+        }
+        /// <summary>
+        /// Every live cell of Pos1 is tested against the circle. Cells with X equal to 9999 are
+        /// skipped.
+        /// </summary>
+        private void Draw_Hp0_StormColl1(Vector2 _pos, float _dist, List<Vector2> _listP)
+        {
+            if (blt == null) return;
+            if (blt.Pos1 == null) return;
+
+            for (int c = 0; c < blt.Pos1.GetLength(0); ++c)
+            {
+                for (int d = 0; d < blt.Pos1.GetLength(1); ++d)
+                {
+                    Vector2 v2Temp = blt.Pos1[c, d];
+                    if (blt.Pos1[c, d].X != 9999f)
+                    {
+                        distX = MathHelper.Distance
+                       (
+                           blt.Pos1[c, d].X,
+                           _pos.X
+                       );
+                        distY = MathHelper.Distance
+                        (
+                            blt.Pos1[c, d].Y,
+                            _pos.Y
+                        );
+
+                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        {
+                            _listP.Add(blt.Pos1[c, d]);
+                            blt.IsStorm1[c, d] = true;
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Pos2_R is indexed with the lengths of Pos2_L, so both arrays must have the same shape.
+        /// Only Pos2_L is null-checked.
+        /// </summary>
+        private void Draw_Hp0_StormColl2(Vector2 _pos, float _dist, List<Vector2> _listP)
+        {
+            if (blt == null) return;
+            if (blt.Pos2_L == null) return;
+
+            for (int c = 0; c < blt.Pos2_L.GetLength(0); ++c)
+            {
+                for (int d = 0; d < blt.Pos2_L.GetLength(1); ++d)
+                {
+                    for (int e = 0; e < blt.Pos2_L.GetLength(2); ++e)
+                    {
+                        Vector2 v2Temp = blt.Pos2_L[c, d, e];
+                        if (blt.Pos2_L[c, d, e].X != 9999f)
+                        {
+                            distX = MathHelper.Distance
+                           (
+                               blt.Pos2_L[c, d, e].X,
+                               _pos.X
+                           );
+                            distY = MathHelper.Distance
+                            (
+                                blt.Pos2_L[c, d, e].Y,
+                                _pos.Y
+                            );
+
+                            {
+                                _listP.Add(blt.Pos2_L[c, d, e]);
+                                blt.IsStormL[c, d, e] = true;
+                            }
+                        }
+
+                        if (blt.Pos2_R[c, d, e].X != 9999f)
+                        {
+                            distX = MathHelper.Distance
+                            (
+                                blt.Pos2_R[c, d, e].X,
+                                _pos.X
+                            );
+                            distY = MathHelper.Distance
+                            (
+                                blt.Pos2_R[c, d, e].Y,
+                                _pos.Y
+                            );
+
+                            {
+                                _listP.Add(blt.Pos2_R[c, d, e]);
+                                blt.IsStormR[c, d, e] = true;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only the last cell of Pos1 decides whether the pattern is finished on screen. Nothing is
+        /// checked while that cell still has X at 9999.
+        /// </summary>
+        private void Draw_NoHp0_IsLastOutScreen()
+        {
+            if (blt.Pos1 == null) return;
+
+            tmp1 = blt.Pos1.GetLength(0) - 1;
+            tmp2 = blt.Pos1.GetLength(1) - 1;
+
+            V2Temp = blt.Pos1[tmp1, tmp2];
+            Vector2 v2Temp = V2Temp;
+            if (V2Temp.X != 9999f) IsLastChk(V2Temp);
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,145 @@
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+
+namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt02_1
+{
+    /// <summary>
+    /// 从右向左s
+    /// </summary>
+    public class Blt1_RToLs : BltBase, IBlt
+    {
+        public Blt.P2_Blt02_1.Blt1_RToLs blt;
+
+        //--------------------------------------------------
+        //临时变量
+        private int tmpX;
+        private int tmpY;
+
+        //--------------------------------------------------
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="_spdX"></param>
+        /// <param name="_spdY"></param>
+        public Blt1_RToLs(float _spdX, float _spdY)
+        {
+            // Same end sequence as the single-bullet controllers, but over a jagged set of bullet
+            // rows.
+            blt = new Blt.P2_Blt02_1.Blt1_RToLs(_spdX, _spdY);
+        }
+
+        /// <summary>
+        /// 初期化
+        /// </summary>
+        public void Init()
+        {
+            BaseInit();
+            blt.Init();
+        }
+
+        /// <summary>
+        /// 描画
+        /// </summary>
+        /// <param name="_enyPos"></param>
+        /// <param name="_isHp0"></param>
+        public void Draw(Vector2 _enyPos, bool _isHp0)
+        {
+            //終了
+            if (IsOver) return;
+            if (_isHp0)
+            {
+                //加载一次位置
+                if (storm.IsLoadPos == false)
+                {
+                    // Every row and every bullet in it is tested against the big storm radius
+                    // once, when the boss first reaches zero HP.
+                    Draw_Hp0_StormColl(_enyPos, Game1.Storm_Big, storm.StormPos);
+                    breakFA.ListPos = storm.StormPos;
+                    storm.IsLoadPos = true;
+                }
+                else
+                {
+                    if (isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt)
+                    {
+                        storm.Draw();
+                        breakFA.Draw();
+                    }
+                }
+                if (isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt)
+                {
+                    isHp0_BltDeadCount += AldeRen.MovTimeHlp.TElps;
+                }
+                if (isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt)
+                {
+                    isHp0_StormDeadCount += AldeRen.MovTimeHlp.TElps;
+                }
+            }
+            else
+            {
+                Draw_NoHp0_IsLastOutScreen();
+            }
+            
+            //防御场开始时检测碰撞
+            if (AldeRen.MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, Cfg.eBombType))
+                Draw_Hp0_StormColl(Game1.Braver.PReal, Game1.Storm_Small, storm.BombPos);
+            //弹丸描画
+            if (isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt) blt.Draw(_enyPos, _isHp0);
+            // Either timer reaching its limit sets IsOver, and from then on Draw returns at once.
+            if (isHp0_BltDeadCount >= IsHp0_BltDeadCount_Lmt) IsOver = true;
+            if (isHp0_StormDeadCount >= IsHp0_StormDeadCount_Lmt) IsOver = true;
+        }
+
+        /// <summary>
+        /// 检测碰撞
+        /// </summary>
+        /// <param name="_pos"></param>
+        /// <param name="_dist"></param>
+        /// <param name="_listP"></param>
+        private void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
+        {
+            if (blt == null) return;
+            if (blt.list == null) return;
+            //列表数组有多少？
+            for (int i = 0; i < blt.list.Length; i++)
+            {
+                //列表数组数量？
+                for (int i2 = 0; i2 < blt.list[i].m.Length; i2++)
+                {
+                    // Bullets with X equal to 9999 are unused slots and are skipped, so only live
+                    // bullets feed the storm list.
+                    if (blt.list[i].m[i2].p.X != 9999f)
+                    {
+                        distX = MathHelper.Distance(blt.list[i].m[i2].p.X, _pos.X); //求得两点之间的距离
+                        distY = MathHelper.Distance(blt.list[i].m[i2].p.Y, _pos.Y); //求得两点之间的距离
+                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        {
+                            _listP.Add(blt.list[i].m[i2].p);
+                            // A bullet caught by the blast is flagged, and its position is added
+                            // to the list that the break effect draws from.
+                            blt.list[i].m[i2].IsStorm = true;
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 没有生命的时候最后是在屏幕的描画
+        /// </summary>
+        private void Draw_NoHp0_IsLastOutScreen()
+        {
+            if (blt == null) return;
+            if (blt.list == null) return;
+            tmpX = blt.list.Length - 1;
+            // The last bullet of the last row is treated as the final one fired. For 4 rows of 10
+            // bullets this reads list[3].m[9].
+            tmpY = blt.list[tmpX].m.Length - 1;
+            // A null or unused last slot means the group has not reached its end yet, so the check
+            // is skipped.
+            if (blt.list[tmpX].m[tmpY] == null) return;
+            if (blt.list[tmpX].m[tmpY].p.X == 9999f) return;
+            IsLastChk(blt.list[tmpX].m[tmpY].p);
+        }
+    }
+}

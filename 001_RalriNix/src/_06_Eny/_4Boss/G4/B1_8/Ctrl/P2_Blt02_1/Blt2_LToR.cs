@@ -1,0 +1,78 @@
+namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P2_Blt02_1 {
+    using Microsoft.Xna.Framework;
+    using AldeRen;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Controller for a pattern whose bullet state is held in the first entry of blt.m.
+    /// </summary>
+    public class Blt2_LToR : BltBase, IBlt {
+        public Blt.P2_Blt02_1.Blt2_LToR blt;
+        public Blt2_LToR(float _spdX, float _spdY) {
+            blt = new Blt.P2_Blt02_1.Blt2_LToR(_spdX, _spdY);
+        }
+
+        public void Init() {
+            BaseInit();
+            blt.Init();
+        }
+
+        public void Draw(Vector2 _enyPos, bool _isHp0) {
+            if (IsOver) return;
+            if (_isHp0) {
+                // Runs only once. IsLoadPos keeps later frames from adding the bullet to StormPos
+                // again, and breakFA draws from the same list.
+                if (!storm.IsLoadPos) {
+                    Draw_Hp0_StormColl(_enyPos, Game1.Storm_Big, storm.StormPos);
+                    breakFA.ListPos = storm.StormPos;
+                    storm.IsLoadPos = true;
+                } else {
+                    // The storm timer limits how long storm and break effects are drawn.
+                    if (isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt) {
+                        storm.Draw();
+                        breakFA.Draw();
+                    }
+                }
+                // The timers advance only after the boss is defeated.
+                if (isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt) isHp0_BltDeadCount += MovTimeHlp.TElps;
+                if (isHp0_StormDeadCount < IsHp0_StormDeadCount_Lmt) isHp0_StormDeadCount += MovTimeHlp.TElps;
+            } else Draw_NoHp0_IsLastOutScreen();
+            // 能量弹
+            if (MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, Cfg.eBombType)) Draw_Hp0_StormColl(Game1.Braver.PReal, Game1.Storm_Small, storm.BombPos);
+
+            // Bullets stop drawing at their limit. Either timer reaching its limit sets IsOver for
+            // good.
+            if (isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt) blt.Draw(_enyPos, _isHp0);
+            if (isHp0_BltDeadCount >= IsHp0_BltDeadCount_Lmt) IsOver = true;
+            if (isHp0_StormDeadCount >= IsHp0_StormDeadCount_Lmt) IsOver = true;
+        }
+
+        /// <summary>
+        /// Flags the bullet as storm and records its position when it lies within _dist of _pos. X
+        /// of 9999 is skipped.
+        /// </summary>
+        private void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP) {
+            if (blt == null) return;
+            if (blt.m == null) return;
+            if (blt.m[0] == null) return;
+            if (blt.m[0].p.X == 9999f) return;
+            distX = MathHelper.Distance(blt.m[0].p.X, _pos.X);
+            distY = MathHelper.Distance(blt.m[0].p.Y, _pos.Y);
+            if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                _listP.Add(blt.m[0].p);
+                blt.m[0].IsStorm = true;
+            }
+        }
+
+        /// <summary>
+        /// Runs only while the boss is alive.
+        /// </summary>
+        private void Draw_NoHp0_IsLastOutScreen() {
+            if (blt == null) return;
+            if (blt.m == null) return;
+            if (blt.m[0] == null) return;
+            if (blt.m[0].p.X == 9999f) return;
+            IsLastChk(blt.m[0].p);
+        }
+    }
+}

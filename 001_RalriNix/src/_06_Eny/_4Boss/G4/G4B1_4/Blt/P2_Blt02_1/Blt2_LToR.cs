@@ -1,0 +1,96 @@
+using System;
+using AldeRen;
+using Microsoft.Xna.Framework;
+
+namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P2_Blt02_1
+{
+    public class Blt2_LToR
+    {
+        #region Field
+        private float fTime = 0;        //时间，延时启动.
+
+        public P2Blt02_Model[] m = new P2Blt02_Model[8];
+
+        private const float spd_Ro = 2350;        //旋转速度
+
+        private float spdX;
+        private float spdY;
+        private const float spd1 = 100;        //线速度.
+        #endregion
+
+        #region Method
+
+        #region Init
+        public Blt2_LToR(float _spdX, float _spdY)
+        {
+            spdX = _spdX;
+            spdY = _spdY;
+            for (int i = 0; i < m.Length; i++)
+                m[i] = new P2Blt02_Model();
+        }
+
+        public void Init()
+        {
+            m[0].Init(0000);
+            m[1].Init(900);
+            m[2].Init(1800);
+            m[3].Init(2700);
+
+            // The second four shots are offset by 450, which puts all eight evenly around the
+            // orbit.
+            m[4].Init(0000 + 450);
+            m[5].Init(900 + 450);
+            m[6].Init(1800 + 450);
+            m[7].Init(2700 + 450);
+            
+            fTime = 0;
+        }
+        #endregion
+
+        #region Draw
+        public void Draw(Vector2 _enyPos, bool _isHp0)
+        {
+            if (!_isHp0 && !Cfg.IsStatus_BraverCollided)
+                fTime += Cfg.ItvPlus / Res.W;
+
+            // The first frame only copies the boss position into every shot. Movement starts on
+            // the next frame.
+            if (m[0].p.X != 9999)
+            {
+                Draw_Sub();
+            }
+            else
+            {
+                for (int i = 0; i < m.Length; i++) m[i].p = _enyPos;
+            }
+        }
+        private void Draw_Sub()
+        {
+            for (int i = 0; i < m.Length; i++)
+            {
+                m[i].p_num += Cfg.ItvPlus / Res.W * spd_Ro;
+                if (m[i].p_num >= 3600) m[i].p_num = 0;
+                m[i].p_num_int = Convert.ToInt32(m[i].p_num);
+                // Rounding up to 3600 would index past the end of the 3600-entry table.
+                if (m[i].p_num_int == 3600) m[i].p_num_int = 3599;
+
+                if (!m[i].IsStorm)
+                {
+                    m[i].p += Cir.c3600.cir[m[i].p_num_int] * Cfg.ItvPlus * spd1;
+                    m[i].p.Y += Cfg.ItvPlus * spdX;
+                    m[i].p.X += Cfg.ItvPlus * spdY;
+                    Game1.Ctt.cShot.DrawBig红(
+                        m[i].p,
+                        Game1.sbBltA);
+
+                    #region BraverColl
+                    Game1.coll._04x04_ForBraver(m[i].p);
+                    #endregion
+                }
+            }
+        }
+        #endregion
+
+        #endregion
+    }
+}

@@ -1,0 +1,95 @@
+using AldeRen;
+using V2 = Microsoft.Xna.Framework.Vector2;
+using EXS = RalriNix._06_Eny._3C;
+
+namespace RalriNix._07_Wave.G3.PTP
+{
+    public class _01一个右上出现 : WaveBase
+    {
+        #region 属性
+        /// <summary>
+        /// Same pause and bullet settings as the top-middle single enemy: 30 shots at intervals of
+        /// 0.34.
+        /// </summary>
+        private const float 停顿时间 = 6;
+
+        #region 子弹相关
+        private const int bnum = 30;
+        private const float bItv = 0.34000003f;
+        #endregion
+
+        /// <summary>
+        /// 关键判断，可外部访问
+        /// </summary>
+        public bool IsFirstBegin
+        {
+            get { return w0.IsBegin; }
+        }
+
+        /// <summary>
+        /// 关键判断，可外部访问
+        /// </summary>
+        public bool IsFirstEnd
+        {
+            get { return w0.IsOver; }
+        }
+        public bool IsLastBegin
+        {
+            get { return w0.IsBegin; }
+        }
+
+        /// <summary>
+        /// 关键判断，可外部访问
+        /// </summary>
+        public bool IsLastEnd
+        {
+            get { return w0.IsOver; }
+        }
+
+        /// <summary>
+        /// 关键判断，可外部访问
+        /// </summary>
+        public bool IsOver
+        {
+            get
+            {
+                return w0.IsOver;
+            }
+        }
+        #endregion
+
+        public EXS.G3.右上出现.EN w0;
+
+        #region 构造函数
+        public _01一个右上出现(float _hp, V2 _spd, float _prm, int _score)
+        {
+            hp = _hp;
+            // Speed is used unscaled.
+            spd = _spd;
+            
+            // This enemy type takes no extra 0 argument before the pause time, unlike the
+            // top-middle and upper-left ones.
+            w0 = new EXS.G3.右上出现.EN("0",
+                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              spd, V2.Zero, 停顿时间, bnum, bItv, _score);
+            
+        }
+        #endregion
+
+        #region 方法
+        public void Init()
+        {
+            BaseInit();
+            w0.Init();
+        }
+
+        public void Draw(string _s)
+        {
+            BaseDraw();
+            w0.Draw(_s);
+            // Nothing follows the only enemy, so TimeChk has no effect.
+            if (w0.TimeChk) {}
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,120 @@
+using AldeRen;
+using AldeRen.GraphSys;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+using RalriNix._00_Hlp;
+using RalriNix._07_Wave.G3.PTP;
+
+namespace RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1
+{
+    /// <summary>
+    /// Single slot wave holding one three-enemy group; its three sub-paths are handled individually
+    /// for misses, completion and combo.
+    /// </summary>
+    public class W11 : WaveBase
+    {
+        /// <summary>
+        /// Scaled by Res.H before use here.
+        /// </summary>
+        const float yAdj = 50;
+
+
+        _02三个左中上出现 w0;
+        
+        _00_Hlp.Score.Combo_In_Wave cb0;
+
+
+
+
+        public W11(
+            float _hp, Vector2 _spd, float _prm, int _score
+        )
+        {
+            CName = "1.";
+
+            w0 = new _02三个左中上出现(_hp, _spd, _prm, yAdj*Res.H, _score);
+            // Combo size comes from the group's own enemy count, which must cover the three slots
+            // used in _4_ScoreCombo.
+            cb0 = new RalriNix._00_Hlp.Score.Combo_In_Wave(_score, w0.EnyCount);
+        }
+
+
+
+
+        public void Init()
+        {
+            BaseInit();
+
+            Delay1 = new OTT(0.2f);
+            Delay1.Init();
+            // Only one slot, so the group is drawn from the first frame unless the wave is
+            // stopped.
+            IsNext = new bool[1];
+
+            w0.Init();
+
+            cb0.Init();
+        }
+
+        public void Draw()
+        {
+            if (IsOver) return;
+
+            BaseDraw();
+
+            _1_Chk1();
+            // The delay starts once the third sub-path's TimeChk fires.
+            _2_LastChk(w0.w2.TimeChk);
+            _3_Draw();
+            _4_ScoreCombo();
+        }
+
+        void _0_ChkIsMiss()
+        {
+            _00_Hlp.IsMissChk.Chk(ref ott2ChkIsMissWhenIsOver,
+                 w0.w0.IsHp0, w0.w1.IsHp0, w0.w2.IsHp0
+            );
+        }
+
+        void _1_Chk1()
+        {
+            if (IsBraverCollToStopWave()) return;
+
+            tmpI = 0;
+            if (!IsNext[tmpI]) IsNext[tmpI] = true;
+        }
+
+        void _2_LastChk(bool _timeChk)
+        {
+            if (!_timeChk) return;
+
+            isCplt1 = Delay1.Update(Cfg.ItvPlus);
+
+            // Completion needs all three sub-paths over.
+            AldeRen.IsCplt.Chk(
+                ref isCplt2,
+                w0.w0.IsOver, w0.w1.IsOver, w0.w2.IsOver
+            );
+        }
+
+        void _3_Draw()
+        {
+            tmpI = 0;
+            if (IsNext[tmpI]) w0.Draw(CName + tmpI.ToString()); else return;
+        }
+
+        void _4_ScoreCombo()
+        {
+            tmpI = 0;
+            // Combo slots 0, 1, 2 map to sub-paths w0, w1, w2.
+            w0.w0.ctrl.init.path.Combo(ref cb0, tmpI); tmpI++;
+            w0.w1.ctrl.init.path.Combo(ref cb0, tmpI); tmpI++;
+            w0.w2.ctrl.init.path.Combo(ref cb0, tmpI);
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using Microsoft.Xna.Framework;
+
+namespace RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1
+{
+    /// <summary>
+    /// Left-side trio at the lowest offset of the set. IsLastBegin exposes the formation's state
+    /// for chaining.
+    /// </summary>
+    public class W15 : WaveBase
+    {
+        private const float yAdj = 150.0f;
+        private _07_Wave.G3.PTP._02三个左中上出现 w0;
+        private _00_Hlp.Score.Combo_In_Wave cb0;
+
+        public bool IsLastBegin { get { return w0.IsLastBegin; } }
+
+        public W15(float _hp, Vector2 _spd, float _prm, int _score)
+        {
+            base.CName = "1.";
+
+            // The offset is multiplied by AldeRen.Res.H, so 150 becomes 150 * H at the current
+            // resolution.
+            w0 = new _07_Wave.G3.PTP._02三个左中上出现(_hp, _spd, _prm, yAdj * AldeRen.Res.H, _score);
+            cb0 = new _00_Hlp.Score.Combo_In_Wave(_score, w0.EnyCount);
+        }
+        public void Init()
+        {
+            base.BaseInit();
+            // A fresh 0.2 s timer on Init resets the closing delay.
+            base.Delay1 = new AldeRen.OTT(0.2f);
+            base.Delay1.Init();
+            // A single slot releases the group of three together.
+            base.IsNext = new bool[1];
+            w0.Init();
+            cb0.Init();
+        }
+        public void Draw()
+        {
+            if (base.IsOver) return;
+            base.BaseDraw();
+
+            _1_Chk1();
+            // The end check starts once w2, the last enemy, passes its time check.
+            _2_LastChk(w0.w2.TimeChk);
+            _3_Draw();
+            _4_ScoreCombo();
+        }
+        private void _0_ChkIsMiss() { _00_Hlp.IsMissChk.Chk(ref base.ott2ChkIsMissWhenIsOver, w0.w0.IsHp0, w0.w1.IsHp0, w0.w2.IsHp0); }
+        private void _1_Chk1()
+        {
+            // No release happens during a braver collision stop.
+            if (base.IsBraverCollToStopWave()) return;
+
+            base.tmpI = 0;
+            if (!base.IsNext[base.tmpI]) base.IsNext[base.tmpI] = true;
+        }
+        private void _2_LastChk(bool _timeChk)
+        {
+            if (!_timeChk) return;
+            // Both the delay and all-enemies-over must be true for the wave to finish.
+            base.isCplt1 = base.Delay1.Update(base.Cfg.ItvPlus);
+            AldeRen.IsCplt.Chk(ref base.isCplt2, w0.w0.IsOver, w0.w1.IsOver, w0.w2.IsOver);
+        }
+        private void _3_Draw()
+        {
+            base.tmpI = 0;
+            // The draw key is "1.0".
+            if (base.IsNext[base.tmpI]) w0.Draw(base.CName + base.tmpI.ToString());
+        }
+        private void _4_ScoreCombo()
+        {
+            base.tmpI = 0;
+            // Combo indices 0, 1 and 2 follow w0, w1 and w2.
+            w0.w0.ctrl.init.path.Combo(ref cb0, base.tmpI); base.tmpI++;
+            w0.w1.ctrl.init.path.Combo(ref cb0, base.tmpI); base.tmpI++;
+            w0.w2.ctrl.init.path.Combo(ref cb0, base.tmpI);
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using RalriNix._04_Pos;
+using RalriNix._05_Eny;
+using RalriNix._07_Wave.G3.圆;
+using RalriNix._07_Wave.G4._Path;
+using AldeRen;
+using Microsoft.Xna.Framework;
+
+namespace RalriNix._10_Play.G3.Wave.Wave_3L._2Eny2
+{
+    public class W02 : WaveBase
+    {
+        /// <summary>
+        /// This constant hides the inherited CName, so the draw names use "4.".
+        /// </summary>
+        const string CName = "4.";
+        const float prm1 = 0.04f;
+
+        _02_1逆 w0;
+       
+        public W02(float _hp, Vector2 _spd, float _prm, int _score) {
+            // The group has 5 enemies.
+            w0 = new _02_1逆(_hp, _spd, _prm, 5,_score);
+        }
+
+        public void Init()
+        {
+            BaseInit();
+            Delay1 = new OTT(0.2f);
+            Delay1.Init();
+
+            IsNext = new bool[1];
+
+            w0.Init();
+        }
+        public void Draw()
+        {
+            if (IsOver){ return; }
+            
+            BaseDraw();
+            _1_Chk1();
+            // Timing waits on the group's last enemy.
+            _2_LastChk(w0.TimeCheck_Last);
+            _3_Draw();
+        }
+        void _0_ChkIsMiss(){
+            RalriNix._00_Hlp.IsMissChk.Chk(ref ott2ChkIsMissWhenIsOver, w0.IsHp0);
+        }
+        void _1_Chk1(){
+            if ( IsBraverCollToStopWave()){ return ; }
+              tmpI = 0;    if(!IsNext[tmpI]) IsNext[tmpI] = true;
+        }
+        void _2_LastChk(bool _timeChk){
+            if(!_timeChk){ return ; }
+            isCplt1 = Delay1.Update(Cfg.ItvPlus);       
+            // Completion depends only on IsLastEnd.
+            IsCplt.Chk(ref isCplt2, w0.IsLastEnd);
+        }
+        void _3_Draw(){
+              tmpI = 0; if( IsNext[tmpI] ) w0.Draw(CName +  tmpI.ToString()); else{ };
+        }
+    }
+}
