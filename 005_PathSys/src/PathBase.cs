@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using AldeRen;
+using Ptp = AldeRen.Ptp;
 
 namespace PathSys
 {
@@ -172,7 +173,7 @@ namespace PathSys
 
 			//2016/10/03：ボムの種類によっては、機体が停止する方式。
 			if( IsBombBegin
-			&&( eBombType == EBombType.FullAuto ) )
+			&&( eBombType == EBombType.BulletTime ) )
 			{
 				return;
 			}

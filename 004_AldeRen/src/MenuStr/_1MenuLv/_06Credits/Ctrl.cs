@@ -1,4 +1,3 @@
-using AldeRen.Logic.Menu.MMenu.MMenuItm;
 
 namespace AldeRen.MenuStr._1MenuLv._06Credits
 {

@@ -1,4 +1,4 @@
-using HelperSystem;
+using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -1,4 +1,4 @@
-using HelperSystem;
+using AldeRen;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace RalriNix._06_Eny._6BGEny.BG01_1V2._09

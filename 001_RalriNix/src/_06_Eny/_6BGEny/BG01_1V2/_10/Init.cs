@@ -1,6 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using HelperSystem;
+using AldeRen;
 using RalriNix._06_Eny._2Path._06贝塞尔._1;
 
 namespace RalriNix._06_Eny._6BGEny.BG01_1V2._10

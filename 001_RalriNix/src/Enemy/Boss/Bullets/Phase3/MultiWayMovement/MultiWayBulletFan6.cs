@@ -1,6 +1,6 @@
 using Microsoft.Xna.Framework;
 using RalriNix._04_PtpHlp_Blt;
-using HelperSystem;
+using AldeRen;
 
 namespace RalriNix.Enemy.Boss.Bullets.Phase3.MultiWayMovement
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ContentSys;
-using HelperSystem;
+using AldeRen;
 
 namespace RalriNix._06_Eny._3C.G4.Dragon._2_Blt24.Variant6
 {

@@ -1,5 +1,5 @@
 using ContentSys;
-using HelperSystem;
+using AldeRen;
 
 namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32.Variant4
 {

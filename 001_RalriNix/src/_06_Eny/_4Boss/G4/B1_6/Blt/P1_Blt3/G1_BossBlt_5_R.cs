@@ -1,5 +1,5 @@
 using Microsoft.Xna.Framework;
-using HelperSystem;
+using AldeRen;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_6.Blt.P1_Blt3
 {
