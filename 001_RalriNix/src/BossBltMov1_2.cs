@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using ContentSys;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using SlimDX.Direct3D9;
 
 
 namespace RalriNix

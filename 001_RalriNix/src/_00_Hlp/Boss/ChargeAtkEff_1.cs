@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Content;
 
 using BreakDown;
-using Steamworks;
 
 namespace RalriNix._00_Hlp.Boss
 {

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using AldeRen;
 using ContentSys;
 using PathSys;
-using Steamworks;
 using RalriNix._00_Hlp.Effect2D.Bezier.Base;
 
 namespace RalriNix._01_BltCtrl_1.OldGrp2

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using AldeRen;
 using ContentSys;
 using PathSys;
-using Steamworks;
 
 namespace RalriNix._01_BltCtrl_1.OldGrp2
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using Steamworks;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
 using ContentSys.HPCtrl;

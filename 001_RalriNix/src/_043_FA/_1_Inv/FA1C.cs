@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using Steamworks;
 using ContentSys;
 using ContentSys.FA;
 using Microsoft.Xna.Framework.Graphics;

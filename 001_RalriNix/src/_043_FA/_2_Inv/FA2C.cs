@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Steamworks;
 using ContentSys;
 using ContentSys.FA;
 using ContentSys.HPCtrl;

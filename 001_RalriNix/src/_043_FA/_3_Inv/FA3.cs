@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Steamworks;
 using ContentSys;
 using ContentSys.HPCtrl;
 using RalriNix._043_FA._2_Inv;

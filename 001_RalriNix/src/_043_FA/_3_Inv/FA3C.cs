@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using Steamworks;
 using ContentSys;
 using Microsoft.Xna.Framework.Graphics;
 using RalriNix._043_FA._2_Inv;

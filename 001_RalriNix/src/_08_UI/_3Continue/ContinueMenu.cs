@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
@@ -9,7 +8,6 @@ using Microsoft.Xna.Framework.Media;
 using RalriNix._08_UI._1MenuLv;
 using RalriNix._00_Hlp;
 using AldeRen;
-using Steamworks;
 
 namespace RalriNix._08_UI._3Continue
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using AldeRen;
-using Steamworks;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
 using AldeRen;
 using RalriNix._06_Eny._2Path._04PTP停留PTP;
 using RalriNix._06_Eny._4Boss.Ctrl005.Ctrl;

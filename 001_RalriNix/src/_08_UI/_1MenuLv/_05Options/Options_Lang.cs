@@ -1,4 +1,3 @@
-using SlimDX;
 
 using AldeRen;
 using AldeRen.MenuStr;

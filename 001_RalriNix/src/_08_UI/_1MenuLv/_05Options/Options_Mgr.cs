@@ -1,4 +1,3 @@
-using SlimDX;
 
 using RalriNix._00_Hlp;
 using AldeRen;

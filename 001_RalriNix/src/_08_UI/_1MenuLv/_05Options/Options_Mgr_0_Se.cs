@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using SlimDX;
 
 using AldeRen;
 using RalriNix._00_Hlp;

@@ -2,7 +2,6 @@ using AldeRen;
 using PathSys;
 using Microsoft.Xna.Framework;
 using ContentSys;
-using SlimDX.Direct3D9;
 using RalriNix._04_PtpHlp_Blt;
 
 namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 
 using Microsoft.Xna.Framework;
-using SlimDX.Direct3D9;
 
 using KeyMod = Microsoft.Xna.Framework.Input.Keys;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
 using RalriNix._06_Eny._4Boss.Ctrl007.Blt;
 
 namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl

@@ -1,7 +1,6 @@
 using AldeRen;
 using AldeRen.Draw;
 using Microsoft.Xna.Framework;
-using SlimDX.Direct2D;
 
 
 namespace RalriNix._10_Play.G1.Wave.Wave_1N._1Eny1

@@ -1,4 +1,3 @@
-using SlimDX.Direct3D9;
 
 namespace RalriNix._10_Play.G2.Wave.Wave_3L._4Eny4
 {

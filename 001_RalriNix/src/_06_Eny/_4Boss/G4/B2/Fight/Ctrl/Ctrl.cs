@@ -1,6 +1,5 @@
 using RalriNix.Ctg.SBrg.ScPrg.PtpPol.PtpXDir;
 using Microsoft.Xna.Framework;
-using Steamworks;
 using System.Collections.Generic;
 
 namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl {

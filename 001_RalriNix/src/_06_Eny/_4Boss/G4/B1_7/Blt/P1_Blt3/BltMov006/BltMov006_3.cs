@@ -1,10 +1,8 @@
 using Microsoft.Xna.Framework;
-using SlimDX.Direct3D9;
 using AldeRen;
 using RalriNix._04_PtpHlp_Blt;
 using Game1 = RalriNix.Game1;
 using Cfg = Brg_Data_00.Cfg_UsrSet_Val;
-using Steamworks;
 
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_7.Blt.P1_Blt3.BltMov006

@@ -1,9 +1,6 @@
 using AldeRen;
 using ContentSys;
 using PathSys;
-using SlimDX;
-using SlimDX.Direct3D9;
-using SlimDX.Windows;
 using Microsoft.Xna.Framework;
 using Color = Microsoft.Xna.Framework.Color;
 using Vector2 = Microsoft.Xna.Framework.Vector2;

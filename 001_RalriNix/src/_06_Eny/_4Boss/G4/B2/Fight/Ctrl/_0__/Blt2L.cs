@@ -1,4 +1,3 @@
-using SlimDX.Direct3D9;
 using Microsoft.Xna.Framework;
 using AldeRen;
 using System.Collections.Generic;
