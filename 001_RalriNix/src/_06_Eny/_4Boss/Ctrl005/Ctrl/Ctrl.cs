@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RalriNix._006_Eny;
 using Microsoft.Xna.Framework;
 using RalriNix._06_Eny._4Boss.Ctrl005.Blt;
 using AldeRen;

@@ -2,11 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using Microsoft.Xna.Framework;
 using AldeRen;
-using FileSys;
-using GameCtt;
-using GameSys;
 using RalriNix;
-using SkinSys;
 
 using RalriNix._043_FA._1;
 using RalriNix._043_FA._2;

@@ -12,7 +12,6 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5
 	using RalriNix._043_FA._1;
 	using RalriNix._043_FA._2;
 
-	using RalriNix._06_Eny._1FA;
 
 
 

@@ -1,4 +1,3 @@
-using RalriNix._06_Eny._4Boss.G0.Eny_Blt.BltCfg;
 using RalriNix._06_Eny._4Boss.G2.B1.Blt;
 using AldeRen;
 using Microsoft.Xna.Framework;

@@ -1,5 +1,3 @@
-using RalriNix._00_Tool;
-using RalriNix._06_Eny._4Boss.G3.B1.P1.Ctrl;
 using AldeRen;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P1

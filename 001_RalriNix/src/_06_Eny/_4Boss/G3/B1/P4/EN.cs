@@ -1,6 +1,4 @@
 using RalriNix._06_Eny._2Path;
-using RalriNix._06_Eny._4Boss.G3.B1.P4.Ctrl;
-using Game1;
 using AldeRen;
 using Microsoft.Xna.Framework;
 

@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Input;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 {
-	using RalriNix._06_Eny._1FA;
 	using Path = RalriNix._06_Eny._4Boss.G4.B1_5.Path;
 
 

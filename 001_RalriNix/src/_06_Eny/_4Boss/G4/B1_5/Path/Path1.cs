@@ -9,12 +9,10 @@ using Microsoft.Xna.Framework.Input;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_5.Path
 {
-	using RalriNix._02_Up.FA._09_CreateEny;
     
 	using RalriNix._043_FA._1;
 	using RalriNix._043_FA._2;
 	using RalriNix._043_FA._3;
-	using RalriNix._043_FA._4;
 		
 	using RalriNix._06_Eny._2Path; 
 

@@ -1,6 +1,5 @@
 using AldeRen;
 using Microsoft.Xna.Framework;
-using BackSurface;
 using RalriNix._06_Eny._2Path;
 using RalriNix._06_Eny._4Boss.G4.B1_6.Path;
 

@@ -2,7 +2,6 @@ using AldeRen;
 using RalriNix._06_Eny._4Boss.G4.B1_7.Path;
 using Microsoft.Xna.Framework;
 using RalriNix._043_FA._1;
-using AldeRen.FA;
 using RalriNix._043_FA._2;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl

@@ -1,13 +1,8 @@
 using System.IO;
 using Microsoft.Xna.Framework;
 
-using XnaLen;
 using AldeRen;
-using FileSys;
-using GameCtt;
-using GameSys;
 using RalriNix;
-using SkinSys;
 using Path = System.IO.Path;
 using File = System.IO.File;
 

@@ -1,13 +1,8 @@
 using System.IO;
 using Microsoft.Xna.Framework;
 
-using XnaLen;
 using AldeRen;
-using FileSys;
-using GameCtt;
-using GameSys;
 using RalriNix;
-using SkinSys;
 using File = System.IO.File;
 
 namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl

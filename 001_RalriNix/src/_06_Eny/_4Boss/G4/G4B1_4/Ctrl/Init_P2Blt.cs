@@ -1,18 +1,12 @@
 using System.IO;
 using Microsoft.Xna.Framework;
 
-using XnaLen;
 using AldeRen;
-using FileSys;
-using GameCtt;
-using GameSys;
 using RalriNix;
 using RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl;
-using SkinSys;
 using File = System.IO.File;
 using RalriNix._06_Eny._4Boss.G4.B1_4;
 
-using RalriNix._06_Eny._4Boss.G4.G1B8.P1_Blt;
 
 namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
 {

@@ -2,14 +2,9 @@ using System.Collections.Generic;
 using System.IO;
 using Microsoft.Xna.Framework;
 
-using XnaLen;
 using AldeRen;
-using FileSys;
-using GameCtt;
-using GameSys;
 using RalriNix;
 using RalriNix._06_Eny._2Path;
-using SkinSys;
 
 using RalriNix._043_FA._1;
 using RalriNix._043_FA._2;

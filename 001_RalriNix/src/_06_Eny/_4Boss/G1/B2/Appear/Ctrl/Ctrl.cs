@@ -1,4 +1,3 @@
-using BrgWin;
 using RalriNix._06_Eny._4Boss.G1.B2.Appear.Path;
 using AldeRen;
 using Microsoft.Xna.Framework;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BrgWin;
 using RalriNix._06_Eny._2Path;
 using RalriNix._043_FA._1;
 using RalriNix._043_FA._2;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RalriNix._06_Eny;
 using RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt.Blt1.Blt1;
-using RalriNix.Hlp;
 using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt.Blt3;
-using RalriNix.Hlp;
 using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl

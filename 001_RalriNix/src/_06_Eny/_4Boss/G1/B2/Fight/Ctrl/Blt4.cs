@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不变;
 using RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt.Blt3;
-using RalriNix.Hlp;
 using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RalriNix.Hlp;
 using Microsoft.Xna.Framework;
 using RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt.Blt1.Blt1;
 

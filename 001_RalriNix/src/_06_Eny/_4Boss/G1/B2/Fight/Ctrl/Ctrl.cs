@@ -1,7 +1,6 @@
 using ContentSys;
 using AldeRen;
 using AldeRen.Ptp;
-using AldeRen.Slm;
 using PathSys;
 using Microsoft.Xna.Framework;
 

@@ -1,14 +1,5 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
-using RalriNix._06_Eny._2Non.G1.B1.Def;
-using RalriNix._06_Eny._2Non.G1.B1;
-using RalriNix._09_Bullet._3Lunatic.Ptns;
-using RalriNix._08_Bullet._2Hard.Ptns;
-using RalriNix._05_Ptc.G1.B1.Sp;
-using RalriNix._06_Eny._4Boss.G1.B1.Fight;
-using RalriNix._06_Eny._3EnyPrc;
-using RalriNix._06_Eny._4Boss.G1.B1.Fight.WeiLib;
-using RalriNix._07_Bullet._1Normal;
 
 namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
 {

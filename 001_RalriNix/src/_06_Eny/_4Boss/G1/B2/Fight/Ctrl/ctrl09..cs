@@ -1,5 +1,4 @@
 using System;
-using RalriNix.Ui._06_HlpF;
 using ContentSys.ContentCtrl;
 using ContentSys.ContentCtrl.ContentBase;
 using ContentSys.ContentCtrl.ContentMain.Chars._01_owo;
@@ -11,7 +10,6 @@ using RalriNix._06_Eny._4Boss.G1.B2.Fight.Path;
 using RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt.Blt1.Blt1;
 using RalriNix._01_BltCtrl_1.OldGrp2;
 using RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt;
-using RalriNix._06_Eny._4Boss.G3.B1.P1.Ctrl;
 using RalriNix._043_FA.Ptc._4;
 
 namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl

@@ -5,11 +5,6 @@ using Microsoft.Xna.Framework.Content;
 using AldeRen;
 using AldeRen.Ptp;
 using ContentSys;
-using RalriNix._06_Eny.Path.Lib;
-using RalriNix._06_Eny.Obj.Eny;
-using RalriNix._06_Eny.Z;
-using Rfm;
-using Lib;
 
 namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl
 {

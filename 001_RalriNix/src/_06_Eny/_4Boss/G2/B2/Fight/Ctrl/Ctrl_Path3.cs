@@ -3,7 +3,6 @@ using RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType5;
 using RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType8;
 using RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType7;
 using RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType6;
-using AldeRen.Cir;
 using Microsoft.Xna.Framework;
 using AldeRen;
 using Microsoft.Xna.Framework.Graphics;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using RalriNix._06_Eny._2Path;
-using RalriNix._00_Tool;
-using RalriNix._06_Eny._4Die;
 using AldeRen;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P1.Blt

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RalriNix._06_Eny._2Path;
-using RalriNix._00_Tool;
 using AldeRen;
 
 

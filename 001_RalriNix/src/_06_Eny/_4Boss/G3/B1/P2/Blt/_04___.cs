@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using RalriNix;
 using AldeRen;
-using AldeRen.Cir;
 using AldeRen.Ptp;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P2.Blt

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
-using AldeRen.Cir;
 using AldeRen.Ptp;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P3.Blt

@@ -1,4 +1,3 @@
-using Game1;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using System;

@@ -1,7 +1,6 @@
 using AldeRen;
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
-using _20_Stage._20_5Main;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
 {

@@ -1,7 +1,6 @@
 using AldeRen;
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
-using _20_Stage._20_5Main;
 using A = _000._0_Achievement.AchvMng;
 using D = System.Diagnostics.Debug;
 

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using RalriNix.G;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt3
 {

@@ -1,4 +1,3 @@
-using RalriNix.G;
 using AldeRen;
 using Microsoft.Xna.Framework;
 

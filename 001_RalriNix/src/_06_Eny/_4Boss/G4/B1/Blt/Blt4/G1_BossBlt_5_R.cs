@@ -1,13 +1,7 @@
 using Microsoft.Xna.Framework;
  
 using RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4;
-using RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4.BltMov001;
-using RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4.BltMov002;
-using RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4.BltMov003;
-using RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4.BltMov004;
-using RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4.BltMov005;
 using RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4.BltMov006;
-using RalriNix._49_Game;
 using AldeRen;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 
-using RalriNix._99_Ctt;
 using AldeRen;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_2.Blt.P1_Blt3

@@ -2,7 +2,6 @@
 
 using RalriNix._04_PtpHlp_Blt;
 using RalriNix._06_Eny._4Boss.G4.B1_3.Blt.P1_Blt3.BltMov006;
-using RalriNix._06_Eny._4Boss.Blt.Aim;
 using AldeRen;
 using Microsoft.Xna.Framework;
 

@@ -1,12 +1,3 @@
-using RalriNix.Code._3Braver;
-using RalriNix.Code._4HP;using RalriNix.Code.P3_2_Eny.P4_Eny;
-using RalriNix.Code.P3_2_Eny;
-using RalriNix.Code.P3_2_Eny.O1_Base_Eny.P2_Eny;
-using RalriNix.Code.P3_2_Eny.O1_Base_Eny;
-using RalriNix.Code.P3_2_Eny.O1_Base_Eny.P1_Eny;
-using RalriNix.Code.P3_2_Eny.O1_Base_Eny.O2_Eff;
-using RalriNix.Code._5Collision;
-using RalriNix.Code._2Enemy.Ds;
 using AldeRen;
 using System;
 using System.Collections.Generic;

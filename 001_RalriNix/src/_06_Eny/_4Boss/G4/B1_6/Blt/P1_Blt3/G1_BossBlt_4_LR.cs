@@ -3,10 +3,6 @@ using AldeRen;
 using ContentSys;
 using RalriNix;
 using RalriNix._01_Braver;
-using RalriNix._02_MapSys._1_MapNow;
-using RalriNix._04_Coll;
-using RalriNix._08_State;
-using RalriNix._10_Set2;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_6.Blt.P1_Blt3
 {

@@ -2,10 +2,7 @@ using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using SB4Blt037;
-using clsVect001;
 
-using PicTar001;
 
 using RalriNix._06_Eny._4Boss.G4.B1_7.Blt.P1_Blt4;
 

@@ -3,8 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
-using Tar;
-using Shat;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_7.Blt.P2_Blt01
 {

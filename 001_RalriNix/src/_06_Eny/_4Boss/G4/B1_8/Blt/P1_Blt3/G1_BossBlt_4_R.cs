@@ -1,7 +1,5 @@
 using Microsoft.Xna.Framework;
-using RalriNix.Coll;
 using AldeRen;
-using RalriNix.Ctt;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_8.Blt.P1_Blt3
 {

@@ -1,10 +1,7 @@
 using Microsoft.Xna.Framework;
-using RalriNix._UC._AskLine;
-using RalriNix._02_EnyAtk;
 using RalriNix._04_PtpHlp_Blt;
 using RalriNix._06_Eny._4Boss.G4.B1_8.Blt.P1_Blt3.BltMov006;
 using RalriNix;
-using RalriNix._06_Eny._4Boss.G1.Blt.P1_Blt3.J_D_R;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_8.Blt.P1_Blt3
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RalriNix._01_Main;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;

@@ -1,4 +1,3 @@
-using RalriNix._01_Main;
 using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P2_Blt1

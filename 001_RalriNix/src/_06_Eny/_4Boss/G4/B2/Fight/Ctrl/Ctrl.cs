@@ -1,4 +1,3 @@
-using RalriNix.Ctg.SBrg.ScPrg.PtpPol.PtpXDir;
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 

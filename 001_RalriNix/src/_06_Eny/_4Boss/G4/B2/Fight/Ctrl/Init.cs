@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 
-using RalriNix._04D_Bg;
 using RalriNix._06_Eny;
 using RalriNix._06_Eny._4Boss.G4.B1_2.Blt.P1_Blt1;
 using RalriNix._06_Eny._4Boss.G4.B1_2.Blt.P1_Blt2;
@@ -15,11 +14,7 @@ using RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._1_环;
 using RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._2_光弹;
 using RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._3_L6;
 using RalriNix._06_Eny._4Boss.G4.B2.Fight.Path;
-using RalriNix._09_FmOp;
-using RalriNix._09_FmOp.Frame;
-using RalriNix._09_FmOp.Lunatic;
 using RalriNix._043_FA.Ptc._2;
-using RalriNix._95_Sound;
 using AldeRen;
 using AldeRen.Ptp;
 

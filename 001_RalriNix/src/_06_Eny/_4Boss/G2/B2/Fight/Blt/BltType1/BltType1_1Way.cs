@@ -1,6 +1,5 @@
 using AldeRen;
 using Microsoft.Xna.Framework;
-using RalriNix._22_Gm._3Ptc.Point;
 
 namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType1
 {

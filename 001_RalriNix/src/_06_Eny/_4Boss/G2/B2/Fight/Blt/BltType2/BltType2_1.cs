@@ -1,4 +1,3 @@
-using RalriNix._00_Base;
 using RalriNix._043_FA.Ptc._2;
 using AldeRen;
 using AldeRen.Ptp;

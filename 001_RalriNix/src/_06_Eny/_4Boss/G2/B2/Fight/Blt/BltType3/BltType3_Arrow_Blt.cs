@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using RalriNix._00_Base;
 using AldeRen;
 using AldeRen.Ptp;
 

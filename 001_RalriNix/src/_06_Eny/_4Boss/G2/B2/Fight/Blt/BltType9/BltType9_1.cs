@@ -1,4 +1,3 @@
-using RalriNix._00_Base;
 using AldeRen;
 using Microsoft.Xna.Framework;
 

@@ -2,8 +2,6 @@ using AldeRen;
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 
-using ImgSys;
-using CttSys;
 using PathSys;
 
 namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType1 {

@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 
-using ImgSys;
-using CttSys;
 using PathSys;
 using AldeRen;
 

@@ -1,7 +1,5 @@
 using Microsoft.Xna.Framework;
 
-using ImgSys;
-using CttSys;
 using AldeRen;
 
 namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType3 {

@@ -1,9 +1,4 @@
 using RalriNix;
-using RalriNix._02_Bll.Share;
-using RalriNix._03_Blt;
-using RalriNix._04_Win;
-using RalriNix._05_Ply;
-using RalriNix._06_Eny._4Boss.G3.B1.P1._3L.Path;
 using AldeRen;
 using AldeRen.Ptp;
 using Microsoft.Xna.Framework;

@@ -1,5 +1,4 @@
 using RalriNix._043_FA.Ptc._4;
-using RalriNix._00_Tool;
 using Microsoft.Xna.Framework.Graphics;
 using AldeRen;
 using RalriNix;

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 
 using AldeRen;
-using RalriNix._99_Ctt;
 using RalriNix._04_PtpHlp_Blt;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_2.Blt.P1_Blt3.BltMov006

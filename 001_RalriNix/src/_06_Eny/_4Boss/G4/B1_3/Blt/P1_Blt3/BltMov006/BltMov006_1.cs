@@ -1,4 +1,3 @@
-using RalriNix._06_Eny._4Boss.Blt.Aim;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using RalriNix._04_PtpHlp_Blt;

@@ -1,9 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using CirArr;
 using AldeRen;
-using ReferenceNet;
 
 using RalriNix._04_PtpHlp_Blt;
 

@@ -1,7 +1,4 @@
 using Microsoft.Xna.Framework;
-using RalriNix._UC._AskLine;
-using RalriNix._06_Eny._4Boss.G1.Blt.P1_Blt3.J_A_L;
-using RalriNix._06_Eny.Field3;
 using RalriNix._04_PtpHlp_Blt;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_8.Blt.P1_Blt3.BltMov006

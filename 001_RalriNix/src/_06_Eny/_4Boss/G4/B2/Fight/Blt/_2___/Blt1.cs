@@ -7,7 +7,6 @@ using Vector2 = Microsoft.Xna.Framework.Vector2;
 using Vector3 = Microsoft.Xna.Framework.Vector3;
 using Vector4 = Microsoft.Xna.Framework.Vector4;
 
-using RalriNix.Xna02.Draw3_;
 
 
 namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Blt._2_光弹

@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using Pms;
-using Sys;
 
 namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P1_Blt4.BltMov006
 {
