@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+using AldeRen;
+using AldeRen.FPS;
+using AldeRen.Ptp;
+using PathSys;
+using Xunit;
+
+namespace RalriNix.Tests
+{
+	/// <summary>
+	/// The point-to-point moves and the enemy paths built of them.
+	/// </summary>
+	public class PathTests
+	{
+		static PathTests()
+		{
+			// One frame of one second: Fps 1, so MovTimeHlp.TElps is 1/6000.
+			FPS_Static.Update(new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(1)));
+			// The screen of the 800x480 resolution: the play field runs from x 208 to 592.
+			Res.W = 1f;
+			IsOutScr.Init(800, 480, Vector2.One);
+		}
+
+		const float Step = 6000f * 10f;	// ten pixels an update at TElps 1/6000
+
+		[Fact]
+		public void PtpOneTime_Update_Q_StopsAtItsEndPoint()
+		{
+			var ptp = new PtpOneTime(new Vector2(300, 100), new Vector2(300, 200));
+			int updates = 0;
+			while (!ptp.IsOver && updates < 100) { ptp.Update_Q(new Vector2(Step)); updates++; }
+
+			Assert.True(ptp.IsOver);
+			// The check comes before the step: landing on the end point costs one step more.
+			Assert.InRange(ptp.RealPos.Y, 200f, 220f);
+			Assert.Equal(300f, ptp.RealPos.X, 3);
+		}
+
+		[Fact]
+		public void PtpOneTime_SameStartAndEnd_IsOverAtOnce()
+		{
+			var ptp = new PtpOneTime(new Vector2(300, 100), new Vector2(300, 100));
+			Assert.Equal(new Vector2(300, 100), ptp.Update_Q(new Vector2(Step)));
+			Assert.True(ptp.IsOver);
+		}
+
+		[Fact]
+		public void PtpOneTime_Update_always_KeepsGoingPastTheEndUntilOffScreen()
+		{
+			var ptp = new PtpOneTime(new Vector2(300, 100), new Vector2(300, 200));
+			for (int i = 0; i < 20; i++) ptp.Update_always(new Vector2(Step), false, EBombType.DefenseField);
+			Assert.False(ptp.IsOver);
+			Assert.Equal(300f, ptp.RealPos.Y, 2);
+			for (int i = 0; i < 30; i++) ptp.Update_always(new Vector2(Step), false, EBombType.DefenseField);
+			Assert.True(ptp.IsOver);	// past the bottom edge (480) plus its 50 margin
+		}
+
+		[Fact]
+		public void MovTimeHlp_BulletTimeSlowsTimeOnlyWhileItsBombRuns()
+		{
+			Assert.Equal(0.1f, MovTimeHlp.TPlus(true, EBombType.BulletTime));
+			Assert.Equal(1f, MovTimeHlp.TPlus(false, EBombType.BulletTime));
+			Assert.Equal(1f, MovTimeHlp.TPlus(true, EBombType.DefenseField));
+		}
+
+		static PathBase MakePath(float delay)
+		{
+			var path = new PathBase();
+			var points = new List<Vector2> { new Vector2(300, 100), new Vector2(300, 200), new Vector2(300, 600) };
+			path.makePath_sub2(points, new List<float> { delay, 0f }, Vector2.Zero);
+			path.BaseInit(new Vector2(300, 100), new Vector2(300, 600), new Vector2(Step));
+			return path;
+		}
+
+		[Fact]
+		public void PathBase_RunsItsLegsInOrderTo_IsOver()
+		{
+			PathBase path = MakePath(0f);
+			var seen = new List<Vector2>();
+			int updates = 0;
+			while (!path.IsOver && updates < 200)
+			{
+				path.BaseUpdate(false, EBombType.DefenseField);
+				seen.Add(path.RealPos);
+				updates++;
+			}
+
+			Assert.True(path.IsOver);
+			Assert.True(path.Path1.IsReach[0] && path.Path1.IsReach[1]);
+			// Straight down, through the middle point, and off the bottom of the screen.
+			Assert.All(seen, p => Assert.Equal(300f, p.X, 2));
+			Assert.Contains(seen, p => p.Y >= 195 && p.Y <= 215);
+			Assert.True(path.RealPos.Y > 530);
+		}
+
+		[Fact]
+		public void PathBase_WaitsOutALegsDelayAndStopsWhileBulletTimeBegins()
+		{
+			PathBase path = MakePath(5f / 6000f);	// five updates at full time
+			for (int i = 0; i < 5; i++) path.BaseUpdate(false, EBombType.DefenseField);
+			Assert.Equal(new Vector2(300, 100), path.RealPos);
+
+			for (int i = 0; i < 3; i++) path.BaseUpdate(false, EBombType.DefenseField);
+			Vector2 moved = path.RealPos;
+			Assert.True(moved.Y > 100);
+
+			for (int i = 0; i < 10; i++) path.BaseUpdate(true, EBombType.BulletTime);
+			Assert.Equal(moved, path.RealPos);
+		}
+	}
+}
