@@ -2,8 +2,6 @@ using AldeRen;
 using PathSys;
 using Microsoft.Xna.Framework;
 using RalriNix._06_Eny._3C;
-using RalriNix._06_Eny._3C.G4.P1到达停留P2到达停留P3到达停留;
-using RalriNix._07_Wave.ShotMgr;
 
 namespace RalriNix._07_Wave.G4
 {

@@ -4,7 +4,6 @@ using PathSys;
 using RalriNix._06_Eny;
 using RalriNix._06_Eny._3C;
 using RalriNix._06_Eny._3C.G4.P1到达停留P2_左5排右5排中5排;
-using RalriNix._07_Wave.ShotMgr;
 
 
 namespace RalriNix._07_Wave.G4

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using RalriNix._06_Eny._3C;
 using RalriNix._06_Eny._3C.G4.P1到达停留P2_奇偶32_1;
 using RalriNix._06_Eny._3C.G4.P1到达停留P2_奇偶32_2;
-using RalriNix._07_Wave.ShotMgr;
 
 
 namespace RalriNix._07_Wave.G4

@@ -3,7 +3,6 @@ using PathSys;
 using Microsoft.Xna.Framework;
 using RalriNix._06_Eny._3C;
 using RalriNix._06_Eny._3C.G4.Ctrl025;
-using RalriNix._07_Wave.ShotMgr;
 
 
 namespace RalriNix._07_Wave.G4

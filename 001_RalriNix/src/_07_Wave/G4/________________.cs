@@ -1,10 +1,8 @@
 using AldeRen;
 using Microsoft.Xna.Framework;
 using PathSys;
-using RalriNix._07_Wave.ShotMgr;
 using RalriNix._06_Eny;
 using RalriNix._06_Eny._3C;
-using RalriNix._06_Eny._3C.G4.周围陆续出现向圆心方向停留再返回;
 
 
 namespace RalriNix._07_Wave.G4

@@ -11,7 +11,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
-using _00_CSCS;
 using RalriNix._06_Eny;
 using AldeRen;
 using RalriNix._00_Hlp;

@@ -9,7 +9,6 @@ using Microsoft.Xna.Framework.Input;
 using AldeRen;
 using RalriNix._00_Hlp;
 
-using _00_CSCS;
 using RalriNix._06_Eny;
 using RalriNix._06_Eny._3C.G4.Laser._2_1Way_Ro1;
 using RalriNix._06_Eny._3C.G4.Laser._2_1Way_Ro2;

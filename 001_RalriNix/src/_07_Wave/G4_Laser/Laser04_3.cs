@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using RalriNix._01_System;
 using RalriNix._06_Eny;
 using RalriNix._06_Eny._3C.G4.Laser._2_1Way_Ro3;
 using Res = AldeRen.Res;

@@ -1,14 +1,12 @@
 using RalriNix;
 using RalriNix._00_Hlp.Effect2D;
 
-using RalriNix._14_ConstDataDefine;
 using RalriNix._01_Braver;
 using RalriNix._00_Hlp;
 
 using RalriNix._08_UI;
 
 using RalriNix._10_Play.G4;
-using RalriNix._10_Play.G4_L._09_ChkHit;
 
 
 namespace RalriNix._10_Play.G4_L

@@ -1,5 +1,4 @@
 using RalriNix;
-using RalriNix._14_ConstDataDefine;
 using RalriNix._01_Braver;
 using RalriNix._00_Hlp;
 

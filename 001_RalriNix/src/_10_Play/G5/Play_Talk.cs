@@ -1,4 +1,3 @@
-using RalriNix._09_Ply;
 using RalriNix._08_UI;
 
 using Microsoft.Xna.Framework;

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 
 using AldeRen;
 using Microsoft.Xna.Framework.Graphics;
-using RalriNix._06_Eny._3C.G2.圆周落半段_左;
 using RalriNix._06_Eny._3C.G3.往返向下_左右左右;
 using RalriNix._06_Eny._3C.G3.往返向下_右左右左;
 using RalriNix._06_Eny._3C.G3.屏中心圆环PTP_Braver1_Type1;

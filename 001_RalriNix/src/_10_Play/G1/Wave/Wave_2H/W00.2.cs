@@ -9,10 +9,6 @@ namespace RalriNix._10_Play.G1.Wave.Wave_2H
 		using _06_Eny._3C.G1;
 		using _06_Eny._3C.G1.P1到达停留P2_左2排右2排中2排;
 
-		using Eny_Matrix = _06_Eny._3C.Matrix;
-		using Eny_EnyTama = _06_Eny._3C.EnyTama;
-		using Eny_Ctrl = _06_Eny._3C.Ctrl;
-		using A000000Level = _06_Eny._3C.G1.LevelAdd;
 
 		/// <summary>
 		/// Wave of fourteen enemies in a single combo pool, released one by one in slot order from

@@ -11,10 +11,6 @@ namespace RalriNix._10_Play.G1.Wave.Wave_2H
 		using _06_Eny._3C.G1.P1到达停留P2_360两组错位45度与错位十字;
 		using Two = _06_Eny._3C.G1.两颗分叉.EN;
 
-		using Eny_Matrix = _06_Eny._3C.Matrix;
-		using Eny_EnyTama = _06_Eny._3C.EnyTama;
-		using Eny_Ctrl = _06_Eny._3C.Ctrl;
-		using A000000Level = _06_Eny._3C.G1.LevelAdd;
 
 		/// <summary>
 		/// Wave of eleven enemy groups released one after another; a group only starts once the one

@@ -1,11 +1,8 @@
 namespace RalriNix._10_Play.G2.Wave._03_Boss1
 {
     using System.Collections.Generic;//.List
-    using _00_Cfg;
     using _00_Hlp;
-    using _00_Hlp.ResSys;
     using AldeRen;
-    using _9_Wave;
 
     public class Boss1_Eny2
     {

@@ -1,6 +1,5 @@
 namespace RalriNix._10_Play.G2.Wave._03_Boss1
 {
-    using _9_Wave;
 
     /// <summary>
     /// Thin holder that resets base wave state and forwards Init and Draw to its single inner wave.

@@ -3,11 +3,9 @@ namespace RalriNix._10_Play.G2.Wave._03_Boss1
     using AldeRen;//.OTT
     using Microsoft.Xna.Framework;
     using _00_Hlp;
-    using _00_Hlp.ResSys;
     using _00_Hlp.Score;
     using RalriNix._06_Eny._3C.G2.绕圈L; 
     using _10_Play;
-    using _9_Wave;
 
     /// <summary>
     /// Twenty circling enemies, even indices from the EN type and odd ones from the 绕圈R type,

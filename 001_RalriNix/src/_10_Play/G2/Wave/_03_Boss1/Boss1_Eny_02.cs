@@ -1,7 +1,5 @@
 namespace RalriNix._10_Play.G2.Wave._03_Boss1
 {
-    using _00_Hlp.ResSys;
-    using _9_Wave;
 
     public class Boss1_Eny_02 : WaveEnyBase
     {

@@ -2,7 +2,6 @@ namespace RalriNix._10_Play.G2.Wave._03_Boss1
 {
     using Microsoft.Xna.Framework;
     using AldeRen;
-    using _9_Wave;
     using _00_Hlp.Score;
     using _10_Play;
 

@@ -1,6 +1,5 @@
 namespace RalriNix._10_Play.G2.Wave._03_Boss1
 {
-    using _9_Wave;
 
     /// <summary>
     /// Holder used 120 times by Boss1_Eny2, forwarding to one inner wave.

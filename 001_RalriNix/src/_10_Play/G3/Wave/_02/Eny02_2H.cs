@@ -1,6 +1,5 @@
 using RalriNix._00_Hlp;
 using Microsoft.Xna.Framework;
-using RalriNix._10_Play._12_Explosion;
 using RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1;
 using AldeRen;
 using ContentSys;

@@ -1,4 +1,3 @@
-using RalriNix.Views;
 using AldeRen;
 using RalriNix._10_Play.G3.Wave.Wave_3L;
 

@@ -1,4 +1,3 @@
-using RalriNix.Views;
 using AldeRen;
 
 namespace RalriNix._10_Play.G3.Wave._06

@@ -1,6 +1,4 @@
-using RalriNix.Views;
 using AldeRen;
-using RalriNix._10_Play.G3.EnyCtrl;
 using RalriNix._10_Play.G3.Wave.Wave_2H;
 
 namespace RalriNix._10_Play.G3.Wave._06

@@ -1,5 +1,4 @@
 using RalriNix._00_Hlp.Effect2D;
-using RalriNix._10_Play.G3.Background;
 using AldeRen;
 using Microsoft.Xna.Framework;
 

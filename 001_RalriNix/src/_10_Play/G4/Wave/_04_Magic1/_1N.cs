@@ -1,5 +1,3 @@
-using RalriNix._006_Lot;
-using RalriNix._10_Play._001_Base;
 using RalriNix._10_Play.G4.Wave;
 using AldeRen;
 using RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._1;

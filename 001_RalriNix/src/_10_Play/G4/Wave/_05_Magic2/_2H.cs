@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using Microsoft.Xna.Framework;
 namespace RalriNix._10_Play.G4.Wave._05_Magic2
 {

@@ -1,5 +1,4 @@
 using RalriNix._06_Eny._4Boss;
-using RalriNix.Play.Shot;
 
 namespace RalriNix._10_Play.G4.Wave._06_Eny2
 {

@@ -1,6 +1,4 @@
 using AldeRen;
-using RalriNix._002_Loading;
-using RalriNix._10_Play._001_Base;
 using RalriNix._10_Play.G4.Wave;
 using RalriNix._10_Play.G4.Wave.Wave_3L._1Eny1_Laser._2;
 using Microsoft.Xna.Framework;

@@ -2,9 +2,6 @@ using RalriNix._00_Hlp;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Media;
-using RalriNix._00_Hlp.CG;
-using RalriNix.Play.Shot;
-using RalriNix._08_UI._0_PlayScreen;
 using RalriNix._06_Eny._4Boss.G4.B2.Fight;
 
 namespace RalriNix._10_Play.G4.Wave._08_Boss2

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using RalriNix._06_Eny;
-using RalriNix.Play.Shot;
 
 namespace RalriNix._10_Play.G4.Wave._09_Magic3未使用
 {

@@ -1,5 +1,4 @@
 using AldeRen;
-using AldeRen.Draw;
 using Microsoft.Xna.Framework;
 
 

@@ -1,5 +1,4 @@
 using AldeRen;
-using RalriNix._99_Core.types;
 using _3C = RalriNix._06_Eny._3C;
 namespace RalriNix._10_Play.G1.Wave.Wave_2H._1Eny1 {
     /// <summary>

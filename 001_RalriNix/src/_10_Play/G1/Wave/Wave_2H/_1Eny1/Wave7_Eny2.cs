@@ -1,4 +1,3 @@
-using RalriNix._00_Hlp.CfgSys;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;

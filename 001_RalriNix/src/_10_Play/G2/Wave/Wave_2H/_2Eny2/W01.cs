@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 
 using AldeRen;
 
-using AldeRen.OttType;
 
 namespace RalriNix._10_Play.G2.Wave.Wave_2H._2Eny2
 {

@@ -1,7 +1,6 @@
 using RalriNix._00_Hlp;
 using RalriNix._00_Hlp.Score;
 using RalriNix._06_Eny._3C.NoUse.P1到达停留P2_16;
-using Cst;
 using AldeRen;
 using Microsoft.Xna.Framework;
 

@@ -1,8 +1,5 @@
 using RalriNix._00_Hlp;
-using RalriNix._04_Pos;
-using RalriNix._05_Eny;
 using RalriNix._07_Wave.G3.PTP;
-using RalriNix._07_Wave.G4._Path;
 using AldeRen;
 using Microsoft.Xna.Framework;
 

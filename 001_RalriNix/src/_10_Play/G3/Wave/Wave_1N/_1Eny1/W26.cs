@@ -1,6 +1,5 @@
 using RalriNix._07_Wave.G3.PTP;
 using RalriNix._07_Wave.G3.圆;
-using RalriNix._07_Wave.G4._Path;
 using AldeRen;
 using Microsoft.Xna.Framework;
 

@@ -1,5 +1,4 @@
 using AldeRen;
-using AldeRen.GraphSys;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;

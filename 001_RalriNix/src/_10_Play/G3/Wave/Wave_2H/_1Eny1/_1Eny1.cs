@@ -1,6 +1,5 @@
 using RalriNix._00_Hlp;
 using RalriNix._00_Hlp.Score;
-using RalriNix._06_Path;
 using RalriNix._07_Wave.G3.PTP;
 using RalriNix._07_Wave.G3.圆;
 using AldeRen;

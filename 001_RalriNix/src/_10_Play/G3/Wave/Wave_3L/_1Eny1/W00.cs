@@ -1,10 +1,6 @@
 using RalriNix._00_Hlp;
-using RalriNix._04_Pos;
-using RalriNix._05_Eny;
-using RalriNix._06_Ani;
 using RalriNix._07_Wave.G3;
 using RalriNix._07_Wave.G3.圆;
-using RalriNix._07_Wave.G4._Path;
 using AldeRen;
 using Microsoft.Xna.Framework;
 

@@ -1,7 +1,4 @@
-using RalriNix._04_Pos;
-using RalriNix._05_Eny;
 using RalriNix._07_Wave.G3.圆;
-using RalriNix._07_Wave.G4._Path;
 using AldeRen;
 using Microsoft.Xna.Framework;
 

@@ -1,9 +1,7 @@
 using Microsoft.Xna.Framework;
 
 using RalriNix._00_Hlp.Score;
-using RalriNix._06_Eny._1_SX3C.A;
 using AldeRen;
-using Main_XNB;
 using PathSys;
 
 using Wav = RalriNix._07_Wave.G4.上到下_跟踪导弹1左右同时;

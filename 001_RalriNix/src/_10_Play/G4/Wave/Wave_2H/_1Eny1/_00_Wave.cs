@@ -3,7 +3,6 @@ using AldeRen;
 using RalriNix._00_Hlp;
 using RalriNix._07_Wave.G4;
 using RalriNix._00_Hlp.Score;
-using RalriNix.Properties;
 
 namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny1
 {

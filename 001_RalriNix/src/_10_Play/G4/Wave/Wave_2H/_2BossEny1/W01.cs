@@ -3,8 +3,6 @@ using AldeRen;
 using RalriNix._06_Eny;
 using RalriNix._06_Eny._3C.G1.两颗分叉;
 
-using RalriNix._00_Hlp.HlpWnd;
-using RalriNix._01_Cfg;
 namespace RalriNix._10_Play.G4.Wave.Wave_2H._2BossEny1
 {
     /// <summary>

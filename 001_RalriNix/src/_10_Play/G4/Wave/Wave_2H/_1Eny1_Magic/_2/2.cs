@@ -1,11 +1,9 @@
 using AldeRen;
-using AldeRen.Paths;
 using PathSys;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 
 
-using RalriNix._10_Play._8_Boss.Phase3.K;
 
 
 namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny1_Magic._2

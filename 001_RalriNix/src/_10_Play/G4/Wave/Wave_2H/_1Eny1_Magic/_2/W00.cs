@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 
-using RalriNix._043_FA.MagicLineSys.G1;
 using RalriNix._06_Eny._3C.G4.左3向右甩右3向左甩;
 using AldeRen;
 using PathSys;

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 
-using RalriNix._043_FA.MagicLineSys.G1;
 using Magic5_1 = RalriNix._043_FA.MagicLineSys.Magic5_1;
 using Magic5_2 = RalriNix._043_FA.MagicLineSys.Magic5_2;
 using AldeRen;

@@ -2,15 +2,7 @@ using Microsoft.Xna.Framework;
 using AldeRen;
 
 using Game1 = RalriNix.Game1;
-using LSParam = RalriNix._0_Assets.G4._0_Cfg.BMCfg.BulletMLBase.Laser.LSParam;
-using Cfg = RalriNix._0_Assets.G4._0_Cfg.Play;
-using EnyType = AldeRen.EnyType;
-using GolType = AldeRen.GolType;
-using BarrageInfo = RalriNix._0_Assets.G4._0_Cfg.BMCfg.Eny.EnyBarrageInfo;
-using EffectType = RalriNix._0_Assets.G4._0_Cfg.Play.Draw2D.Techniques.EffectType;
 
-using Tex2D = AldeRen.CT2DB1;
-using A = RalriNix._0_Assets.G4._0_Cfg.Play.WavePattern.Win02;
 
 namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny1_Laser._2
 {

@@ -3,9 +3,7 @@ using RalriNix._00_Hlp;
 using RalriNix._00_Hlp.Score;
 using RalriNix._06_Eny._3C.G4.左3向右甩右3向左甩;
 using AldeRen;
-using RalriNix._042_Bg;
 using RalriNix._043_FA.MagicLineSys.Magic3;
-using RalriNix._10_Play._01_G4Ctrl;
 
 namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny1_Magic._2
 {

@@ -2,10 +2,7 @@ using Microsoft.Xna.Framework;
 using AldeRen;
 
 using Game1 = RalriNix.Game1;
-using Cfg = RalriNix._0_Assets.G4._0_Cfg.Play;
 
-using Tex2D = AldeRen.CT2DB1;
-using A = RalriNix._0_Assets.G4._0_Cfg.Play.WavePattern.Win02;
 
 namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny1_Magic._3
 {
