@@ -39,13 +39,13 @@ namespace ContentSys.ContentCtrl
 
         void InitExplosionA_rb_10F_xp()
         {
-            stctFAExplA_rb_10F_xp = new StctFrmAnime2(25f, Ctt2DPrm.X_ExplA_rb_10F_xp, Ctt2DPrm.Y_ExplA_rb_10F_xp,192,192);
+            stctFAExplA_rb_10F_xp = new StctFrmAnime2(25f, Ctt2DPrmDefine.X_ExplA_rb_10F_xp, Ctt2DPrmDefine.Y_ExplA_rb_10F_xp,192,192);
             v2ExplA_rb_10F_xp_Origin = new Vector2(96, 96);
         }
 
         void InitWave01_bw_xp()
         {
-            stctFAWave01_bw_xp = new StctFrmAnime2(20f, Ctt2DPrm.X_Wave01_bw_xp, Ctt2DPrm.Y_Wave01_bw_xp,192,192);
+            stctFAWave01_bw_xp = new StctFrmAnime2(20f, Ctt2DPrmDefine.X_Wave01_bw_xp, Ctt2DPrmDefine.Y_Wave01_bw_xp,192,192);
             v2Wave01_bw_xp_Origin = new Vector2(96, 96);
         }
 
@@ -53,21 +53,21 @@ namespace ContentSys.ContentCtrl
         void InitLaserA_xp()
         {
             for (int n = 0; n < stctFALaserA_xp.Length; n++)
-                stctFALaserA_xp[n] = new StctFrmAnime2(40f, Ctt2DPrm.X_LaserA_xp, Ctt2DPrm.Y_LaserA_xp, 192, 192);
+                stctFALaserA_xp[n] = new StctFrmAnime2(40f, Ctt2DPrmDefine.X_LaserA_xp, Ctt2DPrmDefine.Y_LaserA_xp, 192, 192);
             v2LaserA_xp_Origin = new Vector2(96, 96);
         }
 
         void Init琪露诺()
         {
             // The interval is 7500 / 105, which is about 71.4 per frame.
-            stct琪露诺bit = new StctFrmAnime2(7500f / 105, Ctt2DPrm.X_琪露诺, Ctt2DPrm.Y_琪露诺, 64, 64);
+            stct琪露诺bit = new StctFrmAnime2(7500f / 105, Ctt2DPrmDefine.X_琪露诺, Ctt2DPrmDefine.Y_琪露诺, 64, 64);
             v2琪露诺BitCenter = new Vector2(32, 32);
         }
         void Init咲夜()
         {
             // The interval is 4000 / 32 = 125 per frame. The frame is 32 × 64, so the center is
             // (16, 32).
-            stct咲夜bit = new StctFrmAnime2(4000f / 32, Ctt2DPrm.X_咲夜, Ctt2DPrm.Y_咲夜, 32, 64);
+            stct咲夜bit = new StctFrmAnime2(4000f / 32, Ctt2DPrmDefine.X_咲夜, Ctt2DPrmDefine.Y_咲夜, 32, 64);
             v2咲夜BitCenter = new Vector2(16, 32);
         }
 

@@ -84,7 +84,7 @@ namespace ContentSys
 
         public Ptc cPtc;
 
-        public 浮游炮 c浮游炮OnePic;
+        public Eny浮游炮 c浮游炮OnePic;
 
         public 箭头 c箭头;
         public Magic cMagic;
@@ -182,7 +182,7 @@ namespace ContentSys
             cPtc = new Ptc(Prefix1, ResScale_V2, _g);
 
             /*玩家用 浮游炮*/
-            c浮游炮OnePic = new 浮游炮(Prefix1, ResScale_V2, _g);
+            c浮游炮OnePic = new Eny浮游炮(Prefix1, ResScale_V2, _g);
 
             c箭头 = new 箭头(Prefix1, ResScale_V2, _g);
 

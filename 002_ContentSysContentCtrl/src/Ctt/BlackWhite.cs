@@ -1,4 +1,3 @@
-using AldeRen.Helper;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using AldeRen.Helper;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;

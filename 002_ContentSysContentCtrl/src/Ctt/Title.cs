@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 using AldeRen;
-using AldeRen.Help103x;
 namespace ContentSys.ContentCtrl.Ctt
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using ContentSys.ContentCtrl.CtCt;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;

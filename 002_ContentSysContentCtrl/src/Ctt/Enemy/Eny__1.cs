@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
 using AldeRen;
-using AldeRen.Pic;
 
 namespace ContentSys.ContentCtrl.Ctt.Enemy
 {

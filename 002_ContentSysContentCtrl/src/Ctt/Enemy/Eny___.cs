@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
-using AldeRen.AboutGame;
-using AldeRen.Pic;
 
 namespace ContentSys.ContentCtrl.Ctt.Enemy
 {
@@ -26,6 +24,22 @@ namespace ContentSys.ContentCtrl.Ctt.Enemy
 
             // Called last, after the textures, scale and shadow offset are all set.
             Pic.BuildOthers();
+        }
+
+        /// <summary>
+        /// _ro is the turn in radians about the picture's centre.
+        /// </summary>
+        public void Draw(SpriteBatch _sb, Vector2 _p, float _ro)
+        {
+            _sb.Draw(Pic._01Texture[0], _p, Pic._02Rec, Color.White, _ro, Pic._03Center, Pic._04Scale, SpriteEffects.None, 0);
+        }
+        /// <summary>
+        /// _ro3600 is an index into Cir.c3600 (tenths of a degree); it turns the picture the way
+        /// the float callers do, -(ro[_ro3600] - ro[900]).
+        /// </summary>
+        public void Draw(SpriteBatch _sb, Vector2 _p, int _ro3600)
+        {
+            Draw(_sb, _p, -(AldeRen.Cir.c3600.ro[_ro3600] - AldeRen.Cir.c3600.ro[900]));
         }
     }
 }

@@ -1,4 +1,3 @@
-using ContentSys.Mgrs;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;

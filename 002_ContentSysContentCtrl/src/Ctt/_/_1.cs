@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using AldeRen;
-using AldeRen.Help103x;
 namespace ContentSys.ContentCtrl.Ctt.鱼
 {
     /// <summary>

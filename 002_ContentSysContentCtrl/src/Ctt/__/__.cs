@@ -1,5 +1,5 @@
 using AldeRen;
-using AldeRen.Cir;
+using static AldeRen.Cir;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
