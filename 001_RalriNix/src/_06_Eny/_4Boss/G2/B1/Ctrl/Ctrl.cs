@@ -9,6 +9,7 @@ using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
 {
+    using Blt = RalriNix._06_Eny._4Boss.G2.B1.Ctrl; // the patterns Init holds are the controllers of this namespace
     /// <summary>
     /// Holds the boss path and the seven wave groups. Each group is one set of bullet patterns,
     /// fired as the boss reaches points on its path.

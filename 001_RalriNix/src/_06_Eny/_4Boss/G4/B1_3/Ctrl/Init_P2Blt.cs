@@ -5,6 +5,7 @@ using RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt4;
 using AldeRen;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl {
+    using Blt = RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt1.Blt;
     /// <summary>
     /// Bullet pools and timers for the second phase. Every array has ct entries, and slot i in one
     /// array belongs with slot i in the others. The timer, the bullets and IsLastBlt at the same

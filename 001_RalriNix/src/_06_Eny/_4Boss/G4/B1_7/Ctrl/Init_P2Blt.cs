@@ -10,6 +10,7 @@ using RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P2_Blt1;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
 {
+    using Blt = RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P2_Blt00.Blt;
     public class Init_P2Blt
     {
         /// <summary>

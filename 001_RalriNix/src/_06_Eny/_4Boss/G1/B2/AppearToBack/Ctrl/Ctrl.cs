@@ -3,7 +3,7 @@ using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._4Boss.G1.B2.AppearToBack.Ctrl
 {
-    public class Ctrl : _00_Ctrl.CtrlBase
+    public class Ctrl : CtrlBase
     {
         public Init init = new Init();
 

@@ -3,7 +3,7 @@ using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._4Boss.G1.B2.AppearToBack.Ctrl
 {
-    public class Init : _00_Ctrl.InitBase
+    public class Init : InitBase
     {
         public Path.Path0 enyPath0;
 

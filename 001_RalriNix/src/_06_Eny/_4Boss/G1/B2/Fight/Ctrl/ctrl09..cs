@@ -11,6 +11,7 @@ using RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt.Blt1.Blt1;
 using RalriNix._01_BltCtrl_1.OldGrp2;
 using RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt;
 using RalriNix._043_FA.Ptc._4;
+using _07_4way = RalriNix._06_Eny._4Boss.G3.B1.P1.Blt._07_4way;
 
 namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
 {
@@ -192,7 +193,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
             bltLunatic_2.Init();
 
             // This is set after Init so that Init does not overwrite it.
-            bltLunatic_2.blt.IsScreen屏幕边缘 = true;
+            bltLunatic_2.IsScreen屏幕边缘 = true;
         }
 
         /// <summary>

@@ -3,10 +3,10 @@ using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 using AldeRen;
 
-using Blt = RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt._01_360随机;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
 {
+    using Blt = RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt._01_360随机;
     /// <summary>
     /// Controller for the random 360-degree pattern, whose bullets are stored in a 2D position
     /// grid.

@@ -3,10 +3,10 @@ using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 using AldeRen;
 
-using Blt = RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt._02_360两束;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
 {
+    using Blt = RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt._02_360两束;
     /// <summary>
     /// Controller for the two-beam 360-degree pattern, which uses two bullet grids and an extra
     /// APos array.

@@ -3,10 +3,10 @@ using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 using AldeRen;
 
-using Blt = RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt._04_波浪;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
 {
+    using Blt = RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt._04_波浪;
     /// <summary>
     /// Controller for the wave pattern: it draws the bullets, turns them into a storm when the
     /// enemy reaches zero HP or the bomb shield starts, and reports when it is finished.

@@ -3,10 +3,10 @@ using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 using AldeRen;
 
-using Blt = RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt._05_光球跟踪;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
 {
+    using Blt = RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt._05_光球跟踪;
     /// <summary>
     /// Controller for the tracking light-ball pattern; it uses the same timers and end rules as the
     /// other patterns.

@@ -3,13 +3,13 @@ using Microsoft.Xna.Framework.Graphics;
 
 using System;
 using AldeRen;
-using Path = RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Path.Path0;
 using EnyFA = RalriNix._043_FA._1.FA1C;
 
 //TestCrystal
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl.Eny
 {
+    using Path = RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Path.Path0;
     public class Crystal
     {
         /// <summary>
