@@ -10,7 +10,6 @@ using RalriNix;
 using RalriNix._043_FA;
 using _1 = RalriNix._043_FA._1;
 using _2 = RalriNix._043_FA._2;
-using Ptp = AldeRen.Ptp;
 
 namespace RalriNix._06_Eny._2Path
 {

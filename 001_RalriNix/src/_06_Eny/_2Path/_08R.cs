@@ -2,7 +2,6 @@ using RalriNix._043_FA._1;
 using AldeRen;
 using AldeRen.Ptp;
 using Microsoft.Xna.Framework;
-using AldeRen.Ptp.PtpAryBase;
 using RalriNix._043_FA._2;
 
 namespace RalriNix._06_Eny._2Path

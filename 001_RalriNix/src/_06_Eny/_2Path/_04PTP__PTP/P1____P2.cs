@@ -4,7 +4,6 @@ using AldeRen;
 using RalriNix;
 using RalriNix._06_Eny;
 using RalriNix._06_Eny._2Path;
-using RalriNix._06_Eny._2Path.Single;
 using RalriNix._06_Eny._2Path._04PTP停留PTP;
 using RalriNix._043_FA._1;
 using RalriNix._043_FA._2;

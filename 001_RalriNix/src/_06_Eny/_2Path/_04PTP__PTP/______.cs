@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using AldeRen;
 using RalriNix._06_Eny._2Path;
-using RalriNix._06_Eny._2Path.Single;
 using RalriNix._06_Eny._2Path._04PTP停留PTP;
 using RalriNix._043_FA._1;
 using RalriNix._043_FA._2;

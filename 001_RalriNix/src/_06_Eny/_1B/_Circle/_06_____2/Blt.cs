@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using AldeRen;
-using ObjSys;
 using MGPos = Microsoft.Xna.Framework.Vector2;
 //*******************************************************
 #endregion

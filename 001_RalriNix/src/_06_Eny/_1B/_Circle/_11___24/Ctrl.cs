@@ -1,6 +1,4 @@
 using RalriNix._00_Hlp;
-using RalriNix._06_Eny._1B._Circle._43_扩散;
-using RalriNix._06_Eny._1B._Circle._99_S9;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using AldeRen;

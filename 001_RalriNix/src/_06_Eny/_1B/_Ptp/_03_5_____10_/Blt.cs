@@ -1,8 +1,6 @@
 using RalriNix._04_PtpHlp_Blt;
 using ContentSys;
 using AldeRen;
-using AldeRen.XnaHlp;
-using ContentSys.ini._06.Eny._1A;
 using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._1B._Ptp._03_5发散弹连续10组

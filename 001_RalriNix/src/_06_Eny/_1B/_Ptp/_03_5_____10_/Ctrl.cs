@@ -1,10 +1,8 @@
 using RalriNix._04_PtpHlp_Blt;
-using ContentSys.ini;
 using AldeRen;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using ContentSys;
-using ContentSys.ini._06.Eny._1A;
 
 namespace RalriNix._06_Eny._1B._Ptp._03_5发散弹连续10组
 {

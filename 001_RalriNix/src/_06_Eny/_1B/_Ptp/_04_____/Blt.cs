@@ -1,6 +1,5 @@
 using ContentSys;
 using AldeRen;
-using AldeRen.XnaHlp;
 using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._1B._Ptp._04_发散旋转

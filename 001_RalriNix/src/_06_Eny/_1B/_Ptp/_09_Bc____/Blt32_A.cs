@@ -1,7 +1,6 @@
 using ContentSys;
 using AldeRen;
 using Microsoft.Xna.Framework;
-using ContentSys.ini._06.Eny._1A;
 
 namespace RalriNix._06_Eny._1B._Ptp._09_Bc多叉弹幕
 {

@@ -10,14 +10,9 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 using RalriNix;
-using RalriNix.Properties;
-using RalriNix._01_FileAcc_;
 using AldeRen;
 using RalriNix._06_Eny._1B;
-using RalriNix._99_BreakEny;
-using RalriNix._04_PtpHlp_Hit2;
 using RalriNix._04_PtpHlp_Blt;
-using RalriNix._09_AnyHlp_2D;
 using AldeRen;
 
 namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排2

@@ -5,7 +5,7 @@ namespace RalriNix._06_Eny._1B._Ptp._13_点对点2
     using Microsoft.Xna.Framework;
     using System.Collections.Generic;
 
-    using static RalriNix.Compt.Game1;
+    using static RalriNix.Game1;
 
     /// <summary>
     /// Row of BNum bullets, all launched from points offset along X toward the same end point, one

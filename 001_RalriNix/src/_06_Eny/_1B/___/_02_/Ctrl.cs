@@ -5,7 +5,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
     using Microsoft.Xna.Framework;
     using System.Collections.Generic;
 
-    using static RalriNix.Compt.Game1;
+    using static RalriNix.Game1;
     using static AldeRen.Cir;
     using static AldeRen.Res;
 

@@ -3,10 +3,8 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 using AldeRen;
-using RalriNix._06_Eny._1B._Atan;
 using RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随Braver变化;
 using RalriNix._06_Eny._2Path;
-using RalriNix._03_GamS._2;
 
 namespace RalriNix._06_Eny._3C.G2.R2直线一排子弹目标随Braver变化
 {

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Input;
 using AldeRen;
 using RalriNix;
 using RalriNix._06_Eny;
-using RalriNix._06_Eny._1B._Atan;
 using RalriNix._06_Eny._2Path;
 using RalriNix._06_Eny._1B._Ptp._01_1Way多组;
 

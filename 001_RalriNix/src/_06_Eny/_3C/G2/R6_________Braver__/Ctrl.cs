@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 using AldeRen;
-using RalriNix._06_Eny._1B._Atan;
 using RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随Braver变化;
 using RalriNix._06_Eny._2Path;
 

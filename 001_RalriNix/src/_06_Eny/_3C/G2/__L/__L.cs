@@ -9,7 +9,7 @@ namespace RalriNix._06_Eny._3C.G2.绕圈L
     /// <summary>
     /// Mirror of the right-hand looping wave, with the same flow and a left-hand path.
     /// </summary>
-    public class Init : AldeRen.InitBase
+    public class Init : InitBase
     {
         public _13绕圈L path;
         
@@ -30,7 +30,7 @@ namespace RalriNix._06_Eny._3C.G2.绕圈L
         }
     }
     
-    public class Ctrl : AldeRen.CtrlBase
+    public class Ctrl : CtrlBase
     {
         public Init init = new Init();
         
@@ -87,7 +87,7 @@ namespace RalriNix._06_Eny._3C.G2.绕圈L
     }; 
     
     
-    public class EN : AldeRen.ENBase
+    public class EN : ENBase
     {
         public bool IsOver_Blt {get{return ctrl.init.blt1.IsOver;}}
         public bool IsOver_Eny {get{return ctrl.init.path.IsOver;}}

@@ -10,7 +10,7 @@ namespace RalriNix._06_Eny._3C.G2.绕圈R
     /// Setup data for one looping enemy on the right-hand variant: its path object and the bullet
     /// pattern it fires.
     /// </summary>
-    public class Init : AldeRen.InitBase
+    public class Init : InitBase
     {
         public _13绕圈R path;
         
@@ -35,7 +35,7 @@ namespace RalriNix._06_Eny._3C.G2.绕圈R
 
     
     
-    public class EN : AldeRen.ENBase
+    public class EN : ENBase
     {
         public bool IsOver_Blt {get{return ctrl.init.blt.IsOver;}}
         public bool IsOver_Eny {get{return ctrl.init.path.IsOver;}}
@@ -78,7 +78,7 @@ namespace RalriNix._06_Eny._3C.G2.绕圈R
         }
     }
     
-    public class Ctrl : AldeRen.CtrlBase
+    public class Ctrl : CtrlBase
     {
         public Init init = new Init();
         

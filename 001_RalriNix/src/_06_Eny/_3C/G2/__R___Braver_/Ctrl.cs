@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 using AldeRen;
-using RalriNix._06_Eny._1B._Atan;
 using RalriNix._06_Eny._2Path;
 
 using RalriNix._06_Eny._3C;

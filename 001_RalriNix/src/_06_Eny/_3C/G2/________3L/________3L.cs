@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._3C.G2.随机椭圆发散圆球3L
 {
-    public class Init : AldeRen.InitBase
+    public class Init : InitBase
     {
         public _10L path;
         
@@ -28,7 +28,7 @@ namespace RalriNix._06_Eny._3C.G2.随机椭圆发散圆球3L
         }
     }
     
-    public class EN : AldeRen.ENBase
+    public class EN : ENBase
     {
         public bool IsOver_Blt {get{return ctrl.init.blt1.IsOver;}}
         public bool IsOver_Eny {get{return ctrl.init.path.IsOver;}}
@@ -60,7 +60,7 @@ namespace RalriNix._06_Eny._3C.G2.随机椭圆发散圆球3L
         }
     }
     
-    public class Ctrl : AldeRen.CtrlBase
+    public class Ctrl : CtrlBase
     {
         public Init init = new Init();
         public Ctrl() : base( )

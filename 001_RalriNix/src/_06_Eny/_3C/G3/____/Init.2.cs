@@ -1,11 +1,7 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
 using RalriNix._06_Eny._2Path;
-using RalriNix._006_Js._001_G._1;
-using RalriNix._006_Js._001_G._0_Ele._0_Cfg;
 
-using Game1;
-using RalriNix._006_Js._001_G._0_Ele._0_Cfg._1_Ptp_G;
 
 namespace RalriNix._06_Eny._3C.G3.右上出现 {
     /// <summary>

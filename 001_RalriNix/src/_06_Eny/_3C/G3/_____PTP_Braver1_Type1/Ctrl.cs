@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
 using RalriNix._06_Eny._2Path;
-using RalriNix._006_Js._001_G._0_Ele._0_Cfg._1_Ptp_G;
 
 namespace RalriNix._06_Eny._3C.G3.屏中心圆环PTP_Braver1_Type1 {
     /// <summary>

@@ -1,12 +1,8 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
 using RalriNix._06_Eny._2Path;
-using RalriNix._006_Js._001_G._1;
 using RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不变;
-using RalriNix._006_Js._001_G._0_Ele._0_Cfg;
 
-using Game1;
-using RalriNix._006_Js._001_G._0_Ele._0_Cfg._1_Ptp_G;
 
 namespace RalriNix._06_Eny._3C.G3.屏中心圆环PTP_Braver1_Type1 {
     /// <summary>

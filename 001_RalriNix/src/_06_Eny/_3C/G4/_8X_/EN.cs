@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
-using Game1;
 
 namespace RalriNix._06_Eny._3C.G4._8X星
 {

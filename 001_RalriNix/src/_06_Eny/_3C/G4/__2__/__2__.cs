@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._3C.G4.向下2串甩
 {
-    public class Init : AldeRen.InitBase
+    public class Init : InitBase
     {
         public PTP到底 path;
         
@@ -25,7 +25,7 @@ namespace RalriNix._06_Eny._3C.G4.向下2串甩
         }
     }
     
-    public class Ctrl : AldeRen.CtrlBase
+    public class Ctrl : CtrlBase
     {
         public Init init = new Init();
         
@@ -56,7 +56,7 @@ namespace RalriNix._06_Eny._3C.G4.向下2串甩
     }
     
     
-    public class EN : AldeRen.ENBase
+    public class EN : ENBase
     {
         public bool IsOver_Blt {get{return ctrl.init.blt.IsOver;}}
         public bool IsOver_Eny {get{return ctrl.init.path.IsOver;}}

@@ -10,7 +10,7 @@ namespace RalriNix._06_Eny._3C.G4.屏中心圆环PTP_GameCenter2_Type1
     /// Ring-path enemy whose settings are given in the constructor and reapplied on every Init
     /// call.
     /// </summary>
-    public class Ctrl : AldeRen.CtrlBase
+    public class Ctrl : CtrlBase
     {
         private int score;
         private float hp;
@@ -92,7 +92,7 @@ namespace RalriNix._06_Eny._3C.G4.屏中心圆环PTP_GameCenter2_Type1
         
     }
 
-    public class Init: AldeRen.InitBase
+    public class Init: InitBase
     {
         public _07圈2 path;
         

@@ -5,20 +5,8 @@ using Microsoft.Xna.Framework.Input;
 using AldeRen;
 using RalriNix._06_Eny._2Path._04PTP停留PTP;
 using RalriNix._043_FA._1;
-using RalriNix._06_Eny._2Path._05方向停止到达停止方向集合;
-using RalriNix._06_Eny._2Path._06方向停止方向停止方向;
-using RalriNix._06_Eny._2Path._07到达停止方向到达;
-using RalriNix._06_Eny._2Path._08瞬移;
-using RalriNix._06_Eny._2Path._09瞬移停顿向下瞬移200;
-using RalriNix._043_FA._3魔弹召唤2;
 using RalriNix._06_Eny._1B._Circle._12_发散圆形弹幕发散停止发散;
-using RalriNix._06_Eny._1B._Circle._02_圆球等运动轨迹;
-using RalriNix._06_Eny._1B._Ptp._02_圆球03圆形发散1Once;
-using RalriNix._06_Eny._1B._Ptp._06_追踪1心并追踪有间隔;
-using RalriNix._06_Eny._2Path._14;
-using RalriNix._06_Eny._1B._Circle._19_360椭圆三相多色子弹;
 using RalriNix._06_Eny._1B._Circle._08_蝴蝶圆球随机散射;
-using RalriNix._06_Eny._1B._Ptp._02;
 
 namespace RalriNix._06_Eny._3C.NoUse.P1到达停留P2_蝴蝶
 {

@@ -5,18 +5,6 @@ using Microsoft.Xna.Framework.Input;
 using AldeRen;
 using RalriNix._06_Eny._2Path._04PTP停留PTP;
 using RalriNix._043_FA._1;
-using RalriNix._06_Eny._2Path._05方向停止到达停止方向集合;
-using RalriNix._06_Eny._1B._Circle._03_环绕;
-using RalriNix._06_Eny._1B._Ptp._13_延时后停顿PTP;
-using RalriNix._06_Eny._2Path._09瞬移停顿向下瞬移200;
-using RalriNix._06_Eny._1B._Circle._08_环绕到达后;
-using RalriNix._06_Eny._1B._Circle._04_环绕0圆球发射器;
-using RalriNix._06_Eny._1B._Circle._06_三向螺旋;
-using RalriNix._06_Eny._1B._Circle._05_分裂三色串子弹I停顿II分裂;
-using RalriNix._06_Eny._1B._Circle._16_停顿后从上而下发散;
-using RalriNix._06_Eny._1B._baseFunc;
-using RalriNix._06_Eny._1B._Circle._01_环绕到达后三方向;
-using RalriNix._06_Eny._1B._Ptp._09_连线轨迹追踪心追踪有间隔;
 using RalriNix._06_Eny._1B._Ptp._11_直线N排子弹目标随Braver变化;
 
 namespace RalriNix._06_Eny._3C.NoUse.P1到达停留P2_直线N排子弹目标随Braver变化

@@ -4,14 +4,8 @@ using Microsoft.Xna.Framework.Input;
 
 using AldeRen;
 using RalriNix._06_Eny._2Path._04PTP停留PTP;
-using RalriNix._06_Eny._2Path._05方向停止到达停止方向集合;
 using RalriNix._043_FA._1;
-using RalriNix._06_Eny._1B._1Single;
 using RalriNix._06_Eny._1B._组合._01_;
-using RalriNix._06_Eny._2Path._06方向停止方向停止方向;
-using RalriNix._06_Eny._2Path._07到达停止方向到达;
-using RalriNix._06_Eny._2Path._08瞬移;
-using RalriNix._06_Eny._2Path._09瞬移停顿向下瞬移200;
 
 namespace RalriNix._06_Eny._3C.NoUse.向下4串甩
 {

@@ -5,11 +5,6 @@ using Microsoft.Xna.Framework.Input;
 using AldeRen;
 using RalriNix._06_Eny._2Path._04PTP停留PTP;
 using RalriNix._043_FA._1;
-using RalriNix._06_Eny._2Path._05方向停止到达停止方向集合;
-using RalriNix._06_Eny._1B._Circle._03_环绕;
-using RalriNix._06_Eny._1B._Ptp._13_延时后停顿PTP;
-using RalriNix._06_Eny._2Path._09瞬移停顿向下瞬移200;
-using RalriNix._06_Eny._1B._3C.Circle._10_左右摇摆4串动态;
 using RalriNix._06_Eny._1B._组合._01_;
 
 namespace RalriNix._06_Eny._3C.NoUse.左右摇摆4串动态

@@ -7,7 +7,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_1V2._02
 {
     public class Init : InitBase
     {
-        public BezierPath02 path;
+        public _2Path._06贝塞尔._1._02 path;
         public float EnyItv = 0.22f;
 
         public Init() : base() { }
@@ -18,7 +18,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_1V2._02
         public void InitPrm(float _hp, EBrkType _brk, float _bSpd, int _cttType, int _score)
         {
             this.Init(_brk);                   
-            path = new BezierPath02(_hp, _cttType, _score);
+            path = new _2Path._06贝塞尔._1._02(_hp, _cttType, _score);
         }
 
     }

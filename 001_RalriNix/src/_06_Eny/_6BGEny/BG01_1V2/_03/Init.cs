@@ -7,7 +7,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_1V2._03
 {
     public class Init : InitBase
     {
-        public BezierPath03 path;
+        public _2Path._06贝塞尔._1._03 path;
         public float EnyItv = 0.22f;
 
         public Init() : base() { }
@@ -18,7 +18,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_1V2._03
         public void InitPrm(float _hp, EBrkType _brk, float _bSpd, int _cttType, int _score)
         {
             this.Init(_brk);                   
-            path = new BezierPath03(_hp, _cttType, _score);
+            path = new _2Path._06贝塞尔._1._03(_hp, _cttType, _score);
         }
 
     }

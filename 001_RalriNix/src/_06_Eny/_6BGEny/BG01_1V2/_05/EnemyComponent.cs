@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace RalriNix._06_Eny._6BGEny.BG01_1V2._05
 {
-    public class EnemyComponent : DrawableGameComponent
+    public class EN : DrawableGameComponent
     {
         SpriteBatch sbNM;
         bool isDraw = false;
@@ -21,7 +21,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_1V2._05
         }
 
         public WaveController ctrl = new WaveController();
-        public EnemyComponent(Game game)
+        public EN(Game game)
             : base(game)
         {
             this.sbNM = new SpriteBatch(game.GraphicsDevice);

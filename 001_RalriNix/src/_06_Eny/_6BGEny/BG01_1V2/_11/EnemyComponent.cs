@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace RalriNix._06_Eny._6BGEny.BG01_1V2._11
 {
-    public class EnemyComponent : DrawableGameComponent
+    public class EN : DrawableGameComponent
     {
         SpriteBatch sbNM;
         bool isDraw = false;
@@ -20,8 +20,8 @@ namespace RalriNix._06_Eny._6BGEny.BG01_1V2._11
             }
         }
 
-        public WaveController ctrl = new WaveController();
-        public EnemyComponent(Game game)
+        public Ctrl ctrl = new Ctrl();
+        public EN(Game game)
             : base(game)
         {
             this.sbNM = new SpriteBatch(game.GraphicsDevice);

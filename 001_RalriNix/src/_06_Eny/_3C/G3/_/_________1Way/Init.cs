@@ -3,9 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 using AldeRen;
-using RalriNix._06_Eny._1B._Atan;
 using RalriNix._06_Eny._2Path;
-using RalriNix._03_GamS._2;
 using RalriNix._06_Eny;
 
 using RalriNix._06_Eny._3C;

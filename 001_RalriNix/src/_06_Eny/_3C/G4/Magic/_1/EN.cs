@@ -1,5 +1,4 @@
 using AldeRen;
-using Game1;
 using Microsoft.Xna.Framework;
 
 namespace RalriNix._06_Eny._3C.G4.Magic._1

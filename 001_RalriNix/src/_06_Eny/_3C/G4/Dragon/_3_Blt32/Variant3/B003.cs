@@ -101,7 +101,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32.Variant3
 
     public class Init : InitBase
     {
-        public _06_Eny._2Path._06贝塞尔._1.BezierPath03 path;
+        public _06_Eny._2Path._06贝塞尔._1._03 path;
         public _06_Eny._1B._Circle._01_32圈.Ctrl[] listBlt;
 
         internal float EnyItv = 0.22f;
@@ -112,7 +112,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32.Variant3
         {
             this.Init(_brk);
 
-            path = new _06_Eny._2Path._06贝塞尔._1.BezierPath03(_hp, _cttType, _score);
+            path = new _06_Eny._2Path._06贝塞尔._1._03(_hp, _cttType, _score);
 
             // There is one ring controller per path segment, and all of them share one bullet
             // speed.

@@ -1,7 +1,7 @@
 using ContentSys;
 using AldeRen;
 
-namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32.Variant4
+namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32._004
 {
     //--------------------------------------------------------------------------------
     public class EnemyUnit :ENBase
@@ -16,7 +16,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32.Variant4
         public bool IsBegin { get { return !Controller.init.path.isFirstRun; } }
         public bool IsHpDepleted { get { return Controller.init.path.IsHp0; } }
 
-        public RingController Controller = new RingController();
+        public Ctrl Controller = new Ctrl();
 
         public EnemyUnit (int _score,float _hp)
         {

@@ -4,7 +4,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32._005
 {
     public class Init:InitBase
     {
-        public _2Path._06贝塞尔._1._05 path;
+        public _2Path._06贝塞尔._1.BezierEnemyPath05 path;
         public _1B._Circle._01_32圈.Ctrl[] listBlt;
 
 
@@ -21,7 +21,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32._005
         {
             base.Init(_brk);
             //初始化
-            path = new _2Path._06贝塞尔._1._05(_hp,_cttType,_score);
+            path = new _2Path._06贝塞尔._1.BezierEnemyPath05(_hp,_cttType,_score);
             //实例化子弹始终面板组
             listBlt = new _1B._Circle._01_32圈.Ctrl[path.bezierCtrl.ctrl.Num];
             for (int c = 0; c < listBlt.Length; ++c)
