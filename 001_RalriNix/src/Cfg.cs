@@ -1,3 +1,4 @@
+global using GameConfig = RalriNix.Cfg; // some files name Cfg GameConfig
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 

@@ -71,13 +71,13 @@ namespace RalriNix._01_Braver
             isL = false;
             IsDraw = false;
 
-            stctFA_N = new ContentSys.FA.StctFrmAnime2(40, ContentCtrl.Ctt2DPrm.X_FABraverNormal, ContentCtrl.Ctt2DPrm.Y_FABraverNormal, 32, 48);
+            stctFA_N = new ContentSys.FA.StctFrmAnime2(40, ContentCtrl.Ctt2DPrmDefine.X_FABraverNormal, ContentCtrl.Ctt2DPrmDefine.Y_FABraverNormal, 32, 48);
             stctFA_N.CrtFrm = 0;
 
-            stctFA_L = new ContentSys.FA.StctFrmAnime2(40, ContentCtrl.Ctt2DPrm.X_FABraverLeft, ContentCtrl.Ctt2DPrm.Y_FABraverLeft, 32, 48);
+            stctFA_L = new ContentSys.FA.StctFrmAnime2(40, ContentCtrl.Ctt2DPrmDefine.X_FABraverLeft, ContentCtrl.Ctt2DPrmDefine.Y_FABraverLeft, 32, 48);
             stctFA_L.CrtFrm = 0;
 
-            stctFA_R = new ContentSys.FA.StctFrmAnime2(40, ContentCtrl.Ctt2DPrm.X_FABraverRight, ContentCtrl.Ctt2DPrm.Y_FABraverRight, 32, 48);
+            stctFA_R = new ContentSys.FA.StctFrmAnime2(40, ContentCtrl.Ctt2DPrmDefine.X_FABraverRight, ContentCtrl.Ctt2DPrmDefine.Y_FABraverRight, 32, 48);
             stctFA_R.CrtFrm = 0;
 
             // The 9999 argument is passed unchanged to the per-direction animation sets; their

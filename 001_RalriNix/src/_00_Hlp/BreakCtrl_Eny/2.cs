@@ -69,8 +69,8 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
         void Init_火焰()
         {
             this.燃烧FA1 = new ContentSys.FA.StctFrameAnime3(9,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.X_BossDestory,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Y_BossDestory,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.X_BossDestory,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Y_BossDestory,
                                         192, 192);
 
             // The origin is half the 192×192 frame, so the sprite is centred on the draw point.
@@ -103,12 +103,12 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
             for (var c = 0; c < Eny_FAEff_2.Count; c++)
             {
                 ListFA3_1[c] = new ContentSys.FA.StctFrmAnime2(125,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.X_FAToraikiBreak1,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Y_FAToraikiBreak1,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.X_FAToraikiBreak1,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Y_FAToraikiBreak1,
                                         192, 192);         //击破，虎雷1
                 ListFA3_2[c] = new ContentSys.FA.StctFrmAnime2(40,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.X_FAToraikiBreak2,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Y_FAToraikiBreak2,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.X_FAToraikiBreak2,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Y_FAToraikiBreak2,
                                         192, 192);         //击破，虎雷2
             }
             // 96 is half of the 192-pixel frame, which gives the centre point.
@@ -120,24 +120,24 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
             for (var c = 0; c < Eny_FAEff_2.Count; c++)
             {
                 ListFA4_1[c] = new ContentSys.FA.StctFrmAnime2(125,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.X_FABreakFT_1,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Y_FABreakFT_1,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.X_FABreakFT_1,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Y_FABreakFT_1,
                                         200, 170);         //击破，散落战术，烟雾
                 ListFA4_2[c] = new ContentSys.FA.StctFrmAnime2(125,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.X_FABreakFT_2,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Y_FABreakFT_2,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.X_FABreakFT_2,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Y_FABreakFT_2,
                                         200, 170);         //击破，散落战术，烟雾
                 ListFA4_6[c] = new ContentSys.FA.StctFrmAnime2(125,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.X_FABreakFT_6,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Y_FABreakFT_6,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.X_FABreakFT_6,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Y_FABreakFT_6,
                                         200, 170);         //击破，散落战术，烟雾
                 ListFA4_7[c] = new ContentSys.FA.StctFrmAnime2(125,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.X_FABreakFT_7,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Y_FABreakFT_7,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.X_FABreakFT_7,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Y_FABreakFT_7,
                                         200, 170);         //击破，散落战术，烟雾
                 ListFA4_8[c] = new ContentSys.FA.StctFrmAnime2(125,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.X_FABreakFT_8,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Y_FABreakFT_8,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.X_FABreakFT_8,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Y_FABreakFT_8,
                                         200, 170);         //击破，散落战术，烟雾
             }
         }    //击破效果 散落战术
@@ -366,9 +366,9 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
                                     _p,
                                     _rec,
                                     Game1.Ctt.BreakFT.t1,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.BrkScale * _scl,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.BrkCenter,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.Ro_BreakFT_1,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.BrkScale * _scl,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.BrkCenter,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Ro_BreakFT_1,
                                     Cfg.BrkColor);
 
             // Frame timing uses the real elapsed milliseconds times a config speed factor, so
@@ -381,9 +381,9 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
                                     _p,
                                     _rec,
                                     Game1.Ctt.BreakFT.t1,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.BrkScale * _scl,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.BrkCenter,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.Ro_BreakFT_2,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.BrkScale * _scl,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.BrkCenter,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Ro_BreakFT_2,
                                     Cfg.BrkColor);
 
             _fa.Update((float)Game1.t.ElapsedGameTime.TotalMilliseconds * Cfg.BrkFrmUpdateSpd);
@@ -394,9 +394,9 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
                                     _p,
                                     _rec,
                                     Game1.Ctt.BreakFT.t1,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.BrkScale * _scl,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.BrkCenter,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.Ro_BreakFT_6,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.BrkScale * _scl,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.BrkCenter,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Ro_BreakFT_6,
                                     Cfg.BrkColor);
 
             _fa.Update((float)Game1.t.ElapsedGameTime.TotalMilliseconds * Cfg.BrkFrmUpdateSpd);
@@ -407,9 +407,9 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
                                     _p,
                                     _rec,
                                     Game1.Ctt.BreakFT.t1,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.BrkScale * _scl,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.BrkCenter,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.Ro_BreakFT_7,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.BrkScale * _scl,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.BrkCenter,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Ro_BreakFT_7,
                                     Cfg.BrkColor);
 
             _fa.Update((float)Game1.t.ElapsedGameTime.TotalMilliseconds * Cfg.BrkFrmUpdateSpd);
@@ -420,9 +420,9 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
                                     _p,
                                     _rec,
                                     Game1.Ctt.BreakFT.t1,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.BrkScale * _scl,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.BrkCenter,
-                                    ContentSys.ContentCtrl.Ctt2DPrm.Ro_BreakFT_8,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.BrkScale * _scl,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.BrkCenter,
+                                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Ro_BreakFT_8,
                                     Cfg.BrkColor);
 
             _fa.Update((float)Game1.t.ElapsedGameTime.TotalMilliseconds * Cfg.BrkFrmUpdateSpd);
@@ -453,8 +453,8 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
                         Game1.BossPtc.DrawEny(pFire[c],
                                               this.ListFA3_1[c].CrtRec,
                                                 Game1.Ctt.BreakToraiki.t1,
-                                                ContentSys.ContentCtrl.Ctt2DPrm.Scale_ToraikiBreak1,
-                                                ContentSys.ContentCtrl.Ctt2DPrm.Center_ToraikiBreak1,
+                                                ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_ToraikiBreak1,
+                                                ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_ToraikiBreak1,
                                               0);
 
                     // Sub-effect 1 advances at 5.5 times the elapsed milliseconds. Sub-effect 2
@@ -491,8 +491,8 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
                         Game1.BossPtc.DrawEny(pFire[c],
                                               this.ListFA3_2[c].CrtRec,
                                                 Game1.Ctt.BreakToraiki.t2,
-                                                ContentSys.ContentCtrl.Ctt2DPrm.Scale_ToraikiBreak2,
-                                                ContentSys.ContentCtrl.Ctt2DPrm.Center_ToraikiBreak2,
+                                                ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_ToraikiBreak2,
+                                                ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_ToraikiBreak2,
                                               0);
 
                     this.ListFA3_2[c].Update((float)Game1.t.ElapsedGameTime.TotalMilliseconds * 0.5f);
@@ -558,8 +558,8 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
                 Game1.BossPtc.DrawEny(_p,
                                       _rec,
                                         Game1.Ctt.BreakToraiki.t1,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Scale_ToraikiBreak1 * 0.5f,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Center_ToraikiBreak1,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_ToraikiBreak1 * 0.5f,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_ToraikiBreak1,
                                       0);
 
             _frmAnime.Update((float)Game1.t.ElapsedGameTime.TotalMilliseconds * 5.5f);
@@ -570,8 +570,8 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
                 Game1.BossPtc.DrawEny(_p,
                                       _rec,
                                         Game1.Ctt.BreakToraiki.t2,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Scale_ToraikiBreak2 * 0.75f,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Center_ToraikiBreak2,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_ToraikiBreak2 * 0.75f,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_ToraikiBreak2,
                                       0);
             _frmAnime.Update((float)Game1.t.ElapsedGameTime.TotalMilliseconds * 5.5f);
         }
@@ -664,8 +664,8 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
             this.scaleSmallLmt = this.Scale * 0.35f;
             
             Fa = new ContentSys.FA.StctFrameAnime3(9,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.X_BltBreak2,
-                                        ContentSys.ContentCtrl.Ctt2DPrm.Y_BltBreak2,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.X_BltBreak2,
+                                        ContentSys.ContentCtrl.Ctt2DPrmDefine.Y_BltBreak2,
                                         16, 16);
 
             // The origin is half the 16×16 frame, so each fragment spins around its centre.
