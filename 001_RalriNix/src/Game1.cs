@@ -198,7 +198,7 @@ namespace RalriNix
             // The content path is taken from four levels above the working directory; this throws
             // if the directory tree is not that deep.
             DirectoryInfo root = new DirectoryInfo(Directory.GetCurrentDirectory()).Parent.Parent.Parent.Parent;
-            Prefix1 = root.FullName       + "/ContentSystem/Content/bin/Windows/" ;
+            Prefix1 = Path.GetRelativePath(Directory.GetCurrentDirectory(), root.FullName) + "/ContentSystem/Content/bin/Windows/" ;
 
 
             Hp.SetBossLowHp(Cfg.IsEn_DemoBossLowHp);
