@@ -7,7 +7,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
     /// Laser group: a chain of grpCount sub-emitters, each starting only after the one before has
     /// sent its last shot.
     /// </summary>
-    public class Blt1 : _2Ctrl.BltBase, _2Ctrl.IBlt
+    public class Blt1 : BltBase, IBlt
     {
         private Blt.Blt1.Blt1[] blt1_1;
         private Blt.Blt1.Blt2[] blt1_2;

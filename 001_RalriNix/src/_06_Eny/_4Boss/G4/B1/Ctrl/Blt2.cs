@@ -7,7 +7,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
     /// Bullet group of four emitters at fixed offsets from the body; finishes when the last bullet
     /// goes off-screen or the HP-zero timers run out.
     /// </summary>
-    public class Blt2 : _2Ctrl.BltBase, _2Ctrl.IBlt
+    public class Blt2 : BltBase, IBlt
     {
         #region インスタンス化
         // コンストラクタ

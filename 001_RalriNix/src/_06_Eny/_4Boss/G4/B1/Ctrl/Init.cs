@@ -36,10 +36,10 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
         /// example g1_2 ends at 5 and g1_3 starts at 5.
         /// </summary>
         public int[] g1_1_N = new int[] { 0, 1, 2 };
-        public Ctrl.Blt1 g1_1 = new Ctrl.Blt1(3);
+        public Blt1 g1_1 = new Blt1(3);
         public bool g1_2_Is = false;
         public int[] g1_2_N = new int[] { 3, 4, 5 };
-        public Ctrl.Blt2 g1_2 = new Ctrl.Blt2();
+        public Blt2 g1_2 = new Blt2();
         public bool g1_3_Is = false;
         public int[] g1_3_N = new int[] { 5, 6, 7 };
         public _06_Eny._4Boss.G4.B1.Ctrl.Blt3.Blt1_1 g1_3_1 = new Blt3.Blt1_1();
@@ -65,7 +65,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
         // 2
         public bool g2_1_Is = false;
         public int[] g2_1_N = new int[] { 13, 14, 15 };
-        public Ctrl.Blt2 g2_1 = new Ctrl.Blt2();
+        public Blt2 g2_1 = new Blt2();
         public bool g2_2_Is = false;
         public int[] g2_2_N = new int[] { 14, 15, 16 };
         public _06_Eny._4Boss.G4.B1.Ctrl.Blt3.Blt1_1 g2_2 = new Blt3.Blt1_1();
@@ -74,7 +74,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
         public _06_Eny._4Boss.G4.B1.Ctrl.Blt3.Blt1_2 g2_3 = new Blt3.Blt1_2();
         public bool g2_4_Is = false;
         public int[] g2_4_N = new int[] { 17, 18, 19 };
-        public Ctrl.Blt1 g2_4 = new Ctrl.Blt1(3);
+        public Blt1 g2_4 = new Blt1(3);
 
         // 3
         public bool g3_1_Is = false;
@@ -85,10 +85,10 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
         public _06_Eny._4Boss.G4.B1.Ctrl.Blt3.Blt1_2 g3_2 = new Blt3.Blt1_2();
         public bool g3_3_Is = false;
         public int[] g3_3_N = new int[] { 23, 24, 25 };
-        public Ctrl.Blt1 g3_3 = new Ctrl.Blt1(3);
+        public Blt1 g3_3 = new Blt1(3);
         public bool g3_4_Is = false;
         public int[] g3_4_N = new int[] { 27, 28, 29 };
-        public Ctrl.Blt2 g3_4 = new Ctrl.Blt2();
+        public Blt2 g3_4 = new Blt2();
         public bool g3_5_Is = false;
         public int[] g3_5_N = new int[] { 28, 29, 30 };
         public _06_Eny._4Boss.G4.B1.Ctrl.Blt3.Blt2 g3_5 = new Blt3.Blt2();
@@ -105,7 +105,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
         // 4
         public bool g4_1_Is = false;
         public int[] g4_1_N = new int[] { 50, 51, 52 };
-        public Ctrl.Blt1 g4_1 = new Ctrl.Blt1(3);
+        public Blt1 g4_1 = new Blt1(3);
 
         // 初期化-
         public void InitPrm(float _hp, AldeRen.EBrkType _brk, Vector2 _spd, Vector2 _amend)

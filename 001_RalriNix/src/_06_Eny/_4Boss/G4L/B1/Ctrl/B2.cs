@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Microsoft.Xna.Framework; using Helper; using ContentSys;
+using Microsoft.Xna.Framework; using ContentSys;
 using AldeRen;
 using RalriNix._06_Eny._4Boss.G4L.B1.Blt;
 

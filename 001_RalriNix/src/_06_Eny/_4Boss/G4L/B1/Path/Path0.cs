@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Microsoft.Xna.Framework;using Helper;using ContentSys;
+using Microsoft.Xna.Framework;using ContentSys;
 using RalriNix._06_Eny._2Path;
 using AldeRen;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using AldeRen;
 using ContentSys.ContentCtrl;
-using ContentSys.ContentCtrl.ContentBase;
 
 
 

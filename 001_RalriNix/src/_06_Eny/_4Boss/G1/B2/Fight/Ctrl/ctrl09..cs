@@ -1,9 +1,5 @@
 using System;
 using ContentSys.ContentCtrl;
-using ContentSys.ContentCtrl.ContentBase;
-using ContentSys.ContentCtrl.ContentMain.Chars._01_owo;
-using ContentSys.ContentCtrl.ContentMain.Chars.Sisters;
-using ContentSys.ContentCtrl.ContentMain.St01_Loadable;
 using Microsoft.Xna.Framework;
 using AldeRen;
 using RalriNix._06_Eny._4Boss.G1.B2.Fight.Path;

@@ -1,6 +1,5 @@
 using System;
-using Ctt = RalriNix._01_Ctt;
-using Brd = Game1;
+using Brd = RalriNix.Game1;
 using FaCtrl = RalriNix._043_FA.Ptc;
 using Hlp = RalriNix._00_Hlp;
 using Microsoft.Xna.Framework;

@@ -3,8 +3,6 @@ using AldeRen;
 using Microsoft.Xna.Framework;
 using Ena = RalriNix._06_Eny._2Path;
 using Hlp = RalriNix._00_Hlp;
-using Ctt = RalriNix._01_Ctt;
-using Mfa = RalriNix._06_Eny._1Mfa;
 using Fa = RalriNix._043_FA;
 using Fa1 = RalriNix._043_FA._1;
 using Fa2 = RalriNix._043_FA._2;

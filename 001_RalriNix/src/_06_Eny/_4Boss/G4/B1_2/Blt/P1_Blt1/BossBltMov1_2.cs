@@ -1,4 +1,4 @@
-using Microsoft.Xna.Framework; using Helper; using ContentSys; using AldeRen;
+using Microsoft.Xna.Framework; using ContentSys; using AldeRen;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_2.Blt.P1_Blt1 {
     /// <summary>

@@ -6,6 +6,7 @@ using RalriNix._06_Eny._4Boss.G4.B1_6.Blt.P1_Blt3;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
 {
+    using G1_BossBlt_4_L = RalriNix._06_Eny._4Boss.G4.B1_6.Blt.P1_Blt4.G1_BossBlt_4_L;
     /// <summary>
     /// 跟打蛋不用同步，玩家會消滅的
     /// </summary>
@@ -190,7 +191,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
         /// Overload for the left mover; the mover argument only picks the overload, and the test
         /// uses only model, flags and index.
         /// </summary>
-        private void Draw_Hp0_StormColl_Sub(G1_BossBlt_4_L _blt, G1_BossBlt_4_L_BltModel _model, Vector2 _pos, bool[] _IsStorm, int i, List<Vector2> _listP, float _dist)
+        private void Draw_Hp0_StormColl_Sub(G1_BossBlt_4_L _blt, RalriNix._06_Eny._4Boss.G4.B1_6.Blt.P1_Blt4.G1_BossBlt_4_L_BltModel _model, Vector2 _pos, bool[] _IsStorm, int i, List<Vector2> _listP, float _dist)
         {
             // An X of 9999 marks an unused slot and is left out of the distance test.
             if (_model.Pos[i].X != 9999f)

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
-using Cfg = Brg_Data_00.Cfg_UsrSet_Val;
 using Game1 = RalriNix.Game1;
 
 

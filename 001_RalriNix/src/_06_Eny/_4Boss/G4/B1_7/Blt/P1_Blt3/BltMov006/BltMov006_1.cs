@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using AldeRen;
 using RalriNix._04_PtpHlp_Blt;
 using Game1 = RalriNix.Game1;
-using Cfg = Brg_Data_00.Cfg_UsrSet_Val;
 
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_7.Blt.P1_Blt3.BltMov006
