@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using AldeRen;
 using static AldeRen.Res;
-using static AldeRen.Rnd;
 
 namespace RalriNix._07_Wave.G4
 {

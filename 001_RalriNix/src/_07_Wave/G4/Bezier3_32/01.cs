@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
-using static AldeRen.Rnd;
 using static AldeRen.Res;
 
 namespace RalriNix._07_Wave.G4.Bezier3_32

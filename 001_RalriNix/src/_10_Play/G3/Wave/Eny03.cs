@@ -5,7 +5,7 @@ using AldeRen;
 using ContentSys;
 using RalriNix._10_Play.G3.Wave._03;
 
-namespace RalriNix._10_Play.G3.Wave
+namespace RalriNix._10_Play.G3.Wave._03
 {
     //2022-11-4
     public class Eny03

@@ -1,6 +1,6 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
-using RalriNix._06_Eny._3C.NoUse;
+using P1到达停留P2_16 = RalriNix._06_Eny._3C.NoUse.P1到达停留P2_16;
 using RalriNix._00_Hlp;
 using RalriNix._00_Hlp.Score;
 

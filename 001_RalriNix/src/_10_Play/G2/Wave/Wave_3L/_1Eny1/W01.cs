@@ -1,6 +1,6 @@
 namespace RalriNix._10_Play.G2.Wave.Wave_3L._1Eny1
 {
-    using RalriNix._06_Eny._3C.G2;
+    using 绕圈R直线追Braver弹 = RalriNix._06_Eny._3C.G2.绕圈R直线追Braver弹;
     using Microsoft.Xna.Framework;
     using AldeRen;
 

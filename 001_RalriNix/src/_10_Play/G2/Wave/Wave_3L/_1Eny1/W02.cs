@@ -1,6 +1,11 @@
 namespace RalriNix._10_Play.G2.Wave.Wave_3L._1Eny1
 {
-    using RalriNix._06_Eny._3C.G2;
+    using L1直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.L1直线一排子弹目标随Braver变化;
+    using L2直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.L2直线一排子弹目标随Braver变化;
+    using L3直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.L3直线一排子弹目标随Braver变化;
+    using L4直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.L4直线一排子弹目标随Braver变化;
+    using L5直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.L5直线一排子弹目标随Braver变化;
+    using L6直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.L6直线一排子弹目标随Braver变化;
     using Microsoft.Xna.Framework;
     using AldeRen;
 

@@ -1,6 +1,11 @@
 namespace RalriNix._10_Play.G2.Wave.Wave_3L._1Eny1
 {
-    using RalriNix._06_Eny._3C.G2;
+    using R1直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.R1直线一排子弹目标随Braver变化;
+    using R2直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.R2直线一排子弹目标随Braver变化;
+    using R3直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.R3直线一排子弹目标随Braver变化;
+    using R4直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.R4直线一排子弹目标随Braver变化;
+    using R5直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.R5直线一排子弹目标随Braver变化;
+    using R6直线一排子弹目标随Braver变化 = RalriNix._06_Eny._3C.G2.R6直线一排子弹目标随Braver变化;
     using Microsoft.Xna.Framework;
     using AldeRen;
 

@@ -1,6 +1,6 @@
 namespace RalriNix._10_Play.G2.Wave.Wave_3L._2Eny2
 {
-    using RalriNix._06_Eny._3C.G2;
+    using 随机椭圆发散圆球3L = RalriNix._06_Eny._3C.G2.随机椭圆发散圆球3L;
     using AldeRen;
 
     /// <summary>

@@ -1,6 +1,6 @@
 namespace RalriNix._10_Play.G2.Wave.Wave_3L._4Eny4
 {
-    using RalriNix._06_Eny._3C.NoUse;
+    using P1到达停留P2_从上向下发散 = RalriNix._06_Eny._3C.NoUse.P1到达停留P2_从上向下发散;
     using Microsoft.Xna.Framework;
     using AldeRen;
 

@@ -16,7 +16,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2 {
 		/// </summary>
 		private const int EnyCount = 9;
 
-		private Score.Combo_In_Wave cb0;
+		private _00_Hlp.Score.Combo_In_Wave cb0;
 
 		public EN w00 = new EN("00");
 		public EN w01 = new EN("00");
@@ -34,7 +34,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2 {
 			// enemy (w02, w12, w22).
 			prm1 = 0.060f;
 			prm2 = 0.500f;
-			cb0 = new Score.Combo_In_Wave(_score, EnyCount);
+			cb0 = new _00_Hlp.Score.Combo_In_Wave(_score, EnyCount);
 		}
 
 		public void Init() {

@@ -11,7 +11,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2 {
 	public class W01 : WaveBase {
 		private const int EnyCount = 6;
 
-		private Score.Combo_In_Wave cb0;
+		private _00_Hlp.Score.Combo_In_Wave cb0;
 
 		private EN w00 = new EN();
 		private EN w01 = new EN();
@@ -24,7 +24,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2 {
 			CName = "0.";
 			prm1 = 0.250f;
 			prm2 = 0.500f;
-			cb0 = new Score.Combo_In_Wave(_score, EnyCount);
+			cb0 = new _00_Hlp.Score.Combo_In_Wave(_score, EnyCount);
 		}
 
 		public void Init() {
