@@ -6,6 +6,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
 using ContentSys;
+using ContentCtrl = ContentSys.ContentCtrl;
 
 namespace RalriNix
 {

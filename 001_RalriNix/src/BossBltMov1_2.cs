@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using ContentSys;
+using ContentCtrl = ContentSys.ContentCtrl;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 

@@ -2,6 +2,7 @@ namespace RalriNix._01_Braver
 {
     using RalriNix._00_Hlp;
     using ContentSys;
+    using ContentCtrl = ContentSys.ContentCtrl;
     using AldeRen;
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Graphics;

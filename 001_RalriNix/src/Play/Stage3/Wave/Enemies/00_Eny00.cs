@@ -1,35 +1,35 @@
 using Microsoft.Xna.Framework;
 
-namespace RalriNix.Play.Stage3.Wave.Enemies {
+namespace RalriNix._10_Play.G3.Wave._00 {
     /// <summary>
     /// Six formations run in a fixed chain. Each one starts only after the one before it has begun
     /// its last member and that link's delay timer has run out.
     /// </summary>
-    public class EnemyWaveHard : WaveEnyBase {
+    public class Eny00_2H : WaveEnyBase {
         /// <summary>
         /// prm1 goes to the four faster E1050 waves and prm2 to the two slower E0400 waves.
         /// </summary>
         const float prm1 = 0.22f, prm2 = 0.12f;
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerA w00 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerA(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W00 w00 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W00(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott00 = new HelperSystem.DelayTimer(0.1f);
 
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerB w01 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerB(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W01 w01 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W01(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott01 = new HelperSystem.DelayTimer(0.15f);
 
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerA w02 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerA(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W00 w02 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W00(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott02 = new HelperSystem.DelayTimer(0.15f);
 
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerB w03 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerB(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W01 w03 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W01(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott03 = new HelperSystem.DelayTimer(0.55f);
 
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerC w04 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerC(HelperSystem.Hp.G3_171, HelperSystem.Spd.E0400, prm2, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W02 w04 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W02(HelperSystem.Hp.G3_171, HelperSystem.Spd.E0400, prm2, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott04 = new HelperSystem.DelayTimer(0.6f);
 
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerD w05 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerD(HelperSystem.Hp.G3_171, HelperSystem.Spd.E0400, prm2, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W03 w05 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W03(HelperSystem.Hp.G3_171, HelperSystem.Spd.E0400, prm2, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott05 = new HelperSystem.DelayTimer(1.05f);
 
 
-        public EnemyWaveHard() {
+        public Eny00_2H() {
             // This count matches listWaveED indexes 0 to 5 used in Draw.
             WaveCount = 6;
         }
@@ -92,30 +92,30 @@ namespace RalriNix.Play.Stage3.Wave.Enemies {
     }
 
     /// <summary>
-    /// This class has the same spawners, parameters and delays as EnemyWaveHard.
+    /// This class has the same spawners, parameters and delays as Eny00_2H.
     /// </summary>
-    public class EnemyWaveLunatic : WaveEnyBase {
+    public class Eny00_3L : WaveEnyBase {
               const float prm1 = 0.22f, prm2 = 0.12f;
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerA w00 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerA(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W00 w00 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W00(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott00 = new HelperSystem.DelayTimer(0.1f);
 
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerB w01 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerB(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W01 w01 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W01(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott01 = new HelperSystem.DelayTimer(0.15f);
 
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerA w02 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerA(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W00 w02 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W00(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott02 = new HelperSystem.DelayTimer(0.15f);
 
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerB w03 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerB(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W01 w03 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W01(HelperSystem.Hp.G3_050, HelperSystem.Spd.E1050, prm1, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott03 = new HelperSystem.DelayTimer(0.55f);
 
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerC w04 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerC(HelperSystem.Hp.G3_171, HelperSystem.Spd.E0400, prm2, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W02 w04 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W02(HelperSystem.Hp.G3_171, HelperSystem.Spd.E0400, prm2, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott04 = new HelperSystem.DelayTimer(0.6f);
 
-        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerD w05 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.WaveSpawnerD(HelperSystem.Hp.G3_171, HelperSystem.Spd.E0400, prm2, HelperSystem.Score.S00500);
+        RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W03 w05 = new RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1.W03(HelperSystem.Hp.G3_171, HelperSystem.Spd.E0400, prm2, HelperSystem.Score.S00500);
         HelperSystem.DelayTimer ott05 = new HelperSystem.DelayTimer(1.05f);
 
 
-        public EnemyWaveLunatic() {
+        public Eny00_3L() {
             WaveCount = 6;
         }
 
@@ -174,26 +174,26 @@ namespace RalriNix.Play.Stage3.Wave.Enemies {
     /// Holds one wave set per difficulty. Only the set matching GameConfig.eDifficulty is drawn,
     /// and any other value draws nothing.
     /// </summary>
-    public class EnemyWaveSet {
-        public EnemyWaveNormal Normal = new EnemyWaveNormal();
-        public EnemyWaveHard Hard = new EnemyWaveHard();
-        public EnemyWaveLunatic Lunatic = new EnemyWaveLunatic();
+    public class Eny00 {
+        public Eny00_1N _1N = new Eny00_1N();
+        public Eny00_2H _2H = new Eny00_2H();
+        public Eny00_3L _3L = new Eny00_3L();
 
         /// <summary>
         /// Every difficulty's set is reset here, not just the current one, so whichever set Draw
         /// picks starts from its initial state.
         /// </summary>
         public void Init() {
-            Normal.Init();
-            Hard.Init();
-            Lunatic.Init();
+            _1N.Init();
+            _2H.Init();
+            _3L.Init();
         }
 
         public void Draw() {
             switch (GameConfig.eDifficulty) {
-                case HelperSystem.EDifficulty.妹_1_落叶飘零: Normal.Draw(); break;
-                case HelperSystem.EDifficulty.妹_2_菩提本无树: Hard.Draw(); break;
-                case HelperSystem.EDifficulty.姐_3_花开花落: Lunatic.Draw(); break;
+                case HelperSystem.EDifficulty.妹_1_落叶飘零: _1N.Draw(); break;
+                case HelperSystem.EDifficulty.妹_2_菩提本无树: _2H.Draw(); break;
+                case HelperSystem.EDifficulty.姐_3_花开花落: _3L.Draw(); break;
             }
         }
     }
