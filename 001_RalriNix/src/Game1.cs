@@ -337,7 +337,7 @@ namespace RalriNix
             UI = new UIInit(Content);
             UI.Init();
 
-            Cfg.eLv = ELv.Lv_主畫面;
+            Cfg.eLv = ELv.MainMenu;
             Cfg.eDifficulty = EDifficulty.Normal;
             Cfg.eCoverFireType = ECoverFireType.CoverFireType_Trace;
 
@@ -473,53 +473,53 @@ namespace RalriNix
             // listed keep their value and leave the score untouched.
             switch (Cfg.eLv)
             {
-                case ELv.Lv_主畫面:
+                case ELv.MainMenu:
                     ResumeScore();
-                    Cfg.eLv = ELv.Lv_尚未選難度;
+                    Cfg.eLv = ELv._01Arc_01;
                     break;
-                case ELv.Lv_開始教學關卡:
+                case ELv.G1:
                     ResumeScore();
-                    Cfg.eLv = ELv.Lv_主畫面;
+                    Cfg.eLv = ELv.MainMenu;
                     Game1.UI.menuTitle.Init();
                     break;
-                case ELv.Lv_開始:
+                case ELv.MainMenu_Title:
                     ResumeScore();
-                    Cfg.eLv = ELv.Lv_主畫面;
+                    Cfg.eLv = ELv.MainMenu;
                     Game1.UI.menuTitle.Init();
                     break;
-                case ELv.Lv_選難度:
+                case ELv._01Arc_01:
                     ResumeScore();
-                    Cfg.eLv = ELv.Lv_主畫面;
+                    Cfg.eLv = ELv.MainMenu;
                     Game1.UI.menuTitle.Init();
                     break;
-                case ELv.Lv_完成:
+                case ELv.G5:
                     ResumeScore();
-                    Cfg.eLv = ELv.Lv_主畫面;
+                    Cfg.eLv = ELv.MainMenu;
                     Game1.UI.menuTitle.Init();
                     break;
-                case ELv.Lv_結束:
+                case ELv.G4:
                     ResumeScore();
-                    Cfg.eLv = ELv.Lv_主畫面;
+                    Cfg.eLv = ELv.MainMenu;
                     Game1.UI.menuTitle.Init();
                     break;
-                case ELv.Lv_招呼:
+                case ELv.G2:
                     ResumeScore();
-                    Cfg.eLv = ELv.Lv_主畫面;
+                    Cfg.eLv = ELv.MainMenu;
                     Game1.UI.menuTitle.Init();
                     break;
-                case ELv.Lv_第1王:
+                case ELv._02BossRush:
                     ResumeScore();
-                    Cfg.eLv = ELv.Lv_主畫面;
+                    Cfg.eLv = ELv.MainMenu;
                     Game1.UI.menuTitle.Init();
                     break;
-                case ELv.Lv_第3關:
+                case ELv.G3:
                     ResumeScore();
-                    Cfg.eLv = ELv.Lv_主畫面;
+                    Cfg.eLv = ELv.MainMenu;
                     Game1.UI.menuTitle.Init();
                     break;
-                case ELv.Lv_王待勝利:
+                case ELv.G4L:
                     ResumeScore();
-                    Cfg.eLv = ELv.Lv_主畫面;
+                    Cfg.eLv = ELv.MainMenu;
                     Game1.UI.menuTitle.Init();
                     break;
             }
@@ -765,17 +765,17 @@ namespace RalriNix
         public static void ToCharSel_Diff_N()
         {
             Cfg.eDifficulty = EDifficulty.Normal;
-            Cfg.eLv = ELv.Lv_選機體;
+            Cfg.eLv = ELv._03ChapterSelect_02;
         }
         public static void ToCharSel_Diff_H()
         {
             Cfg.eDifficulty = EDifficulty.Hard;
-            Cfg.eLv = ELv.Lv_選機體;
+            Cfg.eLv = ELv._03ChapterSelect_02;
         }
         public static void ToCharSel_Diff_L()
         {
             Cfg.eDifficulty = EDifficulty.Lunatic;
-            Cfg.eLv = ELv.Lv_選機體;
+            Cfg.eLv = ELv._03ChapterSelect_02;
         }
 
 
@@ -783,17 +783,17 @@ namespace RalriNix
         public static void ToCharSel_CoverFireType_Radiation()
         {
             Cfg.eCoverFireType = ECoverFireType.CoverFireType_Radiation;
-            Cfg.eLv = ELv.Lv_設定;
+            Cfg.eLv = ELv._03ChapterSelect_03;
         }
         public static void ToCharSel_CoverFireType_Concentrate()
         {
             Cfg.eCoverFireType = ECoverFireType.CoverFireType_Concentrate;
-            Cfg.eLv = ELv.Lv_設定;
+            Cfg.eLv = ELv._03ChapterSelect_03;
         }
         public static void ToCharSel_CoverFireType_Trace()
         {
             Cfg.eCoverFireType = ECoverFireType.CoverFireType_Trace;
-            Cfg.eLv = ELv.Lv_設定;
+            Cfg.eLv = ELv._03ChapterSelect_03;
         }
         #endregion
 

@@ -18,40 +18,40 @@ namespace RalriNix
         {
             switch (Cfg.eLv)
             {
-                case ELv.CloseGame:
+                case ELv._07Close:
                     // Exit is flagged even from Draw, so closing does not wait for the next
                     // update.
                     Cfg.IsStatus_Exit = true;
                     break;
 
-                case ELv.CloseMenu:
+                case ELv._06Credits:
                     Game1.UI.menuMain.Draw();
                     break;
 
-                case ELv.MenuTitle:
+                case ELv.MainMenu_Title:
                     Game1.UI.menuTitle.Draw_ArcTitle();
                     break;
 
-                case ELv.MenuMain:
+                case ELv.MainMenu:
                     Game1.UI.menuMain.Draw();
                     break;
 
-                case ELv.MenuOption:
+                case ELv._05Options:
                     Game1.UI.menuMain.Draw();
                     break;
 
-                case ELv.Null:
+                case ELv._02BossRush:
                     break;
 
-                case ELv.MenuMain_N_H_L:
+                case ELv._01Arc_01:
                     Game1.UI.menuMain.Draw();
                     break;
 
-                case ELv.MenuChapterSel:
+                case ELv._03ChapterSelect_01:
                     Game1.UI.menuMain.Draw();
                     break;
 
-                case ELv.MenuOption_ArcEffect:
+                case ELv._01Arc_02:
                     Game1.UI.menuMain.Draw();
                     break;
 
@@ -79,15 +79,15 @@ namespace RalriNix
                     Game1.UI.playG5.Draw();
                     break;
 
-                case ELv.CodeClCounter:
+                case ELv._04HighScore:
                     Game1.UI.menuMain.Draw();
                     break;
 
-                case ELv.CodeSel:
+                case ELv._03ChapterSelect_02:
                     Game1.UI.menuMain.Draw();
                     break;
 
-                case ELv.CodeExecut:
+                case ELv._03ChapterSelect_03:
                     Game1.UI.menuMain.Draw();
                     break;
             }
@@ -101,43 +101,43 @@ namespace RalriNix
         {
             switch (Cfg.eLv)
             {
-                case ELv.CloseGame:
+                case ELv._07Close:
                     Cfg.IsStatus_MouseVisible = true;
                     Cfg.IsStatus_Exit = true;
                     break;
 
-                case ELv.CloseMenu:
+                case ELv._06Credits:
                     Cfg.IsStatus_MouseVisible = true;
                     Game1.UI.menuMain.Update();
                     break;
 
-                case ELv.MenuTitle:
+                case ELv.MainMenu_Title:
                     Game1.UI.menuTitle.Update();
                     break;
 
-                case ELv.MenuMain:
+                case ELv.MainMenu:
                     Game1.UI.menuMain.Update();
                     break;
 
-                case ELv.MenuOption:
+                case ELv._05Options:
                     Game1.UI.menuMain.Update();
                     break;
 
-                case ELv.Null:
+                case ELv._02BossRush:
                     Cfg.IsStatus_MouseVisible = true;
                     break;
 
-                case ELv.MenuMain_N_H_L:
-                    Cfg.IsStatus_MouseVisible = true;
-                    Game1.UI.menuMain.Update();
-                    break;
-
-                case ELv.MenuChapterSel:
+                case ELv._01Arc_01:
                     Cfg.IsStatus_MouseVisible = true;
                     Game1.UI.menuMain.Update();
                     break;
 
-                case ELv.MenuOption_ArcEffect:
+                case ELv._03ChapterSelect_01:
+                    Cfg.IsStatus_MouseVisible = true;
+                    Game1.UI.menuMain.Update();
+                    break;
+
+                case ELv._01Arc_02:
                     Cfg.IsStatus_MouseVisible = true;
                     Game1.UI.menuMain.Update();
                     break;
@@ -172,17 +172,17 @@ namespace RalriNix
                     Game1.UI.playG5.Update();
                     break;
 
-                case ELv.CodeClCounter:
+                case ELv._04HighScore:
                     Cfg.IsStatus_MouseVisible = true;
                     Game1.UI.menuMain.Update();
                     break;
 
-                case ELv.CodeSel:
+                case ELv._03ChapterSelect_02:
                     Cfg.IsStatus_MouseVisible = true;
                     Game1.UI.menuMain.Update();
                     break;
 
-                case ELv.CodeExecut:
+                case ELv._03ChapterSelect_03:
                     Cfg.IsStatus_MouseVisible = true;
                     Game1.UI.menuMain.Update();
                     break;

@@ -54,17 +54,17 @@ namespace RalriNix._043_FA
                 // break-up effect, although the leftover shots above still fire.
                 switch (_e.afterBrkM.afterBrkType)
                 {
-                    case AldeRen.EAfterBrkType._0_ScaleDown:
+                    case AldeRen.EAfterBrkType._1旋转:
                         // _e is passed by ref, so the effect may replace what the local refers to.
                         // The Decrease and HP reads below use whatever _e holds after the call.
                         AfterBrk._1_ScaleDown.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
 
-                    case AldeRen.EAfterBrkType._1_PTPs:
+                    case AldeRen.EAfterBrkType._2漂移:
                         AfterBrk._2_Ptps.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
 
-                    case AldeRen.EAfterBrkType._2_Bezier:
+                    case AldeRen.EAfterBrkType._3贝塞尔:
                         AfterBrk._3_Bezier.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
                 }
@@ -116,15 +116,15 @@ namespace RalriNix._043_FA
 
                 switch (_e.afterBrkM.afterBrkType)
                 {
-                    case AldeRen.EAfterBrkType._0_ScaleDown:
+                    case AldeRen.EAfterBrkType._1旋转:
                         AfterBrk._1_ScaleDown.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
 
-                    case AldeRen.EAfterBrkType._1_PTPs:
+                    case AldeRen.EAfterBrkType._2漂移:
                         AfterBrk._2_Ptps.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
 
-                    case AldeRen.EAfterBrkType._2_Bezier:
+                    case AldeRen.EAfterBrkType._3贝塞尔:
                         AfterBrk._3_Bezier.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
                 }
@@ -170,17 +170,17 @@ namespace RalriNix._043_FA
 
                 switch (_e.afterBrkM.afterBrkType)
                 {
-                    case AldeRen.EAfterBrkType._0_ScaleDown:
+                    case AldeRen.EAfterBrkType._1旋转:
                         // The pic fields are read when the effect is called, so any change they
                         // get from the Draw above is already visible here.
                         AfterBrk._1_ScaleDown.Do(_p, _e.pic._02Rec, ref _e, _e.pic._04Scale, _e.pic._03Center);
                         break;
 
-                    case AldeRen.EAfterBrkType._1_PTPs:
+                    case AldeRen.EAfterBrkType._2漂移:
                         AfterBrk._2_Ptps.Do(_p, _e.pic._02Rec, ref _e, _e.pic._04Scale, _e.pic._03Center);
                         break;
 
-                    case AldeRen.EAfterBrkType._2_Bezier:
+                    case AldeRen.EAfterBrkType._3贝塞尔:
                         AfterBrk._3_Bezier.Do(_p, _e.pic._02Rec, ref _e, _e.pic._04Scale, _e.pic._03Center);
                         break;
                 }
@@ -234,15 +234,15 @@ namespace RalriNix._043_FA
 
                 switch (_e.afterBrkM.afterBrkType)
                 {
-                    case AldeRen.EAfterBrkType._0_ScaleDown:
+                    case AldeRen.EAfterBrkType._1旋转:
                         AfterBrk._1_ScaleDown.Do(_p, _e.pic._02Rec, ref _e, _e.pic._04Scale, _e.pic._03Center);
                         break;
 
-                    case AldeRen.EAfterBrkType._1_PTPs:
+                    case AldeRen.EAfterBrkType._2漂移:
                         AfterBrk._2_Ptps.Do(_p, _e.pic._02Rec, ref _e, _e.pic._04Scale, _e.pic._03Center);
                         break;
 
-                    case AldeRen.EAfterBrkType._2_Bezier:
+                    case AldeRen.EAfterBrkType._3贝塞尔:
                         AfterBrk._3_Bezier.Do(_p, _e.pic._02Rec, ref _e, _e.pic._04Scale, _e.pic._03Center);
                         break;
                 }
@@ -281,15 +281,15 @@ namespace RalriNix._043_FA
 
                 switch (_e.afterBrkM.afterBrkType)
                 {
-                    case AldeRen.EAfterBrkType._0_ScaleDown:
+                    case AldeRen.EAfterBrkType._1旋转:
                         AfterBrk._1_ScaleDown.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
 
-                    case AldeRen.EAfterBrkType._1_PTPs:
+                    case AldeRen.EAfterBrkType._2漂移:
                         AfterBrk._2_Ptps.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
 
-                    case AldeRen.EAfterBrkType._2_Bezier:
+                    case AldeRen.EAfterBrkType._3贝塞尔:
                         AfterBrk._3_Bezier.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
                 }
@@ -318,15 +318,15 @@ namespace RalriNix._043_FA
 
                 switch (_e.afterBrkM.afterBrkType)
                 {
-                    case AldeRen.EAfterBrkType._0_ScaleDown:
+                    case AldeRen.EAfterBrkType._1旋转:
                         AfterBrk._1_ScaleDown.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
 
-                    case AldeRen.EAfterBrkType._1_PTPs:
+                    case AldeRen.EAfterBrkType._2漂移:
                         AfterBrk._2_Ptps.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
 
-                    case AldeRen.EAfterBrkType._2_Bezier:
+                    case AldeRen.EAfterBrkType._3贝塞尔:
                         AfterBrk._3_Bezier.Do(_p, _rec, ref _e, _scale, _ct);
                         break;
                 }

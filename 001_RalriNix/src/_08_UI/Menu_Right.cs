@@ -451,22 +451,22 @@ namespace RalriNix._08_UI
             switch (Cfg.eLv)
             {
                 // 1面，从进入本关算，而不是开始游戏算
-                case AldeRen.ELv.Stage1:
+                case AldeRen.ELv.G1:
                     strStageType2 = strStage1;
                     break;
                 // 2面
-                case AldeRen.ELv.Stage2:
+                case AldeRen.ELv.G2:
                     strStageType2 = strStage2;
                     break;
                 // 3面
-                case AldeRen.ELv.Stage3:
+                case AldeRen.ELv.G3:
                     strStageType2 = strStage3;
                     break;
-                case AldeRen.ELv.Stage4:
+                case AldeRen.ELv.G4:
                     strStageType2 = strStage4;
                     break;
                 // 5面
-                case AldeRen.ELv.Stage5:
+                case AldeRen.ELv.G4L:
                     strStageType2 = strStage5;
                     break;
                 default:

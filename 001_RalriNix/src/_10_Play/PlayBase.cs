@@ -58,7 +58,7 @@ namespace RalriNix._10_Play
 			Game1.SE.Update_PlayBrk();
 			BraverCollChk.Draw();
 
-			if ( Cfg.eLv != ELv.AntiG )
+			if ( Cfg.eLv != ELv.G5 )
 			{
 				Game1.UI.menuR.Draw( pTouch.X, pTouch.Y, Mouse.GetState().X, Mouse.GetState().Y );
 				Game1.UI.menuL.Draw();

@@ -79,23 +79,23 @@ namespace RalriNix._00_Hlp.Score
         /// <summary>
         /// Stages outside the listed cases, Demo included, drop the added value.
         /// </summary>
-        public void AddHit(int _v) { switch (Cfg.eLv) { case AldeRen.ELv.线01: g1.hit += _v; break; case AldeRen.ELv.线02: g2.hit += _v; break; case AldeRen.ELv.线03: g3.hit += _v; break; case AldeRen.ELv.线04: g4.hit += _v; break; case AldeRen.ELv.线04L: g4L.hit += _v; break; } }
+        public void AddHit(int _v) { switch (Cfg.eLv) { case AldeRen.ELv.G1: g1.hit += _v; break; case AldeRen.ELv.G2: g2.hit += _v; break; case AldeRen.ELv.G3: g3.hit += _v; break; case AldeRen.ELv.G4: g4.hit += _v; break; case AldeRen.ELv.G4L: g4L.hit += _v; break; } }
         long tmp_Hit;
         #endregion
         #region Combo
-        public void AddCombo(int _v) { switch (Cfg.eLv) { case AldeRen.ELv.线01: g1.combo += _v; break; case AldeRen.ELv.线02: g2.combo += _v; break; case AldeRen.ELv.线03: g3.combo += _v; break; case AldeRen.ELv.线04: g4.combo += _v; break; case AldeRen.ELv.线04L: g4L.combo += _v; break; } }
-        public string GetComboStr { get { switch (Cfg.eLv) { case AldeRen.ELv.线01: return g1.combo.ToString(); case AldeRen.ELv.线02: return g2.combo.ToString(); case AldeRen.ELv.线03: return g3.combo.ToString(); case AldeRen.ELv.线04: return g4.combo.ToString(); case AldeRen.ELv.线04L: return g4L.combo.ToString(); case AldeRen.ELv.Demo: return (g1.combo + g2.combo + g3.combo + g4.combo + g4L.combo).ToString(); default: return g1.combo.ToString(); } } }
-        public long GetComboInt { get { switch (Cfg.eLv) { case AldeRen.ELv.线01: return g1.combo; case AldeRen.ELv.线02: return g2.combo; case AldeRen.ELv.线03: return g3.combo; case AldeRen.ELv.线04: return g4.combo; case AldeRen.ELv.线04L: return g4L.combo; case AldeRen.ELv.Demo: return (g1.combo + g2.combo + g3.combo + g4.combo + g4L.combo); default: return g1.combo; } } }
+        public void AddCombo(int _v) { switch (Cfg.eLv) { case AldeRen.ELv.G1: g1.combo += _v; break; case AldeRen.ELv.G2: g2.combo += _v; break; case AldeRen.ELv.G3: g3.combo += _v; break; case AldeRen.ELv.G4: g4.combo += _v; break; case AldeRen.ELv.G4L: g4L.combo += _v; break; } }
+        public string GetComboStr { get { switch (Cfg.eLv) { case AldeRen.ELv.G1: return g1.combo.ToString(); case AldeRen.ELv.G2: return g2.combo.ToString(); case AldeRen.ELv.G3: return g3.combo.ToString(); case AldeRen.ELv.G4: return g4.combo.ToString(); case AldeRen.ELv.G4L: return g4L.combo.ToString(); case AldeRen.ELv.G5: return (g1.combo + g2.combo + g3.combo + g4.combo + g4L.combo).ToString(); default: return g1.combo.ToString(); } } }
+        public long GetComboInt { get { switch (Cfg.eLv) { case AldeRen.ELv.G1: return g1.combo; case AldeRen.ELv.G2: return g2.combo; case AldeRen.ELv.G3: return g3.combo; case AldeRen.ELv.G4: return g4.combo; case AldeRen.ELv.G4L: return g4L.combo; case AldeRen.ELv.G5: return (g1.combo + g2.combo + g3.combo + g4.combo + g4L.combo); default: return g1.combo; } } }
         long tmp_combo;
         #endregion
         #region Gem
-        public void AddGem(int _v) { switch (Cfg.eLv) { case AldeRen.ELv.线01: g1.gem += _v; break; case AldeRen.ELv.线02: g2.gem += _v; break; case AldeRen.ELv.线03: g3.gem += _v; break; case AldeRen.ELv.线04: g4.gem += _v; break; case AldeRen.ELv.线04L: g4L.gem += _v; break; } Game1.UI.menuR.Effect_Gem(1); }
-        public string GetGemStr { get { switch (Cfg.eLv) { case AldeRen.ELv.线01: return g1.gem.ToString(); case AldeRen.ELv.线02: return g2.gem.ToString(); case AldeRen.ELv.线03: return g3.gem.ToString(); case AldeRen.ELv.线04: return g4.gem.ToString(); case AldeRen.ELv.线04L: return g4L.gem.ToString(); case AldeRen.ELv.Demo: return (g1.gem + g2.gem + g3.gem + g4.gem + g4L.gem).ToString(); default: return g1.gem.ToString(); } } }
+        public void AddGem(int _v) { switch (Cfg.eLv) { case AldeRen.ELv.G1: g1.gem += _v; break; case AldeRen.ELv.G2: g2.gem += _v; break; case AldeRen.ELv.G3: g3.gem += _v; break; case AldeRen.ELv.G4: g4.gem += _v; break; case AldeRen.ELv.G4L: g4L.gem += _v; break; } Game1.UI.menuR.Effect_Gem(1); }
+        public string GetGemStr { get { switch (Cfg.eLv) { case AldeRen.ELv.G1: return g1.gem.ToString(); case AldeRen.ELv.G2: return g2.gem.ToString(); case AldeRen.ELv.G3: return g3.gem.ToString(); case AldeRen.ELv.G4: return g4.gem.ToString(); case AldeRen.ELv.G4L: return g4L.gem.ToString(); case AldeRen.ELv.G5: return (g1.gem + g2.gem + g3.gem + g4.gem + g4L.gem).ToString(); default: return g1.gem.ToString(); } } }
         long tmp_gem;
         #endregion
         #region Graze
-        public void AddGraze(int _v) { switch (Cfg.eLv) { case AldeRen.ELv.线01: g1.graze += _v; break; case AldeRen.ELv.线02: g2.graze += _v; break; case AldeRen.ELv.线03: g3.graze += _v; break; case AldeRen.ELv.线04: g4.graze += _v; break; case AldeRen.ELv.线04L: g4L.graze += _v; break; } Game1.UI.menuR.Effect_Graze(1); Cfg.IsStatus_擦弹 = true; }
-        public string GetGrazeStr { get { switch (Cfg.eLv) { case AldeRen.ELv.线01: return g1.graze.ToString(); case AldeRen.ELv.线02: return g2.graze.ToString(); case AldeRen.ELv.线03: return g3.graze.ToString(); case AldeRen.ELv.线04: return g4.graze.ToString(); case AldeRen.ELv.线04L: return g4L.graze.ToString(); case AldeRen.ELv.Demo: return (g1.graze + g2.graze + g3.graze + g4.graze + g4L.graze).ToString(); default: return g1.graze.ToString(); } } }
+        public void AddGraze(int _v) { switch (Cfg.eLv) { case AldeRen.ELv.G1: g1.graze += _v; break; case AldeRen.ELv.G2: g2.graze += _v; break; case AldeRen.ELv.G3: g3.graze += _v; break; case AldeRen.ELv.G4: g4.graze += _v; break; case AldeRen.ELv.G4L: g4L.graze += _v; break; } Game1.UI.menuR.Effect_Graze(1); Cfg.IsStatus_擦弹 = true; }
+        public string GetGrazeStr { get { switch (Cfg.eLv) { case AldeRen.ELv.G1: return g1.graze.ToString(); case AldeRen.ELv.G2: return g2.graze.ToString(); case AldeRen.ELv.G3: return g3.graze.ToString(); case AldeRen.ELv.G4: return g4.graze.ToString(); case AldeRen.ELv.G4L: return g4L.graze.ToString(); case AldeRen.ELv.G5: return (g1.graze + g2.graze + g3.graze + g4.graze + g4L.graze).ToString(); default: return g1.graze.ToString(); } } }
         long tmp_graze;
         #endregion
         #region BossDown
@@ -120,12 +120,12 @@ namespace RalriNix._00_Hlp.Score
             {
                 switch (Cfg.eLv)
                 {
-                    case AldeRen.ELv.线01: return (g1.b1 + g1.b2).ToString();
-                    case AldeRen.ELv.线02: return (g2.b1 + g2.b2).ToString();
-                    case AldeRen.ELv.线03: return (g3.b1 + g3.b2).ToString();
-                    case AldeRen.ELv.线04: return (g4.b1 + g4.b2_1 + g4.b2_2).ToString();
-                    case AldeRen.ELv.线04L: return (g4L.b1 + g4L.b2).ToString();
-                    case AldeRen.ELv.Demo: return (g1.b1 + g1.b2 + g2.b1 + g2.b2 + g3.b1 + g3.b2 + g4.b1 + g4.b2_1 + g4.b2_2+g4L.b1 + g4L.b2).ToString();
+                    case AldeRen.ELv.G1: return (g1.b1 + g1.b2).ToString();
+                    case AldeRen.ELv.G2: return (g2.b1 + g2.b2).ToString();
+                    case AldeRen.ELv.G3: return (g3.b1 + g3.b2).ToString();
+                    case AldeRen.ELv.G4: return (g4.b1 + g4.b2_1 + g4.b2_2).ToString();
+                    case AldeRen.ELv.G4L: return (g4L.b1 + g4L.b2).ToString();
+                    case AldeRen.ELv.G5: return (g1.b1 + g1.b2 + g2.b1 + g2.b2 + g3.b1 + g3.b2 + g4.b1 + g4.b2_1 + g4.b2_2+g4L.b1 + g4L.b2).ToString();
                     default: return (g1.b1 + g1.b2).ToString();
                 }
             }
@@ -136,11 +136,11 @@ namespace RalriNix._00_Hlp.Score
         {
             switch (Cfg.eLv)
             {
-                case AldeRen.ELv.线01: g1.timeLeft_Total += _v; break;
-                case AldeRen.ELv.线02: g2.timeLeft_Total += _v; break;
-                case AldeRen.ELv.线03: g3.timeLeft_Total += _v; break;
-                case AldeRen.ELv.线04: g4.timeLeft_Total += _v; break;
-                case AldeRen.ELv.线04L: g4L.timeLeft_Total += _v; break;
+                case AldeRen.ELv.G1: g1.timeLeft_Total += _v; break;
+                case AldeRen.ELv.G2: g2.timeLeft_Total += _v; break;
+                case AldeRen.ELv.G3: g3.timeLeft_Total += _v; break;
+                case AldeRen.ELv.G4: g4.timeLeft_Total += _v; break;
+                case AldeRen.ELv.G4L: g4L.timeLeft_Total += _v; break;
             }
         }
         public string GetBossTimeLeftStr
@@ -149,11 +149,11 @@ namespace RalriNix._00_Hlp.Score
             {
                 switch (Cfg.eLv)
                 {
-                    case AldeRen.ELv.线01: return (g1.timeLeft_Total).ToString();
-                    case AldeRen.ELv.线02: return (g2.timeLeft_Total).ToString();
-                    case AldeRen.ELv.线03: return (g3.timeLeft_Total).ToString();
-                    case AldeRen.ELv.线04: return (g4.timeLeft_Total).ToString();
-                    case AldeRen.ELv.线04L: return (g4L.timeLeft_Total).ToString();
+                    case AldeRen.ELv.G1: return (g1.timeLeft_Total).ToString();
+                    case AldeRen.ELv.G2: return (g2.timeLeft_Total).ToString();
+                    case AldeRen.ELv.G3: return (g3.timeLeft_Total).ToString();
+                    case AldeRen.ELv.G4: return (g4.timeLeft_Total).ToString();
+                    case AldeRen.ELv.G4L: return (g4L.timeLeft_Total).ToString();
                     default: return (g1.timeLeft_Total).ToString();
                 }
             }
@@ -166,12 +166,12 @@ namespace RalriNix._00_Hlp.Score
             {
                 switch (Cfg.eLv)
                 {
-                    case AldeRen.ELv.线01: return g1.total.ToString();
-                    case AldeRen.ELv.线02: return g2.total.ToString();
-                    case AldeRen.ELv.线03: return g3.total.ToString();
-                    case AldeRen.ELv.线04: return g4.total.ToString();
-                    case AldeRen.ELv.线04L: return g4L.total.ToString();
-                    case AldeRen.ELv.Demo: return (g1.total + g2.total + g3.total + g4.total + g4L.total).ToString();
+                    case AldeRen.ELv.G1: return g1.total.ToString();
+                    case AldeRen.ELv.G2: return g2.total.ToString();
+                    case AldeRen.ELv.G3: return g3.total.ToString();
+                    case AldeRen.ELv.G4: return g4.total.ToString();
+                    case AldeRen.ELv.G4L: return g4L.total.ToString();
+                    case AldeRen.ELv.G5: return (g1.total + g2.total + g3.total + g4.total + g4L.total).ToString();
                     default: return (g1.total).ToString();
                 }
             }
@@ -186,12 +186,12 @@ namespace RalriNix._00_Hlp.Score
             {
                 switch (Cfg.eLv)
                 {
-                    case AldeRen.ELv.线01: return GetStr_G1;
-                    case AldeRen.ELv.线02: return GetStr_G2;
-                    case AldeRen.ELv.线03: return GetStr_G3;
-                    case AldeRen.ELv.线04: return GetStr_G4;
-                    case AldeRen.ELv.线04L: return GetStr_G4L;
-                    case AldeRen.ELv.Demo: return GetStr_All;
+                    case AldeRen.ELv.G1: return GetStr_G1;
+                    case AldeRen.ELv.G2: return GetStr_G2;
+                    case AldeRen.ELv.G3: return GetStr_G3;
+                    case AldeRen.ELv.G4: return GetStr_G4;
+                    case AldeRen.ELv.G4L: return GetStr_G4L;
+                    case AldeRen.ELv.G5: return GetStr_All;
                     default: return "Err";
                 }
             }
@@ -202,12 +202,12 @@ namespace RalriNix._00_Hlp.Score
             {
                 switch (Cfg.eLv)
                 {
-                    case AldeRen.ELv.线01: return GetInt_G1;
-                    case AldeRen.ELv.线02: return GetInt_G2;
-                    case AldeRen.ELv.线03: return GetInt_G3;
-                    case AldeRen.ELv.线04: return GetInt_G4;
-                    case AldeRen.ELv.线04L: return GetInt_G4L;
-                    case AldeRen.ELv.Demo: return GetInt_All;
+                    case AldeRen.ELv.G1: return GetInt_G1;
+                    case AldeRen.ELv.G2: return GetInt_G2;
+                    case AldeRen.ELv.G3: return GetInt_G3;
+                    case AldeRen.ELv.G4: return GetInt_G4;
+                    case AldeRen.ELv.G4L: return GetInt_G4L;
+                    case AldeRen.ELv.G5: return GetInt_All;
                     default: return -1;
                 }
             }
@@ -248,11 +248,11 @@ namespace RalriNix._00_Hlp.Score
         {
             switch (Cfg.eLv)
             {
-                case AldeRen.ELv.线01: CalLvTotal(ref g1); break;
-                case AldeRen.ELv.线02: CalLvTotal(ref g2); break;
-                case AldeRen.ELv.线03: CalLvTotal(ref g3); break;
-                case AldeRen.ELv.线04: CalLvTotal(ref g4); break;
-                case AldeRen.ELv.线04L: CalLvTotal(ref g4L); break;
+                case AldeRen.ELv.G1: CalLvTotal(ref g1); break;
+                case AldeRen.ELv.G2: CalLvTotal(ref g2); break;
+                case AldeRen.ELv.G3: CalLvTotal(ref g3); break;
+                case AldeRen.ELv.G4: CalLvTotal(ref g4); break;
+                case AldeRen.ELv.G4L: CalLvTotal(ref g4L); break;
             }
         }
         /// <summary>

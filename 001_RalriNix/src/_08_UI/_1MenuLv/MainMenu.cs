@@ -98,42 +98,42 @@ namespace RalriNix._08_UI._1MenuLv
 
             switch (Cfg.eLv)
             {
-                case ELv.主菜单_Main:
+                case ELv.MainMenu:
                     //背景
                     Draw_背景(Game1.sbNM, Game1.sbBltA);
 
                     menu_main.Draw(touchOnePos);
                     break;
 
-                case ELv.菜单第一轮_Arc1:
+                case ELv._01Arc_01:
                     //背景
                     Draw_背景(Game1.sbNM, Game1.sbBltA);
                     menu_arc1.Draw(touchOnePos);
                     break;
 
-                case ELv.菜单第二轮_Arc2:
+                case ELv._01Arc_02:
                     //背景
                     Draw_背景(Game1.sbNM, Game1.sbBltA);
                     menu_arc2.Draw(touchOnePos);
                     break;
 
                 // Boss_tYo draws nothing from this menu, not even the background.
-                case ELv.Boss_tYo:
+                case ELv._02BossRush:
                     break;
 
-                case ELv.菜单_章节_01:
+                case ELv._03ChapterSelect_01:
                     //背景
                     Draw_背景(Game1.sbNM, Game1.sbBltA);
                     menu_chptSel1.Draw(touchOnePos);
                     break;
 
-                case ELv.菜单_章节_02:
+                case ELv._03ChapterSelect_02:
                     //背景
                     Draw_背景(Game1.sbNM, Game1.sbBltA);
                     menu_chptSel2.Draw(touchOnePos);
                     break;
 
-                case ELv.菜单_章节_03:
+                case ELv._03ChapterSelect_03:
                     //背景
                     Draw_背景(Game1.sbNM, Game1.sbBltA);
                     menu_chptSel3.Draw(touchOnePos);
@@ -141,23 +141,23 @@ namespace RalriNix._08_UI._1MenuLv
 
                 // High score, options and credits skip Draw_背景, so they get no swirl, particles or
                 // title behind them.
-                case ELv.菜单_高分:
+                case ELv._04HighScore:
                     menu_highScore.Draw(touchOnePos);
                     break;
 
-                case ELv.菜单_选项:
+                case ELv._05Options:
                     menu_options.Draw(touchOnePos);
                     break;
 
-                case ELv.菜单_制作人员:
+                case ELv._06Credits:
                     menu_credits.Draw(touchOnePos);
                     break;
 
-                case ELv.关于:
+                case ELv.MainMenu_Title:
                     //废弃
                     break;
 
-                case ELv.游戏结束:
+                case ELv._07Close:
                     //废弃
                     break;
 

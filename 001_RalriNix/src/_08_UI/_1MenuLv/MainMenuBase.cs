@@ -471,11 +471,11 @@ namespace RalriNix._08_UI._1MenuLv {
             // below only shows for Play_Arc_3.
             switch (Cfg.eLv)
             {
-                case AldeRen.ELv.Option_2:
-                case AldeRen.ELv.Play_Arc_3: 菜单备忘Sub("Arcade", p菜单备忘1); break;
+                case AldeRen.ELv._01Arc_01:
+                case AldeRen.ELv._01Arc_02: 菜单备忘Sub("Arcade", p菜单备忘1); break;
                 default: break;
             }
-            if (Cfg.eLv == AldeRen.ELv.Play_Arc_3)
+            if (Cfg.eLv == AldeRen.ELv._01Arc_02)
             {
                 switch (Cfg.eDifficulty)
                 {
@@ -499,15 +499,15 @@ namespace RalriNix._08_UI._1MenuLv {
             {
                 // These three levels all share line 1. The difficulty line is added only for Demo
                 // and Course, and the support-fire line only for Course.
-                case AldeRen.ELv.Play_Chapter_5:
-                case AldeRen.ELv.Play_Demo_6:
-                case AldeRen.ELv.Play_Course_7: 菜单备忘Sub("StageSel", p菜单备忘1); break;
+                case AldeRen.ELv._03ChapterSelect_01:
+                case AldeRen.ELv._03ChapterSelect_02:
+                case AldeRen.ELv._03ChapterSelect_03: 菜单备忘Sub("StageSel", p菜单备忘1); break;
                 default: break;
             }
             switch (Cfg.eLv)
             {
-                case AldeRen.ELv.Play_Demo_6:
-                case AldeRen.ELv.Play_Course_7:
+                case AldeRen.ELv._03ChapterSelect_02:
+                case AldeRen.ELv._03ChapterSelect_03:
                     switch (Cfg.eDifficulty)
                     {
                         case AldeRen.EDifficulty.Difficulty0_Low:
@@ -527,7 +527,7 @@ namespace RalriNix._08_UI._1MenuLv {
 
 
 
-            if (Cfg.eLv == AldeRen.ELv.Play_Course_7)
+            if (Cfg.eLv == AldeRen.ELv._03ChapterSelect_03)
             {
                 switch (Cfg.eCoverFireType)
                 {

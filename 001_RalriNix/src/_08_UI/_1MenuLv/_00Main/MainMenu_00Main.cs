@@ -284,33 +284,33 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             // The arcade submenu is reset before the level changes so it opens in its initial
             // state.
             Game1.UI.menuMain.menu_arc1.Init();
-            Cfg.eLv = ELv.E1_1_1;
+            Cfg.eLv = ELv._01Arc_01;
             Cfg.ePlayType = EPlayType.Arcade;
         }
         private void Do_Delay_2_BossRush()
         {
-            Cfg.eLv = ELv.E1_4_1;
+            Cfg.eLv = ELv._02BossRush;
         }
         private void Do_Delay_3_ChapterSelect()
         {
-            Cfg.eLv = ELv.E1_5_ChapterSelect;
+            Cfg.eLv = ELv._03ChapterSelect_01;
             Cfg.ePlayType = EPlayType.Gao;
         }
         private void Do_Delay_4_HighScores(bool _isEnLogMgr)
         {
-            if (_isEnLogMgr) Cfg.eLv = ELv.E1_16_HighScoresLog;
+            if (_isEnLogMgr) Cfg.eLv = ELv._04HighScore;
         }
         private void Do_Delay_5_Options()
         {
-            Cfg.eLv = ELv.E1_17_Set;
+            Cfg.eLv = ELv._05Options;
         }
         private void Do_Delay_6_Credits()
         {
-            Cfg.eLv = ELv.E1_18_Credits;
+            Cfg.eLv = ELv._06Credits;
         }
         private void Do_Delay_7_Close()
         {
-            Cfg.eLv = ELv.Close;
+            Cfg.eLv = ELv._07Close;
         }
 
         /// <summary>

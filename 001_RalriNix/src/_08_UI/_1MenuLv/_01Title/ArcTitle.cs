@@ -16,7 +16,7 @@ namespace RalriNix._08_UI._1MenuLv._01Title
 {
     /// <summary>
     /// Title sequence: keyboard and gamepad icons fade in, then fade out, then localized lines
-    /// appear and lead into ELv.ArcStart. Game-over and completion text share the same line layout.
+    /// appear and lead into ELv.G1. Game-over and completion text share the same line layout.
     /// </summary>
     public class ArcTitle : MainMenuBase
     {
@@ -294,7 +294,7 @@ namespace RalriNix._08_UI._1MenuLv._01Title
 
             if (ott3.IsOK)
             {
-                Cfg.eLv = ELv.ArcStart;
+                Cfg.eLv = ELv.G1;
             }
             else
             {
@@ -309,7 +309,7 @@ namespace RalriNix._08_UI._1MenuLv._01Title
                 {
                     if (InputChk.IsJ)
                     {
-                        Cfg.eLv = ELv.ArcStart;
+                        Cfg.eLv = ELv.G1;
                     }
                     else
                     {

@@ -195,7 +195,7 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
         /// </summary>
         private void Do_Delay_Back()
         {
-            Cfg.eLv = AldeRen.ELv._006LvSel;
+            Cfg.eLv = AldeRen.ELv._03ChapterSelect_02;
             Init();
         }
 

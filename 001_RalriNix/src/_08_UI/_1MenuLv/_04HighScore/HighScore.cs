@@ -96,7 +96,7 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         private void Draw_Delay_Back() {
             Game1.UI.menuMain.menu_main.Init();
             Game1.UI.menuMain.blackToWhite.Init();
-            Cfg.eLv = AldeRen.ELv._0_Main;
+            Cfg.eLv = AldeRen.ELv.MainMenu;
         }
         private void Draw_KeyBoardChk() {
             if (RalriNix._00_Hlp.InputChk.IsMouseLPressed) return;/*有鼠标按下, 放弃键盘操作*/

@@ -209,7 +209,7 @@ namespace RalriNix._08_UI._1MenuLv._05Options
 
             Game1.UI.menuMain.menu_main.Init();
             Game1.UI.menuMain.blackToWhite.Init();
-            Cfg.eLv = ELv.Menu;
+            Cfg.eLv = ELv.MainMenu;
             // This restarts the app only when the resolution setting has changed.
             Game1.RestartApp_If_ResolutionChange();
         }

@@ -17,9 +17,9 @@ namespace RalriNix._08_UI._1MenuLv._06Credits
         /// </summary>
         public void Draw(Vector2 _touchPos)
         {
-            if (Cfg.eLv != ELv.Play_05_MOver)
+            if (Cfg.eLv != ELv.G5)
             {
-                Cfg.eLv = ELv.Play_05_MOver;
+                Cfg.eLv = ELv.G5;
                 Game1.UI.playG5.Init();
             }
         }

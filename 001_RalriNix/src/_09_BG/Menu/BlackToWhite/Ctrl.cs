@@ -26,7 +26,7 @@ namespace RalriNix._09_BG.Menu.BlackToWhite
         /// <summary>
         /// Update runs on levels N and A, matching the two Draw branches.
         /// </summary>
-        bool is1 { get { return Cfg.eLv == ELv.N || Cfg.eLv == ELv.A;} }
+        bool is1 { get { return Cfg.eLv == ELv.MainMenu || Cfg.eLv == ELv._01Arc_01;} }
 
         public Ctrl(Game game)
             : base(game)
@@ -42,7 +42,7 @@ namespace RalriNix._09_BG.Menu.BlackToWhite
         {
             // On level N the screen is held at the current alpha without fading; only level A
             // advances the fade.
-            if (Cfg.eLv == ELv.N)
+            if (Cfg.eLv == ELv.MainMenu)
             {
                 base.Draw(_t);
                 sbNM.Begin();
@@ -51,7 +51,7 @@ namespace RalriNix._09_BG.Menu.BlackToWhite
                 bg.Draw(sbNM, false);
                 sbNM.End();
             }
-            else if (Cfg.eLv == ELv.A)
+            else if (Cfg.eLv == ELv._01Arc_01)
             {
                 base.Draw(_t);
                 sbNM.Begin();

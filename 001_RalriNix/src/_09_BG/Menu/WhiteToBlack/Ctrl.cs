@@ -27,7 +27,7 @@ namespace RalriNix._09_BG.Menu.WhiteToBlack
 		/// The fade runs only on these four levels; on any other level both Draw and Update do
 		/// nothing.
 		/// </summary>
-		bool is1 { get { return Cfg.eLv == ELv.TestO || Cfg.eLv == ELv.O || Cfg.eLv == ELv.A || Cfg.eLv == ELv.AA; } }
+		bool is1 { get { return Cfg.eLv == ELv._04Options || Cfg.eLv == ELv._05Options || Cfg.eLv == ELv._01Arc_01 || Cfg.eLv == ELv._01Arc_02; } }
 
 		public Ctrl(Game game)
 			: base(game)

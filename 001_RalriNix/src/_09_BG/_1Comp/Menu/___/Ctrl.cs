@@ -15,9 +15,9 @@ namespace RalriNix._09_BG._1Comp.Menu.漩涡云
         {
             get
             {
-                return Cfg.eLv == AldeRen.ELv.MENU || Cfg.eLv == AldeRen.ELv.SELECT
-                    || Cfg.eLv == AldeRen.ELv.SHOP
-                        || Cfg.eLv == AldeRen.ELv.DYeByrdcm;
+                return Cfg.eLv == AldeRen.ELv.MainMenu || Cfg.eLv == AldeRen.ELv._03ChapterSelect_01
+                    || Cfg.eLv == AldeRen.ELv._01Arc_02
+                        || Cfg.eLv == AldeRen.ELv._01Arc_01;
             }
         }
 
