@@ -11,7 +11,7 @@ import os, re, struct, subprocess
 OUT = 'ContentSystem/Content/bin/Windows/'
 PARTS = [d for d in sorted(os.listdir('.')) if re.match(r'00\d_', d)]
 TOKEN = re.compile(r'//[^\n]*|/\*.*?\*/|@"(?:[^"]|"")*"|\$?"(?:[^"\\\n]|\\.)*"|\'(?:[^\'\\\n]|\\.)+\'', re.S)
-LOAD = re.compile(r'Load<\s*(?:[\w.]+\.)?(\w+)\s*>\s*\(\s*(?:Game1\.)?Prefix1\s*\+\s*@?"([^"]+)"\s*\)')
+LOAD = re.compile(r'(?:Load<\s*(?:[\w.]+\.)?(\w+)\s*>\s*\(|new Song(M)\(\s*\w+\s*,)\s*(?:Game1\.)?_?Prefix1\s*\+\s*@?"([^"]+)"\s*\)')
 
 def sources():
 	for part in PARTS:
@@ -30,17 +30,17 @@ def s7(s): b = s.encode(); return u7(len(b)) + b
 
 def xnb(path, readers, body):
 	body = u7(len(readers)) + b''.join(s7('Microsoft.Xna.Framework.Content.' + r) + b'\0\0\0\0' for r in readers) + u7(0) + u7(1) + body
-	os.makedirs(os.path.dirname(path), exist_ok=True)
 	open(path, 'wb').write(b'XNBd\x05\x00' + struct.pack('<I', 10 + len(body)) + body)
 
 assets, chars = set(), set(map(chr, range(32, 127)))
 for src in sources():
 	code = TOKEN.sub(lambda m: '' if m.group().startswith('/') else m.group(), src)
-	assets |= set(LOAD.findall(code))
+	assets |= {(k or 'Song', n) for k, _, n in LOAD.findall(code)}
 	chars |= {c for m in TOKEN.finditer(code) for c in m.group() if ord(c) > 126}
 
 for kind, name in sorted(assets):
 	p = OUT + name
+	os.makedirs(os.path.dirname(p), exist_ok=True)
 	if kind == 'Texture2D':
 		xnb(p + '.xnb', ['Texture2DReader'], struct.pack('<iIIII', 0, 1, 1, 1, 4) + b'\0' * 4)
 	elif kind == 'SoundEffect':
