@@ -337,15 +337,15 @@ namespace RalriNix._06_Eny._2Path
                 EnyHPChk.HPCheck(eny2,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02 * Res.V2,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02 * Res.V2,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _brk, 1, IsOverFA);
             else if (eny2Inv != null)
                 EnyHPChk.HPCheck(eny2Inv,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02 * Res.V2,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02 * Res.V2,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _brk, 1, IsOverFA);
         }
         /// <summary>
@@ -359,8 +359,8 @@ namespace RalriNix._06_Eny._2Path
                 EnyHPChk.HPCheck(eny2Inv,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02 * Res.V2,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02 * Res.V2,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _brk, 1, IsOverFA, _c);
         }
         public void Draw_HPCheck_Sub(SpriteBatch _sb, EBrkType _brk, Color _c)
@@ -371,8 +371,8 @@ namespace RalriNix._06_Eny._2Path
                 EnyHPChk.HPCheck(_sb, eny2Inv,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02 * Res.V2,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02 * Res.V2,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _brk, 1, IsOverFA, _c);
         }
         /// <summary>
@@ -387,8 +387,8 @@ namespace RalriNix._06_Eny._2Path
                 EnyHPChk.HPCheck(_sb, eny2Inv,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02 * _scale,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02 * _scale,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _brk, 1, IsOverFA, _c);
         }
 
@@ -410,8 +410,8 @@ namespace RalriNix._06_Eny._2Path
                 EnyHPChk.HPCheck(eny2,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02 * Res.V2,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02 * Res.V2,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _type, 1, IsOverFA);
         }
 
@@ -431,15 +431,15 @@ namespace RalriNix._06_Eny._2Path
                 EnyHPChk.HPCheck(_sb, eny2,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _type, 1, IsOverFA);
             else if (eny2Inv != null)
                 EnyHPChk.HPCheck(_sb, eny2Inv,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _type, 1, IsOverFA);
         }
         public void Draw_HPCheck_Sub(SpriteBatch _sb, _1_Inv.FA1C eny1,
@@ -453,8 +453,8 @@ namespace RalriNix._06_Eny._2Path
                 EnyHPChk.HPCheck(_sb, eny2,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02 * Res.V2,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02 * Res.V2,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _type, 1, IsOverFA);
         }
 
@@ -478,15 +478,15 @@ namespace RalriNix._06_Eny._2Path
                 EnyHPChk.HPCheck(_sb, eny2,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _brk, 1, IsOverFA);
             else if (eny2Inv != null)
                 EnyHPChk.HPCheck(_sb, eny2Inv,
                     up.RealPos,
                     up.enyRec,
-                    ContentCtrl.Ctt2DPrm.Scale_Eny02 * Res.V2,
-                    ContentCtrl.Ctt2DPrm.Center_Eny02,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Scale_Eny02 * Res.V2,
+                    ContentSys.ContentCtrl.Ctt2DPrmDefine.Center_Eny02,
                     _brk, 1, IsOverFA, _c);
         }
         #endregion

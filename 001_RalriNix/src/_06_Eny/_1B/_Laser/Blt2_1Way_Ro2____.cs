@@ -78,7 +78,7 @@ namespace RalriNix._06_Eny._1B._Laser
             intAStartRadius[1] = 20;
 
             // Alpha is 255 - i, so the fade runs from opaque at index 0 to invisible at index 255.
-            for (int i = 0; i < 255+1; i++){ cBLaser[i] = new Color(255, 255, 255, (byte)((255) - i)); } 
+            for (int i = 0; i < 255+1; i++){ cBLaser[i] = new Color(255, 255, 255, (int)(byte)((255) - i)); } 
         }
         public void Init()
         {

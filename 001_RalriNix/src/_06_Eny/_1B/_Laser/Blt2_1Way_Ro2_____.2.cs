@@ -77,7 +77,7 @@ namespace RalriNix._06_Eny._1B._Laser
             intAStartRadius[1] = 10;
 
             // Alpha is 255 - i, so a higher index is more transparent; index 255 is invisible.
-            for (int i = 0; i < 255+1; i++){ cBLaser[i] = new Color(255, 255, 255, (byte)((255) - i)); } 
+            for (int i = 0; i < 255+1; i++){ cBLaser[i] = new Color(255, 255, 255, (int)(byte)((255) - i)); } 
         }
         public void Init()
         {

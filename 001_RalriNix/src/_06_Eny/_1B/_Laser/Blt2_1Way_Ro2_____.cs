@@ -81,7 +81,7 @@ namespace RalriNix._06_Eny._1B._Laser
 
             // Alpha falls as the index rises: index 0 gives 255 (opaque) and index 255 gives 0, so
             // walking the index upward fades the big laser out.
-            for (int i = 0; i < 255+1; i++){ cBLaser[i] = new Color(255, 255, 255, (byte)((255) - i)); } 
+            for (int i = 0; i < 255+1; i++){ cBLaser[i] = new Color(255, 255, 255, (int)(byte)((255) - i)); } 
         }
         /// <summary>
         /// This resets every phase timer, the sound flag, the fade counter and the sweep angle. It

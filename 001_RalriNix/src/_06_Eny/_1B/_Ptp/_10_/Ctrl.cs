@@ -44,17 +44,17 @@ namespace RalriNix._06_Eny._1B._Ptp._10_
 					}
 					else
 					{
-						if(isHp0_StormDeadCount < global::RalriNix._06_Eny._1B._Ptp.BltBase.IsHp0_StormDeadCount_Lmt)
+						if(isHp0_StormDeadCount < global::RalriNix._06_Eny.BltBase.IsHp0_StormDeadCount_Lmt)
 						{
 							storm.Draw();
 							breakFA.Draw();
 						}
 					}
-					if(isHp0_BltDeadCount < global::RalriNix._06_Eny._1B._Ptp.BltBase.IsHp0_BltDeadCount_Lmt)
+					if(isHp0_BltDeadCount < global::RalriNix._06_Eny.BltBase.IsHp0_BltDeadCount_Lmt)
 					{
 						isHp0_BltDeadCount += AldeRen.MovTimeHlp.TElps;
 					}
-					if(isHp0_StormDeadCount < global::RalriNix._06_Eny._1B._Ptp.BltBase.IsHp0_StormDeadCount_Lmt)
+					if(isHp0_StormDeadCount < global::RalriNix._06_Eny.BltBase.IsHp0_StormDeadCount_Lmt)
 					{
 						isHp0_StormDeadCount += AldeRen.MovTimeHlp.TElps;
 					}
@@ -67,10 +67,10 @@ namespace RalriNix._06_Eny._1B._Ptp._10_
 				//ブレイカーの爆弾用のストームコリジョン
 				if(AldeRen.MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, Cfg.eBombType)) Draw_Hp0_StormColl(Game1.Braver.PReal, Game1.Storm_Small, storm.BombPos);
 
-				if(isHp0_BltDeadCount < global::RalriNix._06_Eny._1B._Ptp.BltBase.IsHp0_BltDeadCount_Lmt) blt.Draw(_enyPos, _isHp0);
+				if(isHp0_BltDeadCount < global::RalriNix._06_Eny.BltBase.IsHp0_BltDeadCount_Lmt) blt.Draw(_enyPos, _isHp0);
 
-				if(isHp0_BltDeadCount >= global::RalriNix._06_Eny._1B._Ptp.BltBase.IsHp0_BltDeadCount_Lmt) IsOver = true;
-				if(isHp0_StormDeadCount >= global::RalriNix._06_Eny._1B._Ptp.BltBase.IsHp0_StormDeadCount_Lmt) IsOver = true;
+				if(isHp0_BltDeadCount >= global::RalriNix._06_Eny.BltBase.IsHp0_BltDeadCount_Lmt) IsOver = true;
+				if(isHp0_StormDeadCount >= global::RalriNix._06_Eny.BltBase.IsHp0_StormDeadCount_Lmt) IsOver = true;
 			}
 		}
 		private void Draw_Hp0_StormColl(Vector2 _pos, float _dist, System.Collections.Generic.List<Vector2> _listP)

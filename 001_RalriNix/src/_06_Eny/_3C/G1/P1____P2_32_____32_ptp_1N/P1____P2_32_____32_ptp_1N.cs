@@ -17,7 +17,7 @@ namespace RalriNix._06_Eny._3C.G1.P1到达停留P2_32大圆环带动32个ptp_1N
 			// init.eBrkType.
 			this.Init(_brk);
             // The path holds at pEd for Spd.停07 before moving on.
-            path = new _06_Eny._2Path._04PTP停留PTP.P1到达停留P2(new _043_FA._1.FA1C(_hp, Game1.Ctt.c小恶魔.Pic), _pBg, _pEd, _spd,  Spd.停07 ,_score);
+            path = new _06_Eny._2Path._04PTP停留PTP.P1到达停留P2(new _043_FA._1.FA1C(_hp, Game1.Ctt.c小恶魔.Pic), _pBg, _pEd, _spd,  停07 ,_score);
 			blt.Init();
 		}
 	}

@@ -16,7 +16,7 @@ namespace RalriNix._06_Eny._3C.G1.P1到达停留P2_360两组错位45度与错位
 			// The break type is set before the path, which reads it back in Draw_HPCheck.
 			this.Init(_brk);
             // The path pauses for Spd.停24, shorter than the 停28 used by the other up-down waves.
-            path = new _06_Eny._2Path._04PTP停留PTP.上下停顿返回LToR(new _043_FA._1.FA1C(_hp, Game1.Ctt.c眼球怪.Pic), _pBg, _pEd, _spd, Spd.停24, _score);
+            path = new _06_Eny._2Path._04PTP停留PTP.上下停顿返回LToR(new _043_FA._1.FA1C(_hp, Game1.Ctt.c眼球怪.Pic), _pBg, _pEd, _spd, 停24, _score);
 			blt.Init();
 		}
 	}

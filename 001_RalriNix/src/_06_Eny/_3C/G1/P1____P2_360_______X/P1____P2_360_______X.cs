@@ -17,7 +17,7 @@ namespace RalriNix._06_Eny._3C.G1.P1到达停留P2_360圈弹每两束围成X
 			// The break type is stored before the path is built, since Draw_HPCheck reads it.
 			this.Init(_brk);
             // The path pauses for Spd.停28 at its turning point.
-            path = new _06_Eny._2Path._04PTP停留PTP.上下停顿返回LToR(new _043_FA._1.FA1C(_hp, Game1.Ctt.c眼球怪.Pic), _pBg, _pEd, _spd, Spd.停28, _score);
+            path = new _06_Eny._2Path._04PTP停留PTP.上下停顿返回LToR(new _043_FA._1.FA1C(_hp, Game1.Ctt.c眼球怪.Pic), _pBg, _pEd, _spd, 停28, _score);
 			// Unlike the other waves, the bullet speed is passed in and used by the 360 pattern.
 			blt360.Init(_bSpd);
 		}

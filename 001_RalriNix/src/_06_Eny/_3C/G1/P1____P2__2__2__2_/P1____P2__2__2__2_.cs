@@ -17,7 +17,7 @@ namespace RalriNix._06_Eny._3C.G1.P1到达停留P2_左2排右2排中2排
 			// The break type is stored first because Draw_HPCheck reads it each frame.
 			this.Init(_brk);
             // The enemy flies to pEd, holds for Spd.停07, then continues to its next point.
-            path = new _06_Eny._2Path._04PTP停留PTP.P1到达停留P2(new _043_FA._1.FA1C(_hp, Game1.Ctt.c索伦之眼.Pic), _pBg, _pEd, _spd, Spd.停07, _score);
+            path = new _06_Eny._2Path._04PTP停留PTP.P1到达停留P2(new _043_FA._1.FA1C(_hp, Game1.Ctt.c索伦之眼.Pic), _pBg, _pEd, _spd, 停07, _score);
 			blt.Init();
 		}
 	}

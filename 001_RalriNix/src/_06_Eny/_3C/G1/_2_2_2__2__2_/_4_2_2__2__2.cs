@@ -18,7 +18,7 @@ namespace RalriNix._06_Eny._3C.G1.下2左2右2左下2右下2甩
 			this.Init(_brk);
             // The path flies to pEd, stays there for Spd.停07, then moves on toward its second
             // point.
-            path = new _06_Eny._2Path._04PTP停留PTP.P1到达停留P2(new _043_FA._1.FA1C(_hp, Game1.Ctt.c小恶魔.Pic), _pBg, _pEd, _spd,  Spd.停07,_score);
+            path = new _06_Eny._2Path._04PTP停留PTP.P1到达停留P2(new _043_FA._1.FA1C(_hp, Game1.Ctt.c小恶魔.Pic), _pBg, _pEd, _spd,  停07,_score);
 			blt.Init();
 		}
 	}

@@ -17,7 +17,7 @@ namespace RalriNix._06_Eny._3C.G1.椭圆32
 			// Set the break type before creating the path that uses it in Draw_HPCheck.
 			this.Init(_brk);
             // Same up-down-pause path as the 64 version, pausing for Spd.停28.
-            path = new _06_Eny._2Path._04PTP停留PTP.上下停顿返回LToR(new _043_FA._1.FA1C(_hp, Game1.Ctt.c小恶魔.Pic), _pBg, _pEd, _spd, Spd.停28, _score);
+            path = new _06_Eny._2Path._04PTP停留PTP.上下停顿返回LToR(new _043_FA._1.FA1C(_hp, Game1.Ctt.c小恶魔.Pic), _pBg, _pEd, _spd, 停28, _score);
 			blt1.Init();
 		}
 	}

@@ -17,7 +17,7 @@ namespace RalriNix._06_Eny._3C.G1.椭圆64
 			// The break type is stored before the path is built so Draw_HPCheck can read it.
 			this.Init(_brk);
             // The path moves between pBg and pEd with a pause of Spd.停28 at the turn.
-            path = new _06_Eny._2Path._04PTP停留PTP.上下停顿返回LToR(new _043_FA._1.FA1C(_hp, Game1.Ctt.c小恶魔.Pic), _pBg, _pEd, _spd, Spd.停28, _score);
+            path = new _06_Eny._2Path._04PTP停留PTP.上下停顿返回LToR(new _043_FA._1.FA1C(_hp, Game1.Ctt.c小恶魔.Pic), _pBg, _pEd, _spd, 停28, _score);
 			blt1.Init();
 		}
 	}

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using AldeRen;
 using RalriNix._06_Eny._2Path;
 
+using static RalriNix.Game1;
 
 namespace RalriNix._06_Eny._3C.G3.左上出现 {
     /// <summary>

@@ -3,6 +3,7 @@ using AldeRen;
 using RalriNix._06_Eny._2Path;
 using RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不变;
 
+using static RalriNix.Game1;
 
 namespace RalriNix._06_Eny._3C.G3.屏中心圆环PTP_Braver1_Type1 {
     /// <summary>

@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
+using static RalriNix.Game1;
 
 namespace RalriNix._06_Eny._3C.G4._8X星
 {

@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework;
 using RalriNix._043_FA._1;
 using Blt跟踪_左右依次 = RalriNix._06_Eny._1B._Circle._02_跟踪_左右依次;
 using RalriNix._06_Eny._2Path;
+using static RalriNix.Game1;
 using AldeRen;
 
 #endregion

@@ -11,6 +11,7 @@ using Blt1Way多组 = RalriNix._06_Eny._1B._Ptp._01_1Way多组;
 using Blt直线一排子弹目标随Braver变化 = RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随Braver变化;
 using Blt两颗分叉 = RalriNix._06_Eny._1B._Ptp._09_两颗分叉;
 using RalriNix._06_Eny._2Path;
+using static RalriNix.Game1;
 
 using AldeRen;
 

@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework;
 using RalriNix._043_FA._1;
 using Blt直线一排子弹目标随Braver变化 = RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随Braver变化;
 using RalriNix._06_Eny._2Path;
+using static RalriNix.Game1;
 using AldeRen;
 
 #endregion
