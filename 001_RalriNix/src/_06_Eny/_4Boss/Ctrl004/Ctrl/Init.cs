@@ -26,7 +26,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl004.Ctrl
             // Base init runs first so that the new path and the fresh bullet state start from a
             // clean base.
             this.Init(_brk);
-            this.path = new P1到达停留P2(new _043_FA._1.FA1C(_hp,Game1.Ctt.c螃蟹精.Pic),_pBg,_pEd,_spd,eEnyStp.停1000,_score);
+            this.path = new P1到达停留P2(new _043_FA._1.FA1C(_hp,Game1.Ctt.c螃蟹精.Pic),_pBg,_pEd,_spd,停1000,_score);
             blt.Init();
         }
         #endregion

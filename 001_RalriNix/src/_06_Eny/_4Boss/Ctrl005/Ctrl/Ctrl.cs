@@ -326,7 +326,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl005.Ctrl
 
             path = new P1到达停留P2(
                 new RalriNix._043_FA._1.FA1C(_hp, Game1.Ctt.c索伦之眼.Pic),
-                _pBg, _pEd, _spd, PathSys.EnyCodeU_Y.停07, _score);
+                _pBg, _pEd, _spd, 停07, _score);
 
             blt.Init();
         }

@@ -114,9 +114,9 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
             this.Init(_brk);
 
             // いきなり登場は、初期出現座標９９９９文字。
-            _043_FA._1.FA1_四眼八爪 fa1 = new _043_FA._1.FA1_四眼八爪(AldeRen.Hp._999999);
+            FA1_四眼八爪 fa1 = new FA1_四眼八爪(AldeRen.Hp._999999);
             fa1.fa.pic._02Rec = new Rectangle(9999, 9999, 160, 160);
-            _043_FA._1.FA1_四眼八爪 fa2 = new _043_FA._1.FA1_四眼八爪(AldeRen.Hp._999999);
+            FA1_四眼八爪 fa2 = new FA1_四眼八爪(AldeRen.Hp._999999);
             fa2.fa.pic._02Rec = new Rectangle(9999, 9999, 160, 160);
 
             // Over-delay is 0 for both bodies; both share the same speed and amend offset.

@@ -73,7 +73,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Path
 
 
             // 供給開始～
-            this.makePath_sub2(pathList, movSpdList, _xAmend);
+            this.up.makePath_sub2(pathList, movSpdList, _xAmend);
         }
     }
 }

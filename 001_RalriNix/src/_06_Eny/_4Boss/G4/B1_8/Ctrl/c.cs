@@ -89,7 +89,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl
             }
             // The bomb field gathers with the small radius around the player into BombPos,
             // separate from StormPos, and can run alongside the HP-zero gather.
-            if (AldeRen.MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, this.Cfg.eBombType))
+            if (AldeRen.MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, Cfg.eBombType))
                 Draw_Hp0_StormColl(Game1.Braver.PReal, Game1.Storm_Small, this.storm.BombPos);
             // Bullets keep drawing until the bullet death timer reaches its limit, which can
             // happen before the storm timer does.
@@ -305,7 +305,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl
             {
                 Draw_NoHp0_IsLastOutScreen();
             }
-            if (AldeRen.MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, this.Cfg.eBombType))
+            if (AldeRen.MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, Cfg.eBombType))
                 Draw_Hp0_StormColl(Game1.Braver.PReal, Game1.Storm_Small, this.storm.BombPos);
             if (isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt)
             {

@@ -8,6 +8,7 @@ using RalriNix._01_BltCtrl_1.OldGrp2;
 using RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt;
 using RalriNix._043_FA.Ptc._4;
 using _07_4way = RalriNix._06_Eny._4Boss.G3.B1.P1.Blt._07_4way;
+using Ctt = ContentSys.ContentCtrl.Ctt;
 
 namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
 {

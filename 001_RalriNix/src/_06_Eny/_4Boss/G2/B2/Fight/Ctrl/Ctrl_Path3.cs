@@ -6,6 +6,7 @@ using RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType6;
 using Microsoft.Xna.Framework;
 using AldeRen;
 using Microsoft.Xna.Framework.Graphics;
+using static AldeRen.Cir;
 
 namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl
 {

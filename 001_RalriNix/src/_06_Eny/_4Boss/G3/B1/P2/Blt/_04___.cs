@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using RalriNix;
 using AldeRen;
 using AldeRen.Ptp;
+using static AldeRen.Cir;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P2.Blt
 {

@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
 using AldeRen.Ptp;
+using static AldeRen.Cir;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P3.Blt
 {

@@ -1,5 +1,6 @@
 using AldeRen;
 using Microsoft.Xna.Framework;
+using static RalriNix.Game1;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P4.Blt
 {

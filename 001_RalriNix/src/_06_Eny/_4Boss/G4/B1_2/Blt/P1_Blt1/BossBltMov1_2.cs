@@ -1,4 +1,5 @@
 using Microsoft.Xna.Framework; using ContentSys; using AldeRen;
+using ContentCtrl = ContentSys.ContentCtrl;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_2.Blt.P1_Blt1 {
     /// <summary>

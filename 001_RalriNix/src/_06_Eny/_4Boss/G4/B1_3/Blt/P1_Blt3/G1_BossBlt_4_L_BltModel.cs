@@ -13,17 +13,17 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Blt.P1_Blt3
         /// </summary>
         public float fRoTimes;
         public Vector2[] Pos;
-        public float[] Rotations;
-        public int[] RotationIndices;
+        public float[] fRo;
+        public int[] intRo;
         public bool[] isNeedDraw;
 
         public G1_BossBlt_4_L_BltModel(int _num)
         {
             Pos = new Vector2[_num];
 
-            Rotations = new float[_num];
+            fRo = new float[_num];
 
-            RotationIndices = new int[_num];
+            intRo = new int[_num];
 
             isNeedDraw = new bool[_num];
         }

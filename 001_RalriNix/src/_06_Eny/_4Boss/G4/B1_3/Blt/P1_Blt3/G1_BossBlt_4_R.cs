@@ -324,16 +324,16 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Blt.P1_Blt3
             if (_m.Pos[i].X == 9999)
             {
                 _m.Pos[i] = _p;
-                _m.Rotations[i] = -(HelperSystem.Cir.c3600.ro[(int)_m.fRoTimes] + HelperSystem.Cir.c0360.ro[90]);
-                _m.RotationIndices[i] = (int)_m.fRoTimes;
+                _m.fRo[i] = -(HelperSystem.Cir.c3600.ro[(int)_m.fRoTimes] + HelperSystem.Cir.c0360.ro[90]);
+                _m.intRo[i] = (int)_m.fRoTimes;
             }
             // Moves along the heading stored at fire time, by spd × ItvPlus per frame. spd scales
             // with screen width through Res.W.
-            _m.Pos[i].X += HelperSystem.Cir.c3600.x[_m.RotationIndices[i]] * GameConfig.ItvPlus * spd;
-            _m.Pos[i].Y += HelperSystem.Cir.c3600.y[_m.RotationIndices[i]] * GameConfig.ItvPlus * spd;
+            _m.Pos[i].X += HelperSystem.Cir.c3600.x[_m.intRo[i]] * GameConfig.ItvPlus * spd;
+            _m.Pos[i].Y += HelperSystem.Cir.c3600.y[_m.intRo[i]] * GameConfig.ItvPlus * spd;
 
             // Drawing and the hit check come after the move, so both use this frame's position.
-            Game1.Ctt.c.draw菱形紫(_m.Pos[i], _m.Rotations[i], Game1.sbBltA);
+            Game1.Ctt.c.draw菱形紫(_m.Pos[i], _m.fRo[i], Game1.sbBltA);
             Game1.coll._04x04_ForBraver(_m.Pos[i]);
         }
 

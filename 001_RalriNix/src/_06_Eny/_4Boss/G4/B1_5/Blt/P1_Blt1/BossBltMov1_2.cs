@@ -1,6 +1,8 @@
 using AldeRen;
 using Microsoft.Xna.Framework;
 using ContentSys;
+using ContentCtrl = ContentSys.ContentCtrl;
+using Hlp = AldeRen;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_5.Blt.P1_Blt1
 {

@@ -66,7 +66,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Blt.P2_Blt00
             for (int i = 0; i < BgNum; i++)
             {
                 for (int j = 0; j < BNum; j++)
-                    bltRoPrm[i, j] = RanHlp.Flt(@min: bltRoPrm_Min, @max: bltRoPrm_Max);
+                    bltRoPrm[i, j] = RanHlp.Flt(_min: bltRoPrm_Min, _max: bltRoPrm_Max);
             }
         }
 

@@ -64,48 +64,48 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
             // Only the m01 array is checked, and its length is used to index m01 through m39, so
             // all 39 arrays must be at least as long as m01.
             if (blt1 == null) { return; }
-            if (blt1.m01.Pos == null) { return; }
-            for (int i = 0; i < blt1.m01.Pos.Length; i++)
+            if (blt1.Model01.Pos == null) { return; }
+            for (int i = 0; i < blt1.Model01.Pos.Length; i++)
             {
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m01, _pos, blt1.IsStorm01, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m02, _pos, blt1.IsStorm02, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m03, _pos, blt1.IsStorm03, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m04, _pos, blt1.IsStorm04, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m05, _pos, blt1.IsStorm05, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m06, _pos, blt1.IsStorm06, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m07, _pos, blt1.IsStorm07, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m08, _pos, blt1.IsStorm08, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m09, _pos, blt1.IsStorm09, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m10, _pos, blt1.IsStorm10, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m11, _pos, blt1.IsStorm11, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m12, _pos, blt1.IsStorm12, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m13, _pos, blt1.IsStorm13, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m14, _pos, blt1.IsStorm14, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m15, _pos, blt1.IsStorm15, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m16, _pos, blt1.IsStorm16, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m17, _pos, blt1.IsStorm17, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m18, _pos, blt1.IsStorm18, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m19, _pos, blt1.IsStorm19, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m20, _pos, blt1.IsStorm20, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m21, _pos, blt1.IsStorm21, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m22, _pos, blt1.IsStorm22, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m23, _pos, blt1.IsStorm23, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m24, _pos, blt1.IsStorm24, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m25, _pos, blt1.IsStorm25, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m26, _pos, blt1.IsStorm26, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m27, _pos, blt1.IsStorm27, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m28, _pos, blt1.IsStorm28, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m29, _pos, blt1.IsStorm29, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m30, _pos, blt1.IsStorm30, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m31, _pos, blt1.IsStorm31, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m32, _pos, blt1.IsStorm32, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m33, _pos, blt1.IsStorm33, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m34, _pos, blt1.IsStorm34, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m35, _pos, blt1.IsStorm35, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m36, _pos, blt1.IsStorm36, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m37, _pos, blt1.IsStorm37, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m38, _pos, blt1.IsStorm38, i, _listP, _dist);
-                Draw_Hp0_StormColl_Sub(blt1, blt1.m39, _pos, blt1.IsStorm39, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model01, _pos, blt1.IsStorm01, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model02, _pos, blt1.IsStorm02, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model03, _pos, blt1.IsStorm03, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model04, _pos, blt1.IsStorm04, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model05, _pos, blt1.IsStorm05, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model06, _pos, blt1.IsStorm06, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model07, _pos, blt1.IsStorm07, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model08, _pos, blt1.IsStorm08, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model09, _pos, blt1.IsStorm09, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model10, _pos, blt1.IsStorm10, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model11, _pos, blt1.IsStorm11, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model12, _pos, blt1.IsStorm12, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model13, _pos, blt1.IsStorm13, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model14, _pos, blt1.IsStorm14, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model15, _pos, blt1.IsStorm15, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model16, _pos, blt1.IsStorm16, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model17, _pos, blt1.IsStorm17, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model18, _pos, blt1.IsStorm18, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model19, _pos, blt1.IsStorm19, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model20, _pos, blt1.IsStorm20, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model21, _pos, blt1.IsStorm21, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model22, _pos, blt1.IsStorm22, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model23, _pos, blt1.IsStorm23, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model24, _pos, blt1.IsStorm24, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model25, _pos, blt1.IsStorm25, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model26, _pos, blt1.IsStorm26, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model27, _pos, blt1.IsStorm27, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model28, _pos, blt1.IsStorm28, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model29, _pos, blt1.IsStorm29, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model30, _pos, blt1.IsStorm30, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model31, _pos, blt1.IsStorm31, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model32, _pos, blt1.IsStorm32, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model33, _pos, blt1.IsStorm33, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model34, _pos, blt1.IsStorm34, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model35, _pos, blt1.IsStorm35, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model36, _pos, blt1.IsStorm36, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model37, _pos, blt1.IsStorm37, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model38, _pos, blt1.IsStorm38, i, _listP, _dist);
+                Draw_Hp0_StormColl_Sub(blt1, blt1.Model39, _pos, blt1.IsStorm39, i, _listP, _dist);
             }
         }
         private void Draw_Hp0_StormColl_Sub
@@ -134,7 +134,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
         /// </summary>
         private void Draw_NoHp0_IsLastOutScreen()
         {
-            V2Temp = blt1.m01.Pos[blt1.m01.Pos.Length - 1];
+            V2Temp = blt1.Model01.Pos[blt1.Model01.Pos.Length - 1];
             IsLastChk(V2Temp);
         }
     }

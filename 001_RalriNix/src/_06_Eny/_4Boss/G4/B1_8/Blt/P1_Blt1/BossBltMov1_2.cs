@@ -2,6 +2,7 @@ using RalriNix._06_Eny._4Boss.G4.B1;
 using ContentSys;
 using AldeRen;
 using Microsoft.Xna.Framework;
+using ContentCtrl = ContentSys.ContentCtrl;
 
 namespace RalriNix._06_Eny._4Boss.G4.B1_8.Blt.P1_Blt1
 {

@@ -49,7 +49,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P2_Blt1
             {
                 Draw_NoHp0_IsLastOutScreen();
             }
-            if (AldeRen.MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, this.Cfg.eBombType))
+            if (AldeRen.MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, Cfg.eBombType))
                 Draw_Hp0_StormColl(Game1.Braver.PReal, Game1.Storm_Small, this.storm.BombPos);
             if (isHp0_BltDeadCount < IsHp0_BltDeadCount_Lmt)
                 blt.Draw(_enyPos, _isHp0);

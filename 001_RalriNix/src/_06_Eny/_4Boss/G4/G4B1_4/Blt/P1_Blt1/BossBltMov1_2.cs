@@ -5,6 +5,7 @@ using RalriNix;
 using AldeRen;
 using ContentSys;
 using PathSys;
+using ContentCtrl = ContentSys.ContentCtrl;
 
 /*
 F,G4 B1_2，1*1*20*5爆散,一环连续散排，二环连续散排，三环连续散排，一二环气弹炸，一三环气弹炸，二三环气弹炸

@@ -43,7 +43,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Blt.P1_Blt4.BltMov006
                 tempX = RanHlp.Flt(-3f, 3f);
                 tempY = RanHlp.Flt(-3f, 3f);
                 ranPosAmend[i] = new Vector2(tempX, tempY) * Res.W;
-                bltRoPrm[i] = RanHlp.Flt(@min: bltRoPrm_Min, @max: bltRoPrm_Max);
+                bltRoPrm[i] = RanHlp.Flt(_min: bltRoPrm_Min, _max: bltRoPrm_Max);
             }
         }
 
