@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using ContentSys;
 using AldeRen;
 
-namespace RalriNix._06_Eny._3C.G4.Dragon._2_Blt24.Variant6
+namespace RalriNix._06_Eny._3C.G4.Dragon._2_Blt24._006
 {
     //--------------------------------------------------------------------------------
     public class Ctrl : CtrlBase
@@ -62,7 +62,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._2_Blt24.Variant6
     }
 
     //--------------------------------------------------------------------------------
-    public class QuadDragonEnemy06 :ENBase
+    public class EN :ENBase
     {
         int score;
         /// <summary>
@@ -76,7 +76,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._2_Blt24.Variant6
 
         public Ctrl ctrl = new Ctrl();
 
-        public QuadDragonEnemy06 (int _score,float _hp)
+        public EN (int _score,float _hp)
         {
             this.score = _score;
             this.hp    = _hp;

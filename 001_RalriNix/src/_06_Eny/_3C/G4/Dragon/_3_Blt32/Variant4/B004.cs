@@ -4,7 +4,7 @@ using AldeRen;
 namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32._004
 {
     //--------------------------------------------------------------------------------
-    public class EnemyUnit :ENBase
+    public class EN :ENBase
     {
         int score;
         /// <summary>
@@ -14,11 +14,11 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32._004
         public bool IsOver_Eny { get { return Controller.init.path.IsOver; } }
         public bool IsOver { get { return IsOver_Blt && IsOver_Eny; } }
         public bool IsBegin { get { return !Controller.init.path.isFirstRun; } }
-        public bool IsHpDepleted { get { return Controller.init.path.IsHp0; } }
+        public bool IsHp0 { get { return Controller.init.path.IsHp0; } }
 
         public Ctrl Controller = new Ctrl();
 
-        public EnemyUnit (int _score,float _hp)
+        public EN (int _score,float _hp)
         {
             this.score = _score;
             this.hp    = _hp;
