@@ -10,13 +10,13 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32._004
         /// <summary>
         /// Only the last segment's ring is checked. An empty ring array would throw here.
         /// </summary>
-        public bool IsOver_Blt { get { return Controller.init.listBlt[Controller.init.listBlt.Length - 1].IsOver; } }
-        public bool IsOver_Eny { get { return Controller.init.path.IsOver; } }
+        public bool IsOver_Blt { get { return ctrl.init.listBlt[ctrl.init.listBlt.Length - 1].IsOver; } }
+        public bool IsOver_Eny { get { return ctrl.init.path.IsOver; } }
         public bool IsOver { get { return IsOver_Blt && IsOver_Eny; } }
-        public bool IsBegin { get { return !Controller.init.path.isFirstRun; } }
-        public bool IsHp0 { get { return Controller.init.path.IsHp0; } }
+        public bool IsBegin { get { return !ctrl.init.path.isFirstRun; } }
+        public bool IsHp0 { get { return ctrl.init.path.IsHp0; } }
 
-        public Ctrl Controller = new Ctrl();
+        public Ctrl ctrl = new Ctrl();
 
         public EN (int _score,float _hp)
         {
@@ -31,13 +31,13 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32._004
             NextLmt = _nextLmt;
             // The break effect and bullet speed are fixed here. Hp and score come from the
             // constructor.
-            Controller.Init(hp,EBrkType.GreenCircle, Spd.B380, _cttType, score);
+            ctrl.Init(hp,EBrkType.GreenCircle, Spd.B380, _cttType, score);
         }
 
         public void Draw(string _s)
         {
-            this.BaseDraw(Controller.init.path.IsHp0, Controller.init.path.RealPos, _s);
-            Controller.Draw();
+            this.BaseDraw(ctrl.init.path.IsHp0, ctrl.init.path.RealPos, _s);
+            ctrl.Draw();
         }      
     }
 
