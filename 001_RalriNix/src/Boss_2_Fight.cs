@@ -32,9 +32,9 @@ namespace RalriNix
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.NN: return this.bossCtrl.ctrl.init.p1.Path1.IsReach[_i];
-                    case AldeRen.EDifficulty.EX: return this.bossCtrl.ctrl.init.p1.Path1.IsReach[_i];
-                    case AldeRen.EDifficulty.IN: return this.bossCtrl.ctrlL.init.p1.Path1.IsReach[_i];
+                    case AldeRen.EDifficulty._1N: return this.bossCtrl.ctrl.init.p1.Path1.IsReach[_i];
+                    case AldeRen.EDifficulty._2H: return this.bossCtrl.ctrl.init.p1.Path1.IsReach[_i];
+                    case AldeRen.EDifficulty._3L: return this.bossCtrl.ctrlL.init.p1.Path1.IsReach[_i];
                     default: return this.bossCtrl.ctrl.init.p1.Path1.IsReach[_i];
                 }
             }
@@ -44,9 +44,9 @@ namespace RalriNix
                 {
                     switch (Cfg.eDifficulty)
                     {
-                        case AldeRen.EDifficulty.NN: return this.bossCtrl.ctrl.init.p1.eny1.HP;
-                        case AldeRen.EDifficulty.EX: return this.bossCtrl.ctrl.init.p1.eny1.HP;
-                        case AldeRen.EDifficulty.IN: return this.bossCtrl.ctrlL.init.p1.eny1.HP;
+                        case AldeRen.EDifficulty._1N: return this.bossCtrl.ctrl.init.p1.eny1.HP;
+                        case AldeRen.EDifficulty._2H: return this.bossCtrl.ctrl.init.p1.eny1.HP;
+                        case AldeRen.EDifficulty._3L: return this.bossCtrl.ctrlL.init.p1.eny1.HP;
                         default: return this.bossCtrl.ctrl.init.p1.eny1.HP;
                     }
                 }
@@ -57,9 +57,9 @@ namespace RalriNix
                 {
                     switch (Cfg.eDifficulty)
                     {
-                        case AldeRen.EDifficulty.NN: return this.bossCtrl.ctrl.init.p3.eny1.HP;
-                        case AldeRen.EDifficulty.EX: return this.bossCtrl.ctrl.init.p3.eny1.HP;
-                        case AldeRen.EDifficulty.IN: return this.bossCtrl.ctrlL.init.p3.eny1.HP;
+                        case AldeRen.EDifficulty._1N: return this.bossCtrl.ctrl.init.p3.eny1.HP;
+                        case AldeRen.EDifficulty._2H: return this.bossCtrl.ctrl.init.p3.eny1.HP;
+                        case AldeRen.EDifficulty._3L: return this.bossCtrl.ctrlL.init.p3.eny1.HP;
                         default: return this.bossCtrl.ctrl.init.p3.eny1.HP;
                     }
                 }
@@ -70,9 +70,9 @@ namespace RalriNix
                 {
                     switch (Cfg.eDifficulty)
                     {
-                        case AldeRen.EDifficulty.NN: return this.bossCtrl.ctrl.init.p1.eny1.HPMax;
-                        case AldeRen.EDifficulty.EX: return this.bossCtrl.ctrl.init.p1.eny1.HPMax;
-                        case AldeRen.EDifficulty.IN: return this.bossCtrl.ctrlL.init.p1.eny1.HPMax;
+                        case AldeRen.EDifficulty._1N: return this.bossCtrl.ctrl.init.p1.eny1.HPMax;
+                        case AldeRen.EDifficulty._2H: return this.bossCtrl.ctrl.init.p1.eny1.HPMax;
+                        case AldeRen.EDifficulty._3L: return this.bossCtrl.ctrlL.init.p1.eny1.HPMax;
                         default: return this.bossCtrl.ctrl.init.p1.eny1.HPMax;
                     }
                 }
@@ -83,9 +83,9 @@ namespace RalriNix
                 {
                     switch (Cfg.eDifficulty)
                     {
-                        case AldeRen.EDifficulty.NN: return this.bossCtrl.ctrl.init.p3.eny1.HPMax;
-                        case AldeRen.EDifficulty.EX: return this.bossCtrl.ctrl.init.p3.eny1.HPMax;
-                        case AldeRen.EDifficulty.IN: return this.bossCtrl.ctrlL.init.p3.eny1.HPMax;
+                        case AldeRen.EDifficulty._1N: return this.bossCtrl.ctrl.init.p3.eny1.HPMax;
+                        case AldeRen.EDifficulty._2H: return this.bossCtrl.ctrl.init.p3.eny1.HPMax;
+                        case AldeRen.EDifficulty._3L: return this.bossCtrl.ctrlL.init.p3.eny1.HPMax;
                         default: return this.bossCtrl.ctrl.init.p3.eny1.HPMax;
                     }
                 }
@@ -119,7 +119,7 @@ namespace RalriNix
             }
             public void Draw()
             {
-                if (Cfg.eDifficulty == AldeRen.EDifficulty.NN || Cfg.eDifficulty == AldeRen.EDifficulty.EX)
+                if (Cfg.eDifficulty == AldeRen.EDifficulty._1N || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
                 {
                     //繪與體力條
                     this.bossCtrl.Draw(this.bossCtrl.ctrl.init.p1.eny1.HP.ToString());

@@ -48,9 +48,9 @@ namespace RalriNix
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.NN: this.Draw_1(_bossHp1, Boss_2_Fight_Eny.itv_N); break;
-                    case AldeRen.EDifficulty.EX: this.Draw_2(_bossHp1, Boss_2_Fight_Eny.itv_H); break;
-                    case AldeRen.EDifficulty.IN: this.Draw_1(_bossHp1, Boss_2_Fight_Eny.itv_L); break;
+                    case AldeRen.EDifficulty._1N: this.Draw_1(_bossHp1, Boss_2_Fight_Eny.itv_N); break;
+                    case AldeRen.EDifficulty._2H: this.Draw_2(_bossHp1, Boss_2_Fight_Eny.itv_H); break;
+                    case AldeRen.EDifficulty._3L: this.Draw_1(_bossHp1, Boss_2_Fight_Eny.itv_L); break;
                 }
             }
 

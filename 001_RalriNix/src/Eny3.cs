@@ -14,9 +14,9 @@ namespace RalriNix
                 {
                     switch (Cfg.eDifficulty)
                     {
-                        case AldeRen.EDifficulty.NN: return this._1N.IsAllWaveCplt;
-                        case AldeRen.EDifficulty.EX: return this._2H.IsAllWaveCplt;
-                        case AldeRen.EDifficulty.IN: return this._3L.IsAllWaveCplt;
+                        case AldeRen.EDifficulty._1N: return this._1N.IsAllWaveCplt;
+                        case AldeRen.EDifficulty._2H: return this._2H.IsAllWaveCplt;
+                        case AldeRen.EDifficulty._3L: return this._3L.IsAllWaveCplt;
                         default: return this._1N.IsAllWaveCplt;
                     }
                 }
@@ -42,13 +42,13 @@ namespace RalriNix
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.NN:
+                    case AldeRen.EDifficulty._1N:
                         this._1N.Draw();
                         break;
-                    case AldeRen.EDifficulty.EX:
+                    case AldeRen.EDifficulty._2H:
                         this._2H.Draw();
                         break;
-                    case AldeRen.EDifficulty.IN:
+                    case AldeRen.EDifficulty._3L:
                         this._3L.Draw();
                         break;
                 }

@@ -338,7 +338,7 @@ namespace RalriNix
             UI.Init();
 
             Cfg.eLv = ELv.MainMenu;
-            Cfg.eDifficulty = EDifficulty.Normal;
+            Cfg.eDifficulty = EDifficulty._1N;
             Cfg.eCoverFireType = ECoverFireType.CoverFireType_Trace;
 
 
@@ -764,17 +764,17 @@ namespace RalriNix
         #region Menu
         public static void ToCharSel_Diff_N()
         {
-            Cfg.eDifficulty = EDifficulty.Normal;
+            Cfg.eDifficulty = EDifficulty._1N;
             Cfg.eLv = ELv._03ChapterSelect_02;
         }
         public static void ToCharSel_Diff_H()
         {
-            Cfg.eDifficulty = EDifficulty.Hard;
+            Cfg.eDifficulty = EDifficulty._2H;
             Cfg.eLv = ELv._03ChapterSelect_02;
         }
         public static void ToCharSel_Diff_L()
         {
-            Cfg.eDifficulty = EDifficulty.Lunatic;
+            Cfg.eDifficulty = EDifficulty._3L;
             Cfg.eLv = ELv._03ChapterSelect_02;
         }
 

@@ -27,15 +27,15 @@ namespace RalriNix
 
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Normal:
+                    case AldeRen.EDifficulty._1N:
                         Game1.logMgr.解锁Practice_N_G2();
                         break;
 
-                    case AldeRen.EDifficulty.HARD:
+                    case AldeRen.EDifficulty._2H:
                         Game1.logMgr.解锁Practice_H_G2();
                         break;
 
-                    case AldeRen.EDifficulty.Lunatic:
+                    case AldeRen.EDifficulty._3L:
                         Game1.logMgr.解锁Practice_L_G2();
                         break;
 
@@ -64,15 +64,15 @@ namespace RalriNix
 
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Normal:
+                    case AldeRen.EDifficulty._1N:
                         Game1.logMgr.解锁Practice_N_G3();
                         break;
 
-                    case AldeRen.EDifficulty.HARD:
+                    case AldeRen.EDifficulty._2H:
                         Game1.logMgr.解锁Practice_H_G3();
                         break;
 
-                    case AldeRen.EDifficulty.Lunatic:
+                    case AldeRen.EDifficulty._3L:
                         Game1.logMgr.解锁Practice_L_G3();
                         break;
 
@@ -105,15 +105,15 @@ namespace RalriNix
 
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Normal:
+                    case AldeRen.EDifficulty._1N:
                         Game1.logMgr.解锁Practice_N_G4();
                         break;
 
-                    case AldeRen.EDifficulty.HARD:
+                    case AldeRen.EDifficulty._2H:
                         Game1.logMgr.解锁Practice_H_G4();
                         break;
 
-                    case AldeRen.EDifficulty.Lunatic:
+                    case AldeRen.EDifficulty._3L:
                         Game1.logMgr.解锁Practice_L_G4();
                         break;
 
@@ -134,12 +134,12 @@ namespace RalriNix
             Cfg.IsStatus_MissionAllComplete = true;
             Game1.achievementMgr.Set_ACHV_2_3();
 
-            if (Cfg.eDifficulty == EDifficulty.Normal)
+            if (Cfg.eDifficulty == EDifficulty._1N)
             {
                 Game1.achievementMgr.Set_ACHV_0_0();
                 if (Cfg.IsNoContinued) Game1.achievementMgr.Set_ACHV_1_0();
             }
-            else if (Cfg.eDifficulty == EDifficulty.HARD)
+            else if (Cfg.eDifficulty == EDifficulty._2H)
             {
                 Game1.achievementMgr.Set_ACHV_0_1();
                 if (Cfg.IsNoContinued) Game1.achievementMgr.Set_ACHV_1_1();
@@ -178,7 +178,7 @@ namespace RalriNix
             {
                 ToG5();
 
-                if (Cfg.eDifficulty == EDifficulty.Lunatic)
+                if (Cfg.eDifficulty == EDifficulty._3L)
                 {
                     Game1.achievementMgr.Set_ACHV_2_4();
                     Game1.achievementMgr.Set_ACHV_0_2();

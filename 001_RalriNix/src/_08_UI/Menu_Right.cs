@@ -391,19 +391,19 @@ namespace RalriNix._08_UI
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.Normal:
+                case AldeRen.EDifficulty._1N:
                     Game1.Ctt.c.title.Draw_标题字_Normal_白(Game1.sbMenuR,
                         pBlack[_row] + pDiff_Normal2 * AldeRen.Res.V2, Color.Black);
                     Game1.Ctt.c.title.Draw_标题字_Normal_白(Game1.sbMenuR,
                         pWhite[_row] + pDiff_Normal2 * AldeRen.Res.V2, Color.White);
                     break;
-                case AldeRen.EDifficulty.Hard:
+                case AldeRen.EDifficulty._2H:
                     Game1.Ctt.c.title.Draw_标题字_Hard_白(Game1.sbMenuR,
                         pBlack[_row] + pDiff_Hard2 * AldeRen.Res.V2, Color.Black);
                     Game1.Ctt.c.title.Draw_标题字_Hard_白(Game1.sbMenuR,
                         pWhite[_row] + pDiff_Hard2 * AldeRen.Res.V2, Color.White);
                     break;
-                case AldeRen.EDifficulty.Lunatic:
+                case AldeRen.EDifficulty._3L:
                     Game1.Ctt.c.title.Draw_标题字_Lunatic_白(Game1.sbMenuR,
                         pBlack[_row] + pDiff_Lunatic2 * AldeRen.Res.V2, Color.Black);
                     Game1.Ctt.c.title.Draw_标题字_Lunatic_白(Game1.sbMenuR,
@@ -658,15 +658,15 @@ namespace RalriNix._08_UI
             // 难度
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.Normal:
+                case AldeRen.EDifficulty._1N:
                     DrawTxtBlack_Small(strDiff + strN, pBlack[_row]);
                     DrawTxtWhite_Small(strDiff + strN, pWhite[_row]);
                     break;
-                case AldeRen.EDifficulty.Hard:
+                case AldeRen.EDifficulty._2H:
                     DrawTxtBlack_Small(strDiff + strH, pBlack[_row]);
                     DrawTxtWhite_Small(strDiff + strH, pWhite[_row]);
                     break;
-                case AldeRen.EDifficulty.Lunatic:
+                case AldeRen.EDifficulty._3L:
                     DrawTxtBlack_Small(strDiff + strL, pBlack[_row]);
                     DrawTxtWhite_Small(strDiff + strL, pWhite[_row]);
                     break;

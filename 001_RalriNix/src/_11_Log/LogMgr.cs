@@ -79,30 +79,30 @@ namespace RalriNix._11_Log
         private void Refresh_Menu_G_Status_Practice(){
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.Normal: IsEn_Practice_G1 = MyGet.Get_Practice_N_G1; break;
-                case EDifficulty.Hard: IsEn_Practice_G1 = MyGet.Get_Practice_H_G1; break;
-                case EDifficulty.Lunatic: IsEn_Practice_G1 = MyGet.Get_Practice_L_G1; break;
+                case EDifficulty._1N: IsEn_Practice_G1 = MyGet.Get_Practice_N_G1; break;
+                case EDifficulty._2H: IsEn_Practice_G1 = MyGet.Get_Practice_H_G1; break;
+                case EDifficulty._3L: IsEn_Practice_G1 = MyGet.Get_Practice_L_G1; break;
                 default: IsEn_Practice_G1 = false; break;
             }
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.Normal: IsEn_Practice_G2 = MyGet.Get_Practice_N_G2; break;
-                case EDifficulty.Hard: IsEn_Practice_G2 = MyGet.Get_Practice_H_G2; break;
-                case EDifficulty.Lunatic: IsEn_Practice_G2 = MyGet.Get_Practice_L_G2; break;
+                case EDifficulty._1N: IsEn_Practice_G2 = MyGet.Get_Practice_N_G2; break;
+                case EDifficulty._2H: IsEn_Practice_G2 = MyGet.Get_Practice_H_G2; break;
+                case EDifficulty._3L: IsEn_Practice_G2 = MyGet.Get_Practice_L_G2; break;
                 default: IsEn_Practice_G2 = false; break;
             }
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.Normal: IsEn_Practice_G3 = MyGet.Get_Practice_N_G3; break;
-                case EDifficulty.Hard: IsEn_Practice_G3 = MyGet.Get_Practice_H_G3; break;
-                case EDifficulty.Lunatic: IsEn_Practice_G3 = MyGet.Get_Practice_L_G3; break;
+                case EDifficulty._1N: IsEn_Practice_G3 = MyGet.Get_Practice_N_G3; break;
+                case EDifficulty._2H: IsEn_Practice_G3 = MyGet.Get_Practice_H_G3; break;
+                case EDifficulty._3L: IsEn_Practice_G3 = MyGet.Get_Practice_L_G3; break;
                 default: IsEn_Practice_G3 = false; break;
             }
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.Normal: IsEn_Practice_G4 = MyGet.Get_Practice_N_G4; break;
-                case EDifficulty.Hard: IsEn_Practice_G4 = MyGet.Get_Practice_H_G4; break;
-                case EDifficulty.Lunatic: IsEn_Practice_G4 = MyGet.Get_Practice_L_G4; break;
+                case EDifficulty._1N: IsEn_Practice_G4 = MyGet.Get_Practice_N_G4; break;
+                case EDifficulty._2H: IsEn_Practice_G4 = MyGet.Get_Practice_H_G4; break;
+                case EDifficulty._3L: IsEn_Practice_G4 = MyGet.Get_Practice_L_G4; break;
                 default: IsEn_Practice_G4 = false; break;
             }
         }

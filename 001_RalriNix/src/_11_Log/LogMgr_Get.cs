@@ -65,12 +65,12 @@ namespace RalriNix._11_Log
         {
             // Unknown codes fall back to the first language through the shared default label.
             get { switch (GetStr_6_3_Language) { default:
-                        case "000": return ELang.CHS1;
-                        case "001": return ELang.CHT2;
-                        case "002": return ELang.Jpn3;
-                        case "003": return ELang.Tha4;
-                        case "004": return ELang.Kor5;
-                        case "005": return ELang.Eng6;
+                        case "000": return ELang._1Ch;
+                        case "001": return ELang._2En;
+                        case "002": return ELang._3Fr;
+                        case "003": return ELang._4Jp;
+                        case "004": return ELang._5Ru;
+                        case "005": return ELang._6Es;
                 } }
         }
         public string GetStr_6_4_ArcEffect1 { get { return mgr.line6.Substring(9, 3); } }

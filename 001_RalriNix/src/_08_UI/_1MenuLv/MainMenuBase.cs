@@ -479,13 +479,13 @@ namespace RalriNix._08_UI._1MenuLv {
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Difficulty0_Low:
+                    case AldeRen.EDifficulty._1N:
                         菜单备忘Sub("Normal", p菜单备忘2);
                         break;
-                    case AldeRen.EDifficulty.Difficulty1_High:
+                    case AldeRen.EDifficulty._2H:
                         菜单备忘Sub("Hard", p菜单备忘2);
                         break;
-                    case AldeRen.EDifficulty.Difficulty2_SP:
+                    case AldeRen.EDifficulty._3L:
                         菜单备忘Sub("Lunatic", p菜单备忘2);
                         break;
                     // This return only ends this method, because nothing follows the switch.
@@ -510,13 +510,13 @@ namespace RalriNix._08_UI._1MenuLv {
                 case AldeRen.ELv._03ChapterSelect_03:
                     switch (Cfg.eDifficulty)
                     {
-                        case AldeRen.EDifficulty.Difficulty0_Low:
+                        case AldeRen.EDifficulty._1N:
                             菜单备忘Sub("Normal", p菜单备忘2);
                             break;
-                        case AldeRen.EDifficulty.Difficulty1_High:
+                        case AldeRen.EDifficulty._2H:
                             菜单备忘Sub("Hard", p菜单备忘2);
                             break;
-                        case AldeRen.EDifficulty.Difficulty2_SP:
+                        case AldeRen.EDifficulty._3L:
                             菜单备忘Sub("Lunatic", p菜单备忘2);
                             break;
                         default: break;

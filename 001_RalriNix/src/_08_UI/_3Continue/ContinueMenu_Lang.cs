@@ -44,12 +44,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch0_000.Up;
-                    case AldeRen.ELang.En: return this.lang.En0_001.Up;
-                    case AldeRen.ELang.Fr: return this.lang.Fr0_002.Up;
-                    case AldeRen.ELang.Jp: return this.lang.Jp0_003.Up;
-                    case AldeRen.ELang.Ru: return this.lang.Ru0_004.Up;
-                    case AldeRen.ELang.Es: return this.lang.Es0_005.Up;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch0_000.Up;
+                    case AldeRen.ELang._2En: return this.lang.En0_001.Up;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr0_002.Up;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp0_003.Up;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru0_004.Up;
+                    case AldeRen.ELang._6Es: return this.lang.Es0_005.Up;
                     // A language value outside the six handled ones falls back to the Chinese
                     // entry.
                     default: return this.lang.Ch0_000.Up;
@@ -65,12 +65,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch0_000.Down;
-                    case AldeRen.ELang.En: return this.lang.En0_001.Down;
-                    case AldeRen.ELang.Fr: return this.lang.Fr0_002.Down;
-                    case AldeRen.ELang.Jp: return this.lang.Jp0_003.Down;
-                    case AldeRen.ELang.Ru: return this.lang.Ru0_004.Down;
-                    case AldeRen.ELang.Es: return this.lang.Es0_005.Down;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch0_000.Down;
+                    case AldeRen.ELang._2En: return this.lang.En0_001.Down;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr0_002.Down;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp0_003.Down;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru0_004.Down;
+                    case AldeRen.ELang._6Es: return this.lang.Es0_005.Down;
                     default: return this.lang.Ch0_000.Down;
                 }
             }
@@ -86,12 +86,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch1_000.Up;
-                    case AldeRen.ELang.En: return this.lang.En1_001.Up;
-                    case AldeRen.ELang.Fr: return this.lang.Fr1_002.Up;
-                    case AldeRen.ELang.Jp: return this.lang.Jp1_003.Up;
-                    case AldeRen.ELang.Ru: return this.lang.Ru1_004.Up;
-                    case AldeRen.ELang.Es: return this.lang.Es1_005.Up;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch1_000.Up;
+                    case AldeRen.ELang._2En: return this.lang.En1_001.Up;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr1_002.Up;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp1_003.Up;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru1_004.Up;
+                    case AldeRen.ELang._6Es: return this.lang.Es1_005.Up;
                     default: return this.lang.Ch1_000.Down;
                 }
             }
@@ -102,12 +102,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch1_000.Down; 
-                    case AldeRen.ELang.En: return this.lang.En1_001.Down;
-                    case AldeRen.ELang.Fr: return this.lang.Fr1_002.Down;
-                    case AldeRen.ELang.Jp: return this.lang.Jp1_003.Down;
-                    case AldeRen.ELang.Ru: return this.lang.Ru1_004.Down;
-                    case AldeRen.ELang.Es: return this.lang.Es1_005.Down;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch1_000.Down; 
+                    case AldeRen.ELang._2En: return this.lang.En1_001.Down;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr1_002.Down;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp1_003.Down;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru1_004.Down;
+                    case AldeRen.ELang._6Es: return this.lang.Es1_005.Down;
                     default: return this.lang.Ch1_000.Down;
                 }
             }
@@ -122,12 +122,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch1_000; 
-                    case AldeRen.ELang.En: return this.lang.En1_001;
-                    case AldeRen.ELang.Fr: return this.lang.Fr1_002;
-                    case AldeRen.ELang.Jp: return this.lang.Jp1_003;
-                    case AldeRen.ELang.Ru: return this.lang.Ru1_004;
-                    case AldeRen.ELang.Es: return this.lang.Es1_005;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch1_000; 
+                    case AldeRen.ELang._2En: return this.lang.En1_001;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr1_002;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp1_003;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru1_004;
+                    case AldeRen.ELang._6Es: return this.lang.Es1_005;
                     default: return this.lang.Ch1_000;
                 }
             }
@@ -143,12 +143,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch2_000.Up; 
-                    case AldeRen.ELang.En: return this.lang.En2_001.Up;
-                    case AldeRen.ELang.Fr: return this.lang.Fr2_002.Up;
-                    case AldeRen.ELang.Jp: return this.lang.Jp2_003.Up;
-                    case AldeRen.ELang.Ru: return this.lang.Ru2_004.Up;
-                    case AldeRen.ELang.Es: return this.lang.Es2_005.Up;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch2_000.Up; 
+                    case AldeRen.ELang._2En: return this.lang.En2_001.Up;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr2_002.Up;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp2_003.Up;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru2_004.Up;
+                    case AldeRen.ELang._6Es: return this.lang.Es2_005.Up;
                     default: return this.lang.Ch2_000.Down;
                 }
             }
@@ -159,12 +159,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch2_000.Down;
-                    case AldeRen.ELang.En: return this.lang.En2_001.Down;
-                    case AldeRen.ELang.Fr: return this.lang.Fr2_002.Down;
-                    case AldeRen.ELang.Jp: return this.lang.Jp2_003.Down;
-                    case AldeRen.ELang.Ru: return this.lang.Ru2_004.Down;
-                    case AldeRen.ELang.Es: return this.lang.Es2_005.Down;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch2_000.Down;
+                    case AldeRen.ELang._2En: return this.lang.En2_001.Down;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr2_002.Down;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp2_003.Down;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru2_004.Down;
+                    case AldeRen.ELang._6Es: return this.lang.Es2_005.Down;
                     default: return this.lang.Ch2_000.Down;
                 }
             }
@@ -175,12 +175,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch2_000; 
-                    case AldeRen.ELang.En: return this.lang.En2_001;
-                    case AldeRen.ELang.Fr: return this.lang.Fr2_002;
-                    case AldeRen.ELang.Jp: return this.lang.Jp2_003;
-                    case AldeRen.ELang.Ru: return this.lang.Ru2_004;
-                    case AldeRen.ELang.Es: return this.lang.Es2_005;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch2_000; 
+                    case AldeRen.ELang._2En: return this.lang.En2_001;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr2_002;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp2_003;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru2_004;
+                    case AldeRen.ELang._6Es: return this.lang.Es2_005;
                     default: return this.lang.Ch2_000;
                 }
             }
@@ -196,12 +196,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch3_000.Up;
-                    case AldeRen.ELang.En: return this.lang.En3_001.Up;
-                    case AldeRen.ELang.Fr: return this.lang.Fr3_002.Up;
-                    case AldeRen.ELang.Jp: return this.lang.Jp3_003.Up;
-                    case AldeRen.ELang.Ru: return this.lang.Ru3_004.Up;
-                    case AldeRen.ELang.Es: return this.lang.Es3_005.Up;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch3_000.Up;
+                    case AldeRen.ELang._2En: return this.lang.En3_001.Up;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr3_002.Up;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp3_003.Up;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru3_004.Up;
+                    case AldeRen.ELang._6Es: return this.lang.Es3_005.Up;
                     default: return this.lang.Ch3_000.Down;
                 }
             }
@@ -212,12 +212,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch3_000.Down;
-                    case AldeRen.ELang.En: return this.lang.En3_001.Down;
-                    case AldeRen.ELang.Fr: return this.lang.Fr3_002.Down;
-                    case AldeRen.ELang.Jp: return this.lang.Jp3_003.Down;
-                    case AldeRen.ELang.Ru: return this.lang.Ru3_004.Down;
-                    case AldeRen.ELang.Es: return this.lang.Es3_005.Down;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch3_000.Down;
+                    case AldeRen.ELang._2En: return this.lang.En3_001.Down;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr3_002.Down;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp3_003.Down;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru3_004.Down;
+                    case AldeRen.ELang._6Es: return this.lang.Es3_005.Down;
                     default: return this.lang.Ch3_000.Down;
                 }
             }
@@ -228,12 +228,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch3_000; 
-                    case AldeRen.ELang.En: return this.lang.En3_001;
-                    case AldeRen.ELang.Fr: return this.lang.Fr3_002;
-                    case AldeRen.ELang.Jp: return this.lang.Jp3_003;
-                    case AldeRen.ELang.Ru: return this.lang.Ru3_004;
-                    case AldeRen.ELang.Es: return this.lang.Es3_005;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch3_000; 
+                    case AldeRen.ELang._2En: return this.lang.En3_001;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr3_002;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp3_003;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru3_004;
+                    case AldeRen.ELang._6Es: return this.lang.Es3_005;
                     default: return this.lang.Ch3_000;
                 }
             }
@@ -245,12 +245,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch4_000.Up;
-                    case AldeRen.ELang.En: return this.lang.En4_001.Up;
-                    case AldeRen.ELang.Fr: return this.lang.Fr4_002.Up;
-                    case AldeRen.ELang.Jp: return this.lang.Jp4_003.Up;
-                    case AldeRen.ELang.Ru: return this.lang.Ru4_004.Up;
-                    case AldeRen.ELang.Es: return this.lang.Es4_005.Up;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch4_000.Up;
+                    case AldeRen.ELang._2En: return this.lang.En4_001.Up;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr4_002.Up;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp4_003.Up;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru4_004.Up;
+                    case AldeRen.ELang._6Es: return this.lang.Es4_005.Up;
                     default: return this.lang.Ch4_000.Down;
                 }
             }
@@ -261,12 +261,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch4_000.Down;
-                    case AldeRen.ELang.En: return this.lang.En4_001.Down;
-                    case AldeRen.ELang.Fr: return this.lang.Fr4_002.Down;
-                    case AldeRen.ELang.Jp: return this.lang.Jp4_003.Down;
-                    case AldeRen.ELang.Ru: return this.lang.Ru4_004.Down;
-                    case AldeRen.ELang.Es: return this.lang.Es4_005.Down;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch4_000.Down;
+                    case AldeRen.ELang._2En: return this.lang.En4_001.Down;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr4_002.Down;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp4_003.Down;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru4_004.Down;
+                    case AldeRen.ELang._6Es: return this.lang.Es4_005.Down;
                     default: return this.lang.Ch4_000.Down;
                 }
             }
@@ -277,12 +277,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch4_000; 
-                    case AldeRen.ELang.En: return this.lang.En4_001;
-                    case AldeRen.ELang.Fr: return this.lang.Fr4_002;
-                    case AldeRen.ELang.Jp: return this.lang.Jp4_003;
-                    case AldeRen.ELang.Ru: return this.lang.Ru4_004;
-                    case AldeRen.ELang.Es: return this.lang.Es4_005;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch4_000; 
+                    case AldeRen.ELang._2En: return this.lang.En4_001;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr4_002;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp4_003;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru4_004;
+                    case AldeRen.ELang._6Es: return this.lang.Es4_005;
                     default: return this.lang.Ch4_000;
                 }
             }
@@ -294,12 +294,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch5_000.Up;
-                    case AldeRen.ELang.En: return this.lang.En5_001.Up;
-                    case AldeRen.ELang.Fr: return this.lang.Fr5_002.Up;
-                    case AldeRen.ELang.Jp: return this.lang.Jp5_003.Up;
-                    case AldeRen.ELang.Ru: return this.lang.Ru5_004.Up;
-                    case AldeRen.ELang.Es: return this.lang.Es5_005.Up;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch5_000.Up;
+                    case AldeRen.ELang._2En: return this.lang.En5_001.Up;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr5_002.Up;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp5_003.Up;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru5_004.Up;
+                    case AldeRen.ELang._6Es: return this.lang.Es5_005.Up;
                     default: return this.lang.Ch5_000.Down;
                 }
             }
@@ -310,12 +310,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch5_000.Down;
-                    case AldeRen.ELang.En: return this.lang.En5_001.Down;
-                    case AldeRen.ELang.Fr: return this.lang.Fr5_002.Down;
-                    case AldeRen.ELang.Jp: return this.lang.Jp5_003.Down;
-                    case AldeRen.ELang.Ru: return this.lang.Ru5_004.Down;
-                    case AldeRen.ELang.Es: return this.lang.Es5_005.Down;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch5_000.Down;
+                    case AldeRen.ELang._2En: return this.lang.En5_001.Down;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr5_002.Down;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp5_003.Down;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru5_004.Down;
+                    case AldeRen.ELang._6Es: return this.lang.Es5_005.Down;
                     default: return this.lang.Ch5_000.Down;
                 }
             }
@@ -326,12 +326,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch5_000; 
-                    case AldeRen.ELang.En: return this.lang.En5_001;
-                    case AldeRen.ELang.Fr: return this.lang.Fr5_002;
-                    case AldeRen.ELang.Jp: return this.lang.Jp5_003;
-                    case AldeRen.ELang.Ru: return this.lang.Ru5_004;
-                    case AldeRen.ELang.Es: return this.lang.Es5_005;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch5_000; 
+                    case AldeRen.ELang._2En: return this.lang.En5_001;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr5_002;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp5_003;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru5_004;
+                    case AldeRen.ELang._6Es: return this.lang.Es5_005;
                     default: return this.lang.Ch5_000;
                 }
             }
@@ -343,12 +343,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch6_000.Up;
-                    case AldeRen.ELang.En: return this.lang.En6_001.Up;
-                    case AldeRen.ELang.Fr: return this.lang.Fr6_002.Up;
-                    case AldeRen.ELang.Jp: return this.lang.Jp6_003.Up;
-                    case AldeRen.ELang.Ru: return this.lang.Ru6_004.Up;
-                    case AldeRen.ELang.Es: return this.lang.Es6_005.Up;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch6_000.Up;
+                    case AldeRen.ELang._2En: return this.lang.En6_001.Up;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr6_002.Up;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp6_003.Up;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru6_004.Up;
+                    case AldeRen.ELang._6Es: return this.lang.Es6_005.Up;
                     default: return this.lang.Ch6_000.Down;
                 }
             }
@@ -359,12 +359,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch6_000.Down;
-                    case AldeRen.ELang.En: return this.lang.En6_001.Down;
-                    case AldeRen.ELang.Fr: return this.lang.Fr6_002.Down;
-                    case AldeRen.ELang.Jp: return this.lang.Jp6_003.Down;
-                    case AldeRen.ELang.Ru: return this.lang.Ru6_004.Down;
-                    case AldeRen.ELang.Es: return this.lang.Es6_005.Down;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch6_000.Down;
+                    case AldeRen.ELang._2En: return this.lang.En6_001.Down;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr6_002.Down;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp6_003.Down;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru6_004.Down;
+                    case AldeRen.ELang._6Es: return this.lang.Es6_005.Down;
                     default: return this.lang.Ch6_000.Down;
                 }
             }
@@ -375,12 +375,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch6_000; 
-                    case AldeRen.ELang.En: return this.lang.En6_001;
-                    case AldeRen.ELang.Fr: return this.lang.Fr6_002;
-                    case AldeRen.ELang.Jp: return this.lang.Jp6_003;
-                    case AldeRen.ELang.Ru: return this.lang.Ru6_004;
-                    case AldeRen.ELang.Es: return this.lang.Es6_005;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch6_000; 
+                    case AldeRen.ELang._2En: return this.lang.En6_001;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr6_002;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp6_003;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru6_004;
+                    case AldeRen.ELang._6Es: return this.lang.Es6_005;
                     default: return this.lang.Ch6_000;
                 }
             }
@@ -392,12 +392,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch7_000.Up;
-                    case AldeRen.ELang.En: return this.lang.En7_001.Up;
-                    case AldeRen.ELang.Fr: return this.lang.Fr7_002.Up;
-                    case AldeRen.ELang.Jp: return this.lang.Jp7_003.Up;
-                    case AldeRen.ELang.Ru: return this.lang.Ru7_004.Up;
-                    case AldeRen.ELang.Es: return this.lang.Es7_005.Up;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch7_000.Up;
+                    case AldeRen.ELang._2En: return this.lang.En7_001.Up;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr7_002.Up;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp7_003.Up;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru7_004.Up;
+                    case AldeRen.ELang._6Es: return this.lang.Es7_005.Up;
                     default: return this.lang.Ch7_000.Down;
                 }
             }
@@ -408,12 +408,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch7_000.Down;
-                    case AldeRen.ELang.En: return this.lang.En7_001.Down;
-                    case AldeRen.ELang.Fr: return this.lang.Fr7_002.Down;
-                    case AldeRen.ELang.Jp: return this.lang.Jp7_003.Down;
-                    case AldeRen.ELang.Ru: return this.lang.Ru7_004.Down;
-                    case AldeRen.ELang.Es: return this.lang.Es7_005.Down;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch7_000.Down;
+                    case AldeRen.ELang._2En: return this.lang.En7_001.Down;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr7_002.Down;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp7_003.Down;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru7_004.Down;
+                    case AldeRen.ELang._6Es: return this.lang.Es7_005.Down;
                     default: return this.lang.Ch7_000.Down;
                 }
             }
@@ -424,12 +424,12 @@ namespace RalriNix._08_UI._3Continue
             {
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch: return this.lang.Ch7_000; 
-                    case AldeRen.ELang.En: return this.lang.En7_001;
-                    case AldeRen.ELang.Fr: return this.lang.Fr7_002;
-                    case AldeRen.ELang.Jp: return this.lang.Jp7_003;
-                    case AldeRen.ELang.Ru: return this.lang.Ru7_004;
-                    case AldeRen.ELang.Es: return this.lang.Es7_005;
+                    case AldeRen.ELang._1Ch: return this.lang.Ch7_000; 
+                    case AldeRen.ELang._2En: return this.lang.En7_001;
+                    case AldeRen.ELang._3Fr: return this.lang.Fr7_002;
+                    case AldeRen.ELang._4Jp: return this.lang.Jp7_003;
+                    case AldeRen.ELang._5Ru: return this.lang.Ru7_004;
+                    case AldeRen.ELang._6Es: return this.lang.Es7_005;
                     default: return this.lang.Ch7_000;
                 }
             }

@@ -21,12 +21,12 @@ namespace RalriNix._08_UI._6GameOver {
                 // language to the enum without adding a case here shows Chinese rather than
                 // failing.
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch0_000.Up;
-                    case AldeRen.ELang.US: return lang.En0_001.Up;
-                    case AldeRen.ELang.FREN: return lang.Fr0_002.Up;
-                    case AldeRen.ELang.日本: return lang.Jp0_003.Up;
-                    case AldeRen.ELang.ФР: return lang.Ru0_004.Up;
-                    case AldeRen.ELang.ESPA: return lang.Es0_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch0_000.Up;
+                    case AldeRen.ELang._2En: return lang.En0_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr0_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp0_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru0_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es0_005.Up;
                     default: return lang.Ch0_000.Up;
                 }
             }
@@ -40,12 +40,12 @@ namespace RalriNix._08_UI._6GameOver {
             // always come from the same language.
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch0_000.Down;
-                    case AldeRen.ELang.US: return lang.En0_001.Down;
-                    case AldeRen.ELang.FREN: return lang.Fr0_002.Down;
-                    case AldeRen.ELang.日本: return lang.Jp0_003.Down;
-                    case AldeRen.ELang.ФР: return lang.Ru0_004.Down;
-                    case AldeRen.ELang.ESPA: return lang.Es0_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch0_000.Down;
+                    case AldeRen.ELang._2En: return lang.En0_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr0_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp0_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru0_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es0_005.Down;
                     default: return lang.Ch0_000.Down;
                 }
             }
@@ -57,12 +57,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm1_Up {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch1_000.Up;
-                    case AldeRen.ELang.US: return lang.En1_001.Up;
-                    case AldeRen.ELang.FREN: return lang.Fr1_002.Up;
-                    case AldeRen.ELang.日本: return lang.Jp1_003.Up;
-                    case AldeRen.ELang.ФР: return lang.Ru1_004.Up;
-                    case AldeRen.ELang.ESPA: return lang.Es1_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch1_000.Up;
+                    case AldeRen.ELang._2En: return lang.En1_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr1_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp1_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru1_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es1_005.Up;
                     default: return lang.Ch1_000.Down;
                 }
             }
@@ -75,12 +75,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm1_Down {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch1_000.Down;
-                    case AldeRen.ELang.US: return lang.En1_001.Down;
-                    case AldeRen.ELang.FREN: return lang.Fr1_002.Down;
-                    case AldeRen.ELang.日本: return lang.Jp1_003.Down;
-                    case AldeRen.ELang.ФР: return lang.Ru1_004.Down;
-                    case AldeRen.ELang.ESPA: return lang.Es1_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch1_000.Down;
+                    case AldeRen.ELang._2En: return lang.En1_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr1_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp1_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru1_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es1_005.Down;
                     default: return lang.Ch1_000.Down;
                 }
             }
@@ -94,12 +94,12 @@ namespace RalriNix._08_UI._6GameOver {
         public AldeRen.MenuStr.MMenuItm Itm1_Des {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch1_000;
-                    case AldeRen.ELang.US: return lang.En1_001;
-                    case AldeRen.ELang.FREN: return lang.Fr1_002;
-                    case AldeRen.ELang.日本: return lang.Jp1_003;
-                    case AldeRen.ELang.ФР: return lang.Ru1_004;
-                    case AldeRen.ELang.ESPA: return lang.Es1_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch1_000;
+                    case AldeRen.ELang._2En: return lang.En1_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr1_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp1_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru1_004;
+                    case AldeRen.ELang._6Es: return lang.Es1_005;
                     default: return lang.Ch1_000;
                 }
             }
@@ -112,12 +112,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm2_Up {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch2_000.Up;
-                    case AldeRen.ELang.US: return lang.En2_001.Up;
-                    case AldeRen.ELang.FREN: return lang.Fr2_002.Up;
-                    case AldeRen.ELang.日本: return lang.Jp2_003.Up;
-                    case AldeRen.ELang.ФР: return lang.Ru2_004.Up;
-                    case AldeRen.ELang.ESPA: return lang.Es2_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch2_000.Up;
+                    case AldeRen.ELang._2En: return lang.En2_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr2_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp2_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru2_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es2_005.Up;
                     default: return lang.Ch2_000.Down;
                 }
             }
@@ -129,12 +129,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm2_Down {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch2_000.Down;
-                    case AldeRen.ELang.US: return lang.En2_001.Down;
-                    case AldeRen.ELang.FREN: return lang.Fr2_002.Down;
-                    case AldeRen.ELang.日本: return lang.Jp2_003.Down;
-                    case AldeRen.ELang.ФР: return lang.Ru2_004.Down;
-                    case AldeRen.ELang.ESPA: return lang.Es2_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch2_000.Down;
+                    case AldeRen.ELang._2En: return lang.En2_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr2_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp2_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru2_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es2_005.Down;
                     default: return lang.Ch2_000.Down;
                 }
             }
@@ -146,12 +146,12 @@ namespace RalriNix._08_UI._6GameOver {
         public AldeRen.MenuStr.MMenuItm Itm2_Des {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch2_000;
-                    case AldeRen.ELang.US: return lang.En2_001;
-                    case AldeRen.ELang.FREN: return lang.Fr2_002;
-                    case AldeRen.ELang.日本: return lang.Jp2_003;
-                    case AldeRen.ELang.ФР: return lang.Ru2_004;
-                    case AldeRen.ELang.ESPA: return lang.Es2_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch2_000;
+                    case AldeRen.ELang._2En: return lang.En2_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr2_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp2_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru2_004;
+                    case AldeRen.ELang._6Es: return lang.Es2_005;
                     default: return lang.Ch2_000;
                 }
             }
@@ -164,12 +164,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm3_Up {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch3_000.Up;
-                    case AldeRen.ELang.US: return lang.En3_001.Up;
-                    case AldeRen.ELang.FREN: return lang.Fr3_002.Up;
-                    case AldeRen.ELang.日本: return lang.Jp3_003.Up;
-                    case AldeRen.ELang.ФР: return lang.Ru3_004.Up;
-                    case AldeRen.ELang.ESPA: return lang.Es3_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch3_000.Up;
+                    case AldeRen.ELang._2En: return lang.En3_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr3_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp3_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru3_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es3_005.Up;
                     default: return lang.Ch3_000.Down;
                 }
             }
@@ -181,12 +181,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm3_Down {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch3_000.Down;
-                    case AldeRen.ELang.US: return lang.En3_001.Down;
-                    case AldeRen.ELang.FREN: return lang.Fr3_002.Down;
-                    case AldeRen.ELang.日本: return lang.Jp3_003.Down;
-                    case AldeRen.ELang.ФР: return lang.Ru3_004.Down;
-                    case AldeRen.ELang.ESPA: return lang.Es3_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch3_000.Down;
+                    case AldeRen.ELang._2En: return lang.En3_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr3_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp3_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru3_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es3_005.Down;
                     default: return lang.Ch3_000.Down;
                 }
             }
@@ -198,12 +198,12 @@ namespace RalriNix._08_UI._6GameOver {
         public AldeRen.MenuStr.MMenuItm Itm3_Des {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch3_000;
-                    case AldeRen.ELang.US: return lang.En3_001;
-                    case AldeRen.ELang.FREN: return lang.Fr3_002;
-                    case AldeRen.ELang.日本: return lang.Jp3_003;
-                    case AldeRen.ELang.ФР: return lang.Ru3_004;
-                    case AldeRen.ELang.ESPA: return lang.Es3_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch3_000;
+                    case AldeRen.ELang._2En: return lang.En3_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr3_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp3_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru3_004;
+                    case AldeRen.ELang._6Es: return lang.Es3_005;
                     default: return lang.Ch3_000;
                 }
             }
@@ -216,12 +216,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm4_Up {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch4_000.Up;
-                    case AldeRen.ELang.US: return lang.En4_001.Up;
-                    case AldeRen.ELang.FREN: return lang.Fr4_002.Up;
-                    case AldeRen.ELang.日本: return lang.Jp4_003.Up;
-                    case AldeRen.ELang.ФР: return lang.Ru4_004.Up;
-                    case AldeRen.ELang.ESPA: return lang.Es4_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch4_000.Up;
+                    case AldeRen.ELang._2En: return lang.En4_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr4_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp4_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru4_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es4_005.Up;
                     default: return lang.Ch4_000.Down;
                 }
             }
@@ -233,12 +233,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm4_Down {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch4_000.Down;
-                    case AldeRen.ELang.US: return lang.En4_001.Down;
-                    case AldeRen.ELang.FREN: return lang.Fr4_002.Down;
-                    case AldeRen.ELang.日本: return lang.Jp4_003.Down;
-                    case AldeRen.ELang.ФР: return lang.Ru4_004.Down;
-                    case AldeRen.ELang.ESPA: return lang.Es4_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch4_000.Down;
+                    case AldeRen.ELang._2En: return lang.En4_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr4_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp4_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru4_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es4_005.Down;
                     default: return lang.Ch4_000.Down;
                 }
             }
@@ -250,12 +250,12 @@ namespace RalriNix._08_UI._6GameOver {
         public AldeRen.MenuStr.MMenuItm Itm4_Des {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch4_000;
-                    case AldeRen.ELang.US: return lang.En4_001;
-                    case AldeRen.ELang.FREN: return lang.Fr4_002;
-                    case AldeRen.ELang.日本: return lang.Jp4_003;
-                    case AldeRen.ELang.ФР: return lang.Ru4_004;
-                    case AldeRen.ELang.ESPA: return lang.Es4_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch4_000;
+                    case AldeRen.ELang._2En: return lang.En4_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr4_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp4_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru4_004;
+                    case AldeRen.ELang._6Es: return lang.Es4_005;
                     default: return lang.Ch4_000;
                 }
             }
@@ -268,12 +268,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm5_Up {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch5_000.Up;
-                    case AldeRen.ELang.US: return lang.En5_001.Up;
-                    case AldeRen.ELang.FREN: return lang.Fr5_002.Up;
-                    case AldeRen.ELang.日本: return lang.Jp5_003.Up;
-                    case AldeRen.ELang.ФР: return lang.Ru5_004.Up;
-                    case AldeRen.ELang.ESPA: return lang.Es5_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch5_000.Up;
+                    case AldeRen.ELang._2En: return lang.En5_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr5_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp5_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru5_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es5_005.Up;
                     default: return lang.Ch5_000.Down;
                 }
             }
@@ -285,12 +285,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm5_Down {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch5_000.Down;
-                    case AldeRen.ELang.US: return lang.En5_001.Down;
-                    case AldeRen.ELang.FREN: return lang.Fr5_002.Down;
-                    case AldeRen.ELang.日本: return lang.Jp5_003.Down;
-                    case AldeRen.ELang.ФР: return lang.Ru5_004.Down;
-                    case AldeRen.ELang.ESPA: return lang.Es5_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch5_000.Down;
+                    case AldeRen.ELang._2En: return lang.En5_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr5_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp5_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru5_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es5_005.Down;
                     default: return lang.Ch5_000.Down;
                 }
             }
@@ -302,12 +302,12 @@ namespace RalriNix._08_UI._6GameOver {
         public AldeRen.MenuStr.MMenuItm Itm5_Des {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch5_000;
-                    case AldeRen.ELang.US: return lang.En5_001;
-                    case AldeRen.ELang.FREN: return lang.Fr5_002;
-                    case AldeRen.ELang.日本: return lang.Jp5_003;
-                    case AldeRen.ELang.ФР: return lang.Ru5_004;
-                    case AldeRen.ELang.ESPA: return lang.Es5_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch5_000;
+                    case AldeRen.ELang._2En: return lang.En5_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr5_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp5_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru5_004;
+                    case AldeRen.ELang._6Es: return lang.Es5_005;
                     default: return lang.Ch5_000;
                 }
             }
@@ -320,12 +320,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm6_Up {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch6_000.Up;
-                    case AldeRen.ELang.US: return lang.En6_001.Up;
-                    case AldeRen.ELang.FREN: return lang.Fr6_002.Up;
-                    case AldeRen.ELang.日本: return lang.Jp6_003.Up;
-                    case AldeRen.ELang.ФР: return lang.Ru6_004.Up;
-                    case AldeRen.ELang.ESPA: return lang.Es6_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch6_000.Up;
+                    case AldeRen.ELang._2En: return lang.En6_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr6_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp6_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru6_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es6_005.Up;
                     default: return lang.Ch6_000.Down;
                 }
             }
@@ -337,12 +337,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm6_Down {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch6_000.Down;
-                    case AldeRen.ELang.US: return lang.En6_001.Down;
-                    case AldeRen.ELang.FREN: return lang.Fr6_002.Down;
-                    case AldeRen.ELang.日本: return lang.Jp6_003.Down;
-                    case AldeRen.ELang.ФР: return lang.Ru6_004.Down;
-                    case AldeRen.ELang.ESPA: return lang.Es6_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch6_000.Down;
+                    case AldeRen.ELang._2En: return lang.En6_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr6_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp6_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru6_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es6_005.Down;
                     default: return lang.Ch6_000.Down;
                 }
             }
@@ -354,12 +354,12 @@ namespace RalriNix._08_UI._6GameOver {
         public AldeRen.MenuStr.MMenuItm Itm6_Des {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch6_000;
-                    case AldeRen.ELang.US: return lang.En6_001;
-                    case AldeRen.ELang.FREN: return lang.Fr6_002;
-                    case AldeRen.ELang.日本: return lang.Jp6_003;
-                    case AldeRen.ELang.ФР: return lang.Ru6_004;
-                    case AldeRen.ELang.ESPA: return lang.Es6_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch6_000;
+                    case AldeRen.ELang._2En: return lang.En6_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr6_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp6_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru6_004;
+                    case AldeRen.ELang._6Es: return lang.Es6_005;
                     default: return lang.Ch6_000;
                 }
             }
@@ -372,12 +372,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm7_Up {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch7_000.Up;
-                    case AldeRen.ELang.US: return lang.En7_001.Up;
-                    case AldeRen.ELang.FREN: return lang.Fr7_002.Up;
-                    case AldeRen.ELang.日本: return lang.Jp7_003.Up;
-                    case AldeRen.ELang.ФР: return lang.Ru7_004.Up;
-                    case AldeRen.ELang.ESPA: return lang.Es7_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch7_000.Up;
+                    case AldeRen.ELang._2En: return lang.En7_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr7_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp7_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru7_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es7_005.Up;
                     default: return lang.Ch7_000.Down;
                 }
             }
@@ -389,12 +389,12 @@ namespace RalriNix._08_UI._6GameOver {
         public string Itm7_Down {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch7_000.Down;
-                    case AldeRen.ELang.US: return lang.En7_001.Down;
-                    case AldeRen.ELang.FREN: return lang.Fr7_002.Down;
-                    case AldeRen.ELang.日本: return lang.Jp7_003.Down;
-                    case AldeRen.ELang.ФР: return lang.Ru7_004.Down;
-                    case AldeRen.ELang.ESPA: return lang.Es7_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch7_000.Down;
+                    case AldeRen.ELang._2En: return lang.En7_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr7_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp7_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru7_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es7_005.Down;
                     default: return lang.Ch7_000.Down;
                 }
             }
@@ -406,12 +406,12 @@ namespace RalriNix._08_UI._6GameOver {
         public AldeRen.MenuStr.MMenuItm Itm7_Des {
             get {
                 switch (eLang) {
-                    case AldeRen.ELang.CHINA: return lang.Ch7_000;
-                    case AldeRen.ELang.US: return lang.En7_001;
-                    case AldeRen.ELang.FREN: return lang.Fr7_002;
-                    case AldeRen.ELang.日本: return lang.Jp7_003;
-                    case AldeRen.ELang.ФР: return lang.Ru7_004;
-                    case AldeRen.ELang.ESPA: return lang.Es7_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch7_000;
+                    case AldeRen.ELang._2En: return lang.En7_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr7_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp7_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru7_004;
+                    case AldeRen.ELang._6Es: return lang.Es7_005;
                     default: return lang.Ch7_000;
                 }
             }

@@ -29,12 +29,12 @@ namespace RalriNix._08_UI._7GameComplete{
                 // in the table names mirror that order.
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch0_000.Up;
-                    case AldeRen.ELang.En_1: return lang.En0_001.Up;
-                    case AldeRen.ELang.Fr_2: return lang.Fr0_002.Up;
-                    case AldeRen.ELang.Jp_3: return lang.Jp0_003.Up;
-                    case AldeRen.ELang.Ru_4: return lang.Ru0_004.Up;
-                    case AldeRen.ELang.Es_5: return lang.Es0_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch0_000.Up;
+                    case AldeRen.ELang._2En: return lang.En0_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr0_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp0_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru0_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es0_005.Up;
                     default: return lang.Ch0_000.Up;
                 }
             }
@@ -43,12 +43,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch0_000.Down;
-                    case AldeRen.ELang.En_1: return lang.En0_001.Down;
-                    case AldeRen.ELang.Fr_2: return lang.Fr0_002.Down;
-                    case AldeRen.ELang.Jp_3: return lang.Jp0_003.Down;
-                    case AldeRen.ELang.Ru_4: return lang.Ru0_004.Down;
-                    case AldeRen.ELang.Es_5: return lang.Es0_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch0_000.Down;
+                    case AldeRen.ELang._2En: return lang.En0_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr0_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp0_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru0_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es0_005.Down;
                     default: return lang.Ch0_000.Down;
                 }
             }
@@ -63,12 +63,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch1_000.Up;
-                    case AldeRen.ELang.En_1: return lang.En1_001.Up;
-                    case AldeRen.ELang.Fr_2: return lang.Fr1_002.Up;
-                    case AldeRen.ELang.Jp_3: return lang.Jp1_003.Up;
-                    case AldeRen.ELang.Ru_4: return lang.Ru1_004.Up;
-                    case AldeRen.ELang.Es_5: return lang.Es1_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch1_000.Up;
+                    case AldeRen.ELang._2En: return lang.En1_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr1_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp1_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru1_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es1_005.Up;
                     // For item captions, a language outside the six cases gets the Chinese text
                     // rather than an empty string.
                     default: return lang.Ch1_000.Down;
@@ -79,12 +79,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch1_000.Down;
-                    case AldeRen.ELang.En_1: return lang.En1_001.Down;
-                    case AldeRen.ELang.Fr_2: return lang.Fr1_002.Down;
-                    case AldeRen.ELang.Jp_3: return lang.Jp1_003.Down;
-                    case AldeRen.ELang.Ru_4: return lang.Ru1_004.Down;
-                    case AldeRen.ELang.Es_5: return lang.Es1_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch1_000.Down;
+                    case AldeRen.ELang._2En: return lang.En1_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr1_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp1_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru1_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es1_005.Down;
                     default: return lang.Ch1_000.Down;
                 }
             }
@@ -97,12 +97,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch1_000;
-                    case AldeRen.ELang.En_1: return lang.En1_001;
-                    case AldeRen.ELang.Fr_2: return lang.Fr1_002;
-                    case AldeRen.ELang.Jp_3: return lang.Jp1_003;
-                    case AldeRen.ELang.Ru_4: return lang.Ru1_004;
-                    case AldeRen.ELang.Es_5: return lang.Es1_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch1_000;
+                    case AldeRen.ELang._2En: return lang.En1_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr1_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp1_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru1_004;
+                    case AldeRen.ELang._6Es: return lang.Es1_005;
                     default: return lang.Ch1_000;
                 }
             }
@@ -116,12 +116,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch2_000.Up;
-                    case AldeRen.ELang.En_1: return lang.En2_001.Up;
-                    case AldeRen.ELang.Fr_2: return lang.Fr2_002.Up;
-                    case AldeRen.ELang.Jp_3: return lang.Jp2_003.Up;
-                    case AldeRen.ELang.Ru_4: return lang.Ru2_004.Up;
-                    case AldeRen.ELang.Es_5: return lang.Es2_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch2_000.Up;
+                    case AldeRen.ELang._2En: return lang.En2_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr2_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp2_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru2_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es2_005.Up;
                     default: return lang.Ch2_000.Down;
                 }
             }
@@ -130,12 +130,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch2_000.Down;
-                    case AldeRen.ELang.En_1: return lang.En2_001.Down;
-                    case AldeRen.ELang.Fr_2: return lang.Fr2_002.Down;
-                    case AldeRen.ELang.Jp_3: return lang.Jp2_003.Down;
-                    case AldeRen.ELang.Ru_4: return lang.Ru2_004.Down;
-                    case AldeRen.ELang.Es_5: return lang.Es2_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch2_000.Down;
+                    case AldeRen.ELang._2En: return lang.En2_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr2_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp2_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru2_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es2_005.Down;
                     default: return lang.Ch2_000.Down;
                 }
             }
@@ -144,12 +144,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch2_000;
-                    case AldeRen.ELang.En_1: return lang.En2_001;
-                    case AldeRen.ELang.Fr_2: return lang.Fr2_002;
-                    case AldeRen.ELang.Jp_3: return lang.Jp2_003;
-                    case AldeRen.ELang.Ru_4: return lang.Ru2_004;
-                    case AldeRen.ELang.Es_5: return lang.Es2_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch2_000;
+                    case AldeRen.ELang._2En: return lang.En2_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr2_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp2_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru2_004;
+                    case AldeRen.ELang._6Es: return lang.Es2_005;
                     default: return lang.Ch2_000;
                 }
             }
@@ -162,12 +162,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch3_000.Up;
-                    case AldeRen.ELang.En_1: return lang.En3_001.Up;
-                    case AldeRen.ELang.Fr_2: return lang.Fr3_002.Up;
-                    case AldeRen.ELang.Jp_3: return lang.Jp3_003.Up;
-                    case AldeRen.ELang.Ru_4: return lang.Ru3_004.Up;
-                    case AldeRen.ELang.Es_5: return lang.Es3_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch3_000.Up;
+                    case AldeRen.ELang._2En: return lang.En3_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr3_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp3_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru3_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es3_005.Up;
                     default: return lang.Ch3_000.Down;
                 }
             }
@@ -176,12 +176,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch3_000.Down;
-                    case AldeRen.ELang.En_1: return lang.En3_001.Down;
-                    case AldeRen.ELang.Fr_2: return lang.Fr3_002.Down;
-                    case AldeRen.ELang.Jp_3: return lang.Jp3_003.Down;
-                    case AldeRen.ELang.Ru_4: return lang.Ru3_004.Down;
-                    case AldeRen.ELang.Es_5: return lang.Es3_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch3_000.Down;
+                    case AldeRen.ELang._2En: return lang.En3_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr3_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp3_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru3_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es3_005.Down;
                     default: return lang.Ch3_000.Down;
                 }
             }
@@ -190,12 +190,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch3_000;
-                    case AldeRen.ELang.En_1: return lang.En3_001;
-                    case AldeRen.ELang.Fr_2: return lang.Fr3_002;
-                    case AldeRen.ELang.Jp_3: return lang.Jp3_003;
-                    case AldeRen.ELang.Ru_4: return lang.Ru3_004;
-                    case AldeRen.ELang.Es_5: return lang.Es3_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch3_000;
+                    case AldeRen.ELang._2En: return lang.En3_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr3_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp3_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru3_004;
+                    case AldeRen.ELang._6Es: return lang.Es3_005;
                     default: return lang.Ch3_000;
                 }
             }
@@ -208,12 +208,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch4_000.Up;
-                    case AldeRen.ELang.En_1: return lang.En4_001.Up;
-                    case AldeRen.ELang.Fr_2: return lang.Fr4_002.Up;
-                    case AldeRen.ELang.Jp_3: return lang.Jp4_003.Up;
-                    case AldeRen.ELang.Ru_4: return lang.Ru4_004.Up;
-                    case AldeRen.ELang.Es_5: return lang.Es4_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch4_000.Up;
+                    case AldeRen.ELang._2En: return lang.En4_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr4_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp4_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru4_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es4_005.Up;
                     default: return lang.Ch4_000.Down;
                 }
             }
@@ -222,12 +222,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch4_000.Down;
-                    case AldeRen.ELang.En_1: return lang.En4_001.Down;
-                    case AldeRen.ELang.Fr_2: return lang.Fr4_002.Down;
-                    case AldeRen.ELang.Jp_3: return lang.Jp4_003.Down;
-                    case AldeRen.ELang.Ru_4: return lang.Ru4_004.Down;
-                    case AldeRen.ELang.Es_5: return lang.Es4_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch4_000.Down;
+                    case AldeRen.ELang._2En: return lang.En4_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr4_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp4_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru4_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es4_005.Down;
                     default: return lang.Ch4_000.Down;
                 }
             }
@@ -236,12 +236,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch4_000;
-                    case AldeRen.ELang.En_1: return lang.En4_001;
-                    case AldeRen.ELang.Fr_2: return lang.Fr4_002;
-                    case AldeRen.ELang.Jp_3: return lang.Jp4_003;
-                    case AldeRen.ELang.Ru_4: return lang.Ru4_004;
-                    case AldeRen.ELang.Es_5: return lang.Es4_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch4_000;
+                    case AldeRen.ELang._2En: return lang.En4_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr4_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp4_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru4_004;
+                    case AldeRen.ELang._6Es: return lang.Es4_005;
                     default: return lang.Ch4_000;
                 }
             }
@@ -254,12 +254,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch5_000.Up;
-                    case AldeRen.ELang.En_1: return lang.En5_001.Up;
-                    case AldeRen.ELang.Fr_2: return lang.Fr5_002.Up;
-                    case AldeRen.ELang.Jp_3: return lang.Jp5_003.Up;
-                    case AldeRen.ELang.Ru_4: return lang.Ru5_004.Up;
-                    case AldeRen.ELang.Es_5: return lang.Es5_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch5_000.Up;
+                    case AldeRen.ELang._2En: return lang.En5_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr5_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp5_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru5_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es5_005.Up;
                     default: return lang.Ch5_000.Down;
                 }
             }
@@ -268,12 +268,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch5_000.Down;
-                    case AldeRen.ELang.En_1: return lang.En5_001.Down;
-                    case AldeRen.ELang.Fr_2: return lang.Fr5_002.Down;
-                    case AldeRen.ELang.Jp_3: return lang.Jp5_003.Down;
-                    case AldeRen.ELang.Ru_4: return lang.Ru5_004.Down;
-                    case AldeRen.ELang.Es_5: return lang.Es5_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch5_000.Down;
+                    case AldeRen.ELang._2En: return lang.En5_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr5_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp5_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru5_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es5_005.Down;
                     default: return lang.Ch5_000.Down;
                 }
             }
@@ -282,12 +282,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch5_000;
-                    case AldeRen.ELang.En_1: return lang.En5_001;
-                    case AldeRen.ELang.Fr_2: return lang.Fr5_002;
-                    case AldeRen.ELang.Jp_3: return lang.Jp5_003;
-                    case AldeRen.ELang.Ru_4: return lang.Ru5_004;
-                    case AldeRen.ELang.Es_5: return lang.Es5_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch5_000;
+                    case AldeRen.ELang._2En: return lang.En5_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr5_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp5_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru5_004;
+                    case AldeRen.ELang._6Es: return lang.Es5_005;
                     default: return lang.Ch5_000;
                 }
             }
@@ -300,12 +300,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch6_000.Up;
-                    case AldeRen.ELang.En_1: return lang.En6_001.Up;
-                    case AldeRen.ELang.Fr_2: return lang.Fr6_002.Up;
-                    case AldeRen.ELang.Jp_3: return lang.Jp6_003.Up;
-                    case AldeRen.ELang.Ru_4: return lang.Ru6_004.Up;
-                    case AldeRen.ELang.Es_5: return lang.Es6_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch6_000.Up;
+                    case AldeRen.ELang._2En: return lang.En6_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr6_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp6_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru6_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es6_005.Up;
                     default: return lang.Ch6_000.Down;
                 }
             }
@@ -314,12 +314,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch6_000.Down;
-                    case AldeRen.ELang.En_1: return lang.En6_001.Down;
-                    case AldeRen.ELang.Fr_2: return lang.Fr6_002.Down;
-                    case AldeRen.ELang.Jp_3: return lang.Jp6_003.Down;
-                    case AldeRen.ELang.Ru_4: return lang.Ru6_004.Down;
-                    case AldeRen.ELang.Es_5: return lang.Es6_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch6_000.Down;
+                    case AldeRen.ELang._2En: return lang.En6_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr6_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp6_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru6_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es6_005.Down;
                     default: return lang.Ch6_000.Down;
                 }
             }
@@ -328,12 +328,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch6_000;
-                    case AldeRen.ELang.En_1: return lang.En6_001;
-                    case AldeRen.ELang.Fr_2: return lang.Fr6_002;
-                    case AldeRen.ELang.Jp_3: return lang.Jp6_003;
-                    case AldeRen.ELang.Ru_4: return lang.Ru6_004;
-                    case AldeRen.ELang.Es_5: return lang.Es6_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch6_000;
+                    case AldeRen.ELang._2En: return lang.En6_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr6_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp6_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru6_004;
+                    case AldeRen.ELang._6Es: return lang.Es6_005;
                     default: return lang.Ch6_000;
                 }
             }
@@ -347,12 +347,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch7_000.Up;
-                    case AldeRen.ELang.En_1: return lang.En7_001.Up;
-                    case AldeRen.ELang.Fr_2: return lang.Fr7_002.Up;
-                    case AldeRen.ELang.Jp_3: return lang.Jp7_003.Up;
-                    case AldeRen.ELang.Ru_4: return lang.Ru7_004.Up;
-                    case AldeRen.ELang.Es_5: return lang.Es7_005.Up;
+                    case AldeRen.ELang._1Ch: return lang.Ch7_000.Up;
+                    case AldeRen.ELang._2En: return lang.En7_001.Up;
+                    case AldeRen.ELang._3Fr: return lang.Fr7_002.Up;
+                    case AldeRen.ELang._4Jp: return lang.Jp7_003.Up;
+                    case AldeRen.ELang._5Ru: return lang.Ru7_004.Up;
+                    case AldeRen.ELang._6Es: return lang.Es7_005.Up;
                     default: return lang.Ch7_000.Down;
                 }
             }
@@ -361,12 +361,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch7_000.Down;
-                    case AldeRen.ELang.En_1: return lang.En7_001.Down;
-                    case AldeRen.ELang.Fr_2: return lang.Fr7_002.Down;
-                    case AldeRen.ELang.Jp_3: return lang.Jp7_003.Down;
-                    case AldeRen.ELang.Ru_4: return lang.Ru7_004.Down;
-                    case AldeRen.ELang.Es_5: return lang.Es7_005.Down;
+                    case AldeRen.ELang._1Ch: return lang.Ch7_000.Down;
+                    case AldeRen.ELang._2En: return lang.En7_001.Down;
+                    case AldeRen.ELang._3Fr: return lang.Fr7_002.Down;
+                    case AldeRen.ELang._4Jp: return lang.Jp7_003.Down;
+                    case AldeRen.ELang._5Ru: return lang.Ru7_004.Down;
+                    case AldeRen.ELang._6Es: return lang.Es7_005.Down;
                     default: return lang.Ch7_000.Down;
                 }
             }
@@ -375,12 +375,12 @@ namespace RalriNix._08_UI._7GameComplete{
             get{
                 switch (eLang)
                 {
-                    case AldeRen.ELang.Ch_0: return lang.Ch7_000;
-                    case AldeRen.ELang.En_1: return lang.En7_001;
-                    case AldeRen.ELang.Fr_2: return lang.Fr7_002;
-                    case AldeRen.ELang.Jp_3: return lang.Jp7_003;
-                    case AldeRen.ELang.Ru_4: return lang.Ru7_004;
-                    case AldeRen.ELang.Es_5: return lang.Es7_005;
+                    case AldeRen.ELang._1Ch: return lang.Ch7_000;
+                    case AldeRen.ELang._2En: return lang.En7_001;
+                    case AldeRen.ELang._3Fr: return lang.Fr7_002;
+                    case AldeRen.ELang._4Jp: return lang.Jp7_003;
+                    case AldeRen.ELang._5Ru: return lang.Ru7_004;
+                    case AldeRen.ELang._6Es: return lang.Es7_005;
                     default: return lang.Ch7_000;
                 }
             }

@@ -44,19 +44,19 @@ namespace RalriNix._10_Play.G1
 			// listed here would leave the paths null, and Init would then fail.
 			switch (Cfg.eDifficulty)
 			{
-				case EDifficulty.Normal:
+				case EDifficulty._1N:
 					path1 = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P1);
 					path3 = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P3);
 					path4 = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P4);
 					path4l = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P4L);
 					break;
-				case EDifficulty.Hard:
+				case EDifficulty._2H:
 					path1 = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P1);
 					path3 = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P3);
 					path4 = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P4);
 					path4l = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P4L);
 					break;
-				case EDifficulty.Pro:
+				case EDifficulty._3L:
 					path1 = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P1);
 					path3 = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P3);
 					path4 = new _08_UI.Boss倒计时(AldeRen.BossTime.G1B1P4);

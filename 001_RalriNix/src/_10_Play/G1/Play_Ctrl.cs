@@ -174,13 +174,13 @@ namespace RalriNix._10_Play.G1
             if (play.wave.GetHp0_05_Boss1Fight_Path4)
             {
                 //简单 或 普通
-                if (Cfg.eDifficulty == EDifficulty.Easy || Cfg.eDifficulty == EDifficulty.Normal)
+                if (Cfg.eDifficulty == EDifficulty._1N || Cfg.eDifficulty == EDifficulty._2H)
                 {
                     play.wave.SetHp0_05_Boss1Fight_Path3();
                     play.wave.SetHp0_05_Boss1Fight_Path4();
                 }
                 //困难
-                else if (Cfg.eDifficulty == EDifficulty.Hard)
+                else if (Cfg.eDifficulty == EDifficulty._3L)
                 {
                     play.wave.SetHp0_05_Boss1Fight_Path4();
                 }
@@ -316,13 +316,13 @@ namespace RalriNix._10_Play.G1
             if (play.wave.GetHp0_05_Boss1Fight_Path4)
             {
                 //简单 或 普通
-                if (Cfg.eDifficulty == EDifficulty.Easy || Cfg.eDifficulty == EDifficulty.Normal)
+                if (Cfg.eDifficulty == EDifficulty._1N || Cfg.eDifficulty == EDifficulty._2H)
                 {
                     play.wave.SetHp0_05_Boss1Fight_Path3();
                     play.wave.SetHp0_05_Boss1Fight_Path4();
                 }
                 //困难
-                else if (Cfg.eDifficulty == EDifficulty.Hard)
+                else if (Cfg.eDifficulty == EDifficulty._3L)
                 {
                     play.wave.SetHp0_05_Boss1Fight_Path4();
                 }

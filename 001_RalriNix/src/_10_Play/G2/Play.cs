@@ -70,9 +70,9 @@ namespace RalriNix._10_Play.G2 {
         public Play_BossTimeB1(Play _p) {
             play = _p;
             switch (GameConfig.eDifficulty) {
-                case HelperSystem.EDifficulty.妹_1_落叶飘零: path1 = new RalriNix._08_UI.Boss倒计时(HelperSystem.BossTime.G2B1P1); break;
-                case HelperSystem.EDifficulty.妹_2_菩提本无树: path1 = new RalriNix._08_UI.Boss倒计时(HelperSystem.BossTime.G2B1P1); break;
-                case HelperSystem.EDifficulty.姐_3_花开花落: path1 = new RalriNix._08_UI.Boss倒计时(HelperSystem.BossTime.G2B1P1); break;
+                case HelperSystem.EDifficulty._1N: path1 = new RalriNix._08_UI.Boss倒计时(HelperSystem.BossTime.G2B1P1); break;
+                case HelperSystem.EDifficulty._2H: path1 = new RalriNix._08_UI.Boss倒计时(HelperSystem.BossTime.G2B1P1); break;
+                case HelperSystem.EDifficulty._3L: path1 = new RalriNix._08_UI.Boss倒计时(HelperSystem.BossTime.G2B1P1); break;
             }
         }
 

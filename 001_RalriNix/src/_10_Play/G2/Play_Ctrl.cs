@@ -143,7 +143,7 @@ namespace RalriNix._10_Play.G2
                 }
 
                 //===============================
-                if (Cfg.eDifficulty == AldeRen.EDifficulty.簡易 || Cfg.eDifficulty == AldeRen.EDifficulty.普通)
+                if (Cfg.eDifficulty == AldeRen.EDifficulty._1N || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
                 {
                     // Easy and normal end the stage after fight path 3; harder difficulties need
                     // path 4L.
@@ -205,7 +205,7 @@ namespace RalriNix._10_Play.G2
         /// </summary>
         private void Chk_PlaySound_MissionComplete()
         {
-            if (Cfg.eDifficulty == AldeRen.EDifficulty.簡易 || Cfg.eDifficulty == AldeRen.EDifficulty.普通)
+            if (Cfg.eDifficulty == AldeRen.EDifficulty._1N || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
             {
                 if (play.wave.GetIsOver_05_Boss2Fight_Path3)
                 {
@@ -275,7 +275,7 @@ namespace RalriNix._10_Play.G2
             }
 
             //===============================
-            if (Cfg.eDifficulty == AldeRen.EDifficulty.簡易 || Cfg.eDifficulty == AldeRen.EDifficulty.普通)
+            if (Cfg.eDifficulty == AldeRen.EDifficulty._1N || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
             {
                 if (play.wave.GetIsOver_05_Boss2Fight_Path3)
                 {

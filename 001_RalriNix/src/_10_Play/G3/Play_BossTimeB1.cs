@@ -20,17 +20,17 @@ namespace RalriNix._10_Play.G3
             // timers null and Init would throw.
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.Strike:
+                case EDifficulty._3L:
                     this.path2 = new Boss倒计时(BossTime.G3B1P2);
                     this.path3 = new Boss倒计时(BossTime.G3B1P3);
                     break;
 
-                case EDifficulty.Brave:
+                case EDifficulty._2H:
                     this.path2 = new Boss倒计时(BossTime.G3B1P2);
                     this.path3 = new Boss倒计时(BossTime.G3B1P3);
                     break;
 
-                case EDifficulty.Angel:
+                case EDifficulty._1N:
                     this.path2 = new Boss倒计时(BossTime.G3B1P2);
                     this.path3 = new Boss倒计时(BossTime.G3B1P3);
                     break;

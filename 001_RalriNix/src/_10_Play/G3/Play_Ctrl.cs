@@ -154,15 +154,15 @@ namespace RalriNix._10_Play.G3
             {
                 // On Strike the second group starts right away; on the other difficulties it waits
                 // until phase 1 leaves the upper right.
-                case EDifficulty.Strike:
+                case EDifficulty._3L:
                     this.play.wave.SetBegin_Eny10();
                     break;
 
-                case EDifficulty.Brave:
+                case EDifficulty._2H:
                     if (this.play.wave.boss1P1.Is_4_离开右上位置) this.play.wave.SetBegin_Eny10();
                     break;
 
-                case EDifficulty.Angel:
+                case EDifficulty._1N:
                     if (this.play.wave.boss1P1.Is_4_离开右上位置) this.play.wave.SetBegin_Eny10();
                     break;
             }

@@ -30,9 +30,9 @@ namespace RalriNix._10_Play.G4
             // Init.
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.Normal: path5 = new Boss倒计时(AldeRen.BossTime.G4B1P5); break;
-                case AldeRen.EDifficulty.Hard: path5 = new Boss倒计时(AldeRen.BossTime.G4B1P5); break;
-                case AldeRen.EDifficulty.Lunatic: path5 = new Boss倒计时(AldeRen.BossTime.G4B1P5); break;
+                case AldeRen.EDifficulty._1N: path5 = new Boss倒计时(AldeRen.BossTime.G4B1P5); break;
+                case AldeRen.EDifficulty._2H: path5 = new Boss倒计时(AldeRen.BossTime.G4B1P5); break;
+                case AldeRen.EDifficulty._3L: path5 = new Boss倒计时(AldeRen.BossTime.G4B1P5); break;
                 default: break;
             }
         }

@@ -27,9 +27,9 @@ namespace RalriNix._10_Play.G4
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Normal: return path1.GetIsCountTo0 || play.wave._06_boss2Fight.bossCtrl.ctrl.init.p1.eny1.HP <= 0;
-                    case AldeRen.EDifficulty.Hard: return path1.GetIsCountTo0 || play.wave._06_boss2Fight.bossCtrl.ctrl.init.p1.eny1.HP <= 0;
-                    case AldeRen.EDifficulty.Lunatic: return path1.GetIsCountTo0 || play.wave._06_boss2Fight.bossCtrl.ctrlL.init.p1.eny1.HP <= 0;
+                    case AldeRen.EDifficulty._1N: return path1.GetIsCountTo0 || play.wave._06_boss2Fight.bossCtrl.ctrl.init.p1.eny1.HP <= 0;
+                    case AldeRen.EDifficulty._2H: return path1.GetIsCountTo0 || play.wave._06_boss2Fight.bossCtrl.ctrl.init.p1.eny1.HP <= 0;
+                    case AldeRen.EDifficulty._3L: return path1.GetIsCountTo0 || play.wave._06_boss2Fight.bossCtrl.ctrlL.init.p1.eny1.HP <= 0;
                     default: return path1.GetIsCountTo0 || play.wave._06_boss2Fight.bossCtrl.ctrl.init.p1.eny1.HP <= 0;
                 }
             }
@@ -50,15 +50,15 @@ namespace RalriNix._10_Play.G4
             // Init throws.
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.Normal:
+                case AldeRen.EDifficulty._1N:
                     path1 = new Boss倒计时(AldeRen.BossTime.G4B2P1);
                     path4L = new Boss倒计时(AldeRen.BossTime.G4B2P1L);
                     break;
-                case AldeRen.EDifficulty.Hard:
+                case AldeRen.EDifficulty._2H:
                     path1 = new Boss倒计时(AldeRen.BossTime.G4B2P1);
                     path4L = new Boss倒计时(AldeRen.BossTime.G4B2P1L);
                     break;
-                case AldeRen.EDifficulty.Lunatic:
+                case AldeRen.EDifficulty._3L:
                     path1 = new Boss倒计时(AldeRen.BossTime.G4B2P1);
                     path4L = new Boss倒计时(AldeRen.BossTime.G4B2P1L);
                     break;
@@ -91,15 +91,15 @@ namespace RalriNix._10_Play.G4
                 // phase would never finish.
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Normal:
+                    case AldeRen.EDifficulty._1N:
                         play.wave._06_boss2Fight.bossCtrl.ctrl.init.SetScore0_p1();
                         play.wave._06_boss2Fight.bossCtrl.ctrl.init.p1.eny1.HP = 0;
                         break;
-                    case AldeRen.EDifficulty.Hard:
+                    case AldeRen.EDifficulty._2H:
                         play.wave._06_boss2Fight.bossCtrl.ctrl.init.SetScore0_p1();
                         play.wave._06_boss2Fight.bossCtrl.ctrl.init.p1.eny1.HP = 0;
                         break;
-                    case AldeRen.EDifficulty.Lunatic:
+                    case AldeRen.EDifficulty._3L:
                         play.wave._06_boss2Fight.bossCtrl.ctrlL.init.SetScore0_p1();
                         play.wave._06_boss2Fight.bossCtrl.ctrlL.init.p1.eny1.HP = 0;
                         break;

@@ -101,8 +101,8 @@ namespace RalriNix._10_Play.G4
             // dialogue 3.
             if (Cfg.ePlayType == AldeRen.EPlayType.Main)
             {
-                if      (Cfg.eDifficulty == AldeRen.EDifficulty.Normal
-                      || Cfg.eDifficulty == AldeRen.EDifficulty.Hard)
+                if      (Cfg.eDifficulty == AldeRen.EDifficulty._1N
+                      || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
                     play.sound.Stop2();
                 else
                 { }
@@ -122,8 +122,8 @@ namespace RalriNix._10_Play.G4
                 {
                     if (Cfg.ePlayType == AldeRen.EPlayType.Main)
                     {
-                        if      (Cfg.eDifficulty == AldeRen.EDifficulty.Normal
-                              || Cfg.eDifficulty == AldeRen.EDifficulty.Hard)
+                        if      (Cfg.eDifficulty == AldeRen.EDifficulty._1N
+                              || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
                             Game1_ElvJump.跳转_G4ToEnding1_Arc_Normal_Hard();
                         else
                         {

@@ -17,9 +17,9 @@ namespace RalriNix._10_Play.G4
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.Normal: return c.wave._01_boss1P1.eny._1N.GetIsBgShow1;
-                case AldeRen.EDifficulty.Hard: return c.wave._01_boss1P1.eny._2H.GetIsBgShow1;
-                case AldeRen.EDifficulty.Lunatic: return c.wave._01_boss1P1.eny._3L.GetIsBgShow1;
+                case AldeRen.EDifficulty._1N: return c.wave._01_boss1P1.eny._1N.GetIsBgShow1;
+                case AldeRen.EDifficulty._2H: return c.wave._01_boss1P1.eny._2H.GetIsBgShow1;
+                case AldeRen.EDifficulty._3L: return c.wave._01_boss1P1.eny._3L.GetIsBgShow1;
                 default: return c.wave._01_boss1P1.eny._1N.GetIsBgShow1;
             }
         }
@@ -27,9 +27,9 @@ namespace RalriNix._10_Play.G4
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.Normal: return c.wave._01_boss1P1.eny._1N.GetIsBgShow2;
-                case AldeRen.EDifficulty.Hard: return c.wave._01_boss1P1.eny._2H.GetIsBgShow2;
-                case AldeRen.EDifficulty.Lunatic: return c.wave._01_boss1P1.eny._3L.GetIsBgShow2;
+                case AldeRen.EDifficulty._1N: return c.wave._01_boss1P1.eny._1N.GetIsBgShow2;
+                case AldeRen.EDifficulty._2H: return c.wave._01_boss1P1.eny._2H.GetIsBgShow2;
+                case AldeRen.EDifficulty._3L: return c.wave._01_boss1P1.eny._3L.GetIsBgShow2;
                 default: return c.wave._01_boss1P1.eny._1N.GetIsBgShow2;
             }
         }
@@ -37,9 +37,9 @@ namespace RalriNix._10_Play.G4
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.Normal: return c.wave._01_boss1P1.eny._1N.GetIsBgShow3;
-                case AldeRen.EDifficulty.Hard: return c.wave._01_boss1P1.eny._2H.GetIsBgShow3;
-                case AldeRen.EDifficulty.Lunatic: return c.wave._01_boss1P1.eny._3L.GetIsBgShow3;
+                case AldeRen.EDifficulty._1N: return c.wave._01_boss1P1.eny._1N.GetIsBgShow3;
+                case AldeRen.EDifficulty._2H: return c.wave._01_boss1P1.eny._2H.GetIsBgShow3;
+                case AldeRen.EDifficulty._3L: return c.wave._01_boss1P1.eny._3L.GetIsBgShow3;
                 default: return c.wave._01_boss1P1.eny._1N.GetIsBgShow3;
             }
         }

@@ -31,9 +31,9 @@ namespace RalriNix._10_Play.G4_L
             // Init would throw.
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.Normal: path1 = new Boss倒计时(AldeRen.BossTime.G4LB1); break;
-                case AldeRen.EDifficulty.Hard: path1 = new Boss倒计时(AldeRen.BossTime.G4LB1); break;
-                case AldeRen.EDifficulty.Lunatic: path1 = new Boss倒计时(AldeRen.BossTime.G4LB1); break;
+                case AldeRen.EDifficulty._1N: path1 = new Boss倒计时(AldeRen.BossTime.G4LB1); break;
+                case AldeRen.EDifficulty._2H: path1 = new Boss倒计时(AldeRen.BossTime.G4LB1); break;
+                case AldeRen.EDifficulty._3L: path1 = new Boss倒计时(AldeRen.BossTime.G4LB1); break;
                 default: break;
             }
         }

@@ -27,12 +27,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
                     // Each language keeps the same field suffix across the title and items 1 to 7.
                     // A new language needs a case in every switch of this class, or it silently
                     // shows the fallback.
-                    case ELang.Ch: return lang.Ch0_000.Up;
-                    case ELang.En: return lang.En0_001.Up;
-                    case ELang.Fr: return lang.Fr0_002.Up;
-                    case ELang.Jp: return lang.Jp0_003.Up;
-                    case ELang.Ru: return lang.Ru0_004.Up;
-                    case ELang.Es: return lang.Es0_005.Up;
+                    case ELang._1Ch: return lang.Ch0_000.Up;
+                    case ELang._2En: return lang.En0_001.Up;
+                    case ELang._3Fr: return lang.Fr0_002.Up;
+                    case ELang._4Jp: return lang.Jp0_003.Up;
+                    case ELang._5Ru: return lang.Ru0_004.Up;
+                    case ELang._6Es: return lang.Es0_005.Up;
 
                     // The fallback for unlisted languages is the first case's entry.
                     default: return lang.Ch0_000.Up;
@@ -46,12 +46,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch0_000.Down;
-                    case ELang.En: return lang.En0_001.Down;
-                    case ELang.Fr: return lang.Fr0_002.Down;
-                    case ELang.Jp: return lang.Jp0_003.Down;
-                    case ELang.Ru: return lang.Ru0_004.Down;
-                    case ELang.Es: return lang.Es0_005.Down;
+                    case ELang._1Ch: return lang.Ch0_000.Down;
+                    case ELang._2En: return lang.En0_001.Down;
+                    case ELang._3Fr: return lang.Fr0_002.Down;
+                    case ELang._4Jp: return lang.Jp0_003.Down;
+                    case ELang._5Ru: return lang.Ru0_004.Down;
+                    case ELang._6Es: return lang.Es0_005.Down;
 
                     default: return lang.Ch0_000.Down;
                 }
@@ -64,12 +64,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch1_000.Up;
-                    case ELang.En: return lang.En1_001.Up;
-                    case ELang.Fr: return lang.Fr1_002.Up;
-                    case ELang.Jp: return lang.Jp1_003.Up;
-                    case ELang.Ru: return lang.Ru1_004.Up;
-                    case ELang.Es: return lang.Es1_005.Up;
+                    case ELang._1Ch: return lang.Ch1_000.Up;
+                    case ELang._2En: return lang.En1_001.Up;
+                    case ELang._3Fr: return lang.Fr1_002.Up;
+                    case ELang._4Jp: return lang.Jp1_003.Up;
+                    case ELang._5Ru: return lang.Ru1_004.Up;
+                    case ELang._6Es: return lang.Es1_005.Up;
 
                     // For an unlisted language this getter returns the Ch Down text, not the Up
                     // text.
@@ -83,12 +83,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch1_000.Down;
-                    case ELang.En: return lang.En1_001.Down;
-                    case ELang.Fr: return lang.Fr1_002.Down;
-                    case ELang.Jp: return lang.Jp1_003.Down;
-                    case ELang.Ru: return lang.Ru1_004.Down;
-                    case ELang.Es: return lang.Es1_005.Down;
+                    case ELang._1Ch: return lang.Ch1_000.Down;
+                    case ELang._2En: return lang.En1_001.Down;
+                    case ELang._3Fr: return lang.Fr1_002.Down;
+                    case ELang._4Jp: return lang.Jp1_003.Down;
+                    case ELang._5Ru: return lang.Ru1_004.Down;
+                    case ELang._6Es: return lang.Es1_005.Down;
 
                     default: return lang.Ch1_000.Down;
                 }
@@ -104,12 +104,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch1_000;
-                    case ELang.En: return lang.En1_001;
-                    case ELang.Fr: return lang.Fr1_002;
-                    case ELang.Jp: return lang.Jp1_003;
-                    case ELang.Ru: return lang.Ru1_004;
-                    case ELang.Es: return lang.Es1_005;
+                    case ELang._1Ch: return lang.Ch1_000;
+                    case ELang._2En: return lang.En1_001;
+                    case ELang._3Fr: return lang.Fr1_002;
+                    case ELang._4Jp: return lang.Jp1_003;
+                    case ELang._5Ru: return lang.Ru1_004;
+                    case ELang._6Es: return lang.Es1_005;
 
                     // Uses the same fallback entry as Itm1_Up and Itm1_Down, so the texts of one
                     // entry always come from one language.
@@ -124,12 +124,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch2_000.Up;
-                    case ELang.En: return lang.En2_001.Up;
-                    case ELang.Fr: return lang.Fr2_002.Up;
-                    case ELang.Jp: return lang.Jp2_003.Up;
-                    case ELang.Ru: return lang.Ru2_004.Up;
-                    case ELang.Es: return lang.Es2_005.Up;
+                    case ELang._1Ch: return lang.Ch2_000.Up;
+                    case ELang._2En: return lang.En2_001.Up;
+                    case ELang._3Fr: return lang.Fr2_002.Up;
+                    case ELang._4Jp: return lang.Jp2_003.Up;
+                    case ELang._5Ru: return lang.Ru2_004.Up;
+                    case ELang._6Es: return lang.Es2_005.Up;
 
                     // Like Itm1_Up, the fallback here returns the Down text of the Ch entry.
                     default: return lang.Ch2_000.Down;
@@ -142,12 +142,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch2_000.Down;
-                    case ELang.En: return lang.En2_001.Down;
-                    case ELang.Fr: return lang.Fr2_002.Down;
-                    case ELang.Jp: return lang.Jp2_003.Down;
-                    case ELang.Ru: return lang.Ru2_004.Down;
-                    case ELang.Es: return lang.Es2_005.Down;
+                    case ELang._1Ch: return lang.Ch2_000.Down;
+                    case ELang._2En: return lang.En2_001.Down;
+                    case ELang._3Fr: return lang.Fr2_002.Down;
+                    case ELang._4Jp: return lang.Jp2_003.Down;
+                    case ELang._5Ru: return lang.Ru2_004.Down;
+                    case ELang._6Es: return lang.Es2_005.Down;
 
                     default: return lang.Ch2_000.Down;
                 }
@@ -162,12 +162,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch2_000;
-                    case ELang.En: return lang.En2_001;
-                    case ELang.Fr: return lang.Fr2_002;
-                    case ELang.Jp: return lang.Jp2_003;
-                    case ELang.Ru: return lang.Ru2_004;
-                    case ELang.Es: return lang.Es2_005;
+                    case ELang._1Ch: return lang.Ch2_000;
+                    case ELang._2En: return lang.En2_001;
+                    case ELang._3Fr: return lang.Fr2_002;
+                    case ELang._4Jp: return lang.Jp2_003;
+                    case ELang._5Ru: return lang.Ru2_004;
+                    case ELang._6Es: return lang.Es2_005;
 
                     default: return lang.Ch2_000;
                 }
@@ -180,12 +180,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch3_000.Up;
-                    case ELang.En: return lang.En3_001.Up;
-                    case ELang.Fr: return lang.Fr3_002.Up;
-                    case ELang.Jp: return lang.Jp3_003.Up;
-                    case ELang.Ru: return lang.Ru3_004.Up;
-                    case ELang.Es: return lang.Es3_005.Up;
+                    case ELang._1Ch: return lang.Ch3_000.Up;
+                    case ELang._2En: return lang.En3_001.Up;
+                    case ELang._3Fr: return lang.Fr3_002.Up;
+                    case ELang._4Jp: return lang.Jp3_003.Up;
+                    case ELang._5Ru: return lang.Ru3_004.Up;
+                    case ELang._6Es: return lang.Es3_005.Up;
 
                     // The fallback gives the Down text, matching Itm3_Down for unlisted languages.
                     default: return lang.Ch3_000.Down;
@@ -198,12 +198,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch3_000.Down;
-                    case ELang.En: return lang.En3_001.Down;
-                    case ELang.Fr: return lang.Fr3_002.Down;
-                    case ELang.Jp: return lang.Jp3_003.Down;
-                    case ELang.Ru: return lang.Ru3_004.Down;
-                    case ELang.Es: return lang.Es3_005.Down;
+                    case ELang._1Ch: return lang.Ch3_000.Down;
+                    case ELang._2En: return lang.En3_001.Down;
+                    case ELang._3Fr: return lang.Fr3_002.Down;
+                    case ELang._4Jp: return lang.Jp3_003.Down;
+                    case ELang._5Ru: return lang.Ru3_004.Down;
+                    case ELang._6Es: return lang.Es3_005.Down;
 
                     default: return lang.Ch3_000.Down;
                 }
@@ -218,12 +218,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch3_000;
-                    case ELang.En: return lang.En3_001;
-                    case ELang.Fr: return lang.Fr3_002;
-                    case ELang.Jp: return lang.Jp3_003;
-                    case ELang.Ru: return lang.Ru3_004;
-                    case ELang.Es: return lang.Es3_005;
+                    case ELang._1Ch: return lang.Ch3_000;
+                    case ELang._2En: return lang.En3_001;
+                    case ELang._3Fr: return lang.Fr3_002;
+                    case ELang._4Jp: return lang.Jp3_003;
+                    case ELang._5Ru: return lang.Ru3_004;
+                    case ELang._6Es: return lang.Es3_005;
 
                     default: return lang.Ch3_000;
                 }
@@ -236,12 +236,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch4_000.Up;
-                    case ELang.En: return lang.En4_001.Up;
-                    case ELang.Fr: return lang.Fr4_002.Up;
-                    case ELang.Jp: return lang.Jp4_003.Up;
-                    case ELang.Ru: return lang.Ru4_004.Up;
-                    case ELang.Es: return lang.Es4_005.Up;
+                    case ELang._1Ch: return lang.Ch4_000.Up;
+                    case ELang._2En: return lang.En4_001.Up;
+                    case ELang._3Fr: return lang.Fr4_002.Up;
+                    case ELang._4Jp: return lang.Jp4_003.Up;
+                    case ELang._5Ru: return lang.Ru4_004.Up;
+                    case ELang._6Es: return lang.Es4_005.Up;
 
                     // The fallback gives the Down text, matching Itm4_Down for unlisted languages.
                     default: return lang.Ch4_000.Down;
@@ -254,12 +254,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch4_000.Down;
-                    case ELang.En: return lang.En4_001.Down;
-                    case ELang.Fr: return lang.Fr4_002.Down;
-                    case ELang.Jp: return lang.Jp4_003.Down;
-                    case ELang.Ru: return lang.Ru4_004.Down;
-                    case ELang.Es: return lang.Es4_005.Down;
+                    case ELang._1Ch: return lang.Ch4_000.Down;
+                    case ELang._2En: return lang.En4_001.Down;
+                    case ELang._3Fr: return lang.Fr4_002.Down;
+                    case ELang._4Jp: return lang.Jp4_003.Down;
+                    case ELang._5Ru: return lang.Ru4_004.Down;
+                    case ELang._6Es: return lang.Es4_005.Down;
 
                     default: return lang.Ch4_000.Down;
                 }
@@ -274,12 +274,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch4_000;
-                    case ELang.En: return lang.En4_001;
-                    case ELang.Fr: return lang.Fr4_002;
-                    case ELang.Jp: return lang.Jp4_003;
-                    case ELang.Ru: return lang.Ru4_004;
-                    case ELang.Es: return lang.Es4_005;
+                    case ELang._1Ch: return lang.Ch4_000;
+                    case ELang._2En: return lang.En4_001;
+                    case ELang._3Fr: return lang.Fr4_002;
+                    case ELang._4Jp: return lang.Jp4_003;
+                    case ELang._5Ru: return lang.Ru4_004;
+                    case ELang._6Es: return lang.Es4_005;
 
                     default: return lang.Ch4_000;
                 }
@@ -292,12 +292,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch5_000.Up;
-                    case ELang.En: return lang.En5_001.Up;
-                    case ELang.Fr: return lang.Fr5_002.Up;
-                    case ELang.Jp: return lang.Jp5_003.Up;
-                    case ELang.Ru: return lang.Ru5_004.Up;
-                    case ELang.Es: return lang.Es5_005.Up;
+                    case ELang._1Ch: return lang.Ch5_000.Up;
+                    case ELang._2En: return lang.En5_001.Up;
+                    case ELang._3Fr: return lang.Fr5_002.Up;
+                    case ELang._4Jp: return lang.Jp5_003.Up;
+                    case ELang._5Ru: return lang.Ru5_004.Up;
+                    case ELang._6Es: return lang.Es5_005.Up;
 
                     // The fallback gives the Down text, matching Itm5_Down for unlisted languages.
                     default: return lang.Ch5_000.Down;
@@ -310,12 +310,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch5_000.Down;
-                    case ELang.En: return lang.En5_001.Down;
-                    case ELang.Fr: return lang.Fr5_002.Down;
-                    case ELang.Jp: return lang.Jp5_003.Down;
-                    case ELang.Ru: return lang.Ru5_004.Down;
-                    case ELang.Es: return lang.Es5_005.Down;
+                    case ELang._1Ch: return lang.Ch5_000.Down;
+                    case ELang._2En: return lang.En5_001.Down;
+                    case ELang._3Fr: return lang.Fr5_002.Down;
+                    case ELang._4Jp: return lang.Jp5_003.Down;
+                    case ELang._5Ru: return lang.Ru5_004.Down;
+                    case ELang._6Es: return lang.Es5_005.Down;
 
                     default: return lang.Ch5_000.Down;
                 }
@@ -330,12 +330,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch5_000;
-                    case ELang.En: return lang.En5_001;
-                    case ELang.Fr: return lang.Fr5_002;
-                    case ELang.Jp: return lang.Jp5_003;
-                    case ELang.Ru: return lang.Ru5_004;
-                    case ELang.Es: return lang.Es5_005;
+                    case ELang._1Ch: return lang.Ch5_000;
+                    case ELang._2En: return lang.En5_001;
+                    case ELang._3Fr: return lang.Fr5_002;
+                    case ELang._4Jp: return lang.Jp5_003;
+                    case ELang._5Ru: return lang.Ru5_004;
+                    case ELang._6Es: return lang.Es5_005;
 
                     default: return lang.Ch5_000;
                 }
@@ -348,12 +348,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch6_000.Up;
-                    case ELang.En: return lang.En6_001.Up;
-                    case ELang.Fr: return lang.Fr6_002.Up;
-                    case ELang.Jp: return lang.Jp6_003.Up;
-                    case ELang.Ru: return lang.Ru6_004.Up;
-                    case ELang.Es: return lang.Es6_005.Up;
+                    case ELang._1Ch: return lang.Ch6_000.Up;
+                    case ELang._2En: return lang.En6_001.Up;
+                    case ELang._3Fr: return lang.Fr6_002.Up;
+                    case ELang._4Jp: return lang.Jp6_003.Up;
+                    case ELang._5Ru: return lang.Ru6_004.Up;
+                    case ELang._6Es: return lang.Es6_005.Up;
 
                     // The fallback gives the Down text, matching Itm6_Down for unlisted languages.
                     default: return lang.Ch6_000.Down;
@@ -366,12 +366,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch6_000.Down;
-                    case ELang.En: return lang.En6_001.Down;
-                    case ELang.Fr: return lang.Fr6_002.Down;
-                    case ELang.Jp: return lang.Jp6_003.Down;
-                    case ELang.Ru: return lang.Ru6_004.Down;
-                    case ELang.Es: return lang.Es6_005.Down;
+                    case ELang._1Ch: return lang.Ch6_000.Down;
+                    case ELang._2En: return lang.En6_001.Down;
+                    case ELang._3Fr: return lang.Fr6_002.Down;
+                    case ELang._4Jp: return lang.Jp6_003.Down;
+                    case ELang._5Ru: return lang.Ru6_004.Down;
+                    case ELang._6Es: return lang.Es6_005.Down;
 
                     default: return lang.Ch6_000.Down;
                 }
@@ -386,12 +386,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch6_000;
-                    case ELang.En: return lang.En6_001;
-                    case ELang.Fr: return lang.Fr6_002;
-                    case ELang.Jp: return lang.Jp6_003;
-                    case ELang.Ru: return lang.Ru6_004;
-                    case ELang.Es: return lang.Es6_005;
+                    case ELang._1Ch: return lang.Ch6_000;
+                    case ELang._2En: return lang.En6_001;
+                    case ELang._3Fr: return lang.Fr6_002;
+                    case ELang._4Jp: return lang.Jp6_003;
+                    case ELang._5Ru: return lang.Ru6_004;
+                    case ELang._6Es: return lang.Es6_005;
 
                     default: return lang.Ch6_000;
                 }
@@ -404,12 +404,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch7_000.Up;
-                    case ELang.En: return lang.En7_001.Up;
-                    case ELang.Fr: return lang.Fr7_002.Up;
-                    case ELang.Jp: return lang.Jp7_003.Up;
-                    case ELang.Ru: return lang.Ru7_004.Up;
-                    case ELang.Es: return lang.Es7_005.Up;
+                    case ELang._1Ch: return lang.Ch7_000.Up;
+                    case ELang._2En: return lang.En7_001.Up;
+                    case ELang._3Fr: return lang.Fr7_002.Up;
+                    case ELang._4Jp: return lang.Jp7_003.Up;
+                    case ELang._5Ru: return lang.Ru7_004.Up;
+                    case ELang._6Es: return lang.Es7_005.Up;
 
                     // The fallback gives the Down text, matching Itm7_Down for unlisted languages.
                     default: return lang.Ch7_000.Down;
@@ -422,12 +422,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch7_000.Down;
-                    case ELang.En: return lang.En7_001.Down;
-                    case ELang.Fr: return lang.Fr7_002.Down;
-                    case ELang.Jp: return lang.Jp7_003.Down;
-                    case ELang.Ru: return lang.Ru7_004.Down;
-                    case ELang.Es: return lang.Es7_005.Down;
+                    case ELang._1Ch: return lang.Ch7_000.Down;
+                    case ELang._2En: return lang.En7_001.Down;
+                    case ELang._3Fr: return lang.Fr7_002.Down;
+                    case ELang._4Jp: return lang.Jp7_003.Down;
+                    case ELang._5Ru: return lang.Ru7_004.Down;
+                    case ELang._6Es: return lang.Es7_005.Down;
 
                     default: return lang.Ch7_000.Down;
                 }
@@ -443,12 +443,12 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             {
                 switch (eLang)
                 {
-                    case ELang.Ch: return lang.Ch7_000;
-                    case ELang.En: return lang.En7_001;
-                    case ELang.Fr: return lang.Fr7_002;
-                    case ELang.Jp: return lang.Jp7_003;
-                    case ELang.Ru: return lang.Ru7_004;
-                    case ELang.Es: return lang.Es7_005;
+                    case ELang._1Ch: return lang.Ch7_000;
+                    case ELang._2En: return lang.En7_001;
+                    case ELang._3Fr: return lang.Fr7_002;
+                    case ELang._4Jp: return lang.Jp7_003;
+                    case ELang._5Ru: return lang.Ru7_004;
+                    case ELang._6Es: return lang.Es7_005;
 
                     default: return lang.Ch7_000;
                 }

@@ -32,12 +32,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
                 {
                     // The field prefix picks the language and the leading digit picks the entry. 0
                     // is the list header here, and entries 1, 2, 3 and 7 follow below.
-                    case ELang.CH: return lang.Ch0_000.Up;
-                    case ELang.EN: return lang.En0_001.Up;
-                    case ELang.FR: return lang.Fr0_002.Up;
-                    case ELang.JP: return lang.Jp0_003.Up;
-                    case ELang.RU: return lang.Ru0_004.Up;
-                    case ELang.ES: return lang.Es0_005.Up;
+                    case ELang._1Ch: return lang.Ch0_000.Up;
+                    case ELang._2En: return lang.En0_001.Up;
+                    case ELang._3Fr: return lang.Fr0_002.Up;
+                    case ELang._4Jp: return lang.Jp0_003.Up;
+                    case ELang._5Ru: return lang.Ru0_004.Up;
+                    case ELang._6Es: return lang.Es0_005.Up;
 
                     // A language not listed falls back to the Chinese entry.
                     default: return lang.Ch0_000.Up;
@@ -50,12 +50,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch0_000.Down;
-                    case ELang.EN: return lang.En0_001.Down;
-                    case ELang.FR: return lang.Fr0_002.Down;
-                    case ELang.JP: return lang.Jp0_003.Down;
-                    case ELang.RU: return lang.Ru0_004.Down;
-                    case ELang.ES: return lang.Es0_005.Down;
+                    case ELang._1Ch: return lang.Ch0_000.Down;
+                    case ELang._2En: return lang.En0_001.Down;
+                    case ELang._3Fr: return lang.Fr0_002.Down;
+                    case ELang._4Jp: return lang.Jp0_003.Down;
+                    case ELang._5Ru: return lang.Ru0_004.Down;
+                    case ELang._6Es: return lang.Es0_005.Down;
 
                     default: return lang.Ch0_000.Down;
                 }
@@ -73,12 +73,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch1_000.Up;
-                    case ELang.EN: return lang.En1_001.Up;
-                    case ELang.FR: return lang.Fr1_002.Up;
-                    case ELang.JP: return lang.Jp1_003.Up;
-                    case ELang.RU: return lang.Ru1_004.Up;
-                    case ELang.ES: return lang.Es1_005.Up;
+                    case ELang._1Ch: return lang.Ch1_000.Up;
+                    case ELang._2En: return lang.En1_001.Up;
+                    case ELang._3Fr: return lang.Fr1_002.Up;
+                    case ELang._4Jp: return lang.Jp1_003.Up;
+                    case ELang._5Ru: return lang.Ru1_004.Up;
+                    case ELang._6Es: return lang.Es1_005.Up;
 
                     // An unlisted language falls back to the Chinese entry's Down text.
                     default: return lang.Ch1_000.Down;
@@ -91,12 +91,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch1_000.Down;
-                    case ELang.EN: return lang.En1_001.Down;
-                    case ELang.FR: return lang.Fr1_002.Down;
-                    case ELang.JP: return lang.Jp1_003.Down;
-                    case ELang.RU: return lang.Ru1_004.Down;
-                    case ELang.ES: return lang.Es1_005.Down;
+                    case ELang._1Ch: return lang.Ch1_000.Down;
+                    case ELang._2En: return lang.En1_001.Down;
+                    case ELang._3Fr: return lang.Fr1_002.Down;
+                    case ELang._4Jp: return lang.Jp1_003.Down;
+                    case ELang._5Ru: return lang.Ru1_004.Down;
+                    case ELang._6Es: return lang.Es1_005.Down;
 
                     default: return lang.Ch1_000.Down;
                 }
@@ -114,12 +114,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
                 {
                     // Each case must return the same entry number as the matching Up and Down
                     // getters, or the texts of one item would come from different entries.
-                    case ELang.CH: return lang.Ch1_000;
-                    case ELang.EN: return lang.En1_001;
-                    case ELang.FR: return lang.Fr1_002;
-                    case ELang.JP: return lang.Jp1_003;
-                    case ELang.RU: return lang.Ru1_004;
-                    case ELang.ES: return lang.Es1_005;
+                    case ELang._1Ch: return lang.Ch1_000;
+                    case ELang._2En: return lang.En1_001;
+                    case ELang._3Fr: return lang.Fr1_002;
+                    case ELang._4Jp: return lang.Jp1_003;
+                    case ELang._5Ru: return lang.Ru1_004;
+                    case ELang._6Es: return lang.Es1_005;
 
                     default: return lang.Ch1_000;
                 }
@@ -137,12 +137,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch2_000.Up;
-                    case ELang.EN: return lang.En2_001.Up;
-                    case ELang.FR: return lang.Fr2_002.Up;
-                    case ELang.JP: return lang.Jp2_003.Up;
-                    case ELang.RU: return lang.Ru2_004.Up;
-                    case ELang.ES: return lang.Es2_005.Up;
+                    case ELang._1Ch: return lang.Ch2_000.Up;
+                    case ELang._2En: return lang.En2_001.Up;
+                    case ELang._3Fr: return lang.Fr2_002.Up;
+                    case ELang._4Jp: return lang.Jp2_003.Up;
+                    case ELang._5Ru: return lang.Ru2_004.Up;
+                    case ELang._6Es: return lang.Es2_005.Up;
 
                     // An unlisted language falls back to the Chinese entry's Down text.
                     default: return lang.Ch2_000.Down;
@@ -155,12 +155,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch2_000.Down;
-                    case ELang.EN: return lang.En2_001.Down;
-                    case ELang.FR: return lang.Fr2_002.Down;
-                    case ELang.JP: return lang.Jp2_003.Down;
-                    case ELang.RU: return lang.Ru2_004.Down;
-                    case ELang.ES: return lang.Es2_005.Down;
+                    case ELang._1Ch: return lang.Ch2_000.Down;
+                    case ELang._2En: return lang.En2_001.Down;
+                    case ELang._3Fr: return lang.Fr2_002.Down;
+                    case ELang._4Jp: return lang.Jp2_003.Down;
+                    case ELang._5Ru: return lang.Ru2_004.Down;
+                    case ELang._6Es: return lang.Es2_005.Down;
 
                     default: return lang.Ch2_000.Down;
                 }
@@ -172,12 +172,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch2_000;
-                    case ELang.EN: return lang.En2_001;
-                    case ELang.FR: return lang.Fr2_002;
-                    case ELang.JP: return lang.Jp2_003;
-                    case ELang.RU: return lang.Ru2_004;
-                    case ELang.ES: return lang.Es2_005;
+                    case ELang._1Ch: return lang.Ch2_000;
+                    case ELang._2En: return lang.En2_001;
+                    case ELang._3Fr: return lang.Fr2_002;
+                    case ELang._4Jp: return lang.Jp2_003;
+                    case ELang._5Ru: return lang.Ru2_004;
+                    case ELang._6Es: return lang.Es2_005;
 
                     default: return lang.Ch2_000;
                 }
@@ -195,12 +195,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch3_000.Up;
-                    case ELang.EN: return lang.En3_001.Up;
-                    case ELang.FR: return lang.Fr3_002.Up;
-                    case ELang.JP: return lang.Jp3_003.Up;
-                    case ELang.RU: return lang.Ru3_004.Up;
-                    case ELang.ES: return lang.Es3_005.Up;
+                    case ELang._1Ch: return lang.Ch3_000.Up;
+                    case ELang._2En: return lang.En3_001.Up;
+                    case ELang._3Fr: return lang.Fr3_002.Up;
+                    case ELang._4Jp: return lang.Jp3_003.Up;
+                    case ELang._5Ru: return lang.Ru3_004.Up;
+                    case ELang._6Es: return lang.Es3_005.Up;
 
                     // An unlisted language falls back to the Chinese entry's Down text.
                     default: return lang.Ch3_000.Down;
@@ -213,12 +213,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch3_000.Down;
-                    case ELang.EN: return lang.En3_001.Down;
-                    case ELang.FR: return lang.Fr3_002.Down;
-                    case ELang.JP: return lang.Jp3_003.Down;
-                    case ELang.RU: return lang.Ru3_004.Down;
-                    case ELang.ES: return lang.Es3_005.Down;
+                    case ELang._1Ch: return lang.Ch3_000.Down;
+                    case ELang._2En: return lang.En3_001.Down;
+                    case ELang._3Fr: return lang.Fr3_002.Down;
+                    case ELang._4Jp: return lang.Jp3_003.Down;
+                    case ELang._5Ru: return lang.Ru3_004.Down;
+                    case ELang._6Es: return lang.Es3_005.Down;
 
                     default: return lang.Ch3_000.Down;
                 }
@@ -230,12 +230,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch3_000;
-                    case ELang.EN: return lang.En3_001;
-                    case ELang.FR: return lang.Fr3_002;
-                    case ELang.JP: return lang.Jp3_003;
-                    case ELang.RU: return lang.Ru3_004;
-                    case ELang.ES: return lang.Es3_005;
+                    case ELang._1Ch: return lang.Ch3_000;
+                    case ELang._2En: return lang.En3_001;
+                    case ELang._3Fr: return lang.Fr3_002;
+                    case ELang._4Jp: return lang.Jp3_003;
+                    case ELang._5Ru: return lang.Ru3_004;
+                    case ELang._6Es: return lang.Es3_005;
 
                     default: return lang.Ch3_000;
                 }
@@ -253,12 +253,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch7_000.Up;
-                    case ELang.EN: return lang.En7_001.Up;
-                    case ELang.FR: return lang.Fr7_002.Up;
-                    case ELang.JP: return lang.Jp7_003.Up;
-                    case ELang.RU: return lang.Ru7_004.Up;
-                    case ELang.ES: return lang.Es7_005.Up;
+                    case ELang._1Ch: return lang.Ch7_000.Up;
+                    case ELang._2En: return lang.En7_001.Up;
+                    case ELang._3Fr: return lang.Fr7_002.Up;
+                    case ELang._4Jp: return lang.Jp7_003.Up;
+                    case ELang._5Ru: return lang.Ru7_004.Up;
+                    case ELang._6Es: return lang.Es7_005.Up;
 
                     // An unlisted language falls back to the Chinese entry's Down text.
                     default: return lang.Ch7_000.Down;
@@ -271,12 +271,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch7_000.Down;
-                    case ELang.EN: return lang.En7_001.Down;
-                    case ELang.FR: return lang.Fr7_002.Down;
-                    case ELang.JP: return lang.Jp7_003.Down;
-                    case ELang.RU: return lang.Ru7_004.Down;
-                    case ELang.ES: return lang.Es7_005.Down;
+                    case ELang._1Ch: return lang.Ch7_000.Down;
+                    case ELang._2En: return lang.En7_001.Down;
+                    case ELang._3Fr: return lang.Fr7_002.Down;
+                    case ELang._4Jp: return lang.Jp7_003.Down;
+                    case ELang._5Ru: return lang.Ru7_004.Down;
+                    case ELang._6Es: return lang.Es7_005.Down;
 
                     default: return lang.Ch7_000.Down;
                 }
@@ -288,12 +288,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc
             {
                 switch (eLang)
                 {
-                    case ELang.CH: return lang.Ch7_000;
-                    case ELang.EN: return lang.En7_001;
-                    case ELang.FR: return lang.Fr7_002;
-                    case ELang.JP: return lang.Jp7_003;
-                    case ELang.RU: return lang.Ru7_004;
-                    case ELang.ES: return lang.Es7_005;
+                    case ELang._1Ch: return lang.Ch7_000;
+                    case ELang._2En: return lang.En7_001;
+                    case ELang._3Fr: return lang.Fr7_002;
+                    case ELang._4Jp: return lang.Jp7_003;
+                    case ELang._5Ru: return lang.Ru7_004;
+                    case ELang._6Es: return lang.Es7_005;
 
                     default: return lang.Ch7_000;
                 }

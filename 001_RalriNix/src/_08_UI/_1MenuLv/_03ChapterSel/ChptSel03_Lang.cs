@@ -30,17 +30,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch0_000.Up;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En0_001.Up;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr0_002.Up;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp0_003.Up;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru0_004.Up;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es0_005.Up;
                     // Any language value without its own case falls back to the Chinese entry, so
                     // the menu always gets text.
@@ -58,17 +58,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch0_000.Down;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En0_001.Down;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr0_002.Down;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp0_003.Down;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru0_004.Down;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es0_005.Down;
                     default:
                         return lang.Ch0_000.Down;
@@ -87,17 +87,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch1_000.Up;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En1_001.Up;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr1_002.Up;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp1_003.Up;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru1_004.Up;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es1_005.Up;
                     default:
                         return lang.Ch1_000.Down;
@@ -113,17 +113,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch1_000.Down;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En1_001.Down;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr1_002.Down;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp1_003.Down;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru1_004.Down;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es1_005.Down;
                     default:
                         return lang.Ch1_000.Down;
@@ -140,17 +140,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch1_000;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En1_001;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr1_002;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp1_003;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru1_004;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es1_005;
                     // Fallback matches the Chinese case, so an unknown language still yields a
                     // complete entry.
@@ -169,17 +169,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch2_000.Up;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En2_001.Up;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr2_002.Up;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp2_003.Up;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru2_004.Up;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es2_005.Up;
                     default:
                         return lang.Ch2_000.Down;
@@ -195,17 +195,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch2_000.Down;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En2_001.Down;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr2_002.Down;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp2_003.Down;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru2_004.Down;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es2_005.Down;
                     default:
                         return lang.Ch2_000.Down;
@@ -221,17 +221,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch2_000;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En2_001;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr2_002;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp2_003;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru2_004;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es2_005;
                     default:
                         return lang.Ch2_000;
@@ -248,17 +248,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch3_000.Up;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En3_001.Up;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr3_002.Up;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp3_003.Up;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru3_004.Up;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es3_005.Up;
                     default:
                         return lang.Ch3_000.Down;
@@ -274,17 +274,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch3_000.Down;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En3_001.Down;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr3_002.Down;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp3_003.Down;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru3_004.Down;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es3_005.Down;
                     default:
                         return lang.Ch3_000.Down;
@@ -300,17 +300,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch3_000;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En3_001;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr3_002;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp3_003;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru3_004;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es3_005;
                     default:
                         return lang.Ch3_000;
@@ -327,17 +327,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch4_000.Up;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En4_001.Up;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr4_002.Up;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp4_003.Up;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru4_004.Up;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es4_005.Up;
                     default:
                         return lang.Ch4_000.Down;
@@ -353,17 +353,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch4_000.Down;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En4_001.Down;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr4_002.Down;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp4_003.Down;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru4_004.Down;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es4_005.Down;
                     default:
                         return lang.Ch4_000.Down;
@@ -379,17 +379,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch4_000;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En4_001;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr4_002;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp4_003;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru4_004;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es4_005;
                     default:
                         return lang.Ch4_000;
@@ -406,17 +406,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch5_000.Up;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En5_001.Up;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr5_002.Up;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp5_003.Up;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru5_004.Up;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es5_005.Up;
                     default:
                         return lang.Ch5_000.Down;
@@ -432,17 +432,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch5_000.Down;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En5_001.Down;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr5_002.Down;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp5_003.Down;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru5_004.Down;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es5_005.Down;
                     default:
                         return lang.Ch5_000.Down;
@@ -458,17 +458,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch5_000;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En5_001;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr5_002;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp5_003;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru5_004;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es5_005;
                     default:
                         return lang.Ch5_000;
@@ -485,17 +485,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch6_000.Up;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En6_001.Up;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr6_002.Up;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp6_003.Up;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru6_004.Up;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es6_005.Up;
                     default:
                         return lang.Ch6_000.Down;
@@ -511,17 +511,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch6_000.Down;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En6_001.Down;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr6_002.Down;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp6_003.Down;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru6_004.Down;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es6_005.Down;
                     default:
                         return lang.Ch6_000.Down;
@@ -537,17 +537,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch6_000;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En6_001;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr6_002;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp6_003;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru6_004;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es6_005;
                     default:
                         return lang.Ch6_000;
@@ -565,17 +565,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch7_000.Up;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En7_001.Up;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr7_002.Up;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp7_003.Up;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru7_004.Up;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es7_005.Up;
                     default:
                         return lang.Ch7_000.Down;
@@ -591,17 +591,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch7_000.Down;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En7_001.Down;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr7_002.Down;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp7_003.Down;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru7_004.Down;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es7_005.Down;
                     default:
                         return lang.Ch7_000.Down;
@@ -618,17 +618,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
             {
                 switch (eLang)
                 {
-                    case ELang.Ch:
+                    case ELang._1Ch:
                         return lang.Ch7_000;
-                    case ELang.En:
+                    case ELang._2En:
                         return lang.En7_001;
-                    case ELang.Fr:
+                    case ELang._3Fr:
                         return lang.Fr7_002;
-                    case ELang.Jp:
+                    case ELang._4Jp:
                         return lang.Jp7_003;
-                    case ELang.Ru:
+                    case ELang._5Ru:
                         return lang.Ru7_004;
-                    case ELang.Es:
+                    case ELang._6Es:
                         return lang.Es7_005;
                     default:
                         return lang.Ch7_000;

@@ -23,12 +23,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Title_Up {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch0_000.Up;
-                    case ELang.En0_001: return lang.En0_001.Up;
-                    case ELang.Fr0_002: return lang.Fr0_002.Up;
-                    case ELang.Jp0_003: return lang.Jp0_003.Up;
-                    case ELang.Ru0_004: return lang.Ru0_004.Up;
-                    case ELang.Es0_005: return lang.Es0_005.Up;
+                    case ELang._1Ch: return lang.Ch0_000.Up;
+                    case ELang._2En: return lang.En0_001.Up;
+                    case ELang._3Fr: return lang.Fr0_002.Up;
+                    case ELang._4Jp: return lang.Jp0_003.Up;
+                    case ELang._5Ru: return lang.Ru0_004.Up;
+                    case ELang._6Es: return lang.Es0_005.Up;
                     // Reached only for an ELang value not listed above. It returns the Ch entry
                     // instead of throwing, so the screen always has some text.
                     default: return lang.Ch0_000.Up;
@@ -41,12 +41,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Title_Down {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch0_000.Down;
-                    case ELang.En0_001: return lang.En0_001.Down;
-                    case ELang.Fr0_002: return lang.Fr0_002.Down;
-                    case ELang.Jp0_003: return lang.Jp0_003.Down;
-                    case ELang.Ru0_004: return lang.Ru0_004.Down;
-                    case ELang.Es0_005: return lang.Es0_005.Down;
+                    case ELang._1Ch: return lang.Ch0_000.Down;
+                    case ELang._2En: return lang.En0_001.Down;
+                    case ELang._3Fr: return lang.Fr0_002.Down;
+                    case ELang._4Jp: return lang.Jp0_003.Down;
+                    case ELang._5Ru: return lang.Ru0_004.Down;
+                    case ELang._6Es: return lang.Es0_005.Down;
                     default: return lang.Ch0_000.Down;
                 }
             }
@@ -58,12 +58,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm1_Up {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch1_000.Up;
-                    case ELang.En0_001: return lang.En1_001.Up;
-                    case ELang.Fr0_002: return lang.Fr1_002.Up;
-                    case ELang.Jp0_003: return lang.Jp1_003.Up;
-                    case ELang.Ru0_004: return lang.Ru1_004.Up;
-                    case ELang.Es0_005: return lang.Es1_005.Up;
+                    case ELang._1Ch: return lang.Ch1_000.Up;
+                    case ELang._2En: return lang.En1_001.Up;
+                    case ELang._3Fr: return lang.Fr1_002.Up;
+                    case ELang._4Jp: return lang.Jp1_003.Up;
+                    case ELang._5Ru: return lang.Ru1_004.Up;
+                    case ELang._6Es: return lang.Es1_005.Up;
                     default: return lang.Ch1_000.Down;
                 }
             }
@@ -74,12 +74,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm1_Down {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch1_000.Down;
-                    case ELang.En0_001: return lang.En1_001.Down;
-                    case ELang.Fr0_002: return lang.Fr1_002.Down;
-                    case ELang.Jp0_003: return lang.Jp1_003.Down;
-                    case ELang.Ru0_004: return lang.Ru1_004.Down;
-                    case ELang.Es0_005: return lang.Es1_005.Down;
+                    case ELang._1Ch: return lang.Ch1_000.Down;
+                    case ELang._2En: return lang.En1_001.Down;
+                    case ELang._3Fr: return lang.Fr1_002.Down;
+                    case ELang._4Jp: return lang.Jp1_003.Down;
+                    case ELang._5Ru: return lang.Ru1_004.Down;
+                    case ELang._6Es: return lang.Es1_005.Down;
                     default: return lang.Ch1_000.Down;
                 }
             }
@@ -91,12 +91,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public MMenuItm Itm1_Des {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch1_000;
-                    case ELang.En0_001: return lang.En1_001;
-                    case ELang.Fr0_002: return lang.Fr1_002;
-                    case ELang.Jp0_003: return lang.Jp1_003;
-                    case ELang.Ru0_004: return lang.Ru1_004;
-                    case ELang.Es0_005: return lang.Es1_005;
+                    case ELang._1Ch: return lang.Ch1_000;
+                    case ELang._2En: return lang.En1_001;
+                    case ELang._3Fr: return lang.Fr1_002;
+                    case ELang._4Jp: return lang.Jp1_003;
+                    case ELang._5Ru: return lang.Ru1_004;
+                    case ELang._6Es: return lang.Es1_005;
                     default: return lang.Ch1_000;
                 }
             }
@@ -108,12 +108,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm2_Up {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch2_000.Up;
-                    case ELang.En0_001: return lang.En2_001.Up;
-                    case ELang.Fr0_002: return lang.Fr2_002.Up;
-                    case ELang.Jp0_003: return lang.Jp2_003.Up;
-                    case ELang.Ru0_004: return lang.Ru2_004.Up;
-                    case ELang.Es0_005: return lang.Es2_005.Up;
+                    case ELang._1Ch: return lang.Ch2_000.Up;
+                    case ELang._2En: return lang.En2_001.Up;
+                    case ELang._3Fr: return lang.Fr2_002.Up;
+                    case ELang._4Jp: return lang.Jp2_003.Up;
+                    case ELang._5Ru: return lang.Ru2_004.Up;
+                    case ELang._6Es: return lang.Es2_005.Up;
                     default: return lang.Ch2_000.Down;
                 }
             }
@@ -124,12 +124,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm2_Down {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch2_000.Down;
-                    case ELang.En0_001: return lang.En2_001.Down;
-                    case ELang.Fr0_002: return lang.Fr2_002.Down;
-                    case ELang.Jp0_003: return lang.Jp2_003.Down;
-                    case ELang.Ru0_004: return lang.Ru2_004.Down;
-                    case ELang.Es0_005: return lang.Es2_005.Down;
+                    case ELang._1Ch: return lang.Ch2_000.Down;
+                    case ELang._2En: return lang.En2_001.Down;
+                    case ELang._3Fr: return lang.Fr2_002.Down;
+                    case ELang._4Jp: return lang.Jp2_003.Down;
+                    case ELang._5Ru: return lang.Ru2_004.Down;
+                    case ELang._6Es: return lang.Es2_005.Down;
                     default: return lang.Ch2_000.Down;
                 }
             }
@@ -140,12 +140,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public MMenuItm Itm2_Des {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch2_000;
-                    case ELang.En0_001: return lang.En2_001;
-                    case ELang.Fr0_002: return lang.Fr2_002;
-                    case ELang.Jp0_003: return lang.Jp2_003;
-                    case ELang.Ru0_004: return lang.Ru2_004;
-                    case ELang.Es0_005: return lang.Es2_005;
+                    case ELang._1Ch: return lang.Ch2_000;
+                    case ELang._2En: return lang.En2_001;
+                    case ELang._3Fr: return lang.Fr2_002;
+                    case ELang._4Jp: return lang.Jp2_003;
+                    case ELang._5Ru: return lang.Ru2_004;
+                    case ELang._6Es: return lang.Es2_005;
                     default: return lang.Ch2_000;
                 }
             }
@@ -157,12 +157,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm3_Up {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch3_000.Up;
-                    case ELang.En0_001: return lang.En3_001.Up;
-                    case ELang.Fr0_002: return lang.Fr3_002.Up;
-                    case ELang.Jp0_003: return lang.Jp3_003.Up;
-                    case ELang.Ru0_004: return lang.Ru3_004.Up;
-                    case ELang.Es0_005: return lang.Es3_005.Up;
+                    case ELang._1Ch: return lang.Ch3_000.Up;
+                    case ELang._2En: return lang.En3_001.Up;
+                    case ELang._3Fr: return lang.Fr3_002.Up;
+                    case ELang._4Jp: return lang.Jp3_003.Up;
+                    case ELang._5Ru: return lang.Ru3_004.Up;
+                    case ELang._6Es: return lang.Es3_005.Up;
                     default: return lang.Ch3_000.Down;
                 }
             }
@@ -173,12 +173,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm3_Down {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch3_000.Down;
-                    case ELang.En0_001: return lang.En3_001.Down;
-                    case ELang.Fr0_002: return lang.Fr3_002.Down;
-                    case ELang.Jp0_003: return lang.Jp3_003.Down;
-                    case ELang.Ru0_004: return lang.Ru3_004.Down;
-                    case ELang.Es0_005: return lang.Es3_005.Down;
+                    case ELang._1Ch: return lang.Ch3_000.Down;
+                    case ELang._2En: return lang.En3_001.Down;
+                    case ELang._3Fr: return lang.Fr3_002.Down;
+                    case ELang._4Jp: return lang.Jp3_003.Down;
+                    case ELang._5Ru: return lang.Ru3_004.Down;
+                    case ELang._6Es: return lang.Es3_005.Down;
                     default: return lang.Ch3_000.Down;
                 }
             }
@@ -189,12 +189,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public MMenuItm Itm3_Des {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch3_000;
-                    case ELang.En0_001: return lang.En3_001;
-                    case ELang.Fr0_002: return lang.Fr3_002;
-                    case ELang.Jp0_003: return lang.Jp3_003;
-                    case ELang.Ru0_004: return lang.Ru3_004;
-                    case ELang.Es0_005: return lang.Es3_005;
+                    case ELang._1Ch: return lang.Ch3_000;
+                    case ELang._2En: return lang.En3_001;
+                    case ELang._3Fr: return lang.Fr3_002;
+                    case ELang._4Jp: return lang.Jp3_003;
+                    case ELang._5Ru: return lang.Ru3_004;
+                    case ELang._6Es: return lang.Es3_005;
                     default: return lang.Ch3_000;
                 }
             }
@@ -206,12 +206,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm4_Up {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch4_000.Up;
-                    case ELang.En0_001: return lang.En4_001.Up;
-                    case ELang.Fr0_002: return lang.Fr4_002.Up;
-                    case ELang.Jp0_003: return lang.Jp4_003.Up;
-                    case ELang.Ru0_004: return lang.Ru4_004.Up;
-                    case ELang.Es0_005: return lang.Es4_005.Up;
+                    case ELang._1Ch: return lang.Ch4_000.Up;
+                    case ELang._2En: return lang.En4_001.Up;
+                    case ELang._3Fr: return lang.Fr4_002.Up;
+                    case ELang._4Jp: return lang.Jp4_003.Up;
+                    case ELang._5Ru: return lang.Ru4_004.Up;
+                    case ELang._6Es: return lang.Es4_005.Up;
                     default: return lang.Ch4_000.Down;
                 }
             }
@@ -222,12 +222,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm4_Down {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch4_000.Down;
-                    case ELang.En0_001: return lang.En4_001.Down;
-                    case ELang.Fr0_002: return lang.Fr4_002.Down;
-                    case ELang.Jp0_003: return lang.Jp4_003.Down;
-                    case ELang.Ru0_004: return lang.Ru4_004.Down;
-                    case ELang.Es0_005: return lang.Es4_005.Down;
+                    case ELang._1Ch: return lang.Ch4_000.Down;
+                    case ELang._2En: return lang.En4_001.Down;
+                    case ELang._3Fr: return lang.Fr4_002.Down;
+                    case ELang._4Jp: return lang.Jp4_003.Down;
+                    case ELang._5Ru: return lang.Ru4_004.Down;
+                    case ELang._6Es: return lang.Es4_005.Down;
                     default: return lang.Ch4_000.Down;
                 }
             }
@@ -238,12 +238,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public MMenuItm Itm4_Des {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch4_000;
-                    case ELang.En0_001: return lang.En4_001;
-                    case ELang.Fr0_002: return lang.Fr4_002;
-                    case ELang.Jp0_003: return lang.Jp4_003;
-                    case ELang.Ru0_004: return lang.Ru4_004;
-                    case ELang.Es0_005: return lang.Es4_005;
+                    case ELang._1Ch: return lang.Ch4_000;
+                    case ELang._2En: return lang.En4_001;
+                    case ELang._3Fr: return lang.Fr4_002;
+                    case ELang._4Jp: return lang.Jp4_003;
+                    case ELang._5Ru: return lang.Ru4_004;
+                    case ELang._6Es: return lang.Es4_005;
                     default: return lang.Ch4_000;
                 }
             }
@@ -254,12 +254,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm5_Up {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch5_000.Up;
-                    case ELang.En0_001: return lang.En5_001.Up;
-                    case ELang.Fr0_002: return lang.Fr5_002.Up;
-                    case ELang.Jp0_003: return lang.Jp5_003.Up;
-                    case ELang.Ru0_004: return lang.Ru5_004.Up;
-                    case ELang.Es0_005: return lang.Es5_005.Up;
+                    case ELang._1Ch: return lang.Ch5_000.Up;
+                    case ELang._2En: return lang.En5_001.Up;
+                    case ELang._3Fr: return lang.Fr5_002.Up;
+                    case ELang._4Jp: return lang.Jp5_003.Up;
+                    case ELang._5Ru: return lang.Ru5_004.Up;
+                    case ELang._6Es: return lang.Es5_005.Up;
                     default: return lang.Ch5_000.Down;
                 }
             }
@@ -270,12 +270,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm5_Down {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch5_000.Down;
-                    case ELang.En0_001: return lang.En5_001.Down;
-                    case ELang.Fr0_002: return lang.Fr5_002.Down;
-                    case ELang.Jp0_003: return lang.Jp5_003.Down;
-                    case ELang.Ru0_004: return lang.Ru5_004.Down;
-                    case ELang.Es0_005: return lang.Es5_005.Down;
+                    case ELang._1Ch: return lang.Ch5_000.Down;
+                    case ELang._2En: return lang.En5_001.Down;
+                    case ELang._3Fr: return lang.Fr5_002.Down;
+                    case ELang._4Jp: return lang.Jp5_003.Down;
+                    case ELang._5Ru: return lang.Ru5_004.Down;
+                    case ELang._6Es: return lang.Es5_005.Down;
                     default: return lang.Ch5_000.Down;
                 }
             }
@@ -286,12 +286,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public MMenuItm Itm5_Des {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch5_000;
-                    case ELang.En0_001: return lang.En5_001;
-                    case ELang.Fr0_002: return lang.Fr5_002;
-                    case ELang.Jp0_003: return lang.Jp5_003;
-                    case ELang.Ru0_004: return lang.Ru5_004;
-                    case ELang.Es0_005: return lang.Es5_005;
+                    case ELang._1Ch: return lang.Ch5_000;
+                    case ELang._2En: return lang.En5_001;
+                    case ELang._3Fr: return lang.Fr5_002;
+                    case ELang._4Jp: return lang.Jp5_003;
+                    case ELang._5Ru: return lang.Ru5_004;
+                    case ELang._6Es: return lang.Es5_005;
                     default: return lang.Ch5_000;
                 }
             }
@@ -302,12 +302,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm6_Up {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch6_000.Up;
-                    case ELang.En0_001: return lang.En6_001.Up;
-                    case ELang.Fr0_002: return lang.Fr6_002.Up;
-                    case ELang.Jp0_003: return lang.Jp6_003.Up;
-                    case ELang.Ru0_004: return lang.Ru6_004.Up;
-                    case ELang.Es0_005: return lang.Es6_005.Up;
+                    case ELang._1Ch: return lang.Ch6_000.Up;
+                    case ELang._2En: return lang.En6_001.Up;
+                    case ELang._3Fr: return lang.Fr6_002.Up;
+                    case ELang._4Jp: return lang.Jp6_003.Up;
+                    case ELang._5Ru: return lang.Ru6_004.Up;
+                    case ELang._6Es: return lang.Es6_005.Up;
                     default: return lang.Ch6_000.Down;
                 }
             }
@@ -318,12 +318,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm6_Down {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch6_000.Down;
-                    case ELang.En0_001: return lang.En6_001.Down;
-                    case ELang.Fr0_002: return lang.Fr6_002.Down;
-                    case ELang.Jp0_003: return lang.Jp6_003.Down;
-                    case ELang.Ru0_004: return lang.Ru6_004.Down;
-                    case ELang.Es0_005: return lang.Es6_005.Down;
+                    case ELang._1Ch: return lang.Ch6_000.Down;
+                    case ELang._2En: return lang.En6_001.Down;
+                    case ELang._3Fr: return lang.Fr6_002.Down;
+                    case ELang._4Jp: return lang.Jp6_003.Down;
+                    case ELang._5Ru: return lang.Ru6_004.Down;
+                    case ELang._6Es: return lang.Es6_005.Down;
                     default: return lang.Ch6_000.Down;
                 }
             }
@@ -334,12 +334,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public MMenuItm Itm6_Des {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch6_000;
-                    case ELang.En0_001: return lang.En6_001;
-                    case ELang.Fr0_002: return lang.Fr6_002;
-                    case ELang.Jp0_003: return lang.Jp6_003;
-                    case ELang.Ru0_004: return lang.Ru6_004;
-                    case ELang.Es0_005: return lang.Es6_005;
+                    case ELang._1Ch: return lang.Ch6_000;
+                    case ELang._2En: return lang.En6_001;
+                    case ELang._3Fr: return lang.Fr6_002;
+                    case ELang._4Jp: return lang.Jp6_003;
+                    case ELang._5Ru: return lang.Ru6_004;
+                    case ELang._6Es: return lang.Es6_005;
                     default: return lang.Ch6_000;
                 }
             }
@@ -351,12 +351,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm7_Up {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch7_000.Up;
-                    case ELang.En0_001: return lang.En7_001.Up;
-                    case ELang.Fr0_002: return lang.Fr7_002.Up;
-                    case ELang.Jp0_003: return lang.Jp7_003.Up;
-                    case ELang.Ru0_004: return lang.Ru7_004.Up;
-                    case ELang.Es0_005: return lang.Es7_005.Up;
+                    case ELang._1Ch: return lang.Ch7_000.Up;
+                    case ELang._2En: return lang.En7_001.Up;
+                    case ELang._3Fr: return lang.Fr7_002.Up;
+                    case ELang._4Jp: return lang.Jp7_003.Up;
+                    case ELang._5Ru: return lang.Ru7_004.Up;
+                    case ELang._6Es: return lang.Es7_005.Up;
                     default: return lang.Ch7_000.Down;
                 }
             }
@@ -367,12 +367,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public string Itm7_Down {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch7_000.Down;
-                    case ELang.En0_001: return lang.En7_001.Down;
-                    case ELang.Fr0_002: return lang.Fr7_002.Down;
-                    case ELang.Jp0_003: return lang.Jp7_003.Down;
-                    case ELang.Ru0_004: return lang.Ru7_004.Down;
-                    case ELang.Es0_005: return lang.Es7_005.Down;
+                    case ELang._1Ch: return lang.Ch7_000.Down;
+                    case ELang._2En: return lang.En7_001.Down;
+                    case ELang._3Fr: return lang.Fr7_002.Down;
+                    case ELang._4Jp: return lang.Jp7_003.Down;
+                    case ELang._5Ru: return lang.Ru7_004.Down;
+                    case ELang._6Es: return lang.Es7_005.Down;
                     default: return lang.Ch7_000.Down;
                 }
             }
@@ -383,12 +383,12 @@ namespace RalriNix._08_UI._1MenuLv._04HighScore {
         public MMenuItm Itm7_Des {
             get {
                 switch (eLang) {
-                    case ELang.Ch0_000: return lang.Ch7_000;
-                    case ELang.En0_001: return lang.En7_001;
-                    case ELang.Fr0_002: return lang.Fr7_002;
-                    case ELang.Jp0_003: return lang.Jp7_003;
-                    case ELang.Ru0_004: return lang.Ru7_004;
-                    case ELang.Es0_005: return lang.Es7_005;
+                    case ELang._1Ch: return lang.Ch7_000;
+                    case ELang._2En: return lang.En7_001;
+                    case ELang._3Fr: return lang.Fr7_002;
+                    case ELang._4Jp: return lang.Jp7_003;
+                    case ELang._5Ru: return lang.Ru7_004;
+                    case ELang._6Es: return lang.Es7_005;
                     default: return lang.Ch7_000;
                 }
             }

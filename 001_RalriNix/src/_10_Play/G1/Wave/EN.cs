@@ -31,17 +31,17 @@ namespace RalriNix._10_Play.G1.Wave
                 // enemy wave and the same completion point.
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N:
+                    case AldeRen.EDifficulty._1N:
 
                         // Completion is taken from wave w08's isCplt1 rather than from the whole
                         // set's IsOver. Only the default branch reads IsOver.
                         return this._02_eny1._1N.w08.isCplt1;
                     //#########
-                    case AldeRen.EDifficulty.H:
+                    case AldeRen.EDifficulty._2H:
 
                         return this._02_eny1._2H.w08.isCplt1;
                     //#########
-                    case AldeRen.EDifficulty.L:
+                    case AldeRen.EDifficulty._3L:
 
                         return this._02_eny1._2H.w08.isCplt1;
                     default:
@@ -59,15 +59,15 @@ namespace RalriNix._10_Play.G1.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N:
+                    case AldeRen.EDifficulty._1N:
 
                         return this._02_eny1._1N.listWaveED[1];
                     //#########
-                    case AldeRen.EDifficulty.H:
+                    case AldeRen.EDifficulty._2H:
 
                         return this._02_eny1._2H.listWaveED[1];
                     //#########
-                    case AldeRen.EDifficulty.L:
+                    case AldeRen.EDifficulty._3L:
 
                         return this._02_eny1._2H.listWaveED[1];
                     default:
@@ -85,15 +85,15 @@ namespace RalriNix._10_Play.G1.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N:
+                    case AldeRen.EDifficulty._1N:
 
                         return this._02_eny1._1N.listWaveED[2];
                     //#########
-                    case AldeRen.EDifficulty.H:
+                    case AldeRen.EDifficulty._2H:
 
                         return this._02_eny1._2H.listWaveED[2];
                     //#########
-                    case AldeRen.EDifficulty.L:
+                    case AldeRen.EDifficulty._3L:
 
                         return this._02_eny1._2H.listWaveED[2];
                     default:
@@ -167,15 +167,15 @@ namespace RalriNix._10_Play.G1.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N:
+                    case AldeRen.EDifficulty._1N:
 
                         return this._05_Boss1Fight.bossCtrl.ctrl.init.p6_2.Path1.IsReach[0];
                     //#########
-                    case AldeRen.EDifficulty.H:
+                    case AldeRen.EDifficulty._2H:
 
                         return this._05_Boss1Fight.bossCtrl.ctrl.init.p6_2.Path1.IsReach[0];
                     //#########
-                    case AldeRen.EDifficulty.L:
+                    case AldeRen.EDifficulty._3L:
 
                         return this._05_Boss1Fight.bossCtrl.ctrlL.init.p6_2.Path1.IsReach[0];
                     default:
@@ -192,17 +192,17 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.p6_1.IsOver = true;
                     break;
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.p6_1.IsOver = true;
                     break;
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     this._05_Boss1Fight.bossCtrl.ctrlL.init.p6_1.IsOver = true;
                     break;
@@ -212,17 +212,17 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.p6_2.IsOver = true;
                     break;
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.p6_2.IsOver = true;
                     break;
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     this._05_Boss1Fight.bossCtrl.ctrlL.init.p6_2.IsOver = true;
                     break;
@@ -238,17 +238,17 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.p1.eny1.HP = 0;
                     break;
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.p1.eny1.HP = 0;
                     break;
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     this._05_Boss1Fight.bossCtrl.ctrlL.init.p1.eny1.HP = 0;
                     break;
@@ -262,17 +262,17 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.SetScore0_p1();
                     break;
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.SetScore0_p1();
                     break;
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     this._05_Boss1Fight.bossCtrl.ctrlL.init.SetScore0_p1();
                     break;
@@ -284,16 +284,16 @@ namespace RalriNix._10_Play.G1.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N:
+                    case AldeRen.EDifficulty._1N:
 
                         return this._05_Boss1Fight.bossCtrl.ctrl.init.p1.eny1.HP <= 0;
                     //#########
 
-                    case AldeRen.EDifficulty.H:
+                    case AldeRen.EDifficulty._2H:
 
                         return this._05_Boss1Fight.bossCtrl.ctrl.init.p1.eny1.HP <= 0;
                     //#########
-                    case AldeRen.EDifficulty.L:
+                    case AldeRen.EDifficulty._3L:
 
                         return this._05_Boss1Fight.bossCtrl.ctrlL.init.p1.eny1.HP <= 0;
                     default:
@@ -308,15 +308,15 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     return this._05_Boss1Fight.bossCtrl.ctrl.GetIsP1Start();
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     return this._05_Boss1Fight.bossCtrl.ctrl.GetIsP1Start();
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     return this._05_Boss1Fight.bossCtrl.ctrlL.GetIsP1Start();
                 default:
@@ -330,17 +330,17 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.p3.eny1.HP = 0;
                     break;
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.p3.eny1.HP = 0;
                     break;
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     this._05_Boss1Fight.bossCtrl.ctrlL.init.p3.eny1.HP = 0;
                     break;
@@ -350,17 +350,17 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.SetScore0_p3();
                     break;
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.SetScore0_p3();
                     break;
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     this._05_Boss1Fight.bossCtrl.ctrlL.init.SetScore0_p3();
                     break;
@@ -373,15 +373,15 @@ namespace RalriNix._10_Play.G1.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N:
+                    case AldeRen.EDifficulty._1N:
 
                         return this._05_Boss1Fight.bossCtrl.ctrl.init.p3.eny1.HP <= 0;
                     //#########
-                    case AldeRen.EDifficulty.H:
+                    case AldeRen.EDifficulty._2H:
 
                         return this._05_Boss1Fight.bossCtrl.ctrl.init.p3.eny1.HP <= 0;
                     //#########
-                    case AldeRen.EDifficulty.L:
+                    case AldeRen.EDifficulty._3L:
 
                         return this._05_Boss1Fight.bossCtrl.ctrlL.init.p3.eny1.HP <= 0;
                     default:
@@ -393,15 +393,15 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     return this._05_Boss1Fight.bossCtrl.ctrl.GetIsP3Start();
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     return this._05_Boss1Fight.bossCtrl.ctrl.GetIsP3Start();
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     return this._05_Boss1Fight.bossCtrl.ctrlL.GetIsP3Start();
                 default:
@@ -414,17 +414,17 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.p4.eny1.HP = 0;
                     break;
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.p4.eny1.HP = 0;
                     break;
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     this._05_Boss1Fight.bossCtrl.ctrlL.init.p4.eny1.HP = 0;
                     break;
@@ -434,17 +434,17 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.SetScore0_p4();
                     break;
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     this._05_Boss1Fight.bossCtrl.ctrl.init.SetScore0_p4();
                     break;
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     this._05_Boss1Fight.bossCtrl.ctrlL.init.SetScore0_p4();
                     break;
@@ -456,16 +456,16 @@ namespace RalriNix._10_Play.G1.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N:
+                    case AldeRen.EDifficulty._1N:
 
                         return this._05_Boss1Fight.bossCtrl.ctrl.init.p4.eny1.HP <= 0;
                     //#########
 
-                    case AldeRen.EDifficulty.H:
+                    case AldeRen.EDifficulty._2H:
 
                         return this._05_Boss1Fight.bossCtrl.ctrl.init.p4.eny1.HP <= 0;
                     //#########
-                    case AldeRen.EDifficulty.L:
+                    case AldeRen.EDifficulty._3L:
 
                         return this._05_Boss1Fight.bossCtrl.ctrlL.init.p4.eny1.HP <= 0;
                     default:
@@ -477,15 +477,15 @@ namespace RalriNix._10_Play.G1.Wave
         {
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
 
                     return this._05_Boss1Fight.bossCtrl.ctrl.GetIsP4Start();
                 //#########
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
 
                     return this._05_Boss1Fight.bossCtrl.ctrl.GetIsP4Start();
                 //#########
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
 
                     return this._05_Boss1Fight.bossCtrl.ctrlL.GetIsP4Start();
                 default:
@@ -678,8 +678,8 @@ namespace RalriNix._10_Play.G1.Wave
                 // The ending takes the p6_1 and p6_2 positions from whichever controller the
                 // difficulty used, ctrl for N and H and ctrlL otherwise, so it lines up with where
                 // the boss ended.
-                if (Cfg.eDifficulty == AldeRen.EDifficulty.N ||
-                  Cfg.eDifficulty == AldeRen.EDifficulty.H)
+                if (Cfg.eDifficulty == AldeRen.EDifficulty._1N ||
+                  Cfg.eDifficulty == AldeRen.EDifficulty._2H)
                 {
                     _06_end.Draw(_05_Boss1Fight.bossCtrl.ctrl.init.p6_1.RealPos, _05_Boss1Fight.bossCtrl.ctrl.init.p6_2.RealPos);
                 }

@@ -39,9 +39,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return eny0._1N.IsOver;
-                    case EDifficulty.H: return eny0._2H.IsOver;
-                    case EDifficulty.L: return eny0._3L.IsOver;
+                    case EDifficulty._1N: return eny0._1N.IsOver;
+                    case EDifficulty._2H: return eny0._2H.IsOver;
+                    case EDifficulty._3L: return eny0._3L.IsOver;
                     default: return eny0._1N.IsOver;
                 }
             }
@@ -56,9 +56,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return eny0._1N.listWaveED[1];
-                    case EDifficulty.H: return eny0._2H.listWaveED[1];
-                    case EDifficulty.L: return eny0._3L.listWaveED[1];
+                    case EDifficulty._1N: return eny0._1N.listWaveED[1];
+                    case EDifficulty._2H: return eny0._2H.listWaveED[1];
+                    case EDifficulty._3L: return eny0._3L.listWaveED[1];
                     default: return eny0._1N.listWaveED[1];
                 }
             }
@@ -75,9 +75,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return eny1._1N.IsOver;
-                    case EDifficulty.H: return eny1._2H.IsOver;
-                    case EDifficulty.L: return eny1._3L.IsOver;
+                    case EDifficulty._1N: return eny1._1N.IsOver;
+                    case EDifficulty._2H: return eny1._2H.IsOver;
+                    case EDifficulty._3L: return eny1._3L.IsOver;
                     default: return eny1._1N.IsOver;
                 }
             }
@@ -94,9 +94,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return eny2._1N.IsOver;
-                    case EDifficulty.H: return eny2._2H.IsOver;
-                    case EDifficulty.L: return eny2._3L.IsOver;
+                    case EDifficulty._1N: return eny2._1N.IsOver;
+                    case EDifficulty._2H: return eny2._2H.IsOver;
+                    case EDifficulty._3L: return eny2._3L.IsOver;
                     default: return eny2._1N.IsOver;
                 }
             }
@@ -113,9 +113,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return eny3._1N.IsOver;
-                    case EDifficulty.H: return eny3._2H.IsOver;
-                    case EDifficulty.L: return eny3._3L.IsOver;
+                    case EDifficulty._1N: return eny3._1N.IsOver;
+                    case EDifficulty._2H: return eny3._2H.IsOver;
+                    case EDifficulty._3L: return eny3._3L.IsOver;
                     default: return eny3._1N.IsOver;
                 }
             }
@@ -233,9 +233,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
                 {
                     // N and H share the same controller (ctrl); only L uses the separate ctrlL, so
                     // a change made to ctrl affects both N and H.
-                    case EDifficulty.N: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 1;
-                    case EDifficulty.H: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 1;
-                    case EDifficulty.L: return _05_Boss2Fight.bossCtrl.ctrlL.StepFlag >= 1;
+                    case EDifficulty._1N: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 1;
+                    case EDifficulty._2H: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 1;
+                    case EDifficulty._3L: return _05_Boss2Fight.bossCtrl.ctrlL.StepFlag >= 1;
                     default: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 1;
                 }
             }
@@ -246,9 +246,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP <= 0;
-                    case EDifficulty.H: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP <= 0;
-                    case EDifficulty.L: return _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP1.init.p1.eny1.HP <= 0;
+                    case EDifficulty._1N: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP <= 0;
+                    case EDifficulty._2H: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP <= 0;
+                    case EDifficulty._3L: return _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP1.init.p1.eny1.HP <= 0;
                     default: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP <= 0;
                 }
             }
@@ -261,9 +261,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
         {
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.SetScore0_p1(); break;
-                case EDifficulty.H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.SetScore0_p1(); break;
-                case EDifficulty.L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP1.init.SetScore0_p1(); break;
+                case EDifficulty._1N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.SetScore0_p1(); break;
+                case EDifficulty._2H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.SetScore0_p1(); break;
+                case EDifficulty._3L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP1.init.SetScore0_p1(); break;
             }
         }
         /// <summary>
@@ -273,9 +273,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
         {
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP = 0f; break;
-                case EDifficulty.H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP = 0f; break;
-                case EDifficulty.L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP1.init.p1.eny1.HP = 0f; break;
+                case EDifficulty._1N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP = 0f; break;
+                case EDifficulty._2H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP = 0f; break;
+                case EDifficulty._3L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP1.init.p1.eny1.HP = 0f; break;
             }
         }
 
@@ -286,9 +286,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 2;
-                    case EDifficulty.H: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 2;
-                    case EDifficulty.L: return _05_Boss2Fight.bossCtrl.ctrlL.StepFlag >= 2;
+                    case EDifficulty._1N: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 2;
+                    case EDifficulty._2H: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 2;
+                    case EDifficulty._3L: return _05_Boss2Fight.bossCtrl.ctrlL.StepFlag >= 2;
                     default: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 2;
                 }
             }
@@ -299,9 +299,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.p2.eny1.HP <= 0;
-                    case EDifficulty.H: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.p2.eny1.HP <= 0;
-                    case EDifficulty.L: return _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP2.init.p2.eny1.HP <= 0;
+                    case EDifficulty._1N: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.p2.eny1.HP <= 0;
+                    case EDifficulty._2H: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.p2.eny1.HP <= 0;
+                    case EDifficulty._3L: return _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP2.init.p2.eny1.HP <= 0;
                     default: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.p2.eny1.HP <= 0;
                 }
             }
@@ -310,18 +310,18 @@ namespace RalriNix._10_Play.G2.WaveCtrl
         {
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.SetScore0_p2(); break;
-                case EDifficulty.H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.SetScore0_p2(); break;
-                case EDifficulty.L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP2.init.SetScore0_p2(); break;
+                case EDifficulty._1N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.SetScore0_p2(); break;
+                case EDifficulty._2H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.SetScore0_p2(); break;
+                case EDifficulty._3L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP2.init.SetScore0_p2(); break;
             }
         }
         public void SetOver_05_Boss2Fight_Path2() 
         {
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.p2.eny1.HP = 0f; break;
-                case EDifficulty.H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.p2.eny1.HP = 0f; break;
-                case EDifficulty.L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP2.init.p2.eny1.HP = 0f; break;
+                case EDifficulty._1N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.p2.eny1.HP = 0f; break;
+                case EDifficulty._2H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP2.init.p2.eny1.HP = 0f; break;
+                case EDifficulty._3L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP2.init.p2.eny1.HP = 0f; break;
             }
         }
 
@@ -332,9 +332,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 3;
-                    case EDifficulty.H: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 3;
-                    case EDifficulty.L: return _05_Boss2Fight.bossCtrl.ctrlL.StepFlag >= 3;
+                    case EDifficulty._1N: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 3;
+                    case EDifficulty._2H: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 3;
+                    case EDifficulty._3L: return _05_Boss2Fight.bossCtrl.ctrlL.StepFlag >= 3;
                     default: return _05_Boss2Fight.bossCtrl.ctrl.StepFlag >= 3;
                 }
             }
@@ -345,9 +345,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.p3.eny1.HP <= 0;
-                    case EDifficulty.H: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.p3.eny1.HP <= 0;
-                    case EDifficulty.L: return _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP3.init.p3.eny1.HP <= 0;
+                    case EDifficulty._1N: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.p3.eny1.HP <= 0;
+                    case EDifficulty._2H: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.p3.eny1.HP <= 0;
+                    case EDifficulty._3L: return _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP3.init.p3.eny1.HP <= 0;
                     default: return _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.p3.eny1.HP <= 0;
                 }
             }
@@ -356,18 +356,18 @@ namespace RalriNix._10_Play.G2.WaveCtrl
         {
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.SetScore0_p3(); break;
-                case EDifficulty.H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.SetScore0_p3(); break;
-                case EDifficulty.L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP3.init.SetScore0_p3(); break;
+                case EDifficulty._1N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.SetScore0_p3(); break;
+                case EDifficulty._2H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.SetScore0_p3(); break;
+                case EDifficulty._3L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP3.init.SetScore0_p3(); break;
             }
         }
         public void SetOver_05_Boss2Fight_Path3() 
         {
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.p3.eny1.HP = 0f; break;
-                case EDifficulty.H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.p3.eny1.HP = 0f; break;
-                case EDifficulty.L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP3.init.p3.eny1.HP = 0f; break;
+                case EDifficulty._1N: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.p3.eny1.HP = 0f; break;
+                case EDifficulty._2H: _05_Boss2Fight.bossCtrl.ctrl.ctrl_EnyP3.init.p3.eny1.HP = 0f; break;
+                case EDifficulty._3L: _05_Boss2Fight.bossCtrl.ctrlL.ctrl_EnyP3.init.p3.eny1.HP = 0f; break;
             }
         }
 
@@ -378,9 +378,9 @@ namespace RalriNix._10_Play.G2.WaveCtrl
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.N: return false;
-                    case EDifficulty.H: return false;
-                    case EDifficulty.L: return _05_Boss2Fight.bossCtrl.ctrlL.StepFlag >= 4;
+                    case EDifficulty._1N: return false;
+                    case EDifficulty._2H: return false;
+                    case EDifficulty._3L: return _05_Boss2Fight.bossCtrl.ctrlL.StepFlag >= 4;
                     default: return false;
                 }
             }

@@ -36,9 +36,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny00._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny00._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny00._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny00._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny00._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny00._3L.IsAllWaveCplt;
                 }
                 // Any difficulty value other than N, H or L falls back to the N set.
                 return eny00._1N.IsAllWaveCplt;
@@ -61,9 +61,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny01._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny01._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny01._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny01._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny01._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny01._3L.IsAllWaveCplt;
                 }
                 return eny01._1N.IsAllWaveCplt;
             }
@@ -81,9 +81,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny02._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny02._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny02._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny02._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny02._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny02._3L.IsAllWaveCplt;
                 }
                 return eny02._1N.IsAllWaveCplt;
             }
@@ -101,9 +101,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny03._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny03._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny03._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny03._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny03._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny03._3L.IsAllWaveCplt;
                 }
                 return eny03._1N.IsAllWaveCplt;
             }
@@ -121,9 +121,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny04._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny04._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny04._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny04._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny04._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny04._3L.IsAllWaveCplt;
                 }
                 return eny04._1N.IsAllWaveCplt;
             }
@@ -141,9 +141,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny05._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny05._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny05._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny05._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny05._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny05._3L.IsAllWaveCplt;
                 }
                 return eny05._1N.IsAllWaveCplt;
             }
@@ -161,9 +161,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny06._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny06._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny06._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny06._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny06._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny06._3L.IsAllWaveCplt;
                 }
                 return eny06._1N.IsAllWaveCplt;
             }
@@ -184,9 +184,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny10._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny10._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny10._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny10._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny10._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny10._3L.IsAllWaveCplt;
                 }
                 return eny10._1N.IsAllWaveCplt;
             }
@@ -204,9 +204,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny11._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny11._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny11._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny11._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny11._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny11._3L.IsAllWaveCplt;
                 }
                 return eny11._1N.IsAllWaveCplt;
             }
@@ -224,9 +224,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny12._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny12._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny12._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny12._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny12._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny12._3L.IsAllWaveCplt;
                 }
                 return eny12._1N.IsAllWaveCplt;
             }
@@ -244,9 +244,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny13._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny13._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny13._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny13._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny13._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny13._3L.IsAllWaveCplt;
                 }
                 return eny13._1N.IsAllWaveCplt;
             }
@@ -264,9 +264,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny14._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny14._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny14._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny14._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny14._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny14._3L.IsAllWaveCplt;
                 }
                 return eny14._1N.IsAllWaveCplt;
             }
@@ -283,9 +283,9 @@ namespace RalriNix._10_Play.G3.Wave
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.N: return eny15._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.H: return eny15._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.L: return eny15._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return eny15._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return eny15._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return eny15._3L.IsAllWaveCplt;
                 }
                 return eny15._1N.IsAllWaveCplt;
             }
@@ -364,17 +364,17 @@ namespace RalriNix._10_Play.G3.Wave
 
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.N:
+                case AldeRen.EDifficulty._1N:
                     boss1P1 = new _09_Boss1.Boss1_P1(AldeRen.Hp._999999, AldeRen.Spd.G3B1P1_N);
                     boss1P2 = new _09_Boss1.Boss1_P2(AldeRen.Hp._999999, AldeRen.Spd.G3B1P2_N);
                     boss1P3 = new _09_Boss1.Boss1_P3(AldeRen.Hp._999999, AldeRen.Spd.G3B1P3_N);
                     break;
-                case AldeRen.EDifficulty.H:
+                case AldeRen.EDifficulty._2H:
                     boss1P1 = new _09_Boss1.Boss1_P1(AldeRen.Hp._999999, AldeRen.Spd.G3B1P1_H);
                     boss1P2 = new _09_Boss1.Boss1_P2(AldeRen.Hp._999999, AldeRen.Spd.G3B1P2_H);
                     boss1P3 = new _09_Boss1.Boss1_P3(AldeRen.Hp._999999, AldeRen.Spd.G3B1P3_H);
                     break;
-                case AldeRen.EDifficulty.L:
+                case AldeRen.EDifficulty._3L:
                     boss1P1 = new _09_Boss1.Boss1_P1(AldeRen.Hp._999999, AldeRen.Spd.G3B1P1_L);
                     boss1P2 = new _09_Boss1.Boss1_P2(AldeRen.Hp._999999, AldeRen.Spd.G3B1P2_L);
                     boss1P3 = new _09_Boss1.Boss1_P3(AldeRen.Hp._999999, AldeRen.Spd.G3B1P3_L);

@@ -27,9 +27,9 @@ namespace RalriNix._10_Play.G3.Wave._03
             // A difficulty value with no case here draws no set.
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.Normal: _1N.Draw(); break;
-                case EDifficulty.High: _2H.Draw(); break;
-                case EDifficulty.Low: _3L.Draw(); break;
+                case EDifficulty._1N: _1N.Draw(); break;
+                case EDifficulty._2H: _2H.Draw(); break;
+                case EDifficulty._3L: _3L.Draw(); break;
             }
         }
     }

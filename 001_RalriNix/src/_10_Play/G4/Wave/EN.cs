@@ -33,9 +33,9 @@ namespace RalriNix._10_Play.G4.Wave {
                 // Any difficulty value outside the three cases falls back to the Normal wave.
                 switch (Cfg.eDifficulty)
                 { //分开是为了初始化可以针对每个难易度
-                    case AldeRen.EDifficulty.Normal: return this._02_magic1._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Hard: return this._02_magic1._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Lunatic: return this._02_magic1._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return this._02_magic1._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return this._02_magic1._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return this._02_magic1._3L.IsAllWaveCplt;
 
                     default: return this._02_magic1._1N.IsAllWaveCplt;
                 }
@@ -51,9 +51,9 @@ namespace RalriNix._10_Play.G4.Wave {
             {
                 switch (Cfg.eDifficulty)
                 { //分开是为了初始化可以针对每个难易度
-                    case AldeRen.EDifficulty.Normal: return this._03_magic2._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Hard: return this._03_magic2._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Lunatic: return this._03_magic2._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return this._03_magic2._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return this._03_magic2._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return this._03_magic2._3L.IsAllWaveCplt;
 
                     default: return this._03_magic2._1N.IsAllWaveCplt;
                 }
@@ -70,9 +70,9 @@ namespace RalriNix._10_Play.G4.Wave {
             {
                 switch (Cfg.eDifficulty)
                 { //分开是为了初始化可以针对每个难易度
-                    case AldeRen.EDifficulty.Normal: return this._04_eny2._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Hard: return this._04_eny2._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Lunatic: return this._04_eny2._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return this._04_eny2._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return this._04_eny2._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return this._04_eny2._3L.IsAllWaveCplt;
 
                     default: return this._04_eny2._1N.IsAllWaveCplt;
                 }
@@ -90,9 +90,9 @@ namespace RalriNix._10_Play.G4.Wave {
             {
                 switch (Cfg.eDifficulty)
                 { //分开是为了初始化可以针对每个难易度
-                    case AldeRen.EDifficulty.Normal: return this._04_eny2_magic._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Hard: return this._04_eny2_magic._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Lunatic: return this._04_eny2_magic._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return this._04_eny2_magic._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return this._04_eny2_magic._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return this._04_eny2_magic._3L.IsAllWaveCplt;
 
                     default: return this._04_eny2_magic._1N.IsAllWaveCplt;
                 }
@@ -109,9 +109,9 @@ namespace RalriNix._10_Play.G4.Wave {
             {
                 switch (Cfg.eDifficulty)
                 { //分开是为了初始化可以针对每个难易度
-                    case AldeRen.EDifficulty.Normal: return this._04_eny3._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Hard: return this._04_eny3._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Lunatic: return this._04_eny3._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return this._04_eny3._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return this._04_eny3._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return this._04_eny3._3L.IsAllWaveCplt;
 
                     default: return this._04_eny3._1N.IsAllWaveCplt;
                 }
@@ -142,9 +142,9 @@ namespace RalriNix._10_Play.G4.Wave {
                 { //分开是为了初始化可以针对每个难易度
                     // Normal and Hard share one boss controller; Lunatic uses a separate
                     // controller and its fourth phase.
-                    case AldeRen.EDifficulty.Normal: return this._06_boss2Fight.bossCtrl.ctrl.init.p1.IsHp0;
-                    case AldeRen.EDifficulty.Hard: return this._06_boss2Fight.bossCtrl.ctrl.init.p1.IsHp0;
-                    case AldeRen.EDifficulty.Lunatic: return this._06_boss2Fight.bossCtrl.ctrlL.init.p4L.IsHp0;
+                    case AldeRen.EDifficulty._1N: return this._06_boss2Fight.bossCtrl.ctrl.init.p1.IsHp0;
+                    case AldeRen.EDifficulty._2H: return this._06_boss2Fight.bossCtrl.ctrl.init.p1.IsHp0;
+                    case AldeRen.EDifficulty._3L: return this._06_boss2Fight.bossCtrl.ctrlL.init.p4L.IsHp0;
 
                     default: return this._06_boss2Fight.bossCtrl.ctrl.init.p1.IsHp0;
                 }
@@ -158,7 +158,7 @@ namespace RalriNix._10_Play.G4.Wave {
         {
             get
             {
-                if (Cfg.eDifficulty == AldeRen.EDifficulty.Normal || Cfg.eDifficulty == AldeRen.EDifficulty.Hard)
+                if (Cfg.eDifficulty == AldeRen.EDifficulty._1N || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
                     return this._06_boss2Fight.bossCtrl.ctrl.init.Flag_Step == 1;   //ノーマル、ハードの時
                 else
                     return this._06_boss2Fight.bossCtrl.ctrlL.init.Flag_Arrow == 1;     //LUNATICの時
@@ -175,9 +175,9 @@ namespace RalriNix._10_Play.G4.Wave {
             {
                 switch (Cfg.eDifficulty)
                 { //分开是为了初始化可以针对每个难易度
-                    case AldeRen.EDifficulty.Normal: return this._07_magic3._1N.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Hard: return this._07_magic3._2H.IsAllWaveCplt;
-                    case AldeRen.EDifficulty.Lunatic: return this._07_magic3._3L.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._1N: return this._07_magic3._1N.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._2H: return this._07_magic3._2H.IsAllWaveCplt;
+                    case AldeRen.EDifficulty._3L: return this._07_magic3._3L.IsAllWaveCplt;
 
                     default: return this._07_magic3._1N.IsAllWaveCplt;
                 }

@@ -191,9 +191,9 @@ namespace RalriNix._10_Play.G3.Wave._00 {
 
         public void Draw() {
             switch (GameConfig.eDifficulty) {
-                case HelperSystem.EDifficulty.妹_1_落叶飘零: _1N.Draw(); break;
-                case HelperSystem.EDifficulty.妹_2_菩提本无树: _2H.Draw(); break;
-                case HelperSystem.EDifficulty.姐_3_花开花落: _3L.Draw(); break;
+                case HelperSystem.EDifficulty._1N: _1N.Draw(); break;
+                case HelperSystem.EDifficulty._2H: _2H.Draw(); break;
+                case HelperSystem.EDifficulty._3L: _3L.Draw(); break;
             }
         }
     }

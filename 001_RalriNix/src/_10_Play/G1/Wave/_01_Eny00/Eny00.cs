@@ -25,13 +25,13 @@ namespace RalriNix._10_Play.G1.Wave._01_Eny00
             // Difficulties 2 and 3 share the _2H sequence. Any other value draws nothing.
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty._1:
+                case EDifficulty._1N:
                     _1N.Draw();
                     break;
-                case EDifficulty._2:
+                case EDifficulty._2H:
                     _2H.Draw();
                     break;
-                case EDifficulty._3:
+                case EDifficulty._3L:
                     _2H.Draw();
                     break;
             }

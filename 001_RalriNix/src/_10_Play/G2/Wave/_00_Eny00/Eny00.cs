@@ -14,9 +14,9 @@ public class Eny00 {
   public void Init () { _1N.Init (); _2H.Init (); _3L.Init (); }
   public void Draw () {
     switch (Cfg.eDifficulty) {
-      case EDifficulty.N: _1N.Draw (); break;
-      case EDifficulty.H: _2H.Draw (); break;
-      case EDifficulty.L: _3L.Draw (); break;
+      case EDifficulty._1N: _1N.Draw (); break;
+      case EDifficulty._2H: _2H.Draw (); break;
+      case EDifficulty._3L: _3L.Draw (); break;
     }
   }
 }

@@ -21,9 +21,9 @@ namespace RalriNix._10_Play.G2.Wave._00_Eny02
             // completes.
             switch (Cfg.eDifficulty)//已在GJ2预读
             {
-                case AldeRen.EDifficulty.Beginner: _1N.Draw(); break;
-                case AldeRen.EDifficulty.Challenger: _2H.Draw(); break;
-                case AldeRen.EDifficulty.Lunatic: _3L.Draw(); break;
+                case AldeRen.EDifficulty._1N: _1N.Draw(); break;
+                case AldeRen.EDifficulty._2H: _2H.Draw(); break;
+                case AldeRen.EDifficulty._3L: _3L.Draw(); break;
             }
         }
 

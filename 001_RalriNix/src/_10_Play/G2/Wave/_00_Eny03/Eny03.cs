@@ -17,10 +17,10 @@ namespace RalriNix._10_Play.G2.Wave._00_Eny03
         {
             switch (Cfg.eDifficulty)//已在GJ2预读
             {
-                case AldeRen.EDifficulty.Beginner: _1N.Draw(); break;
-                case AldeRen.EDifficulty.Challenger: _2H.Draw(); break;
+                case AldeRen.EDifficulty._1N: _1N.Draw(); break;
+                case AldeRen.EDifficulty._2H: _2H.Draw(); break;
                 // On Lunatic, _3L.Draw is called, which does not exist in this file.
-                case AldeRen.EDifficulty.Lunatic: _3L.Draw(); break;
+                case AldeRen.EDifficulty._3L: _3L.Draw(); break;
             }
         }
 

@@ -35,10 +35,10 @@ public class Boss1_Eny {
   }
   public void Draw (float _bossHp1) {
     switch (Cfg.eDifficulty) {
-      case EDifficulty.N: Draw_1 (_bossHp1, itv_N); break;
+      case EDifficulty._1N: Draw_1 (_bossHp1, itv_N); break;
       // H uses Draw_2, which spawns the types in reverse order (list3 first); N and L use Draw_1.
-      case EDifficulty.H: Draw_2 (_bossHp1, itv_H); break;
-      case EDifficulty.L: Draw_1 (_bossHp1, itv_L); break;
+      case EDifficulty._2H: Draw_2 (_bossHp1, itv_H); break;
+      case EDifficulty._3L: Draw_1 (_bossHp1, itv_L); break;
     }
   }
   void Draw_1 (float _bossHp1, float _itv) {

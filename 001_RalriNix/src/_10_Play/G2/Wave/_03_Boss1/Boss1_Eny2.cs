@@ -50,9 +50,9 @@ namespace RalriNix._10_Play.G2.Wave._03_Boss1
         {
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.Normal: Draw_1(_bossHp1, itv_N); break;
-                case EDifficulty.Hard: Draw_2(_bossHp1, itv_H); break;
-                case EDifficulty.Lunatic: Draw_1(_bossHp1, itv_L); break;
+                case EDifficulty._1N: Draw_1(_bossHp1, itv_N); break;
+                case EDifficulty._2H: Draw_2(_bossHp1, itv_H); break;
+                case EDifficulty._3L: Draw_1(_bossHp1, itv_L); break;
             }
         }
         private void Draw_1(float _bossHp1, float _itv)

@@ -43,9 +43,9 @@ public class Boss2_1_Fight {
     // drawn in Draw.
     get {
       switch (Cfg.eDifficulty) {
-        case EDifficulty.N: return bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP;
-        case EDifficulty.H: return bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP;
-        case EDifficulty.L: return bossCtrl.ctrlL.ctrl_EnyP1.init.p1.eny1.HP;
+        case EDifficulty._1N: return bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP;
+        case EDifficulty._2H: return bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP;
+        case EDifficulty._3L: return bossCtrl.ctrlL.ctrl_EnyP1.init.p1.eny1.HP;
         default: return bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP;
       }
     }
@@ -53,11 +53,11 @@ public class Boss2_1_Fight {
   float bossHpMax1 {
     get {
       switch (Cfg.eDifficulty) {
-        case EDifficulty.N:
+        case EDifficulty._1N:
           return bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HPMax;
-        case EDifficulty.H:
+        case EDifficulty._2H:
           return bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HPMax;
-        case EDifficulty.L:
+        case EDifficulty._3L:
           return bossCtrl.ctrlL.ctrl_EnyP1.init.p1.eny1.HPMax;
         default:
           return bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HPMax;
@@ -94,7 +94,7 @@ public class Boss2_1_Fight {
     eny.Init ();
   }
   public void Draw () {
-    if (Cfg.eDifficulty == EDifficulty.N || Cfg.eDifficulty == EDifficulty.H) {
+    if (Cfg.eDifficulty == EDifficulty._1N || Cfg.eDifficulty == EDifficulty._2H) {
       bossCtrl.Draw (bossCtrl.ctrl.ctrl_EnyP1.init.p1.eny1.HP.ToString ());
       // The effects only update while the boss is alive.
       if (bossHp1 > 0) { fireCtrl1.Draw (bossHp1, bossCtrl.ctrl.ctrl_EnyP1.init.p1.RealPos); cCtrl.Update (bossHp1); }

@@ -33,9 +33,9 @@ public class Boss2_1_Fight_Eny {
   }
   public void Draw (float _bossHp1) {
     switch (Cfg.eDifficulty) {
-      case EDifficulty.N: Draw_1 (_bossHp1, itv_N); break;
-      case EDifficulty.H: Draw_1 (_bossHp1, itv_H); break;
-      case EDifficulty.L: Draw_1 (_bossHp1, itv_L); break;
+      case EDifficulty._1N: Draw_1 (_bossHp1, itv_N); break;
+      case EDifficulty._2H: Draw_1 (_bossHp1, itv_H); break;
+      case EDifficulty._3L: Draw_1 (_bossHp1, itv_L); break;
     }
   }
   void Draw_1 (float _bossHp1, float _itv) {

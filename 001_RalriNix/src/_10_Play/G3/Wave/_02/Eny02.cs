@@ -22,13 +22,13 @@ namespace RalriNix._10_Play.G3.Wave._02
             // A difficulty value outside these three cases draws no waves at all.
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.EasyWayN:
+                case AldeRen.EDifficulty._1N:
                     _1N.Draw();
                     break;
-                case AldeRen.EDifficulty.NormalWayH:
+                case AldeRen.EDifficulty._2H:
                     _2H.Draw();
                     break;
-                case AldeRen.EDifficulty.HardWayL:
+                case AldeRen.EDifficulty._3L:
                     _3L.Draw();
                     break;
             }

@@ -50,13 +50,13 @@ namespace RalriNix._10_Play.G3.Wave._06
         {
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.Normal:
+                case EDifficulty._1N:
                     this._1N.Draw();
                 break;
-                case EDifficulty.Hard:
+                case EDifficulty._2H:
                     this._2H.Draw();
                 break;
-                case EDifficulty.Lunatic:
+                case EDifficulty._3L:
                     this._3L.Draw();
                 break;
             }

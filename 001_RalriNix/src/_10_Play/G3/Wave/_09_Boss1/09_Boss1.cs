@@ -62,9 +62,9 @@ namespace RalriNix._10_Play.G3.Wave._09_Boss1 {
 
         public void Draw(float _bossHp1) {
             switch (GameConfig.eDifficulty) {
-                case HelperSystem.EDifficulty.妹_1_落叶飘零: Draw_1(_bossHp1, itv_N); break;
-                case HelperSystem.EDifficulty.妹_2_菩提本无树: Draw_1(_bossHp1, itv_H); break;
-                case HelperSystem.EDifficulty.姐_3_花开花落: Draw_1(_bossHp1, itv_L); break;
+                case HelperSystem.EDifficulty._1N: Draw_1(_bossHp1, itv_N); break;
+                case HelperSystem.EDifficulty._2H: Draw_1(_bossHp1, itv_H); break;
+                case HelperSystem.EDifficulty._3L: Draw_1(_bossHp1, itv_L); break;
             }
         }
 
@@ -175,63 +175,63 @@ namespace RalriNix._10_Play.G3.Wave._09_Boss1 {
         /// positions.
         /// </summary>
         public bool Is_0_到达中上位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_0_到达中上位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_0_到达中上位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_0_到达中上位置; } return Normal.bossCtrl.Is_0_到达中上位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_0_到达中上位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_0_到达中上位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_0_到达中上位置; } return Normal.bossCtrl.Is_0_到达中上位置; } }
         public bool Is_0_离开中上位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_0_离开中上位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_0_离开中上位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_0_离开中上位置; } return Normal.bossCtrl.Is_0_离开中上位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_0_离开中上位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_0_离开中上位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_0_离开中上位置; } return Normal.bossCtrl.Is_0_离开中上位置; } }
 
         public bool Is_1_到达左上位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_1_到达左上位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_1_到达左上位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_1_到达左上位置; } return Normal.bossCtrl.Is_1_到达左上位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_1_到达左上位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_1_到达左上位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_1_到达左上位置; } return Normal.bossCtrl.Is_1_到达左上位置; } }
         public bool Is_1_离开左上位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_1_离开左上位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_1_离开左上位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_1_离开左上位置; } return Normal.bossCtrl.Is_1_离开左上位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_1_离开左上位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_1_离开左上位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_1_离开左上位置; } return Normal.bossCtrl.Is_1_离开左上位置; } }
 
         public bool Is_2_到达左下位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_2_到达左下位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_2_到达左下位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_2_到达左下位置; } return Normal.bossCtrl.Is_2_到达左下位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_2_到达左下位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_2_到达左下位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_2_到达左下位置; } return Normal.bossCtrl.Is_2_到达左下位置; } }
         public bool Is_2_离开左下位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_2_离开左下位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_2_离开左下位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_2_离开左下位置; } return Normal.bossCtrl.Is_2_离开左下位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_2_离开左下位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_2_离开左下位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_2_离开左下位置; } return Normal.bossCtrl.Is_2_离开左下位置; } }
 
         public bool Is_3_到达右下位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_3_到达右下位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_3_到达右下位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_3_到达右下位置; } return Normal.bossCtrl.Is_3_到达右下位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_3_到达右下位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_3_到达右下位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_3_到达右下位置; } return Normal.bossCtrl.Is_3_到达右下位置; } }
         public bool Is_3_离开右下位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_3_离开右下位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_3_离开右下位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_3_离开右下位置; } return Normal.bossCtrl.Is_3_离开右下位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_3_离开右下位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_3_离开右下位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_3_离开右下位置; } return Normal.bossCtrl.Is_3_离开右下位置; } }
 
         public bool Is_4_到达右上位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_4_到达右上位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_4_到达右上位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_4_到达右上位置; } return Normal.bossCtrl.Is_4_到达右上位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_4_到达右上位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_4_到达右上位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_4_到达右上位置; } return Normal.bossCtrl.Is_4_到达右上位置; } }
         public bool Is_4_离开右上位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_4_离开右上位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_4_离开右上位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_4_离开右上位置; } return Normal.bossCtrl.Is_4_离开右上位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_4_离开右上位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_4_离开右上位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_4_离开右上位置; } return Normal.bossCtrl.Is_4_离开右上位置; } }
 
         public bool Is_5_到达中上位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_5_到达中上位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_5_到达中上位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_5_到达中上位置; } return Normal.bossCtrl.Is_5_到达中上位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_5_到达中上位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_5_到达中上位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_5_到达中上位置; } return Normal.bossCtrl.Is_5_到达中上位置; } }
         public bool Is_5_离开中上位置 { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.Is_5_离开中上位置;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.Is_5_离开中上位置;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.Is_5_离开中上位置; } return Normal.bossCtrl.Is_5_离开中上位置; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.Is_5_离开中上位置;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.Is_5_离开中上位置;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.Is_5_离开中上位置; } return Normal.bossCtrl.Is_5_离开中上位置; } }
 
         public Vector2 RealPos { get { switch (GameConfig.eDifficulty) {
-        case HelperSystem.EDifficulty.妹_1_落叶飘零: return Normal.bossCtrl.ctrl.init.c.RealPos;
-        case HelperSystem.EDifficulty.妹_2_菩提本无树: return Hard.bossCtrl.ctrl.init.c.RealPos;
-        case HelperSystem.EDifficulty.姐_3_花开花落: return Lunatic.bossCtrl.ctrl.init.c.RealPos; } return Normal.bossCtrl.ctrl.init.c.RealPos; } }
+        case HelperSystem.EDifficulty._1N: return Normal.bossCtrl.ctrl.init.c.RealPos;
+        case HelperSystem.EDifficulty._2H: return Hard.bossCtrl.ctrl.init.c.RealPos;
+        case HelperSystem.EDifficulty._3L: return Lunatic.bossCtrl.ctrl.init.c.RealPos; } return Normal.bossCtrl.ctrl.init.c.RealPos; } }
 
         public Boss1_P1(float _hp, Vector2 _spd) {
             Normal = new Boss1_P1_1N(_hp, _spd);
@@ -243,9 +243,9 @@ namespace RalriNix._10_Play.G3.Wave._09_Boss1 {
 
         public void Draw() {
             switch (GameConfig.eDifficulty) {
-                case HelperSystem.EDifficulty.妹_1_落叶飘零: Normal.Draw(); break;
-                case HelperSystem.EDifficulty.妹_2_菩提本无树: Hard.Draw(); break;
-                case HelperSystem.EDifficulty.姐_3_花开花落: Lunatic.Draw(); break;
+                case HelperSystem.EDifficulty._1N: Normal.Draw(); break;
+                case HelperSystem.EDifficulty._2H: Hard.Draw(); break;
+                case HelperSystem.EDifficulty._3L: Lunatic.Draw(); break;
             };
         }
     }

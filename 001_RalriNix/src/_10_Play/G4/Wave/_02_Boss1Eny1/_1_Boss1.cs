@@ -37,9 +37,9 @@ namespace RalriNix._10_Play.G4.Wave._02_Boss1Eny1
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty.NORMAL:   return eny._1N.GetIsMagicBegin_1;
-                    case EDifficulty.HARD:     return eny._2H.GetIsMagicBegin_1;
-                    case EDifficulty.LIGHTNING:return eny._3L.GetIsMagicBegin_1;
+                    case EDifficulty._1N:   return eny._1N.GetIsMagicBegin_1;
+                    case EDifficulty._2H:     return eny._2H.GetIsMagicBegin_1;
+                    case EDifficulty._3L:return eny._3L.GetIsMagicBegin_1;
                     default: return eny._1N.GetIsMagicBegin_1;
                 }
             }

@@ -21,9 +21,9 @@ namespace RalriNix._10_Play.G4.Wave._02_Boss1Eny1
             // paused until they are chosen.
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.Normal: _1N.Draw(); break;
-                case AldeRen.EDifficulty.Hard: _2H.Draw(); break;
-                case AldeRen.EDifficulty.Lunatic: _3L.Draw(); break;
+                case AldeRen.EDifficulty._1N: _1N.Draw(); break;
+                case AldeRen.EDifficulty._2H: _2H.Draw(); break;
+                case AldeRen.EDifficulty._3L: _3L.Draw(); break;
             }
         }
     }

@@ -181,15 +181,15 @@ namespace RalriNix._10_Play.G4.Wave._04_Magic1
             // If the difficulty matches none of the cases, no stage is drawn.
             switch (Cfg.eDifficulty)
             {
-                case AldeRen.EDifficulty.E1N:
+                case AldeRen.EDifficulty._1N:
                     this._1N.Draw();
                     break;
 
-                case AldeRen.EDifficulty.E2H:
+                case AldeRen.EDifficulty._2H:
                     this._2H.Draw();
                     break;
 
-                case AldeRen.EDifficulty.E3L:
+                case AldeRen.EDifficulty._3L:
                     this._3L.Draw();
                     break;
 

@@ -32,9 +32,9 @@ namespace RalriNix._10_Play.G4.Wave._05_Magic2 {
         public void Draw() {
             // A difficulty value not listed here draws no waves.
             switch(Cfg.eDifficulty) {
-                case AldeRen.EDifficulty.E1N:_1N.Draw();break;
-                case AldeRen.EDifficulty.E2H:_2H.Draw();break;
-                case AldeRen.EDifficulty.E3L:_3L.Draw();break;
+                case AldeRen.EDifficulty._1N:_1N.Draw();break;
+                case AldeRen.EDifficulty._2H:_2H.Draw();break;
+                case AldeRen.EDifficulty._3L:_3L.Draw();break;
             }
         }
     }

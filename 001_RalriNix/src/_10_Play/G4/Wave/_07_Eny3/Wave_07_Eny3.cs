@@ -40,13 +40,13 @@ namespace RalriNix._10_Play.G4.Wave._07_Eny3
             // set without resetting it. An unlisted value draws nothing.
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty.Easy:
+                case EDifficulty._1N:
                     _1N.Draw();
                     break;
-                case EDifficulty.Normal:
+                case EDifficulty._2H:
                     _2H.Draw();
                     break;
-                case EDifficulty.Hard:
+                case EDifficulty._3L:
                     _3L.Draw();
                     break;
             }

@@ -25,9 +25,9 @@ namespace RalriNix._10_Play.G4.Wave._08_Boss2
             {
                 switch (Cfg.eDifficulty)    //根据难易度分开，执行波。 GET(StghampCtrl_04_Ctrl波开头)
                 {
-                    case AldeRen.EDifficulty.Normal: return this.bossCtrl.ctrl.init.p1.eny1.HP;
-                    case AldeRen.EDifficulty.Hard: return this.bossCtrl.ctrl.init.p1.eny1.HP;
-                    case AldeRen.EDifficulty.Lunatic: return this.bossCtrl.ctrlL.init.p1.eny1.HP;
+                    case AldeRen.EDifficulty._1N: return this.bossCtrl.ctrl.init.p1.eny1.HP;
+                    case AldeRen.EDifficulty._2H: return this.bossCtrl.ctrl.init.p1.eny1.HP;
+                    case AldeRen.EDifficulty._3L: return this.bossCtrl.ctrlL.init.p1.eny1.HP;
                     default: return this.bossCtrl.ctrl.init.p1.eny1.HP;
                 }
             }
@@ -37,9 +37,9 @@ namespace RalriNix._10_Play.G4.Wave._08_Boss2
             {
                 switch (Cfg.eDifficulty)    //根据难易度分开，执行波。 GET(StghampCtrl_04_Ctrl波开头)
                 {
-                    case AldeRen.EDifficulty.Normal: return this.bossCtrl.ctrl.init.p1.eny1.HPMax;
-                    case AldeRen.EDifficulty.Hard: return this.bossCtrl.ctrl.init.p1.eny1.HPMax;
-                    case AldeRen.EDifficulty.Lunatic: return this.bossCtrl.ctrlL.init.p1.eny1.HPMax;
+                    case AldeRen.EDifficulty._1N: return this.bossCtrl.ctrl.init.p1.eny1.HPMax;
+                    case AldeRen.EDifficulty._2H: return this.bossCtrl.ctrl.init.p1.eny1.HPMax;
+                    case AldeRen.EDifficulty._3L: return this.bossCtrl.ctrlL.init.p1.eny1.HPMax;
                     default: return this.bossCtrl.ctrl.init.p1.eny1.HPMax;
                 }
             }
@@ -85,7 +85,7 @@ namespace RalriNix._10_Play.G4.Wave._08_Boss2
         {
             //确认敌人的死亡以后的代码。　归Boss结构体管理。（死亡后，制造结论值）
 
-            if (Cfg.eDifficulty == AldeRen.EDifficulty.Normal || Cfg.eDifficulty == AldeRen.EDifficulty.Hard)
+            if (Cfg.eDifficulty == AldeRen.EDifficulty._1N || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
                 this.bossCtrl.Draw(this.bossCtrl.ctrl.init.p1.eny1.HP.ToString());
             else
                 this.bossCtrl.Draw(this.bossCtrl.ctrlL.init.p1.eny1.HP.ToString());

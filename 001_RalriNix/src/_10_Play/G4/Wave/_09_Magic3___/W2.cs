@@ -36,9 +36,9 @@ namespace RalriNix._10_Play.G4.Wave._09_Magic3未使用
             // A difficulty outside the three cases draws nothing.
             switch (Cfg.eDifficulty)    //根据难易度分开，执行波。 GET(StghampCtrl_04_Ctrl波开头)
             {
-                case AldeRen.EDifficulty.Normal: this._1N.Draw(); break;
-                case AldeRen.EDifficulty.Hard: this._2H.Draw(); break;
-                case AldeRen.EDifficulty.Lunatic: this._3L.Draw(); break;
+                case AldeRen.EDifficulty._1N: this._1N.Draw(); break;
+                case AldeRen.EDifficulty._2H: this._2H.Draw(); break;
+                case AldeRen.EDifficulty._3L: this._3L.Draw(); break;
             }
         }
     }

@@ -34,9 +34,9 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Easy: return ctrl.init.blt1[0].IsOver;
-                    case AldeRen.EDifficulty.Normal: return ctrl.init.blt1[0].IsOver;
-                    case AldeRen.EDifficulty.Lunatic: return ctrlL.init.blt1[0].IsOver;
+                    case AldeRen.EDifficulty._1N: return ctrl.init.blt1[0].IsOver;
+                    case AldeRen.EDifficulty._2H: return ctrl.init.blt1[0].IsOver;
+                    case AldeRen.EDifficulty._3L: return ctrlL.init.blt1[0].IsOver;
                     default: return ctrl.init.blt1[0].IsOver;
                 }
             }
@@ -47,9 +47,9 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Easy: return ctrl.init.blt2[0].IsOver;
-                    case AldeRen.EDifficulty.Normal: return ctrl.init.blt2[0].IsOver;
-                    case AldeRen.EDifficulty.Lunatic: return ctrlL.init.blt2[0].IsOver;
+                    case AldeRen.EDifficulty._1N: return ctrl.init.blt2[0].IsOver;
+                    case AldeRen.EDifficulty._2H: return ctrl.init.blt2[0].IsOver;
+                    case AldeRen.EDifficulty._3L: return ctrlL.init.blt2[0].IsOver;
                     default: return ctrl.init.blt2[0].IsOver;
                 }
             }
@@ -60,9 +60,9 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Easy: return ctrl.init.blt3_1[0].IsOver;
-                    case AldeRen.EDifficulty.Normal: return ctrl.init.blt3_1[0].IsOver;
-                    case AldeRen.EDifficulty.Lunatic: return ctrlL.init.blt3_1[0].IsOver;
+                    case AldeRen.EDifficulty._1N: return ctrl.init.blt3_1[0].IsOver;
+                    case AldeRen.EDifficulty._2H: return ctrl.init.blt3_1[0].IsOver;
+                    case AldeRen.EDifficulty._3L: return ctrlL.init.blt3_1[0].IsOver;
                     default: return ctrl.init.blt3_1[0].IsOver;
                 }
             }
@@ -73,9 +73,9 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Easy: return ctrl.init.blt4[0].IsOver;
-                    case AldeRen.EDifficulty.Normal: return ctrl.init.blt4[0].IsOver;
-                    case AldeRen.EDifficulty.Lunatic: return ctrlL.init.blt4[0].IsOver;
+                    case AldeRen.EDifficulty._1N: return ctrl.init.blt4[0].IsOver;
+                    case AldeRen.EDifficulty._2H: return ctrl.init.blt4[0].IsOver;
+                    case AldeRen.EDifficulty._3L: return ctrlL.init.blt4[0].IsOver;
                     default: return ctrl.init.blt4[0].IsOver;
                 }
             }
@@ -86,9 +86,9 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight
             {
                 switch (Cfg.eDifficulty)
                 {
-                    case AldeRen.EDifficulty.Easy: return ctrl.init.p1.IsOver;
-                    case AldeRen.EDifficulty.Normal: return ctrl.init.p1.IsOver;
-                    case AldeRen.EDifficulty.Lunatic: return ctrlL.init.p1.IsOver;
+                    case AldeRen.EDifficulty._1N: return ctrl.init.p1.IsOver;
+                    case AldeRen.EDifficulty._2H: return ctrl.init.p1.IsOver;
+                    case AldeRen.EDifficulty._3L: return ctrlL.init.p1.IsOver;
                     default: return ctrl.init.p1.IsOver;
                 }
             }
@@ -131,7 +131,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight
         /// </summary>
         public void Draw(string _s)
         {
-            if (Cfg.eDifficulty == AldeRen.EDifficulty.Easy || Cfg.eDifficulty == AldeRen.EDifficulty.Normal)
+            if (Cfg.eDifficulty == AldeRen.EDifficulty._1N || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
             {
                 base.BaseDraw(ctrl.init.p1.IsHp0, ctrl.init.p1.RealPos, _s);
                 ctrl.Draw();

@@ -49,7 +49,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight
         /// </summary>
         public void Draw(string _s)
         {
-            if (Cfg.eDifficulty == EDifficulty.Easy || Cfg.eDifficulty == EDifficulty.Normal)
+            if (Cfg.eDifficulty == EDifficulty._1N || Cfg.eDifficulty == EDifficulty._2H)
             {
                 // HP state and position come from the first enemy path of whichever controller is
                 // active.

@@ -43,8 +43,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight
         {
             // Easy and Normal use ctrl; every other difficulty uses ctrlL, though both are built
             // in Init.
-            if (Cfg.eDifficulty == EDifficulty.Easy ||
-                Cfg.eDifficulty == EDifficulty.Normal)
+            if (Cfg.eDifficulty == EDifficulty._1N ||
+                Cfg.eDifficulty == EDifficulty._2H)
             {
                 BaseDraw(ctrl.init.p1.IsHp0, ctrl.init.p1.RealPos, _s);
                 ctrl.Draw();

@@ -15,9 +15,9 @@ namespace RalriNix._10_Play.G1.Wave._01_Eny00._01_Eny00_Laser1
                 // An unknown difficulty reports the _1N state, so IsOver still returns a value.
                 switch (Cfg.eDifficulty)
                 {
-                    case EDifficulty._1: return _1N.IsAllWaveCplt;
-                    case EDifficulty._2: return _2H.IsAllWaveCplt;
-                    case EDifficulty._3: return _3L.IsAllWaveCplt;
+                    case EDifficulty._1N: return _1N.IsAllWaveCplt;
+                    case EDifficulty._2H: return _2H.IsAllWaveCplt;
+                    case EDifficulty._3L: return _3L.IsAllWaveCplt;
                     default: return _1N.IsAllWaveCplt;
                 }
             }
@@ -42,13 +42,13 @@ namespace RalriNix._10_Play.G1.Wave._01_Eny00._01_Eny00_Laser1
             // An unknown difficulty draws nothing here, even though IsOver falls back to _1N.
             switch (Cfg.eDifficulty)
             {
-                case EDifficulty._1:
+                case EDifficulty._1N:
                     _1N.Draw();
                     break;
-                case EDifficulty._2:
+                case EDifficulty._2H:
                     _2H.Draw();
                     break;
-                case EDifficulty._3:
+                case EDifficulty._3L:
                     _3L.Draw();
                     break;
             }
