@@ -1,6 +1,6 @@
 using AldeRen;
-using HlpPath;
 using ContentSys;
+using ContentCtrl = ContentSys.ContentCtrl;
 using ContentSys.FA;
 using System;
 using System.Collections.Generic;
@@ -173,8 +173,8 @@ namespace RalriNix._043_FA {
 			this.Pos = new Vector2(9999, 9999);
 			this.fa = new StctFrameAnime3(
 				9,
-				ContentCtrl.Ctt2DPrm.X_BossDestory,
-				ContentCtrl.Ctt2DPrm.Y_BossDestory,
+				ContentCtrl.Ctt2DPrmDefine.X_BossDestory,
+				ContentCtrl.Ctt2DPrmDefine.Y_BossDestory,
 				192, 192);
 		}
 

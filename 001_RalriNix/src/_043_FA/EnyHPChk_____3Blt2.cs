@@ -1,6 +1,4 @@
 using RalriNix._00_Hlp.BreakCtrl_Eny;
-using RalriNix._00_Hlp.BreakCtrl_Eny.All;
-using RalriNix._02_Scene;
 using AldeRen;
 using AldeRen.Ptp;
 using Microsoft.Xna.Framework;

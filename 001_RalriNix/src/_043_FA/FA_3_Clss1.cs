@@ -1,25 +1,10 @@
-using ContentSys.BackGround.Enemy;
 using ContentSys.FA;
 using AldeRen;
-using AldeRen.AABB;
 using AldeRen.Ptp;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using ContentSys.WP.Reload;
-using ContentSys.Shot._01_1player;
-using ContentSys.Shot._01_2player;
-using ContentSys.Shot._02_1player;
-using ContentSys.Shot._02_2player;
-using ContentSys.Shot._03_1player;
-using ContentSys.Shot._03_2player;
 using RalriNix._00_Hlp.BreakCtrl_Eny;
-using RalriNix._00_Hlp.BreakCtrl_Eny.All;
-using RalriNix._00_Hlp.BreakCtrl_Eny.Types;
-using RalriNix._02_Scene;
-using RalriNix._02_Scene._4_2_HPLineAbout;
-using RalriNix._03_Graphic._3_2_Sound;
-using RalriNix._00_Hlp.BreakCtrl_Eny.Flame;
 using RalriNix._043_FA.Ptc;
 using RalriNix._043_FA.Ptc._1;
 

@@ -1,4 +1,9 @@
-using RalriNix._043_FA.MagicLineSys;
+using Magic1 = RalriNix._043_FA.MagicLineSys.Magic1;
+using Magic2 = RalriNix._043_FA.MagicLineSys.Magic2;
+using Magic3 = RalriNix._043_FA.MagicLineSys.Magic3;
+using Magic4 = RalriNix._043_FA.MagicLineSys.Magic4;
+using Magic5_1 = RalriNix._043_FA.MagicLineSys.Magic5_1;
+using Magic5_2 = RalriNix._043_FA.MagicLineSys.Magic5_2;
 using AldeRen.Ptp;
 using Microsoft.Xna.Framework;
 
@@ -31,11 +36,11 @@ namespace RalriNix._043_FA
             {
                 // On easy the latch is set without firing, so an enemy never fires leftover shots
                 // on easy.
-                case AldeRen.EDifficulty._0EASY:
+                case AldeRen.EDifficulty._1N:
                     IsOver = true;
                     break;
 
-                case AldeRen.EDifficulty._1NORMAL:
+                case AldeRen.EDifficulty._2H:
                     if (!IsOver)
                     {
                         // An enemy that dies off screen fires nothing but is still latched. It
@@ -55,7 +60,7 @@ namespace RalriNix._043_FA
 
                 // A difficulty value outside these three cases leaves the latch open, so the check
                 // repeats on every call.
-                case AldeRen.EDifficulty._2HARD:
+                case AldeRen.EDifficulty._3L:
                     if (!IsOver)
                     {
                         if (AldeRen.IsOutScr.Chk020(_pBg))

@@ -1,5 +1,4 @@
 using RalriNix._00_Hlp;
-using RalriNix._01_Cfg;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

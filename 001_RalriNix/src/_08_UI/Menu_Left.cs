@@ -4,8 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using AldeRen;
 using RalriNix._00_Hlp;
-using RalriNix._07_XNAGame;
-using RalriNix._10_Play.Pwns;
 namespace RalriNix._08_UI
 {
     public class Menu_Left : Menu_Left_Base

@@ -1,7 +1,4 @@
 using RalriNix._00_Hlp;
-using RalriNix._01_Cfg;
-using RalriNix._03_Note;
-using RalriNix._06_Combo;
 using RalriNix._043_FA.Ptc._2;
 using AldeRen;
 using Microsoft.Xna.Framework;

@@ -5,10 +5,8 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using RalriNix._00_Hlp;
 using RalriNix._00_Hlp.Effect2D.Ptc;
-using RalriNix._03_Draw._2D;
 using AldeRen;
 using ContentSys;
-using Spl;
 
 namespace RalriNix._08_UI
 {

@@ -1,7 +1,4 @@
 using RalriNix._00_Hlp;
-using RalriNix._01_Cfg;
-using RalriNix._02_Ctt;
-using RalriNix._03_Note;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
@@ -125,7 +122,7 @@ namespace RalriNix._08_UI
         /// <summary>
         /// 逐字显示差值器。因为Icon的绘制
         /// </summary>
-        public void Chk_Mouse(ref Talk _talk, ref Talk.MTk _m)
+        public void Chk_Mouse(ref Talk _talk, ref AldeRen.Talk.MTk _m)
         {
             // The step advances on mouse release and only after the talk has been marked touched.
             // Clearing isTouch first stops a single click from advancing twice.
@@ -138,7 +135,7 @@ namespace RalriNix._08_UI
         /// <summary>
         /// 逐字显示差值器。因为Icon的绘制
         /// </summary>
-        public void Chk_Keyboard(ref Talk _talk, ref Talk.MTk _m)
+        public void Chk_Keyboard(ref Talk _talk, ref AldeRen.Talk.MTk _m)
         {
             // After an advance, IsFirstRun blocks further steps until J is let go, so holding the
             // key moves on only one step.
@@ -153,7 +150,7 @@ namespace RalriNix._08_UI
                         _talk.IsFirstRun = true;
                     }
         }
-        public void DrawIcon(Talk.MIcon_RD _m)
+        public void DrawIcon(AldeRen.Talk.MIcon_RD _m)
         {
             try
             {
@@ -174,7 +171,7 @@ namespace RalriNix._08_UI
         /// <summary>
         /// Left-side icons use the sbBltA batch, while right-side ones use sbNM.
         /// </summary>
-        public void DrawIcon(Talk.MIcon_LD _m)
+        public void DrawIcon(AldeRen.Talk.MIcon_LD _m)
         {
             try
             {

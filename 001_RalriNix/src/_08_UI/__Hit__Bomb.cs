@@ -1,9 +1,7 @@
 using System;
 using Microsoft.Xna.Framework;
-using RalriNix._10_Play.Pwns;
 using AldeRen;
 using RalriNix._00_Hlp;
-using RalriNix._06_Audio;
 namespace RalriNix._08_UI
 {
     /// <summary>

@@ -1,6 +1,4 @@
 using RalriNix._00_Hlp;
-using RalriNix._07_XNAGame;
-using RalriNix._10_Play.Pwns;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;

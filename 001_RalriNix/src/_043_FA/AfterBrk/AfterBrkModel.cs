@@ -1,8 +1,8 @@
 using Microsoft.Xna.Framework;
 using RalriNix._00_Hlp;
 using RalriNix._00_Hlp.Effect2D.Bezier.StaticPath;
-using RalriNix._001_场景1.BG;
 using ContentSys;
+using ContentCtrl = ContentSys.ContentCtrl;
 using ContentSys.FA;
 using AldeRen;
 using AldeRen.Ptp;
@@ -37,20 +37,20 @@ namespace RalriNix._043_FA.AfterBrk
 
             // Burning animation uses 192x192 frames, and the origin below is half of that, so the
             // fire is drawn centred on its position.
-            FA燃烧 = new StctFrameAnime3(9, ContentCtrl.Ctt2DPrm.X_BossDestory, ContentCtrl.Ctt2DPrm.Y_BossDestory, 192, 192);
+            FA燃烧 = new StctFrameAnime3(9, ContentCtrl.Ctt2DPrmDefine.X_BossDestory, ContentCtrl.Ctt2DPrmDefine.Y_BossDestory, 192, 192);
             燃烧Og = new Vector2(192, 192) / 2;
 			
             // A type not listed here leaves every field group at its defaults. Type 3 then still
             // has _3_Scale at 0, so it ends on its first step.
             switch (afterBrkType)
             {
-                case EAfterBrkType.类型1_缩小并旋转:
+                case EAfterBrkType._1旋转:
                     FACtrl1_AfterBrkModel_Type1();
                     break;
-                case EAfterBrkType.类型2_半分散地抛物线上下落:
+                case EAfterBrkType._2漂移:
                     FACtrl1_AfterBrkModel_Type2();
                     break;
-                case EAfterBrkType.类型3_贝塞尔曲线运动:
+                case EAfterBrkType._3贝塞尔:
                     FACtrl1_AfterBrkModel_Type3();
                     break;
             }

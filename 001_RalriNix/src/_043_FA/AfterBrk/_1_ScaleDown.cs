@@ -1,18 +1,9 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
 using AldeRen.Ptp;
-using RalriNix._000_Draw;
 using RalriNix._00_Hlp;
-using RalriNix._001_场景1.Enemy;
-using RalriNix._001_场景1.BG;
-using Braver01._010_Ctrl.ESC;
-using Braver01._010_Ctrl.ESI;
 using RalriNix._043_FA._1;
 using RalriNix._043_FA._2;
-using RalriNix._042_地形ControlNS;
-using RalriNix._000_Basic__;
-using RalriNix._001_场景1._001_Cmm;
-using RalriNix._044_Rdr;
 
 namespace RalriNix._043_FA.AfterBrk
 {

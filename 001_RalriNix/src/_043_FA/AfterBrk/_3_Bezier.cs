@@ -1,11 +1,7 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
 using RalriNix._00_Hlp;
-using RalriNix._001_场景1.Enemy;
-using RalriNix._000_Draw;
-using RalriNix._000_Draw.Ptc;
 using RalriNix._00_Hlp.Effect2D.Bezier.StaticPath;
-using RalriNix._001_场景1.BG;
 using RalriNix._043_FA._1;
 using RalriNix._043_FA._2;
 

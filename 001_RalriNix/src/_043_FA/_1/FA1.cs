@@ -3,7 +3,6 @@ using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
-using ContentSys.PicS;
 using ContentSys.FA;
 using RalriNix._00_Hlp.BreakCtrl_Eny;
 using RalriNix._043_FA.Ptc._1;

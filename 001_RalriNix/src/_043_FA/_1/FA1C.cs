@@ -2,11 +2,9 @@ using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
-using ContentSys.PicS;
 using ContentSys.FA;
 using RalriNix._00_Hlp.BreakCtrl_Eny;
 using RalriNix._043_FA.AfterBrk;
-using RalriNix._043_FA.Hp_Col;
 using RalriNix._043_FA.Ptc._1;
 
 namespace RalriNix._043_FA._1
@@ -72,7 +70,7 @@ namespace RalriNix._043_FA._1
             hpColorCtrl_Step2 = new HPColorCtrl_Step2(_hp);
             hpColorCtrl_Step2.Init();
 
-            afterBrkM = new AfterBrkModel(EAfterBrkType._03_DamageColorLight);
+            afterBrkM = new AfterBrkModel(EAfterBrkType._3贝塞尔);
         }
 
 

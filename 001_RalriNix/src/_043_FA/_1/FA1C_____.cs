@@ -2,7 +2,6 @@ using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
-using ContentSys.PicS;
 using ContentSys.FA;
 
 namespace RalriNix._043_FA._1

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
-using ContentSys.HPCtrl;
 using ContentSys.FA;
-using RalriNix._072_FA_帧.Control;
 using AldeRen;
 namespace RalriNix._043_FA._1_Inv
 {

@@ -2,9 +2,6 @@ using Microsoft.Xna.Framework;
 using ContentSys;
 using ContentSys.FA;
 using Microsoft.Xna.Framework.Graphics;
-using ContentSys.HPCtrl;
-using ContentSys.CacheTools;
-using RalriNix._048_XMLEdt._6_CoSpSys._1_Inv;
 using AldeRen;
 
 

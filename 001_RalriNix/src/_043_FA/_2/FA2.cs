@@ -3,10 +3,8 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
 using ContentSys.FA;
-using ContentSys.PicS;
 using RalriNix._00_Hlp.BreakCtrl_Eny;
 using RalriNix._043_FA.AfterBrk;
-using RalriNix._043_FA.Hp_Col;
 using RalriNix._043_FA.Ptc._1;
 using RalriNix._043_FA._1;
 

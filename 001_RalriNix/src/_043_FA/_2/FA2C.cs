@@ -3,10 +3,8 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
 using ContentSys.FA;
-using ContentSys.PicS;
 using RalriNix._00_Hlp.BreakCtrl_Eny;
 using RalriNix._043_FA.AfterBrk;
-using RalriNix._043_FA.Hp_Col;
 using RalriNix._043_FA.Ptc._1;
 using RalriNix._043_FA._1;
 
@@ -52,7 +50,7 @@ namespace RalriNix._043_FA._2
             ptc = new FA2C_底部粒子();
             ptc.Init();
 
-            afterBrkM = new AfterBrkModel(EAfterBrkType._03_DamageColorLight);
+            afterBrkM = new AfterBrkModel(EAfterBrkType._3贝塞尔);
         }
         #endregion
         #region 方法

@@ -1,5 +1,3 @@
-using RalriNix._00_Hlp.BreakCtrl_Eny.Eny;
-using RalriNix._02_Scene;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
-using ContentSys.HPCtrl;
 using ContentSys.FA;
 using AldeRen;
 namespace RalriNix._043_FA._2_Inv

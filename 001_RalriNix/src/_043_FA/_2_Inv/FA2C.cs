@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
 using ContentSys.FA;
-using ContentSys.HPCtrl;
 using AldeRen;
 
 namespace RalriNix._043_FA._2_Inv

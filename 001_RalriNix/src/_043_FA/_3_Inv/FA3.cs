@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
-using ContentSys.HPCtrl;
 using RalriNix._043_FA._2_Inv;
 using AldeRen;
 using ContentSys.FA;

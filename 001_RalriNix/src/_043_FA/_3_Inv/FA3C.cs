@@ -4,7 +4,6 @@ using ContentSys;
 using Microsoft.Xna.Framework.Graphics;
 using RalriNix._043_FA._2_Inv;
 using AldeRen;
-using ContentSys.HPCtrl;
 
 namespace RalriNix._043_FA._3_Inv
 {

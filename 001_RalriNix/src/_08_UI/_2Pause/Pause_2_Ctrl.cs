@@ -2,6 +2,7 @@ using RalriNix._00_Hlp;
 using RalriNix._08_UI;
 using RalriNix._08_UI._1MenuLv;
 using AldeRen;
+using MenuStr = AldeRen.MenuStr;
 using Microsoft.Xna.Framework.Media;
 
 namespace RalriNix._08_UI._2Pause
@@ -33,12 +34,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch0_000.Up;
-                    case ELang.En1__1: return lang.En0_001.Up;
-                    case ELang.Fr2__2: return lang.Fr0_002.Up;
-                    case ELang.Jp3__3: return lang.Jp0_003.Up;
-                    case ELang.Ru4__4: return lang.Ru0_004.Up;
-                    case ELang.Es5__5: return lang.Es0_005.Up;
+                    case ELang._1Ch: return lang.Ch0_000.Up;
+                    case ELang._2En: return lang.En0_001.Up;
+                    case ELang._3Fr: return lang.Fr0_002.Up;
+                    case ELang._4Jp: return lang.Jp0_003.Up;
+                    case ELang._5Ru: return lang.Ru0_004.Up;
+                    case ELang._6Es: return lang.Es0_005.Up;
                     default: { return lang.Ch0_000.Up; }
                 }
             }
@@ -49,12 +50,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch0_000.Down;
-                    case ELang.En1__1: return lang.En0_001.Down;
-                    case ELang.Fr2__2: return lang.Fr0_002.Down;
-                    case ELang.Jp3__3: return lang.Jp0_003.Down;
-                    case ELang.Ru4__4: return lang.Ru0_004.Down;
-                    case ELang.Es5__5: return lang.Es0_005.Down;
+                    case ELang._1Ch: return lang.Ch0_000.Down;
+                    case ELang._2En: return lang.En0_001.Down;
+                    case ELang._3Fr: return lang.Fr0_002.Down;
+                    case ELang._4Jp: return lang.Jp0_003.Down;
+                    case ELang._5Ru: return lang.Ru0_004.Down;
+                    case ELang._6Es: return lang.Es0_005.Down;
                     default: { return lang.Ch0_000.Down; }
                 }
             }
@@ -65,12 +66,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch1_000.Up;
-                    case ELang.En1__1: return lang.En1_001.Up;
-                    case ELang.Fr2__2: return lang.Fr1_002.Up;
-                    case ELang.Jp3__3: return lang.Jp1_003.Up;
-                    case ELang.Ru4__4: return lang.Ru1_004.Up;
-                    case ELang.Es5__5: return lang.Es1_005.Up;
+                    case ELang._1Ch: return lang.Ch1_000.Up;
+                    case ELang._2En: return lang.En1_001.Up;
+                    case ELang._3Fr: return lang.Fr1_002.Up;
+                    case ELang._4Jp: return lang.Jp1_003.Up;
+                    case ELang._5Ru: return lang.Ru1_004.Up;
+                    case ELang._6Es: return lang.Es1_005.Up;
                     default: { return lang.Ch1_000.Down; }
                 }
             }
@@ -81,12 +82,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch1_000.Down;
-                    case ELang.En1__1: return lang.En1_001.Down;
-                    case ELang.Fr2__2: return lang.Fr1_002.Down;
-                    case ELang.Jp3__3: return lang.Jp1_003.Down;
-                    case ELang.Ru4__4: return lang.Ru1_004.Down;
-                    case ELang.Es5__5: return lang.Es1_005.Down;
+                    case ELang._1Ch: return lang.Ch1_000.Down;
+                    case ELang._2En: return lang.En1_001.Down;
+                    case ELang._3Fr: return lang.Fr1_002.Down;
+                    case ELang._4Jp: return lang.Jp1_003.Down;
+                    case ELang._5Ru: return lang.Ru1_004.Down;
+                    case ELang._6Es: return lang.Es1_005.Down;
                     default: { return lang.Ch1_000.Down; }
                 }
             }
@@ -100,12 +101,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch1_000;
-                    case ELang.En1__1: return lang.En1_001;
-                    case ELang.Fr2__2: return lang.Fr1_002;
-                    case ELang.Jp3__3: return lang.Jp1_003;
-                    case ELang.Ru4__4: return lang.Ru1_004;
-                    case ELang.Es5__5: return lang.Es1_005;
+                    case ELang._1Ch: return lang.Ch1_000;
+                    case ELang._2En: return lang.En1_001;
+                    case ELang._3Fr: return lang.Fr1_002;
+                    case ELang._4Jp: return lang.Jp1_003;
+                    case ELang._5Ru: return lang.Ru1_004;
+                    case ELang._6Es: return lang.Es1_005;
                     default: { return lang.Ch1_000; }
                 }
             }
@@ -116,12 +117,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch2_000.Up;
-                    case ELang.En1__1: return lang.En2_001.Up;
-                    case ELang.Fr2__2: return lang.Fr2_002.Up;
-                    case ELang.Jp3__3: return lang.Jp2_003.Up;
-                    case ELang.Ru4__4: return lang.Ru2_004.Up;
-                    case ELang.Es5__5: return lang.Es2_005.Up;
+                    case ELang._1Ch: return lang.Ch2_000.Up;
+                    case ELang._2En: return lang.En2_001.Up;
+                    case ELang._3Fr: return lang.Fr2_002.Up;
+                    case ELang._4Jp: return lang.Jp2_003.Up;
+                    case ELang._5Ru: return lang.Ru2_004.Up;
+                    case ELang._6Es: return lang.Es2_005.Up;
                     default: { return lang.Ch2_000.Down; }
                 }
             }
@@ -132,12 +133,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch2_000.Down;
-                    case ELang.En1__1: return lang.En2_001.Down;
-                    case ELang.Fr2__2: return lang.Fr2_002.Down;
-                    case ELang.Jp3__3: return lang.Jp2_003.Down;
-                    case ELang.Ru4__4: return lang.Ru2_004.Down;
-                    case ELang.Es5__5: return lang.Es2_005.Down;
+                    case ELang._1Ch: return lang.Ch2_000.Down;
+                    case ELang._2En: return lang.En2_001.Down;
+                    case ELang._3Fr: return lang.Fr2_002.Down;
+                    case ELang._4Jp: return lang.Jp2_003.Down;
+                    case ELang._5Ru: return lang.Ru2_004.Down;
+                    case ELang._6Es: return lang.Es2_005.Down;
                     default: { return lang.Ch2_000.Down; }
                 }
             }
@@ -148,12 +149,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch2_000;
-                    case ELang.En1__1: return lang.En2_001;
-                    case ELang.Fr2__2: return lang.Fr2_002;
-                    case ELang.Jp3__3: return lang.Jp2_003;
-                    case ELang.Ru4__4: return lang.Ru2_004;
-                    case ELang.Es5__5: return lang.Es2_005;
+                    case ELang._1Ch: return lang.Ch2_000;
+                    case ELang._2En: return lang.En2_001;
+                    case ELang._3Fr: return lang.Fr2_002;
+                    case ELang._4Jp: return lang.Jp2_003;
+                    case ELang._5Ru: return lang.Ru2_004;
+                    case ELang._6Es: return lang.Es2_005;
                     default: { return lang.Ch2_000; }
                 }
             }
@@ -164,12 +165,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch3_000.Up;
-                    case ELang.En1__1: return lang.En3_001.Up;
-                    case ELang.Fr2__2: return lang.Fr3_002.Up;
-                    case ELang.Jp3__3: return lang.Jp3_003.Up;
-                    case ELang.Ru4__4: return lang.Ru3_004.Up;
-                    case ELang.Es5__5: return lang.Es3_005.Up;
+                    case ELang._1Ch: return lang.Ch3_000.Up;
+                    case ELang._2En: return lang.En3_001.Up;
+                    case ELang._3Fr: return lang.Fr3_002.Up;
+                    case ELang._4Jp: return lang.Jp3_003.Up;
+                    case ELang._5Ru: return lang.Ru3_004.Up;
+                    case ELang._6Es: return lang.Es3_005.Up;
                     default: { return lang.Ch3_000.Down; }
                 }
             }
@@ -180,12 +181,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch3_000.Down;
-                    case ELang.En1__1: return lang.En3_001.Down;
-                    case ELang.Fr2__2: return lang.Fr3_002.Down;
-                    case ELang.Jp3__3: return lang.Jp3_003.Down;
-                    case ELang.Ru4__4: return lang.Ru3_004.Down;
-                    case ELang.Es5__5: return lang.Es3_005.Down;
+                    case ELang._1Ch: return lang.Ch3_000.Down;
+                    case ELang._2En: return lang.En3_001.Down;
+                    case ELang._3Fr: return lang.Fr3_002.Down;
+                    case ELang._4Jp: return lang.Jp3_003.Down;
+                    case ELang._5Ru: return lang.Ru3_004.Down;
+                    case ELang._6Es: return lang.Es3_005.Down;
                     default: { return lang.Ch3_000.Down; }
                 }
             }
@@ -196,12 +197,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch3_000;
-                    case ELang.En1__1: return lang.En3_001;
-                    case ELang.Fr2__2: return lang.Fr3_002;
-                    case ELang.Jp3__3: return lang.Jp3_003;
-                    case ELang.Ru4__4: return lang.Ru3_004;
-                    case ELang.Es5__5: return lang.Es3_005;
+                    case ELang._1Ch: return lang.Ch3_000;
+                    case ELang._2En: return lang.En3_001;
+                    case ELang._3Fr: return lang.Fr3_002;
+                    case ELang._4Jp: return lang.Jp3_003;
+                    case ELang._5Ru: return lang.Ru3_004;
+                    case ELang._6Es: return lang.Es3_005;
                     default: { return lang.Ch3_000; }
                 }
             }
@@ -212,12 +213,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch4_000.Up;
-                    case ELang.En1__1: return lang.En4_001.Up;
-                    case ELang.Fr2__2: return lang.Fr4_002.Up;
-                    case ELang.Jp3__3: return lang.Jp4_003.Up;
-                    case ELang.Ru4__4: return lang.Ru4_004.Up;
-                    case ELang.Es5__5: return lang.Es4_005.Up;
+                    case ELang._1Ch: return lang.Ch4_000.Up;
+                    case ELang._2En: return lang.En4_001.Up;
+                    case ELang._3Fr: return lang.Fr4_002.Up;
+                    case ELang._4Jp: return lang.Jp4_003.Up;
+                    case ELang._5Ru: return lang.Ru4_004.Up;
+                    case ELang._6Es: return lang.Es4_005.Up;
                     default: { return lang.Ch4_000.Down; }
                 }
             }
@@ -228,12 +229,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch4_000.Down;
-                    case ELang.En1__1: return lang.En4_001.Down;
-                    case ELang.Fr2__2: return lang.Fr4_002.Down;
-                    case ELang.Jp3__3: return lang.Jp4_003.Down;
-                    case ELang.Ru4__4: return lang.Ru4_004.Down;
-                    case ELang.Es5__5: return lang.Es4_005.Down;
+                    case ELang._1Ch: return lang.Ch4_000.Down;
+                    case ELang._2En: return lang.En4_001.Down;
+                    case ELang._3Fr: return lang.Fr4_002.Down;
+                    case ELang._4Jp: return lang.Jp4_003.Down;
+                    case ELang._5Ru: return lang.Ru4_004.Down;
+                    case ELang._6Es: return lang.Es4_005.Down;
                     default: { return lang.Ch4_000.Down; }
                 }
             }
@@ -244,12 +245,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch4_000;
-                    case ELang.En1__1: return lang.En4_001;
-                    case ELang.Fr2__2: return lang.Fr4_002;
-                    case ELang.Jp3__3: return lang.Jp4_003;
-                    case ELang.Ru4__4: return lang.Ru4_004;
-                    case ELang.Es5__5: return lang.Es4_005;
+                    case ELang._1Ch: return lang.Ch4_000;
+                    case ELang._2En: return lang.En4_001;
+                    case ELang._3Fr: return lang.Fr4_002;
+                    case ELang._4Jp: return lang.Jp4_003;
+                    case ELang._5Ru: return lang.Ru4_004;
+                    case ELang._6Es: return lang.Es4_005;
                     default: { return lang.Ch4_000; }
                 }
             }
@@ -260,12 +261,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch5_000.Up;
-                    case ELang.En1__1: return lang.En5_001.Up;
-                    case ELang.Fr2__2: return lang.Fr5_002.Up;
-                    case ELang.Jp3__3: return lang.Jp5_003.Up;
-                    case ELang.Ru4__4: return lang.Ru5_004.Up;
-                    case ELang.Es5__5: return lang.Es5_005.Up;
+                    case ELang._1Ch: return lang.Ch5_000.Up;
+                    case ELang._2En: return lang.En5_001.Up;
+                    case ELang._3Fr: return lang.Fr5_002.Up;
+                    case ELang._4Jp: return lang.Jp5_003.Up;
+                    case ELang._5Ru: return lang.Ru5_004.Up;
+                    case ELang._6Es: return lang.Es5_005.Up;
                     default: { return lang.Ch5_000.Down; }
                 }
             }
@@ -276,12 +277,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch5_000.Down;
-                    case ELang.En1__1: return lang.En5_001.Down;
-                    case ELang.Fr2__2: return lang.Fr5_002.Down;
-                    case ELang.Jp3__3: return lang.Jp5_003.Down;
-                    case ELang.Ru4__4: return lang.Ru5_004.Down;
-                    case ELang.Es5__5: return lang.Es5_005.Down;
+                    case ELang._1Ch: return lang.Ch5_000.Down;
+                    case ELang._2En: return lang.En5_001.Down;
+                    case ELang._3Fr: return lang.Fr5_002.Down;
+                    case ELang._4Jp: return lang.Jp5_003.Down;
+                    case ELang._5Ru: return lang.Ru5_004.Down;
+                    case ELang._6Es: return lang.Es5_005.Down;
                     default: { return lang.Ch5_000.Down; }
                 }
             }
@@ -292,12 +293,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch5_000;
-                    case ELang.En1__1: return lang.En5_001;
-                    case ELang.Fr2__2: return lang.Fr5_002;
-                    case ELang.Jp3__3: return lang.Jp5_003;
-                    case ELang.Ru4__4: return lang.Ru5_004;
-                    case ELang.Es5__5: return lang.Es5_005;
+                    case ELang._1Ch: return lang.Ch5_000;
+                    case ELang._2En: return lang.En5_001;
+                    case ELang._3Fr: return lang.Fr5_002;
+                    case ELang._4Jp: return lang.Jp5_003;
+                    case ELang._5Ru: return lang.Ru5_004;
+                    case ELang._6Es: return lang.Es5_005;
                     default: { return lang.Ch5_000; }
                 }
             }
@@ -308,12 +309,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch6_000.Up;
-                    case ELang.En1__1: return lang.En6_001.Up;
-                    case ELang.Fr2__2: return lang.Fr6_002.Up;
-                    case ELang.Jp3__3: return lang.Jp6_003.Up;
-                    case ELang.Ru4__4: return lang.Ru6_004.Up;
-                    case ELang.Es5__5: return lang.Es6_005.Up;
+                    case ELang._1Ch: return lang.Ch6_000.Up;
+                    case ELang._2En: return lang.En6_001.Up;
+                    case ELang._3Fr: return lang.Fr6_002.Up;
+                    case ELang._4Jp: return lang.Jp6_003.Up;
+                    case ELang._5Ru: return lang.Ru6_004.Up;
+                    case ELang._6Es: return lang.Es6_005.Up;
                     default: { return lang.Ch6_000.Down; }
                 }
             }
@@ -324,12 +325,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch6_000.Down;
-                    case ELang.En1__1: return lang.En6_001.Down;
-                    case ELang.Fr2__2: return lang.Fr6_002.Down;
-                    case ELang.Jp3__3: return lang.Jp6_003.Down;
-                    case ELang.Ru4__4: return lang.Ru6_004.Down;
-                    case ELang.Es5__5: return lang.Es6_005.Down;
+                    case ELang._1Ch: return lang.Ch6_000.Down;
+                    case ELang._2En: return lang.En6_001.Down;
+                    case ELang._3Fr: return lang.Fr6_002.Down;
+                    case ELang._4Jp: return lang.Jp6_003.Down;
+                    case ELang._5Ru: return lang.Ru6_004.Down;
+                    case ELang._6Es: return lang.Es6_005.Down;
                     default: { return lang.Ch6_000.Down; }
                 }
             }
@@ -340,12 +341,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch6_000;
-                    case ELang.En1__1: return lang.En6_001;
-                    case ELang.Fr2__2: return lang.Fr6_002;
-                    case ELang.Jp3__3: return lang.Jp6_003;
-                    case ELang.Ru4__4: return lang.Ru6_004;
-                    case ELang.Es5__5: return lang.Es6_005;
+                    case ELang._1Ch: return lang.Ch6_000;
+                    case ELang._2En: return lang.En6_001;
+                    case ELang._3Fr: return lang.Fr6_002;
+                    case ELang._4Jp: return lang.Jp6_003;
+                    case ELang._5Ru: return lang.Ru6_004;
+                    case ELang._6Es: return lang.Es6_005;
                     default: { return lang.Ch6_000; }
                 }
             }
@@ -356,12 +357,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch7_000.Up;
-                    case ELang.En1__1: return lang.En7_001.Up;
-                    case ELang.Fr2__2: return lang.Fr7_002.Up;
-                    case ELang.Jp3__3: return lang.Jp7_003.Up;
-                    case ELang.Ru4__4: return lang.Ru7_004.Up;
-                    case ELang.Es5__5: return lang.Es7_005.Up;
+                    case ELang._1Ch: return lang.Ch7_000.Up;
+                    case ELang._2En: return lang.En7_001.Up;
+                    case ELang._3Fr: return lang.Fr7_002.Up;
+                    case ELang._4Jp: return lang.Jp7_003.Up;
+                    case ELang._5Ru: return lang.Ru7_004.Up;
+                    case ELang._6Es: return lang.Es7_005.Up;
                     default: { return lang.Ch7_000.Down; }
                 }
             }
@@ -372,12 +373,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch7_000.Down;
-                    case ELang.En1__1: return lang.En7_001.Down;
-                    case ELang.Fr2__2: return lang.Fr7_002.Down;
-                    case ELang.Jp3__3: return lang.Jp7_003.Down;
-                    case ELang.Ru4__4: return lang.Ru7_004.Down;
-                    case ELang.Es5__5: return lang.Es7_005.Down;
+                    case ELang._1Ch: return lang.Ch7_000.Down;
+                    case ELang._2En: return lang.En7_001.Down;
+                    case ELang._3Fr: return lang.Fr7_002.Down;
+                    case ELang._4Jp: return lang.Jp7_003.Down;
+                    case ELang._5Ru: return lang.Ru7_004.Down;
+                    case ELang._6Es: return lang.Es7_005.Down;
                     default: { return lang.Ch7_000.Down; }
                 }
             }
@@ -388,12 +389,12 @@ namespace RalriNix._08_UI._2Pause
             {
                 switch (eLang)
                 {
-                    case ELang.Ch0__0: return lang.Ch7_000;
-                    case ELang.En1__1: return lang.En7_001;
-                    case ELang.Fr2__2: return lang.Fr7_002;
-                    case ELang.Jp3__3: return lang.Jp7_003;
-                    case ELang.Ru4__4: return lang.Ru7_004;
-                    case ELang.Es5__5: return lang.Es7_005;
+                    case ELang._1Ch: return lang.Ch7_000;
+                    case ELang._2En: return lang.En7_001;
+                    case ELang._3Fr: return lang.Fr7_002;
+                    case ELang._4Jp: return lang.Jp7_003;
+                    case ELang._5Ru: return lang.Ru7_004;
+                    case ELang._6Es: return lang.Es7_005;
                     default: { return lang.Ch7_000; }
                 }
             }
@@ -419,7 +420,7 @@ namespace RalriNix._08_UI._2Pause
         public void Draw()
         {
             // While the game is over, nothing is drawn or handled here, except on level Lv15__15.
-            if (Game1.IsGameOver && Cfg.eLv != ELv.Lv15__15) return;
+            if (Game1.IsGameOver && Cfg.eLv != ELv.G5) return;
             // The guard clears only once J is released. This keeps the J press that led here from
             // also moving or confirming the selection.
             if (isFirstRun) if (!InputChk.IsJ) isFirstRun = false;

@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using AldeRen;
+using MenuStr = AldeRen.MenuStr;
 using RalriNix._08_UI._1MenuLv;
 using ContentSys;
 

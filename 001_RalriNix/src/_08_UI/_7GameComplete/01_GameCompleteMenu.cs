@@ -5,18 +5,10 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using RalriNix._00_Hlp;
 using RalriNix._00_Hlp.Effect2D;
-using RalriNix._01_Elev.G3_Boss;
-using RalriNix._02_Stage;
-using RalriNix._03_Draw;
-using RalriNix._03_Draw._2D;
-using RalriNix._04_Steam.Character;
 using RalriNix._08_UI;
 using RalriNix._08_UI._1MenuLv;
-using RalriNix._09_Sound;
-using RalriNix._09_Sound._1_FromC05;
 using ContentSys;
 using AldeRen;
-using Spl;
 
 namespace RalriNix._08_UI._7GameComplete
 {

@@ -10,12 +10,12 @@ namespace RalriNix._09_BG._2Comp_Ctrl {
         public _1Comp._1TranToB.Ctrl _99_TranToB_G4;
         public _1Comp.G4._09_TopPtc.Ctrl2 _00_TopPic;
         public _1Comp._1BToTran.Ctrl _00_BToTran;
-        public _1Comp.G4._10_漩涡云.Ctrl _10_漩涡云;
+        public _1Comp.G4._10_漩涡云.SwirlBackground _10_漩涡云;
         public _1Comp.G4._20_左下右上云.Ctrl _20_左下右上云;
         public _1Comp.G4._30_Magic大法阵.Ctrl _30_Magic大法阵;
         public _1Comp.G4._40_底层淡云.Ctrl _40_底层淡云;
         public _1Comp.G4._50_3DBackground.Ctrl _50_3DBg;
-        public _1Comp.G4._60_Ptc1.Ctrl _60_ptcs;
+        public RalriNix.BG.Comp.G4.Particles.ParticleBackground _60_ptcs;
         public _1Comp.G4._61_Ptc2.Ctrl _61_ptc;
 
         #region 梅，3，快速渐变为蓝金左右部分，设定顺序确保算法没问题
@@ -66,7 +66,7 @@ namespace RalriNix._09_BG._2Comp_Ctrl {
             _g.Components.Add(_20_左下右上云);
         }
         void 漩涡云(Game1 _g, int _order) {
-            _10_漩涡云 = new _1Comp.G4._10_漩涡云.Ctrl(_g);
+            _10_漩涡云 = new _1Comp.G4._10_漩涡云.SwirlBackground(_g);
             _10_漩涡云.DrawOrder = _order;
             _10_漩涡云.Initialize();
             _10_漩涡云.Init();
@@ -98,7 +98,7 @@ namespace RalriNix._09_BG._2Comp_Ctrl {
         /// Init and SetOverAll leave them out.
         /// </summary>
         void _ptcs(Game1 _g, int _order) {
-            _60_ptcs = new _1Comp.G4._60_Ptc1.Ctrl(_g);
+            _60_ptcs = new RalriNix.BG.Comp.G4.Particles.ParticleBackground(_g);
             _60_ptcs.DrawOrder = _order;
             _60_ptcs.Initialize();
             _60_ptcs.Init();

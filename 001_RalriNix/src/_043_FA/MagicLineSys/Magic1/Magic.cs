@@ -1,33 +1,9 @@
-using ContentSys.Content;
 using AldeRen;
-using AldeRen.IOSys;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
-using AldeRen.Ctrl;
-using AldeRen.CtrlCflt;
-using AldeRen.Ctrl.ComList;
-using AldeRen.Out.TxtEtl;
-using MC;
-using AldeRen.Ctrl.Cmd;
-using AldeRen.MultMaps._05;
-using _043_FA;
-using ScoresMain;
-using AldeRen.Out.SettingEtl;
-using AldeRen.SpriteWork._00OriData;
-using MM10;
-using MvSys;
-using ShuffleTest;
-using Der._00_Spc;
-using Ptcs;
-using AldeRen.SpriteWork._03Ale;
-using AldeRen.SpriteWork._05Magic;
-using AldeRen.Ctrl5;
-using ZL;
-using RalriNix._03_MultMap;
 using AldeRen.Ptp;
-using AldeRen.Ctrl.Pwo;
 
 namespace RalriNix._043_FA.MagicLineSys.Magic1
 {

@@ -80,7 +80,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副1_L1.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副1_L1.ptp.RealPos) != 0;
         }
 
         bool _1_Radiation_Sub_L2(int i)
@@ -89,7 +89,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副1_L2.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副1_L2.ptp.RealPos) != 0;
         }
 
         bool _1_Radiation_Sub_L3(int i)
@@ -98,7 +98,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副1_L3.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副1_L3.ptp.RealPos) != 0;
         }
 
         bool _1_Radiation_Sub_R1(int i)
@@ -107,7 +107,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副1_R1.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副1_R1.ptp.RealPos) != 0;
         }
 
         bool _1_Radiation_Sub_R2(int i)
@@ -116,7 +116,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副1_R2.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副1_R2.ptp.RealPos) != 0;
         }
 
         bool _1_Radiation_Sub_R3(int i)
@@ -125,7 +125,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副1_R3.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副1_R3.ptp.RealPos) != 0;
         }
 
         #endregion
@@ -178,7 +178,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副2_L1.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副2_L1.ptp.RealPos) != 0;
         }
 
         bool _2_Concentrate_Sub_L2(int i)
@@ -187,7 +187,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副2_L2.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副2_L2.ptp.RealPos) != 0;
         }
 
         bool _2_Concentrate_Sub_L3(int i)
@@ -196,7 +196,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副2_L3.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副2_L3.ptp.RealPos) != 0;
         }
 
         bool _2_Concentrate_Sub_R1(int i)
@@ -205,7 +205,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副2_R1.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副2_R1.ptp.RealPos) != 0;
         }
 
         bool _2_Concentrate_Sub_R2(int i)
@@ -214,7 +214,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副2_R2.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副2_R2.ptp.RealPos) != 0;
         }
 
         bool _2_Concentrate_Sub_R3(int i)
@@ -223,7 +223,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副2_R3.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副2_R3.ptp.RealPos) != 0;
         }
 
         #endregion
@@ -253,7 +253,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.副3_1.ptp.RealPos) != ECollRslt.Non;
+                        Game1.Braver.副3_1.ptp.RealPos) != 0;
         }
 
         #endregion
@@ -279,7 +279,7 @@ namespace RalriNix._043_FA.MagicLineSys.Magic2
                         Magic_Coll.Pos[i],
                         Magic_Coll.Rec[i],
                         5, 5,
-                        Game1.Braver.Blt_2Way.blt[j].Pos[k]) != ECollRslt.Non;
+                        Game1.Braver.Blt_2Way.blt[j].Pos[k]) != 0;
         }
     }
 }

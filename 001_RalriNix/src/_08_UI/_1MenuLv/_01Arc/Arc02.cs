@@ -1,8 +1,6 @@
 namespace RalriNix._08_UI._1MenuLv._01Arc {
     using RalriNix._00_Hlp;
-    using RalriNix._00_Hlp._08_UI;
     using RalriNix._08_UI;
-    using RalriNix._08_UI._A_BtnOBJ;
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Graphics;
     using AldeRen;
@@ -28,12 +26,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public string Title_Up {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch0_000.Up;
-                    case ELang.En1: return lang.En0_001.Up;
-                    case ELang.Fr2: return lang.Fr0_002.Up;
-                    case ELang.Jp3: return lang.Jp0_003.Up;
-                    case ELang.Ru4: return lang.Ru0_004.Up;
-                    case ELang.Es5: return lang.Es0_005.Up;
+                    case ELang._1Ch: return lang.Ch0_000.Up;
+                    case ELang._2En: return lang.En0_001.Up;
+                    case ELang._3Fr: return lang.Fr0_002.Up;
+                    case ELang._4Jp: return lang.Jp0_003.Up;
+                    case ELang._5Ru: return lang.Ru0_004.Up;
+                    case ELang._6Es: return lang.Es0_005.Up;
                     default: return lang.Ch0_000.Up;
                 }
             }
@@ -42,12 +40,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public string Title_Down {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch0_000.Down;
-                    case ELang.En1: return lang.En0_001.Down;
-                    case ELang.Fr2: return lang.Fr0_002.Down;
-                    case ELang.Jp3: return lang.Jp0_003.Down;
-                    case ELang.Ru4: return lang.Ru0_004.Down;
-                    case ELang.Es5: return lang.Es0_005.Down;
+                    case ELang._1Ch: return lang.Ch0_000.Down;
+                    case ELang._2En: return lang.En0_001.Down;
+                    case ELang._3Fr: return lang.Fr0_002.Down;
+                    case ELang._4Jp: return lang.Jp0_003.Down;
+                    case ELang._5Ru: return lang.Ru0_004.Down;
+                    case ELang._6Es: return lang.Es0_005.Down;
                     default: return lang.Ch0_000.Down;
                 }
             }
@@ -56,12 +54,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public string Itm1_Up {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch1_000.Up;
-                    case ELang.En1: return lang.En1_001.Up;
-                    case ELang.Fr2: return lang.Fr1_002.Up;
-                    case ELang.Jp3: return lang.Jp1_003.Up;
-                    case ELang.Ru4: return lang.Ru1_004.Up;
-                    case ELang.Es5: return lang.Es1_005.Up;
+                    case ELang._1Ch: return lang.Ch1_000.Up;
+                    case ELang._2En: return lang.En1_001.Up;
+                    case ELang._3Fr: return lang.Fr1_002.Up;
+                    case ELang._4Jp: return lang.Jp1_003.Up;
+                    case ELang._5Ru: return lang.Ru1_004.Up;
+                    case ELang._6Es: return lang.Es1_005.Up;
                     default: return lang.Ch1_000.Down;
                 }
             }
@@ -69,12 +67,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public string Itm1_Down {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch1_000.Down;
-                    case ELang.En1: return lang.En1_001.Down;
-                    case ELang.Fr2: return lang.Fr1_002.Down;
-                    case ELang.Jp3: return lang.Jp1_003.Down;
-                    case ELang.Ru4: return lang.Ru1_004.Down;
-                    case ELang.Es5: return lang.Es1_005.Down;
+                    case ELang._1Ch: return lang.Ch1_000.Down;
+                    case ELang._2En: return lang.En1_001.Down;
+                    case ELang._3Fr: return lang.Fr1_002.Down;
+                    case ELang._4Jp: return lang.Jp1_003.Down;
+                    case ELang._5Ru: return lang.Ru1_004.Down;
+                    case ELang._6Es: return lang.Es1_005.Down;
                     default: return lang.Ch1_000.Down;
                 }
             }
@@ -86,12 +84,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public MMenuItm Itm1_Des {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch1_000;
-                    case ELang.En1: return lang.En1_001;
-                    case ELang.Fr2: return lang.Fr1_002;
-                    case ELang.Jp3: return lang.Jp1_003;
-                    case ELang.Ru4: return lang.Ru1_004;
-                    case ELang.Es5: return lang.Es1_005;
+                    case ELang._1Ch: return lang.Ch1_000;
+                    case ELang._2En: return lang.En1_001;
+                    case ELang._3Fr: return lang.Fr1_002;
+                    case ELang._4Jp: return lang.Jp1_003;
+                    case ELang._5Ru: return lang.Ru1_004;
+                    case ELang._6Es: return lang.Es1_005;
                     default: return lang.Ch1_000;
                 }
             }
@@ -100,12 +98,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public string Itm2_Up {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch2_000.Up;
-                    case ELang.En1: return lang.En2_001.Up;
-                    case ELang.Fr2: return lang.Fr2_002.Up;
-                    case ELang.Jp3: return lang.Jp2_003.Up;
-                    case ELang.Ru4: return lang.Ru2_004.Up;
-                    case ELang.Es5: return lang.Es2_005.Up;
+                    case ELang._1Ch: return lang.Ch2_000.Up;
+                    case ELang._2En: return lang.En2_001.Up;
+                    case ELang._3Fr: return lang.Fr2_002.Up;
+                    case ELang._4Jp: return lang.Jp2_003.Up;
+                    case ELang._5Ru: return lang.Ru2_004.Up;
+                    case ELang._6Es: return lang.Es2_005.Up;
                     default: return lang.Ch2_000.Down;
                 }
             }
@@ -113,12 +111,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public string Itm2_Down {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch2_000.Down;
-                    case ELang.En1: return lang.En2_001.Down;
-                    case ELang.Fr2: return lang.Fr2_002.Down;
-                    case ELang.Jp3: return lang.Jp2_003.Down;
-                    case ELang.Ru4: return lang.Ru2_004.Down;
-                    case ELang.Es5: return lang.Es2_005.Down;
+                    case ELang._1Ch: return lang.Ch2_000.Down;
+                    case ELang._2En: return lang.En2_001.Down;
+                    case ELang._3Fr: return lang.Fr2_002.Down;
+                    case ELang._4Jp: return lang.Jp2_003.Down;
+                    case ELang._5Ru: return lang.Ru2_004.Down;
+                    case ELang._6Es: return lang.Es2_005.Down;
                     default: return lang.Ch2_000.Down;
                 }
             }
@@ -126,12 +124,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public MMenuItm Itm2_Des {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch2_000;
-                    case ELang.En1: return lang.En2_001;
-                    case ELang.Fr2: return lang.Fr2_002;
-                    case ELang.Jp3: return lang.Jp2_003;
-                    case ELang.Ru4: return lang.Ru2_004;
-                    case ELang.Es5: return lang.Es2_005;
+                    case ELang._1Ch: return lang.Ch2_000;
+                    case ELang._2En: return lang.En2_001;
+                    case ELang._3Fr: return lang.Fr2_002;
+                    case ELang._4Jp: return lang.Jp2_003;
+                    case ELang._5Ru: return lang.Ru2_004;
+                    case ELang._6Es: return lang.Es2_005;
                     default: return lang.Ch2_000;
                 }
             }
@@ -140,12 +138,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public string Itm3_Up {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch3_000.Up;
-                    case ELang.En1: return lang.En3_001.Up;
-                    case ELang.Fr2: return lang.Fr3_002.Up;
-                    case ELang.Jp3: return lang.Jp3_003.Up;
-                    case ELang.Ru4: return lang.Ru3_004.Up;
-                    case ELang.Es5: return lang.Es3_005.Up;
+                    case ELang._1Ch: return lang.Ch3_000.Up;
+                    case ELang._2En: return lang.En3_001.Up;
+                    case ELang._3Fr: return lang.Fr3_002.Up;
+                    case ELang._4Jp: return lang.Jp3_003.Up;
+                    case ELang._5Ru: return lang.Ru3_004.Up;
+                    case ELang._6Es: return lang.Es3_005.Up;
                     default: return lang.Ch3_000.Down;
                 }
             }
@@ -153,12 +151,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public string Itm3_Down {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch3_000.Down;
-                    case ELang.En1: return lang.En3_001.Down;
-                    case ELang.Fr2: return lang.Fr3_002.Down;
-                    case ELang.Jp3: return lang.Jp3_003.Down;
-                    case ELang.Ru4: return lang.Ru3_004.Down;
-                    case ELang.Es5: return lang.Es3_005.Down;
+                    case ELang._1Ch: return lang.Ch3_000.Down;
+                    case ELang._2En: return lang.En3_001.Down;
+                    case ELang._3Fr: return lang.Fr3_002.Down;
+                    case ELang._4Jp: return lang.Jp3_003.Down;
+                    case ELang._5Ru: return lang.Ru3_004.Down;
+                    case ELang._6Es: return lang.Es3_005.Down;
                     default: return lang.Ch3_000.Down;
                 }
             }
@@ -166,12 +164,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public MMenuItm Itm3_Des {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch3_000;
-                    case ELang.En1: return lang.En3_001;
-                    case ELang.Fr2: return lang.Fr3_002;
-                    case ELang.Jp3: return lang.Jp3_003;
-                    case ELang.Ru4: return lang.Ru3_004;
-                    case ELang.Es5: return lang.Es3_005;
+                    case ELang._1Ch: return lang.Ch3_000;
+                    case ELang._2En: return lang.En3_001;
+                    case ELang._3Fr: return lang.Fr3_002;
+                    case ELang._4Jp: return lang.Jp3_003;
+                    case ELang._5Ru: return lang.Ru3_004;
+                    case ELang._6Es: return lang.Es3_005;
                     default: return lang.Ch3_000;
                 }
             }
@@ -183,12 +181,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public string Itm7_Up {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch7_000.Up;
-                    case ELang.En1: return lang.En7_001.Up;
-                    case ELang.Fr2: return lang.Fr7_002.Up;
-                    case ELang.Jp3: return lang.Jp7_003.Up;
-                    case ELang.Ru4: return lang.Ru7_004.Up;
-                    case ELang.Es5: return lang.Es7_005.Up;
+                    case ELang._1Ch: return lang.Ch7_000.Up;
+                    case ELang._2En: return lang.En7_001.Up;
+                    case ELang._3Fr: return lang.Fr7_002.Up;
+                    case ELang._4Jp: return lang.Jp7_003.Up;
+                    case ELang._5Ru: return lang.Ru7_004.Up;
+                    case ELang._6Es: return lang.Es7_005.Up;
                     default: return lang.Ch7_000.Down;
                 }
             }
@@ -196,12 +194,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public string Itm7_Down {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch7_000.Down;
-                    case ELang.En1: return lang.En7_001.Down;
-                    case ELang.Fr2: return lang.Fr7_002.Down;
-                    case ELang.Jp3: return lang.Jp7_003.Down;
-                    case ELang.Ru4: return lang.Ru7_004.Down;
-                    case ELang.Es5: return lang.Es7_005.Down;
+                    case ELang._1Ch: return lang.Ch7_000.Down;
+                    case ELang._2En: return lang.En7_001.Down;
+                    case ELang._3Fr: return lang.Fr7_002.Down;
+                    case ELang._4Jp: return lang.Jp7_003.Down;
+                    case ELang._5Ru: return lang.Ru7_004.Down;
+                    case ELang._6Es: return lang.Es7_005.Down;
                     default: return lang.Ch7_000.Down;
                 }
             }
@@ -209,12 +207,12 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         public MMenuItm Itm7_Des {
             get {
                 switch ( eLang ) {
-                    case ELang.Ch0: return lang.Ch7_000;
-                    case ELang.En1: return lang.En7_001;
-                    case ELang.Fr2: return lang.Fr7_002;
-                    case ELang.Jp3: return lang.Jp7_003;
-                    case ELang.Ru4: return lang.Ru7_004;
-                    case ELang.Es5: return lang.Es7_005;
+                    case ELang._1Ch: return lang.Ch7_000;
+                    case ELang._2En: return lang.En7_001;
+                    case ELang._3Fr: return lang.Fr7_002;
+                    case ELang._4Jp: return lang.Jp7_003;
+                    case ELang._5Ru: return lang.Ru7_004;
+                    case ELang._6Es: return lang.Es7_005;
                     default: return lang.Ch7_000;
                 }
             }
@@ -647,21 +645,21 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         /// </summary>
         private void Do_Delay_Radiation() {
             Cfg.eCoverFireType = ECoverFireType.E1Normal_Radiation;
-            Cfg.eLv = ELv.E1_Arc1With2;
+            Cfg.eLv = ELv.MainMenu_Title;
             Cfg.eBombType = EBombType.E0Bomb;
             Game1.UI.menuTitle.Init();
         }
 
         private void Do_Delay_Concentrate() {
             Cfg.eCoverFireType = ECoverFireType.E2Concentrate;
-            Cfg.eLv = ELv.E1_Arc1With2;
+            Cfg.eLv = ELv.MainMenu_Title;
             Cfg.eBombType = EBombType.E0Bomb;
             Game1.UI.menuTitle.Init();
         }
 
         private void Do_Delay_Trace() {
             Cfg.eCoverFireType = ECoverFireType.E3Trace;
-            Cfg.eLv = ELv.E1_Arc1With2;
+            Cfg.eLv = ELv.MainMenu_Title;
             Cfg.eBombType = EBombType.E0Bomb;
             Game1.UI.menuTitle.Init();
         }
@@ -671,7 +669,7 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         /// re-initialised so its selection starts on item 1.
         /// </summary>
         private void Do_Delay_Back() {
-            Cfg.eLv = ELv.E2_Arc2with1;
+            Cfg.eLv = ELv._01Arc_01;
             Game1.UI.menuMain.menu_arc1.Init();
         }
 
@@ -875,17 +873,17 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         /// the shared helper.
         /// </summary>
         private void Do_Delay_Normal() {
-            Cfg.eDifficulty = EDifficulty.N;
+            Cfg.eDifficulty = EDifficulty._1N;
             Do_Delay_Arcade_Sub();
         }
 
         private void Do_Delay_Hard() {
-            Cfg.eDifficulty = EDifficulty.H;
+            Cfg.eDifficulty = EDifficulty._2H;
             Do_Delay_Arcade_Sub();
         }
 
         private void Do_Delay_Lunatic() {
-            Cfg.eDifficulty = EDifficulty.L;
+            Cfg.eDifficulty = EDifficulty._3L;
             Do_Delay_Arcade_Sub();
         }
 
@@ -894,7 +892,7 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         /// </summary>
         private void Do_Delay_Arcade_Sub() {
             Game1.UI.menuMain.menu_arc2.Init();
-            Cfg.eLv = ELv.E3_Arc1Final;
+            Cfg.eLv = ELv._01Arc_02;
         }
 
         /// <summary>
@@ -904,7 +902,7 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         private void Draw_Delay_Back() {
             Game1.UI.menuMain.menu_main.Init();
             Game1.UI.menuMain.blackToWhite.Init();
-            Cfg.eLv = ELv.E0_Main;
+            Cfg.eLv = ELv.MainMenu;
         }
 
         /// <summary>

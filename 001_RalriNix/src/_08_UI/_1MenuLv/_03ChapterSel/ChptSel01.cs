@@ -72,7 +72,7 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			// item is under the mouse.
 			IsMouseOnItem = false;
 
-			Draw项(Cfg.p1_1, Cfg.p1_2, CttPlay, lang.Itm1_Up, lang.Itm1_Down, isEn: Game1.logMgr.MyGet.GetIsEn_1_Difficulty_N);
+			Draw项(Cfg.p1_1, Cfg.p1_2, CttPlay, lang.Itm1_Up, lang.Itm1_Down, _isEnabled: Game1.logMgr.MyGet.GetIsEn_1_Difficulty_N);
 			if (MenuItem_Rect && Game1.GetIsMouseEn)
 			{
 				Draw_Des(lang.Itm1_Des);
@@ -80,7 +80,7 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 				IsMouseOnItem = true;
 			}
 
-			Draw项(Cfg.p2_1, Cfg.p2_2, CttPlay, lang.Itm2_Up, lang.Itm2_Down, isEn: Game1.logMgr.MyGet.GetIsEn_1_Difficulty_H);
+			Draw项(Cfg.p2_1, Cfg.p2_2, CttPlay, lang.Itm2_Up, lang.Itm2_Down, _isEnabled: Game1.logMgr.MyGet.GetIsEn_1_Difficulty_H);
 			if (MenuItem_Rect && Game1.GetIsMouseEn)
 			{
 				Draw_Des(lang.Itm2_Des);
@@ -88,7 +88,7 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 				IsMouseOnItem = true;
 			}
 
-			Draw项(Cfg.p3_1, Cfg.p3_2, CttPlay, lang.Itm3_Up, lang.Itm3_Down, isEn: Game1.logMgr.MyGet.GetIsEn_1_Difficulty_L);
+			Draw项(Cfg.p3_1, Cfg.p3_2, CttPlay, lang.Itm3_Up, lang.Itm3_Down, _isEnabled: Game1.logMgr.MyGet.GetIsEn_1_Difficulty_L);
 			if (MenuItem_Rect && Game1.GetIsMouseEn)
 			{
 				Draw_Des(lang.Itm3_Des);

@@ -1,4 +1,3 @@
-using RalriNix._01_SYS._0_Cfg.Menu_FileMgr_set.Lang;
 using AldeRen.MenuStr;
 using AldeRen.MenuStr._1MenuLv._03ChapterSel;
 
@@ -32,17 +31,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch0_000.Up;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En0_001.Up;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr0_002.Up;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp0_003.Up;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru0_004.Up;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es0_005.Up;
 					default:
 						return lang.Ch0_000.Up;
@@ -55,17 +54,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch0_000.Down;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En0_001.Down;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr0_002.Down;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp0_003.Down;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru0_004.Down;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es0_005.Down;
 					default:
 						return lang.Ch0_000.Down;
@@ -83,17 +82,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch1_000.Up;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En1_001.Up;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr1_002.Up;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp1_003.Up;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru1_004.Up;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es1_005.Up;
 					default:
 						// The fallback here returns the Down text, unlike the language cases,
@@ -108,17 +107,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch1_000.Down;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En1_001.Down;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr1_002.Down;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp1_003.Down;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru1_004.Down;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es1_005.Down;
 					default:
 						return lang.Ch1_000.Down;
@@ -135,17 +134,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch1_000; 
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En1_001;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr1_002;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp1_003;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru1_004;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es1_005;
 					default:
 						return lang.Ch1_000;
@@ -159,17 +158,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch2_000.Up;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En2_001.Up;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr2_002.Up;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp2_003.Up;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru2_004.Up;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es2_005.Up;
 					default:
 						return lang.Ch2_000.Down;
@@ -182,17 +181,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch2_000.Down;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En2_001.Down;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr2_002.Down;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp2_003.Down;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru2_004.Down;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es2_005.Down;
 					default:
 						return lang.Ch2_000.Down;
@@ -205,17 +204,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch2_000;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En2_001;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr2_002;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp2_003;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru2_004;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es2_005;
 					default:
 						return lang.Ch2_000;
@@ -229,17 +228,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch3_000.Up;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En3_001.Up;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr3_002.Up;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp3_003.Up;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru3_004.Up;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es3_005.Up;
 					default:
 						return lang.Ch3_000.Down;
@@ -252,17 +251,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch3_000.Down;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En3_001.Down;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr3_002.Down;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp3_003.Down;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru3_004.Down;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es3_005.Down;
 					default:
 						return lang.Ch3_000.Down;
@@ -275,17 +274,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch3_000;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En3_001;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr3_002;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp3_003;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru3_004;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es3_005;
 					default:
 						return lang.Ch3_000;
@@ -303,17 +302,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch4_000.Up;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En4_001.Up;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr4_002.Up;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp4_003.Up;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru4_004.Up;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es4_005.Up;
 					default:
 						return lang.Ch4_000.Down;
@@ -326,17 +325,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch4_000.Down;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En4_001.Down;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr4_002.Down;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp4_003.Down;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru4_004.Down;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es4_005.Down;
 					default:
 						return lang.Ch4_000.Down;
@@ -349,17 +348,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch4_000; 
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En4_001;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr4_002;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp4_003;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru4_004;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es4_005;
 					default:
 						return lang.Ch4_000;
@@ -374,17 +373,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch5_000.Up;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En5_001.Up;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr5_002.Up;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp5_003.Up;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru5_004.Up;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es5_005.Up;
 					default:
 						return lang.Ch5_000.Down;
@@ -397,17 +396,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch5_000.Down;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En5_001.Down;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr5_002.Down;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp5_003.Down;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru5_004.Down;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es5_005.Down;
 					default:
 						return lang.Ch5_000.Down;
@@ -420,17 +419,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch5_000;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En5_001;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr5_002;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp5_003;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru5_004;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es5_005;
 					default:
 						return lang.Ch5_000;
@@ -446,17 +445,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch6_000.Up;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En6_001.Up;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr6_002.Up;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp6_003.Up;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru6_004.Up;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es6_005.Up;
 					default:
 						return lang.Ch6_000.Down;
@@ -469,17 +468,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch6_000.Down;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En6_001.Down;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr6_002.Down;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp6_003.Down;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru6_004.Down;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es6_005.Down;
 					default:
 						return lang.Ch6_000.Down;
@@ -492,17 +491,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch6_000;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En6_001;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr6_002;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp6_003;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru6_004;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es6_005;
 					default:
 						return lang.Ch6_000;
@@ -517,17 +516,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch7_000.Up;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En7_001.Up;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr7_002.Up;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp7_003.Up;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru7_004.Up;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es7_005.Up;
 					default:
 						return lang.Ch7_000.Down;
@@ -540,17 +539,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch7_000.Down;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En7_001.Down;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr7_002.Down;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp7_003.Down;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru7_004.Down;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es7_005.Down;
 					default:
 						return lang.Ch7_000.Down;
@@ -563,17 +562,17 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case AldeRen.ELang.简体中文:
+					case AldeRen.ELang._1Ch:
 						return lang.Ch7_000;
-					case AldeRen.ELang.English:
+					case AldeRen.ELang._2En:
 						return lang.En7_001;
-					case AldeRen.ELang.Français:
+					case AldeRen.ELang._3Fr:
 						return lang.Fr7_002;
-					case AldeRen.ELang.日本語:
+					case AldeRen.ELang._4Jp:
 						return lang.Jp7_003;
-					case AldeRen.ELang.Русский:
+					case AldeRen.ELang._5Ru:
 						return lang.Ru7_004;
-					case AldeRen.ELang.Español:
+					case AldeRen.ELang._6Es:
 						return lang.Es7_005;
 					default:
 						return lang.Ch7_000;

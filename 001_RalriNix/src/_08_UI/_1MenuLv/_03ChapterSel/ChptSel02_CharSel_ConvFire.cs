@@ -3,8 +3,6 @@ using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ContentSys;
-using EtcSys;
-using MovSys._0_Obj1Grp.SubB;
 
 namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 {
@@ -208,7 +206,7 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 		/// </summary>
 		void Do_Delay_Back()
 		{
-			Cfg.eLv = ELv.Lv50FarFar;
+			Cfg.eLv = ELv._03ChapterSelect_01;
 		}
 
 		void Draw_KeyBoardChk()
@@ -370,12 +368,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch0_000.Up;
-					case ELang.英文: return lang.En0_001.Up;
-					case ELang.法文: return lang.Fr0_002.Up;
-					case ELang.日文: return lang.Jp0_003.Up;
-					case ELang.俄文: return lang.Ru0_004.Up;
-					case ELang.西班牙: return lang.Es0_005.Up;
+					case ELang._1Ch: return lang.Ch0_000.Up;
+					case ELang._2En: return lang.En0_001.Up;
+					case ELang._3Fr: return lang.Fr0_002.Up;
+					case ELang._4Jp: return lang.Jp0_003.Up;
+					case ELang._5Ru: return lang.Ru0_004.Up;
+					case ELang._6Es: return lang.Es0_005.Up;
 				}
 				return lang.Ch0_000.Up;
 			}
@@ -386,12 +384,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch0_000.Down;
-					case ELang.英文: return lang.En0_001.Down;
-					case ELang.法文: return lang.Fr0_002.Down;
-					case ELang.日文: return lang.Jp0_003.Down;
-					case ELang.俄文: return lang.Ru0_004.Down;
-					case ELang.西班牙: return lang.Es0_005.Down;
+					case ELang._1Ch: return lang.Ch0_000.Down;
+					case ELang._2En: return lang.En0_001.Down;
+					case ELang._3Fr: return lang.Fr0_002.Down;
+					case ELang._4Jp: return lang.Jp0_003.Down;
+					case ELang._5Ru: return lang.Ru0_004.Down;
+					case ELang._6Es: return lang.Es0_005.Down;
 				}
 				return lang.Ch0_000.Down;
 			}
@@ -403,12 +401,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch1_000.Up;
-					case ELang.英文: return lang.En1_001.Up;
-					case ELang.法文: return lang.Fr1_002.Up;
-					case ELang.日文: return lang.Jp1_003.Up;
-					case ELang.俄文: return lang.Ru1_004.Up;
-					case ELang.西班牙: return lang.Es1_005.Up;
+					case ELang._1Ch: return lang.Ch1_000.Up;
+					case ELang._2En: return lang.En1_001.Up;
+					case ELang._3Fr: return lang.Fr1_002.Up;
+					case ELang._4Jp: return lang.Jp1_003.Up;
+					case ELang._5Ru: return lang.Ru1_004.Up;
+					case ELang._6Es: return lang.Es1_005.Up;
 				}
 				return lang.Ch1_000.Down;
 			}
@@ -419,12 +417,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch1_000.Down;
-					case ELang.英文: return lang.En1_001.Down;
-					case ELang.法文: return lang.Fr1_002.Down;
-					case ELang.日文: return lang.Jp1_003.Down;
-					case ELang.俄文: return lang.Ru1_004.Down;
-					case ELang.西班牙: return lang.Es1_005.Down;
+					case ELang._1Ch: return lang.Ch1_000.Down;
+					case ELang._2En: return lang.En1_001.Down;
+					case ELang._3Fr: return lang.Fr1_002.Down;
+					case ELang._4Jp: return lang.Jp1_003.Down;
+					case ELang._5Ru: return lang.Ru1_004.Down;
+					case ELang._6Es: return lang.Es1_005.Down;
 				}
 				return lang.Ch1_000.Down;
 			}
@@ -436,12 +434,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch1_000;
-					case ELang.英文: return lang.En1_001;
-					case ELang.法文: return lang.Fr1_002;
-					case ELang.日文: return lang.Jp1_003;
-					case ELang.俄文: return lang.Ru1_004;
-					case ELang.西班牙: return lang.Es1_005;
+					case ELang._1Ch: return lang.Ch1_000;
+					case ELang._2En: return lang.En1_001;
+					case ELang._3Fr: return lang.Fr1_002;
+					case ELang._4Jp: return lang.Jp1_003;
+					case ELang._5Ru: return lang.Ru1_004;
+					case ELang._6Es: return lang.Es1_005;
 				}
 				return lang.Ch1_000;
 			}
@@ -453,12 +451,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch2_000.Up;
-					case ELang.英文: return lang.En2_001.Up;
-					case ELang.法文: return lang.Fr2_002.Up;
-					case ELang.日文: return lang.Jp2_003.Up;
-					case ELang.俄文: return lang.Ru2_004.Up;
-					case ELang.西班牙: return lang.Es2_005.Up;
+					case ELang._1Ch: return lang.Ch2_000.Up;
+					case ELang._2En: return lang.En2_001.Up;
+					case ELang._3Fr: return lang.Fr2_002.Up;
+					case ELang._4Jp: return lang.Jp2_003.Up;
+					case ELang._5Ru: return lang.Ru2_004.Up;
+					case ELang._6Es: return lang.Es2_005.Up;
 				}
 				return lang.Ch2_000.Down;
 			}
@@ -469,12 +467,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch2_000.Down;
-					case ELang.英文: return lang.En2_001.Down;
-					case ELang.法文: return lang.Fr2_002.Down;
-					case ELang.日文: return lang.Jp2_003.Down;
-					case ELang.俄文: return lang.Ru2_004.Down;
-					case ELang.西班牙: return lang.Es2_005.Down;
+					case ELang._1Ch: return lang.Ch2_000.Down;
+					case ELang._2En: return lang.En2_001.Down;
+					case ELang._3Fr: return lang.Fr2_002.Down;
+					case ELang._4Jp: return lang.Jp2_003.Down;
+					case ELang._5Ru: return lang.Ru2_004.Down;
+					case ELang._6Es: return lang.Es2_005.Down;
 				}
 				return lang.Ch2_000.Down;
 			}
@@ -486,12 +484,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch2_000;
-					case ELang.英文: return lang.En2_001;
-					case ELang.法文: return lang.Fr2_002;
-					case ELang.日文: return lang.Jp2_003;
-					case ELang.俄文: return lang.Ru2_004;
-					case ELang.西班牙: return lang.Es2_005;
+					case ELang._1Ch: return lang.Ch2_000;
+					case ELang._2En: return lang.En2_001;
+					case ELang._3Fr: return lang.Fr2_002;
+					case ELang._4Jp: return lang.Jp2_003;
+					case ELang._5Ru: return lang.Ru2_004;
+					case ELang._6Es: return lang.Es2_005;
 				}
 				return lang.Ch2_000;
 			}
@@ -503,12 +501,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch3_000.Up;
-					case ELang.英文: return lang.En3_001.Up;
-					case ELang.法文: return lang.Fr3_002.Up;
-					case ELang.日文: return lang.Jp3_003.Up;
-					case ELang.俄文: return lang.Ru3_004.Up;
-					case ELang.西班牙: return lang.Es3_005.Up;
+					case ELang._1Ch: return lang.Ch3_000.Up;
+					case ELang._2En: return lang.En3_001.Up;
+					case ELang._3Fr: return lang.Fr3_002.Up;
+					case ELang._4Jp: return lang.Jp3_003.Up;
+					case ELang._5Ru: return lang.Ru3_004.Up;
+					case ELang._6Es: return lang.Es3_005.Up;
 				}
 				return lang.Ch3_000.Down;
 			}
@@ -519,12 +517,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch3_000.Down;
-					case ELang.英文: return lang.En3_001.Down;
-					case ELang.法文: return lang.Fr3_002.Down;
-					case ELang.日文: return lang.Jp3_003.Down;
-					case ELang.俄文: return lang.Ru3_004.Down;
-					case ELang.西班牙: return lang.Es3_005.Down;
+					case ELang._1Ch: return lang.Ch3_000.Down;
+					case ELang._2En: return lang.En3_001.Down;
+					case ELang._3Fr: return lang.Fr3_002.Down;
+					case ELang._4Jp: return lang.Jp3_003.Down;
+					case ELang._5Ru: return lang.Ru3_004.Down;
+					case ELang._6Es: return lang.Es3_005.Down;
 				}
 				return lang.Ch3_000.Down;
 			}
@@ -536,12 +534,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch3_000;
-					case ELang.英文: return lang.En3_001;
-					case ELang.法文: return lang.Fr3_002;
-					case ELang.日文: return lang.Jp3_003;
-					case ELang.俄文: return lang.Ru3_004;
-					case ELang.西班牙: return lang.Es3_005;
+					case ELang._1Ch: return lang.Ch3_000;
+					case ELang._2En: return lang.En3_001;
+					case ELang._3Fr: return lang.Fr3_002;
+					case ELang._4Jp: return lang.Jp3_003;
+					case ELang._5Ru: return lang.Ru3_004;
+					case ELang._6Es: return lang.Es3_005;
 				}
 				return lang.Ch3_000;
 			}
@@ -553,12 +551,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch4_000.Up;
-					case ELang.英文: return lang.En4_001.Up;
-					case ELang.法文: return lang.Fr4_002.Up;
-					case ELang.日文: return lang.Jp4_003.Up;
-					case ELang.俄文: return lang.Ru4_004.Up;
-					case ELang.西班牙: return lang.Es4_005.Up;
+					case ELang._1Ch: return lang.Ch4_000.Up;
+					case ELang._2En: return lang.En4_001.Up;
+					case ELang._3Fr: return lang.Fr4_002.Up;
+					case ELang._4Jp: return lang.Jp4_003.Up;
+					case ELang._5Ru: return lang.Ru4_004.Up;
+					case ELang._6Es: return lang.Es4_005.Up;
 				}
 				return lang.Ch4_000.Down;
 			}
@@ -569,12 +567,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch4_000.Down;
-					case ELang.英文: return lang.En4_001.Down;
-					case ELang.法文: return lang.Fr4_002.Down;
-					case ELang.日文: return lang.Jp4_003.Down;
-					case ELang.俄文: return lang.Ru4_004.Down;
-					case ELang.西班牙: return lang.Es4_005.Down;
+					case ELang._1Ch: return lang.Ch4_000.Down;
+					case ELang._2En: return lang.En4_001.Down;
+					case ELang._3Fr: return lang.Fr4_002.Down;
+					case ELang._4Jp: return lang.Jp4_003.Down;
+					case ELang._5Ru: return lang.Ru4_004.Down;
+					case ELang._6Es: return lang.Es4_005.Down;
 				}
 				return lang.Ch4_000.Down;
 			}
@@ -586,12 +584,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch4_000;
-					case ELang.英文: return lang.En4_001;
-					case ELang.法文: return lang.Fr4_002;
-					case ELang.日文: return lang.Jp4_003;
-					case ELang.俄文: return lang.Ru4_004;
-					case ELang.西班牙: return lang.Es4_005;
+					case ELang._1Ch: return lang.Ch4_000;
+					case ELang._2En: return lang.En4_001;
+					case ELang._3Fr: return lang.Fr4_002;
+					case ELang._4Jp: return lang.Jp4_003;
+					case ELang._5Ru: return lang.Ru4_004;
+					case ELang._6Es: return lang.Es4_005;
 				}
 				return lang.Ch4_000;
 			}
@@ -603,12 +601,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch5_000.Up;
-					case ELang.英文: return lang.En5_001.Up;
-					case ELang.法文: return lang.Fr5_002.Up;
-					case ELang.日文: return lang.Jp5_003.Up;
-					case ELang.俄文: return lang.Ru5_004.Up;
-					case ELang.西班牙: return lang.Es5_005.Up;
+					case ELang._1Ch: return lang.Ch5_000.Up;
+					case ELang._2En: return lang.En5_001.Up;
+					case ELang._3Fr: return lang.Fr5_002.Up;
+					case ELang._4Jp: return lang.Jp5_003.Up;
+					case ELang._5Ru: return lang.Ru5_004.Up;
+					case ELang._6Es: return lang.Es5_005.Up;
 				}
 				return lang.Ch5_000.Down;
 			}
@@ -619,12 +617,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch5_000.Down;
-					case ELang.英文: return lang.En5_001.Down;
-					case ELang.法文: return lang.Fr5_002.Down;
-					case ELang.日文: return lang.Jp5_003.Down;
-					case ELang.俄文: return lang.Ru5_004.Down;
-					case ELang.西班牙: return lang.Es5_005.Down;
+					case ELang._1Ch: return lang.Ch5_000.Down;
+					case ELang._2En: return lang.En5_001.Down;
+					case ELang._3Fr: return lang.Fr5_002.Down;
+					case ELang._4Jp: return lang.Jp5_003.Down;
+					case ELang._5Ru: return lang.Ru5_004.Down;
+					case ELang._6Es: return lang.Es5_005.Down;
 				}
 				return lang.Ch5_000.Down;
 			}
@@ -636,12 +634,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch5_000;
-					case ELang.英文: return lang.En5_001;
-					case ELang.法文: return lang.Fr5_002;
-					case ELang.日文: return lang.Jp5_003;
-					case ELang.俄文: return lang.Ru5_004;
-					case ELang.西班牙: return lang.Es5_005;
+					case ELang._1Ch: return lang.Ch5_000;
+					case ELang._2En: return lang.En5_001;
+					case ELang._3Fr: return lang.Fr5_002;
+					case ELang._4Jp: return lang.Jp5_003;
+					case ELang._5Ru: return lang.Ru5_004;
+					case ELang._6Es: return lang.Es5_005;
 				}
 				return lang.Ch5_000;
 			}
@@ -654,12 +652,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch6_000.Up;
-					case ELang.英文: return lang.En6_001.Up;
-					case ELang.法文: return lang.Fr6_002.Up;
-					case ELang.日文: return lang.Jp6_003.Up;
-					case ELang.俄文: return lang.Ru6_004.Up;
-					case ELang.西班牙: return lang.Es6_005.Up;
+					case ELang._1Ch: return lang.Ch6_000.Up;
+					case ELang._2En: return lang.En6_001.Up;
+					case ELang._3Fr: return lang.Fr6_002.Up;
+					case ELang._4Jp: return lang.Jp6_003.Up;
+					case ELang._5Ru: return lang.Ru6_004.Up;
+					case ELang._6Es: return lang.Es6_005.Up;
 				}
 				return lang.Ch6_000.Down;
 			}
@@ -670,12 +668,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch6_000.Down;
-					case ELang.英文: return lang.En6_001.Down;
-					case ELang.法文: return lang.Fr6_002.Down;
-					case ELang.日文: return lang.Jp6_003.Down;
-					case ELang.俄文: return lang.Ru6_004.Down;
-					case ELang.西班牙: return lang.Es6_005.Down;
+					case ELang._1Ch: return lang.Ch6_000.Down;
+					case ELang._2En: return lang.En6_001.Down;
+					case ELang._3Fr: return lang.Fr6_002.Down;
+					case ELang._4Jp: return lang.Jp6_003.Down;
+					case ELang._5Ru: return lang.Ru6_004.Down;
+					case ELang._6Es: return lang.Es6_005.Down;
 				}
 				return lang.Ch6_000.Down;
 			}
@@ -687,12 +685,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch6_000;
-					case ELang.英文: return lang.En6_001;
-					case ELang.法文: return lang.Fr6_002;
-					case ELang.日文: return lang.Jp6_003;
-					case ELang.俄文: return lang.Ru6_004;
-					case ELang.西班牙: return lang.Es6_005;
+					case ELang._1Ch: return lang.Ch6_000;
+					case ELang._2En: return lang.En6_001;
+					case ELang._3Fr: return lang.Fr6_002;
+					case ELang._4Jp: return lang.Jp6_003;
+					case ELang._5Ru: return lang.Ru6_004;
+					case ELang._6Es: return lang.Es6_005;
 				}
 				return lang.Ch6_000;
 			}
@@ -705,12 +703,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch7_000.Up;
-					case ELang.英文: return lang.En7_001.Up;
-					case ELang.法文: return lang.Fr7_002.Up;
-					case ELang.日文: return lang.Jp7_003.Up;
-					case ELang.俄文: return lang.Ru7_004.Up;
-					case ELang.西班牙: return lang.Es7_005.Up;
+					case ELang._1Ch: return lang.Ch7_000.Up;
+					case ELang._2En: return lang.En7_001.Up;
+					case ELang._3Fr: return lang.Fr7_002.Up;
+					case ELang._4Jp: return lang.Jp7_003.Up;
+					case ELang._5Ru: return lang.Ru7_004.Up;
+					case ELang._6Es: return lang.Es7_005.Up;
 				}
 				return lang.Ch7_000.Down;
 			}
@@ -721,12 +719,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch7_000.Down;
-					case ELang.英文: return lang.En7_001.Down;
-					case ELang.法文: return lang.Fr7_002.Down;
-					case ELang.日文: return lang.Jp7_003.Down;
-					case ELang.俄文: return lang.Ru7_004.Down;
-					case ELang.西班牙: return lang.Es7_005.Down;
+					case ELang._1Ch: return lang.Ch7_000.Down;
+					case ELang._2En: return lang.En7_001.Down;
+					case ELang._3Fr: return lang.Fr7_002.Down;
+					case ELang._4Jp: return lang.Jp7_003.Down;
+					case ELang._5Ru: return lang.Ru7_004.Down;
+					case ELang._6Es: return lang.Es7_005.Down;
 				}
 				return lang.Ch7_000.Down;
 			}
@@ -738,12 +736,12 @@ namespace RalriNix._08_UI._1MenuLv._03ChapterSel
 			{
 				switch (eLang)
 				{
-					case ELang.中文: return lang.Ch7_000;
-					case ELang.英文: return lang.En7_001;
-					case ELang.法文: return lang.Fr7_002;
-					case ELang.日文: return lang.Jp7_003;
-					case ELang.俄文: return lang.Ru7_004;
-					case ELang.西班牙: return lang.Es7_005;
+					case ELang._1Ch: return lang.Ch7_000;
+					case ELang._2En: return lang.En7_001;
+					case ELang._3Fr: return lang.Fr7_002;
+					case ELang._4Jp: return lang.Jp7_003;
+					case ELang._5Ru: return lang.Ru7_004;
+					case ELang._6Es: return lang.Es7_005;
 				}
 				return lang.Ch7_000;
 			}

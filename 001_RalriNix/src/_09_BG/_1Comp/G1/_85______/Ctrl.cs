@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using System.Windows.Forms;
 
 using AldeRen;
 using RalriNix._09_BG;
@@ -471,7 +470,7 @@ namespace RalriNix._09_BG._1Comp.G1._85_左下右上云
 
             // A near-gray color with each channel between 137 and 143, fully opaque. cCopy keeps
             // it as the target for IncreaseColor.
-            c = new Color((byte)RanHlp.Int(137, 143), (byte)RanHlp.Int(137, 143), (byte)RanHlp.Int(137, 143), 255);
+            c = new Color((byte)RanHlp.Int(137, 143), (byte)RanHlp.Int(137, 143), (byte)RanHlp.Int(137, 143), (byte)255);
             cCopy = c;
         }
         /// <summary>

@@ -1,4 +1,3 @@
-using FA2;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using AldeRen;
-using RalriNix._029_Cfg;
-using RalriNix._02_GameSys;
-using RalriNix._03_Stage.Cl;
-using RalriNix._06_Eny._1CtrlBase;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
@@ -518,7 +514,7 @@ namespace RalriNix._09_BG._1Comp.G2.Bg95_CloudLess
             // Colours are kept very dark and almost transparent (alpha 7), so many overlapping
             // clouds build up only a faint tint. The channel range goes from cMin up to whatever
             // bound RanHlp.Int applies.
-            c = new Color((byte)RanHlp.Int(cMin, cMax), (byte)RanHlp.Int(cMin, cMax), (byte)RanHlp.Int(cMin, cMax), cAlpha);
+            c = new Color((byte)RanHlp.Int(cMin, cMax), (byte)RanHlp.Int(cMin, cMax), (byte)RanHlp.Int(cMin, cMax), (byte)cAlpha);
             // cCopy keeps the spawn colour as the target that IncreaseColor climbs back toward.
             cCopy = c;
         }

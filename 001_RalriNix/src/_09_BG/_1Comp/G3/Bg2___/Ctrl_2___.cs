@@ -1,4 +1,3 @@
-using Game1;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace RalriNix._09_BG._1Comp.G3.Bg2_河流

@@ -1,5 +1,4 @@
 using RalriNix._09_BG._1Comp.G3.Bg2_河流.鱼;
-using Game1;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace RalriNix._09_BG._1Comp.G3.Bg2_河流

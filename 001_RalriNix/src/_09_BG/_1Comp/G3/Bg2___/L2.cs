@@ -1,6 +1,6 @@
 using RalriNix._043_FA._1_Inv;
 using ContentSys;
-using Game1;
+using static RalriNix.Game1;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

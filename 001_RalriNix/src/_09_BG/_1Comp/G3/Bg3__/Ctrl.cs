@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using AldeRen;
-using _00_Main.Main;
 using RalriNix._09_BG._1Comp.G3.Bg3_梅.R.R3;
 
 namespace RalriNix._09_BG._1Comp.G3.Bg3_梅

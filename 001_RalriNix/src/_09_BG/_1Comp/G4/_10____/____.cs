@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using AldeRen;
+using SwirlCloud_16 = RalriNix._09_BG._1Comp.G2.Bg88_漩涡云.SwirlCloud_16;
 
 namespace RalriNix._09_BG._1Comp.G4._10_漩涡云
 {
@@ -149,10 +150,10 @@ namespace RalriNix._09_BG._1Comp.G4._10_漩涡云
 
         private void Draw_Sub_2(SwirlCloud_16 _stct, Vector2 _v2)
         {
-            _stct.r = (int)_stct.fRoTimes;
+            _stct.intRo = (int)_stct.fRoTimes;
 
-            _stct.PosX = Res.ScrW / 2 + Cir.c3600.x[_stct.r] * MovTimeHlp.TElps * _stct.Radius + _v2.X;
-            _stct.PosY = Res.ScrH / 2 + Cir.c3600.y[_stct.r] * MovTimeHlp.TElps * _stct.Radius + _v2.Y;
+            _stct.PosX = Res.ScrW / 2 + Cir.c3600.x[_stct.intRo] * MovTimeHlp.TElps * _stct.Radius + _v2.X;
+            _stct.PosY = Res.ScrH / 2 + Cir.c3600.y[_stct.intRo] * MovTimeHlp.TElps * _stct.Radius + _v2.Y;
         }
 
         #endregion

@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using AldeRen;
+using SwirlCloud_16 = RalriNix._09_BG._1Comp.G2.Bg88_漩涡云.SwirlCloud_16;
 
 namespace RalriNix._09_BG._1Comp.G4._10_漩涡云
 {
@@ -151,13 +152,13 @@ namespace RalriNix._09_BG._1Comp.G4._10_漩涡云
         /// </summary>
         private void Draw_Sub2(SwirlCloud_16 _stct)
         {
-            _stct.r = (int)_stct.fRoTimes;
+            _stct.intRo = (int)_stct.fRoTimes;
 
             // The offset is multiplied by MovTimeHlp.TElps as well as Radius, so the ring's
             // on-screen radius changes with frame time; the very large radius constants make up
             // for this small factor.
-            _stct.PosX = Res.ScrW / 2 + Cir.c3600.x[_stct.r] * MovTimeHlp.TElps * _stct.Radius;
-            _stct.PosY = Res.ScrH / 2 + Cir.c3600.y[_stct.r] * MovTimeHlp.TElps * _stct.Radius;
+            _stct.PosX = Res.ScrW / 2 + Cir.c3600.x[_stct.intRo] * MovTimeHlp.TElps * _stct.Radius;
+            _stct.PosY = Res.ScrH / 2 + Cir.c3600.y[_stct.intRo] * MovTimeHlp.TElps * _stct.Radius;
             
         }
 
@@ -165,9 +166,9 @@ namespace RalriNix._09_BG._1Comp.G4._10_漩涡云
         {
             // Outer ring first and inner ring last, so the inner clouds are drawn over the outer
             // ones.
-            foreach (var item in m2) DrawHelper(item.Pos, item.RanPicType, item.r, item.c, _sb);
-            foreach (var item in m1) DrawHelper(item.Pos, item.RanPicType, item.r, item.c, _sb);
-            foreach (var item in m0) DrawHelper(item.Pos, item.RanPicType, item.r, item.c, _sb);
+            foreach (var item in m2) DrawHelper(item.Pos, item.RanPicType, item.intRo, item.c, _sb);
+            foreach (var item in m1) DrawHelper(item.Pos, item.RanPicType, item.intRo, item.c, _sb);
+            foreach (var item in m0) DrawHelper(item.Pos, item.RanPicType, item.intRo, item.c, _sb);
         }
 
         private void DrawHelper(Vector2 _p, int _ranPicType, int _ro, Color _c, SpriteBatch _sb)

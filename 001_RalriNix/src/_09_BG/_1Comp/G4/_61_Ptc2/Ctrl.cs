@@ -1,8 +1,8 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using RalriNix._09_BG._1Comp.G4._60_Ptc1;
 using AldeRen;
+using Ptc1 = RalriNix.BG.Comp.G4.Particles.DarkParticleBurst;
 
 namespace RalriNix._09_BG._1Comp.G4._61_Ptc2
 {

@@ -3,7 +3,7 @@ namespace RalriNix._09_BG._1Comp.G5_G2.Bg95_CloudLess
     public partial class Bg2_CloudLess
     {
         /// <summary>
-        /// Scales the per-frame drift of the moving clouds; how it is used is not visible here.
+        /// Scales the player's offset from the screen centre, which Draw subtracts from every cloud.
         /// </summary>
         const float braverMovPrm = 0.1f;
         /// <summary>
@@ -214,6 +214,23 @@ namespace RalriNix._09_BG._1Comp.G5_G2.Bg95_CloudLess
                 listSpd005[i] = AldeRen.RanHlp.Flt(spdMin, spdMax) * AldeRen.Res.W;
                 listScale005[i].X = AldeRen.RanHlp.Flt(scaleMin, scaleMax) * AldeRen.Res.W;
                 listScale005[i].Y = AldeRen.RanHlp.Flt(scaleMin, scaleMax) * AldeRen.Res.H;
+            }
+        }
+
+        /// <summary>
+        /// Moves every cloud down by its speed and draws it, offset against the player's distance
+        /// from the screen centre.
+        /// </summary>
+        public void Draw(Microsoft.Xna.Framework.Graphics.SpriteBatch _sb, Microsoft.Xna.Framework.Vector2 _braverPos)
+        {
+            v2Temp2 = (_braverPos - AldeRen.Res.ScrCenter) * braverMovPrm;
+            for (int i = 0; i < Count; i++)
+            {
+                list001Pos[i].Y += listSpd001[i] * Cfg.ItvPlus; Draw_1(i, _sb);
+                list002Pos[i].Y += listSpd002[i] * Cfg.ItvPlus; Draw_2(i, _sb);
+                list003Pos[i].Y += listSpd003[i] * Cfg.ItvPlus; Draw_3(i, _sb);
+                list004Pos[i].Y += listSpd004[i] * Cfg.ItvPlus; Draw_4(i, _sb);
+                list005Pos[i].Y += listSpd005[i] * Cfg.ItvPlus; Draw_5(i, _sb);
             }
         }
 

@@ -353,7 +353,7 @@ namespace RalriNix._09_BG._1Comp.G5_G2.Bg95_CloudLess
             // picture after it wraps.
             RanPicType = AldeRen.RanHlp.Int(0, 4);
 
-            c = new Microsoft.Xna.Framework.Color((byte)AldeRen.RanHlp.Int(cMin, cMax), (byte)AldeRen.RanHlp.Int(cMin, cMax), (byte)AldeRen.RanHlp.Int(cMin, cMax), cAlpha);
+            c = new Microsoft.Xna.Framework.Color((byte)AldeRen.RanHlp.Int(cMin, cMax), (byte)AldeRen.RanHlp.Int(cMin, cMax), (byte)AldeRen.RanHlp.Int(cMin, cMax), (byte)cAlpha);
             // This is a snapshot of the starting colour, which IncreaseColor uses as its target.
             cCopy = c;
         }

@@ -1,5 +1,6 @@
 using RalriNix._00_Hlp;
 using ContentSys;
+using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;

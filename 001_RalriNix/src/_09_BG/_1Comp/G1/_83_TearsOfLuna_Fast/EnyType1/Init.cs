@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using System.Windows.Forms;
 
 using AldeRen;
 namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Fast.EnyType1

@@ -1,5 +1,4 @@
 using RalriNix._06_Eny;
-using FA1;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

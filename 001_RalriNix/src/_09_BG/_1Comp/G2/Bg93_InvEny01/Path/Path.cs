@@ -1,5 +1,3 @@
-using FA1;
-using FA2;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

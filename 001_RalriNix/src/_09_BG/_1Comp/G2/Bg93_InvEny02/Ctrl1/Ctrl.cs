@@ -2,11 +2,9 @@ using AldeRen;
 using Microsoft.Xna.Framework.Graphics;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using FA2;
 using RalriNix._09_BG._1Comp.G2.Bg93_InvEny02.Path;
 using RalriNix._06_Eny;
 using RalriNix._043_FA._1_Inv;
-using FA1;
 using PathSys;
 
 namespace RalriNix._09_BG._1Comp.G2.Bg93_InvEny02.Ctrl1

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using RalriNix._043_FA._1;
 using RalriNix._043_FA._2;
-using RalriNix._06_Eny._1CtrlBase;
 using RalriNix._06_Eny._2Path;
 
 

@@ -90,7 +90,7 @@ namespace RalriNix._09_BG._1Comp.G3.Bg2_河流.鱼
         }
         void Draw_Sub2(Vector2 _p, SpriteBatch _sb)
         {
-            Game1.Ctt.c.DrawDarkPtc(_sb, (_p + pAdj), winScl: 1f, color: pColor);
+            Game1.Ctt.c.DrawDarkPtc(_sb, (_p + pAdj), 1f, pColor);
         }
     }
 }

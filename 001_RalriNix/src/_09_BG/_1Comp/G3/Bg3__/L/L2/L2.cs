@@ -1,5 +1,5 @@
 using ContentSys;
-using Game1;
+using static RalriNix.Game1;
 using AldeRen;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
