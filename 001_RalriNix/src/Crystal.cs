@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-using Sys;
 
 using RalriNix._09_BG._1Comp.G2;
 using RalriNix._09_BG._1Comp.G2.Crystal.Path;

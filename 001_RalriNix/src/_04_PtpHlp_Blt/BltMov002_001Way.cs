@@ -1,7 +1,5 @@
 using RalriNix;
 using ContentSys;
-using EffectSys;
-using AldeRen.Consts;
 using AldeRen.Ptp;
 using Microsoft.Xna.Framework;
 

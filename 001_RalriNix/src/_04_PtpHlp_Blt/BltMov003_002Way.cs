@@ -1,6 +1,5 @@
 using RalriNix;
 using ContentSys;
-using EffectSys;
 using AldeRen.Ptp;
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using RalriNix;
 using RalriNix._00_Hlp;
 using RalriNix._00_Hlp.PicModel;
-using RalriNix._00_Hlp.Effect2D.Pic;
 using AldeRen;
 
 namespace RalriNix._00_Hlp.Effect2D

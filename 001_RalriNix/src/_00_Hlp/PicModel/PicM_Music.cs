@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using RalriNix._00_Hlp.Effect2D.Sheet;
 using AldeRen;
 using ContentSys;
 

@@ -1,5 +1,4 @@
 namespace RalriNix._01_BltCtrl_1.OldGrp2 {
-    using _03_EnyCtrl_2.Dbx修理;
     using Microsoft.Xna.Framework;
 
     /// <summary>

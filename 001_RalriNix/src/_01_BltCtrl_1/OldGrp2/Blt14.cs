@@ -1,6 +1,5 @@
 namespace RalriNix._01_BltCtrl_1.OldGrp2 {
     using RalriNix;
-    using RalriNix._03_EnyCtrl_2.Dbx修理;
     using AldeRen;
     using Microsoft.Xna.Framework;
 

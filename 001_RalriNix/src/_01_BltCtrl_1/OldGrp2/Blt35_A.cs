@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
 using RalriNix._00_Hlp;
-using RalriNix._00_Hlp.M_00_Slow__MoveByTime_;
 using RalriNix._00_Hlp.Effect2D;
 using RalriNix._00_Hlp.Effect2D.Ptc;
 

@@ -1,7 +1,5 @@
 using AldeRen;
 using Microsoft.Xna.Framework;
-using Pries.Ctt;
-using RalriNix._04_Grp;
 
 namespace RalriNix._01_BltCtrl_1.OldGrp2
 {

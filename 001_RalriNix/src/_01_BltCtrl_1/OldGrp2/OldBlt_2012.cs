@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using RalriNix._00_Hlp.Effect2D.Ptc;
 using AldeRen;
-using RalriNix._00_Hlp.Collision.Ready;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace RalriNix._01_BltCtrl_1.OldGrp2

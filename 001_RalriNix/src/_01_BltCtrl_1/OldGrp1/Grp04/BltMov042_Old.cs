@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using AldeRen;
-using RalriNix._04_Grp;
-using Pries.Ctt;
 using RalriNix;
 
 namespace RalriNix._01_BltCtrl_1.OldGrp1.Grp04

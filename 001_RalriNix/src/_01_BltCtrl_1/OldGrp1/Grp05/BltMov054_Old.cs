@@ -1,24 +1,11 @@
-using RalriNix._04_Grp;
-using RalriNix._04_Grp.Grp07;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using AldeRen;
-using Pries.Plr;
-using RalriNix._31_Action;
-using RalriNix._04_Grp.Grp04;
-using RalriNix._05_Ptc.Grp02;
 using RalriNix._01_BltCtrl_1.OldGrp1;
 using RalriNix._01_BltCtrl_1.OldGrp1.Grp01;
 using RalriNix._01_BltCtrl_1.OldGrp2;
 using RalriNix._01_BltCtrl_1.OldGrp1.Grp05;
-using RalriNix._07_Spl;
-using RalriNix.Grp02;
-using RalriNix._01_BltCtrl_1.OldGrp1.Grp08;
 using RalriNix._01_BltCtrl_1.OldGrp1.Grp04;
-using RalriNix._01_BltCtrl_1.OldGrp1.Grp06;
-using RalriNix._01_BltCtrl_1.OldGrp1.Grp07n08;
-using RalriNix._01_BltCtrl_1.OldGrp1.Grp07n08.Prm;
-using RalriNix._01_BltCtrl_1.OldGrp1.Grp07n08.Ctrl;
 using RalriNix._01_BltCtrl_1.OldGrp1.Grp03;
 
 namespace RalriNix._01_BltCtrl_1.OldGrp1.Grp05

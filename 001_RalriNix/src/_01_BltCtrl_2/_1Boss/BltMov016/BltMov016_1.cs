@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using RalriNix.PicCtrl.PicMag_Brw._30Ctt_CttImg;
 
 namespace RalriNix._01_BltCtrl_2._1Boss.BltMov016
 {

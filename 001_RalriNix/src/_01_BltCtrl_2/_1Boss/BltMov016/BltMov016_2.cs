@@ -1,4 +1,3 @@
-using RalriNix.PicCtrl.PicMag_Brw._10Ctt_CttImg;
 using Microsoft.Xna.Framework;
 
 namespace RalriNix._01_BltCtrl_2._1Boss.BltMov016

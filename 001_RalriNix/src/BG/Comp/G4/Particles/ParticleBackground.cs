@@ -2,7 +2,7 @@ namespace RalriNix.BG.Comp.G4.Particles
 {
     /* ---------------------------------------- */
 
-    public class ParticleBackground : BaseCtrl
+    public class ParticleBackground : _09_BG.BaseCtrl
     {
         /// <summary>
         /// Bursts per wave. Each of the 19 waves below has its own array of this size, its own

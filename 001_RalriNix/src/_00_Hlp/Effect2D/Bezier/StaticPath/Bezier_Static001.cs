@@ -4,7 +4,6 @@ using System.Runtime.Serialization.Json;
 
 using AldeRen;
 using PathSys;
-using CharaSys;
 using RalriNix._00_Hlp.Effect2D.Bezier.Base;
 
 namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
