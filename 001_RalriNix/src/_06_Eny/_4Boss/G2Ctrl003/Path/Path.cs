@@ -60,19 +60,19 @@ namespace RalriNix._06_Eny._4Boss.G2Ctrl003.Path
         {
             // The direction is fixed once from the two endpoints. The reach checks below compare
             // against it, so a start equal to the end on an axis counts as reached at once.
-            if (_ed.X > _bg.X) posRelX = AldeRen.EPosRelation.Rt;
-            else if (_bg.X > _ed.X) posRelX = AldeRen.EPosRelation.Lt;
-            else posRelX = AldeRen.EPosRelation.Align;
-            if (_ed.Y > _bg.Y) posRelY = AldeRen.EPosRelation.Dn;
-            else if (_bg.Y > _ed.Y) posRelY = AldeRen.EPosRelation.Up;
-            else posRelY = AldeRen.EPosRelation.Align;
+            if (_ed.X > _bg.X) posRelX = AldeRen.EPosRelation.BgPos_To_EdPos;
+            else if (_bg.X > _ed.X) posRelX = AldeRen.EPosRelation.EdPos_To_BgPos;
+            else posRelX = AldeRen.EPosRelation.Equal;
+            if (_ed.Y > _bg.Y) posRelY = AldeRen.EPosRelation.BgPos_To_EdPos;
+            else if (_bg.Y > _ed.Y) posRelY = AldeRen.EPosRelation.EdPos_To_BgPos;
+            else posRelY = AldeRen.EPosRelation.Equal;
         }
         public void Update()
         {
             if (IsOver) return;
             // While a StormCircle bomb is active the path freezes: neither the approach, the pause
             // timer nor the exit advances.
-            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == AldeRen.EBombType.StormCircle) return;
+            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == AldeRen.EBombType.BulletTime) return;
             if (!IsReachPosX && !IsReachPosY)
             {
                 if (MovSpdPrm < MovSpdPrmLmt) MovSpdPrm += AldeRen.MovTimeHlp.TElps;
@@ -102,12 +102,12 @@ namespace RalriNix._06_Eny._4Boss.G2Ctrl003.Path
         {
             switch (posRelX)
             {
-                case AldeRen.EPosRelation.Rt:
+                case AldeRen.EPosRelation.BgPos_To_EdPos:
                     // The check uses >= 0, so overshooting still counts as reached, and the
                     // position is snapped onto EdPos.X.
                     if (RealPos.X - EdPos.X >= 0) { RealPosX(EdPos.X); IsReachPosX = true; }
                     break;
-                case AldeRen.EPosRelation.Lt:
+                case AldeRen.EPosRelation.EdPos_To_BgPos:
                     if (EdPos.X - RealPos.X >= 0) { RealPosX(EdPos.X); IsReachPosX = true; }
                     break;
                 default:/*Align*/
@@ -119,10 +119,10 @@ namespace RalriNix._06_Eny._4Boss.G2Ctrl003.Path
         {
             switch (posRelY)
             {
-                case AldeRen.EPosRelation.Dn:
+                case AldeRen.EPosRelation.BgPos_To_EdPos:
                     if (RealPos.Y - EdPos.Y >= 0) { RealPosY(EdPos.Y); IsReachPosY = true; }
                     break;
-                case AldeRen.EPosRelation.Up:
+                case AldeRen.EPosRelation.EdPos_To_BgPos:
                     if (EdPos.Y - RealPos.Y >= 0) { RealPosY(EdPos.Y); IsReachPosY = true; }
                     break;
                 default:/*Align*/

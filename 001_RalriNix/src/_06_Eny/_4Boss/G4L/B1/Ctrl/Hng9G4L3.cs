@@ -1,7 +1,6 @@
 using AldeRen;
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
-using static RalriNix._06_Eny._4Boss.G4L.Cfg;
 
 namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
     /// <summary>

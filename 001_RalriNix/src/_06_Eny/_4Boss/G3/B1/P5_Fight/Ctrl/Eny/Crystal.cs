@@ -45,6 +45,8 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl.Eny
 
 
         public bool IsHp0 { get { return path_引导水晶外围.IsHp0; } }
+        public Vector2 RealPos { get { return path_引导水晶外围.RealPos; } }
+        public string Hp { get { return path_引导水晶外围.eny1.HP.ToString(); } }
 
 
         Vector2 v2Base = Vector2.Zero;
