@@ -16,7 +16,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl004
             BaseInit();
             NextLmt = _nextLmt;
 
-            ctrl.Init(Hp.G1_MidBoss, EBrkType.PathBoss_砕きBoss_ENCtrl005索伦4兼_Ctrl004中Boss003, _pBg, _pEd,Spd.E0200, _score);
+            ctrl.Init(Hp.G1_MidBoss, EBrkType.爆2_Toraiki, _pBg, _pEd,Spd.E0200, _score);
         }
 
         /// <summary>

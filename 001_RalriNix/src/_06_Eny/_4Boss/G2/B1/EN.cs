@@ -28,7 +28,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1
             BaseInit();
 
             NextLmt = _nextLmt;
-            ctrl1.Init(0f, EBrkType.G2B1_Easy_65, Spd.G2B1_Easy_65, _amend);
+            ctrl1.Init(0f, EBrkType.爆3_Toraiki_1_2, Spd.G2B1_Easy_65, _amend);
             // Uses the base class miss handling instead of a subclass calculation.
             ENBase_不处理IsMiss();  //不使用子类的IsMiss计算方式
         }

@@ -138,7 +138,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1
 
             // ctrl.Init has to run after BaseInit, since the draw path reads ctrl.init.enyP1.
             ctrl.Init
-                (0, EBrkType.G1B1_Easy_55, Spd.G1B1_Easy_55, _amend);
+                (0, EBrkType.爆2_Toraiki, Spd.G1B1_Easy_55, _amend);
 
             ENBase_不处理IsMiss();
         }

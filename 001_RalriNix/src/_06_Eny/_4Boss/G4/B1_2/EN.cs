@@ -126,7 +126,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2
                 listPtc触手4_R[i].Init();
             }
             // Resets paths, bullet timers and phase state for a new run of the encounter.
-            ctrl.Init(0f, AldeRen.EBrkType.Lv2CollideColorChngRed, Spd.G1B1_Easy_200);
+            ctrl.Init(0f, AldeRen.EBrkType.爆2_Toraiki, Spd.G1B1_Easy_200);
 
             ENBase_不处理IsMiss();
         }

@@ -106,7 +106,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3 {
 
             // The controller is reinitialised after the emitters. That rebuilds the path and
             // resets bullet state, using the hp passed to the constructor.
-            ctrl.Init(hp, EBrkType._15, Spd.G4B1_Easy_10);
+            ctrl.Init(hp, EBrkType.s1, Spd.G4B1_Easy_10);
             ENBase_不处理IsMiss();
         }
         public void Draw(string _s) {

@@ -123,7 +123,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_4
                 listPtc触手4_R[c].Init();
             }
 
-            ctrl.Init(hp, EBrkType.g4B1_4, Spd.G4B1_Easy_10);
+            ctrl.Init(hp, EBrkType.爆2_Toraiki, Spd.G4B1_Easy_10);
             ENBase_不处理IsMiss();
         }
 

@@ -107,7 +107,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5
             
             // ctrl.Init builds the path object p1, so nothing that reads EnyPos1 or IsHp0 may run
             // before this line.
-            ctrl.Init(hp, EBrkType.G4_B1_Eye_0_OnceAnd_5_OnceAnd_5_TTL, Spd.G4B1_Easy_10);
+            ctrl.Init(hp, EBrkType.爆2_Toraiki, Spd.G4B1_Easy_10);
             ENBase_不处理IsMiss();
         }
 

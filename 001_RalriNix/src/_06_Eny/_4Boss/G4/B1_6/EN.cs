@@ -92,7 +92,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6
             }
 
             // ctrl.Init builds a new Path1 from hp, so hp must already be set by the constructor.
-            ctrl.Init(hp, EBrkType.P1Down_ShootMis, Spd.G4B1_Easy_10);
+            ctrl.Init(hp, EBrkType.爆2_Toraiki, Spd.G4B1_Easy_10);
 
 
             ENBase_不处理IsMiss();

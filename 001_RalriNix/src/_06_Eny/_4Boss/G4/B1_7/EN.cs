@@ -126,7 +126,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7
                 listPtc触手4_R[i].Init();
             }
 
-            ctrl.Init(hp, EBrkType.B1_7, Spd.G4B1_Easy_20);
+            ctrl.Init(hp, EBrkType.爆3_Toraiki_1_2, Spd.G4B1_Easy_20);
             this.ENBase_不处理IsMiss();
         }
 

@@ -23,7 +23,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Appear
 			base.NextLmt = _nextLmt;
 			// A fresh Ctrl is built here, so calling Init again discards the previous path state.
 			ctrl = new Ctrl.Ctrl();
-			ctrl.Init(0f, EBrkType.gun_blue, Spd.E0270, Spd.B380, _amend);
+			ctrl.Init(0f, EBrkType.爆1_Toraiki, Spd.E0270, Spd.B380, _amend);
 			base.ENBase_不处理IsMiss();
 		}
 

@@ -33,7 +33,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.AppearToBack
             ctrl = new Ctrl.Ctrl();
             // The HP argument is 0 here, but Init.InitPrm does not use it and gives the path its
             // own HP value.
-            ctrl.Init(0, EBrkType.No, Spd.E0270, Spd.B380,_amend);
+            ctrl.Init(0, EBrkType.爆1_Toraiki, Spd.E0270, Spd.B380,_amend);
 
             // 处理
             ENBase_不处理IsMiss();

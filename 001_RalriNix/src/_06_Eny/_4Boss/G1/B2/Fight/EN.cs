@@ -119,9 +119,9 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight
             // Init replaces both controllers with new instances, so any references taken to the
             // old ctrl or ctrlL go stale here.
             ctrl = new Ctrl.Ctrl();
-            ctrl.Init(0f, AldeRen.EBrkType.PinkBubble, AldeRen.Spd.G1B2_Easy_470, -1f, _amend);
+            ctrl.Init(0f, AldeRen.EBrkType.爆3_Toraiki_1_2, AldeRen.Spd.G1B2_Easy_470, -1f, _amend);
             ctrlL = new Ctrl.Ctrl_L();
-            ctrlL.Init(0f, AldeRen.EBrkType.PinkBubble, AldeRen.Spd.G1B2_Easy_470, -1f, _amend);
+            ctrlL.Init(0f, AldeRen.EBrkType.爆3_Toraiki_1_2, AldeRen.Spd.G1B2_Easy_470, -1f, _amend);
             base.ENBase_不处理IsMiss();
         }
 

@@ -22,7 +22,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Back
             NextLmt = _nextLmt;
             // A new Ctrl is created on each Init, which resets the path.
             ctrl = new Ctrl.Ctrl();
-            ctrl.Init(0, EBrkType.B0600Medusa, Spd.E0270, Spd.B380, _amend);
+            ctrl.Init(0, EBrkType.爆3_Toraiki_1_2, Spd.E0270, Spd.B380, _amend);
             ENBase_不处理IsMiss();
         }
         public void Draw(string _s)

@@ -36,10 +36,10 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight
             NextLmt = _nextLmt;
 
             ctrl = new Ctrl.Ctrl();
-            ctrl.Init(0, EBrkType.B0600Medusa, Spd.G2B2_Easy_270, -1, _amend);
+            ctrl.Init(0, EBrkType.爆3_Toraiki_1_2, Spd.G2B2_Easy_270, -1, _amend);
 
             ctrlL = new Ctrl.Ctrl_L();
-            ctrlL.Init(0, EBrkType.B0600Medusa, Spd.G2B2_Easy_270, -1, _amend);
+            ctrlL.Init(0, EBrkType.爆3_Toraiki_1_2, Spd.G2B2_Easy_270, -1, _amend);
 
             ENBase_不处理IsMiss();
         }

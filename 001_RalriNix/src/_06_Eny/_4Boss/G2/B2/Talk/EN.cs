@@ -27,7 +27,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Talk
             BaseInit();
             NextLmt = _nextLmt;
             ctrl = new Ctrl.Ctrl();
-            ctrl.Init(0, EBrkType.B0300MedusaLong, Spd.E0270, Spd.B380, _amend);
+            ctrl.Init(0, EBrkType.爆1_Toraiki, Spd.E0270, Spd.B380, _amend);
             ENBase_不处理IsMiss();
         }
         public void Draw(string _s)

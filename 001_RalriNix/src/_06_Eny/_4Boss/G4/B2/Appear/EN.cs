@@ -26,7 +26,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Appear
             this.NextLmt = _nextLmt;
 
             ctrl = new Ctrl.Ctrl();
-            ctrl.Init(0, AldeRen.EBrkType._输血, AldeRen.Spd.E0270, AldeRen.Spd.B380, _amend);
+            ctrl.Init(0, AldeRen.EBrkType.爆1_Toraiki, AldeRen.Spd.E0270, AldeRen.Spd.B380, _amend);
 
             ENBase_不处理IsMiss();
         }

@@ -30,10 +30,10 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight
             NextLmt = _nextLmt;
 
             ctrl = new Ctrl.Ctrl();
-            ctrl.Init(0.0f, EBrkType.G4B2_2, Spd.G4B2_Easy_50, -1.0f, _amend);
+            ctrl.Init(0.0f, EBrkType.爆3_Toraiki_1_2, Spd.G4B2_Easy_50, -1.0f, _amend);
 
             ctrlL = new Ctrl.Ctrl_L();
-            ctrlL.Init(0.0f, EBrkType.G4B2_2, Spd.G4B2_Easy_50, -1.0f, _amend);
+            ctrlL.Init(0.0f, EBrkType.爆3_Toraiki_1_2, Spd.G4B2_Easy_50, -1.0f, _amend);
 
             // Comes after both controllers are built, as the last setup step.
             ENBase_不处理IsMiss();

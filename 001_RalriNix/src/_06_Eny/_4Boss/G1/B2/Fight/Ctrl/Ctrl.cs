@@ -551,7 +551,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl {
                 init.p6_1_1.dest = init.p6_1.RealPos;
                 init.p6_1_1.RealPos = init.p6_1.RealPos;
             }
-            init.p6_1_1.Draw(EBrkType.点击区域);
+            init.p6_1_1.Draw(EBrkType.s1);
             // scaleTemp is shared with the other vanish animation. It is reloaded from the sprite
             // every frame, so the two animations never mix values.
             scaleTemp = init.p6_1_1.eny1.pic._04Scale;
@@ -581,7 +581,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl {
                 init.p6_2_1.dest = init.p6_2.RealPos;
                 init.p6_2_1.RealPos = init.p6_2.RealPos;
             }
-            init.p6_2_1.Draw(EBrkType.点击区域);
+            init.p6_2_1.Draw(EBrkType.s1);
             scaleTemp = init.p6_2_1.eny1.pic._04Scale;
             if(scaleOriginal_2.X == 9999f) scaleOriginal_2 = init.p6_2_1.eny1.pic._04Scale;
             scaleTemp.X -= scaleX_DecPrm * Cfg.ItvPlus / Res.W;

@@ -954,7 +954,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
             }
 
 
-            init.p6_1_1.Draw(EBrkType.B075_50000_N00);
+            init.p6_1_1.Draw(EBrkType.s1);
             scaleTemp = init.p6_1_1.eny1.pic._04Scale;
             // Saved only once, before the first shrink, so the value restored is the unshrunk
             // scale.
@@ -999,7 +999,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
             }
 
 
-            init.p6_2_1.Draw(EBrkType.B075_50000_N03);
+            init.p6_2_1.Draw(EBrkType.s3);
             scaleTemp = init.p6_2_1.eny1.pic._04Scale;
             if (scaleOriginal_2.X == 9999)
                 scaleOriginal_2 = init.p6_2_1.eny1.pic._04Scale;

@@ -72,7 +72,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl.Eny
         public Crystal()
         {
             //引导水晶
-            fa引导水晶 = new EnyFA(Hp._999999, Game1.Ctt.c引导水晶.Pic, scalePrm);
+            fa引导水晶 = new EnyFA(AldeRen.Hp._999999, Game1.Ctt.c引导水晶.Pic, scalePrm);
             fa引导水晶.hpColorCtrl_Step2.cWhite = c引导水晶; fa引导水晶.hpColorCtrl_Step2.cRed = c引导水晶;
             // Each position is a grid multiple of Res.W and Res.H, for example 8 wide and -11 high
             // for the crystal.
@@ -80,12 +80,12 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl.Eny
             // The amend uses the same offsets as the position, scaled by Res.V2 and 0.65.
             posAmend_引导水晶 = new Vector2(8, -11) * Res.V2 * scalePrm;
             //地球
-            fa地球 = new EnyFA(Hp._999999, Game1.Ctt.c水晶地球.Pic, scalePrm);
+            fa地球 = new EnyFA(AldeRen.Hp._999999, Game1.Ctt.c水晶地球.Pic, scalePrm);
             fa地球.hpColorCtrl_Step2.cWhite = c地球; fa地球.hpColorCtrl_Step2.cRed = c地球;
             pos_地球 = new Vector2(13 * Res.W, -15 * Res.H);
             posAmend_地球 = new Vector2(13, -15) * Res.V2 * scalePrm;
             //引导水晶外围
-            fa引导水晶外围 = new EnyFA(Hp._999999, Game1.Ctt.c引导水晶外围.Pic, scalePrm);
+            fa引导水晶外围 = new EnyFA(AldeRen.Hp._999999, Game1.Ctt.c引导水晶外围.Pic, scalePrm);
             fa引导水晶外围.hpColorCtrl_Step2.cWhite = c引导水晶外围; fa引导水晶外围.hpColorCtrl_Step2.cRed = c引导水晶外围;
             pos_引导水晶外围 = Vector2.Zero;
             // The outer ring has no offset, so its path position is the centre of the whole enemy.

@@ -120,10 +120,10 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P1._3L.Ctrl.Eny {
             // The inner layer is updated before the outer one; particles and the shield then read
             // positions from this frame.
             p_引导水晶.Update();
-            p_引导水晶.Draw_HPCheck(AldeRen.EBrkType._19_);
+            p_引导水晶.Draw_HPCheck(AldeRen.EBrkType.b2);
 
             p_引导水晶外围.Update();
-            p_引导水晶外围.Draw_HPCheck(AldeRen.EBrkType._18_);
+            p_引导水晶外围.Draw_HPCheck(AldeRen.EBrkType.b1);
 
             ptc圆.Draw(Game1.sbBltA, p_引导水晶外围.RealPos + posAmend_地球);
             ptc中心.Draw(Game1.sbBltA, p_引导水晶外围.RealPos + posAmend_地球);
