@@ -464,7 +464,7 @@ namespace RalriNix
         #region       ☆☆☆★                  初始化Init                  
 
         public static AldeRen.EBombType eBombType = AldeRen.EBombType.BulletTime;
-        public static AldeRen.EPlayType ePlayType = EPlayType.GOOD;
+        public static AldeRen.EPlayType ePlayType = EPlayType._1Arc;
 
         #endregion
 

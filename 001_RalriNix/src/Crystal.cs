@@ -97,11 +97,11 @@ namespace RalriNix
                 path_引导水晶外围.Update();
                 // The shell is updated and drawn before the crystal, so the crystal appears on top
                 // of it.
-                path_引导水晶外围.Draw_HPCheck(_sbNM, AldeRen.EBrkType.水晶外围);
+                path_引导水晶外围.Draw_HPCheck(_sbNM, AldeRen.EBrkType.b1);
 
                 // 引导水晶
                 path_引导水晶.Update();
-                path_引导水晶.Draw_HPCheck(_sbNM, AldeRen.EBrkType.水晶);
+                path_引导水晶.Draw_HPCheck(_sbNM, AldeRen.EBrkType.b2);
 
                 // The particle rings follow the shell's current position, shifted by the 地球 offset
                 // (13, -15) scaled by resolution.

@@ -190,28 +190,28 @@ namespace RalriNix
                         switch (this.txt.Get_5_Re(this.eLang).Pos[1])
                         {
                             case AldeRen.ETalkPos.Left: break;
-                            case AldeRen.ETalkPos.Right: this.DrawIcon(this.icon妹1); break;
+                            case AldeRen.ETalkPos.Down: this.DrawIcon(this.icon妹1); break;
                         }
                         break;
                     case 2: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[2], this.txt.Get_5_Re(this.eLang).Pos[2]);
                         switch (this.txt.Get_5_Re(this.eLang).Pos[2])
                         {
                             case AldeRen.ETalkPos.Left: break;
-                            case AldeRen.ETalkPos.Right: this.DrawIcon(this.icon妹1); break;
+                            case AldeRen.ETalkPos.Down: this.DrawIcon(this.icon妹1); break;
                         }
                         break;
                     case 3: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[3], this.txt.Get_5_Re(this.eLang).Pos[3]); 
                         switch (this.txt.Get_5_Re(this.eLang).Pos[3])
                         {
                             case AldeRen.ETalkPos.Left: break;
-                            case AldeRen.ETalkPos.Right: this.DrawIcon(this.icon姐1); break;
+                            case AldeRen.ETalkPos.Down: this.DrawIcon(this.icon姐1); break;
                         }
                         break;
                     case 4: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[4], this.txt.Get_5_Re(this.eLang).Pos[4]);
                         switch (this.txt.Get_5_Re(this.eLang).Pos[4])
                         {
                             case AldeRen.ETalkPos.Left: break;
-                            case AldeRen.ETalkPos.Right: break;
+                            case AldeRen.ETalkPos.Down: break;
                         }
                         break;
                     case 5: this.step2_Over = true; break;

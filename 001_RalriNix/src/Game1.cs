@@ -339,7 +339,7 @@ namespace RalriNix
 
             Cfg.eLv = ELv.MainMenu;
             Cfg.eDifficulty = EDifficulty._1N;
-            Cfg.eCoverFireType = ECoverFireType.CoverFireType_Trace;
+            Cfg.eCoverFireType = ECoverFireType.Trace;
 
 
             bg1 = new BG01(this);
@@ -782,17 +782,17 @@ namespace RalriNix
 
         public static void ToCharSel_CoverFireType_Radiation()
         {
-            Cfg.eCoverFireType = ECoverFireType.CoverFireType_Radiation;
+            Cfg.eCoverFireType = ECoverFireType.Radiation;
             Cfg.eLv = ELv._03ChapterSelect_03;
         }
         public static void ToCharSel_CoverFireType_Concentrate()
         {
-            Cfg.eCoverFireType = ECoverFireType.CoverFireType_Concentrate;
+            Cfg.eCoverFireType = ECoverFireType.Concentrate;
             Cfg.eLv = ELv._03ChapterSelect_03;
         }
         public static void ToCharSel_CoverFireType_Trace()
         {
-            Cfg.eCoverFireType = ECoverFireType.CoverFireType_Trace;
+            Cfg.eCoverFireType = ECoverFireType.Trace;
             Cfg.eLv = ELv._03ChapterSelect_03;
         }
         #endregion

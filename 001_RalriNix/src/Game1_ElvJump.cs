@@ -17,7 +17,7 @@ namespace RalriNix
 
             Game1.hit槽.Reset();
 
-            if (Cfg.ePlayType == EPlayType.EXPLORE || Cfg.ePlayType == EPlayType.RevM)
+            if (Cfg.ePlayType == EPlayType._2ChapterSel || Cfg.ePlayType == EPlayType._3BossRush)
             {
                 Game1.Update_ResumeBeforeLevel();
             }
@@ -54,7 +54,7 @@ namespace RalriNix
             Game1.Update_ResumeBeforeLevel_SetBraverEnable();
             Game1.hit槽.Reset();
 
-            if (Cfg.ePlayType == EPlayType.EXPLORE || Cfg.ePlayType == EPlayType.RevM)
+            if (Cfg.ePlayType == EPlayType._2ChapterSel || Cfg.ePlayType == EPlayType._3BossRush)
             {
                 Game1.Update_ResumeBeforeLevel();
             }
@@ -95,7 +95,7 @@ namespace RalriNix
             Game1.Update_ResumeBeforeLevel_SetBraverEnable();
             Game1.hit槽.Reset();
 
-            if (Cfg.ePlayType == EPlayType.EXPLORE || Cfg.ePlayType == EPlayType.RevM)
+            if (Cfg.ePlayType == EPlayType._2ChapterSel || Cfg.ePlayType == EPlayType._3BossRush)
             {
                 Game1.Update_ResumeBeforeLevel();
             }
@@ -170,7 +170,7 @@ namespace RalriNix
             Game1.bg4.SetOverAll();
             Game1.hit槽.Reset();
 
-            if (Cfg.ePlayType == EPlayType.EXPLORE || Cfg.ePlayType == EPlayType.RevM)
+            if (Cfg.ePlayType == EPlayType._2ChapterSel || Cfg.ePlayType == EPlayType._3BossRush)
             {
                 Game1.Update_ResumeBeforeLevel();
             }

@@ -190,11 +190,11 @@ namespace RalriNix._01_Braver
             {
                 switch (Cfg.eCoverFireType)
                 {
-                    case ECoverFireType.e1Radiation:
+                    case ECoverFireType.Radiation:
                         return BraverPow.BltPowAdj_散弹(yRatio);
-                    case ECoverFireType.e2Concentrated:
+                    case ECoverFireType.Concentrate:
                         return BraverPow.BltPowAdj_集束(yRatio);
-                    case ECoverFireType.e3Trace:
+                    case ECoverFireType.Trace:
                         return this.BltPowAdj_Trace();
                     default:
                         return 1;
@@ -348,7 +348,7 @@ namespace RalriNix._01_Braver
 
         private void Draw_Arrow(SpriteBatch _sb, Vector2 _p, float _scale)
         {
-            a1.Draw(_sb, _p, _scale * 0.4f * Res.V2, E符咒Type.擦弹Pow5Lv1);
+            a1.Draw(_sb, _p, _scale * 0.4f * Res.V2, E符咒Type._1Yellow);
         }
 
         // Draw

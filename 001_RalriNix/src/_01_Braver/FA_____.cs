@@ -45,10 +45,10 @@ namespace RalriNix._01_Braver {
 				Pos = _p + listPos[i];
 				if (Draw_ChkIsDraw(i)) {
 					switch (_type) {
-						case AldeRen.E符咒Type._01_点:
+						case AldeRen.E符咒Type._1Yellow:
 							Game1.Ctt.c.Draw符咒1(Pos, _sb, scalePrm,0,c2);
 							break;
-						case AldeRen.E符咒Type._02_加号:
+						case AldeRen.E符咒Type._2Blue:
 							Game1.Ctt.c.Draw符咒2(Pos, _sb, scalePrm, 0, c2);
 							break;
 						default:

@@ -216,7 +216,7 @@ namespace RalriNix._06_Eny {
     public class CtrlBase {
         // 所有基类都会有的属性
         public AldeRen.EBrkType brkType;
-        public EPathType ePathType = EPathType.None;
+        public EPathType ePathType = EPathType.Null;
 
         // 公用计时器
         public OTT ottDelay = new OTT(0.1f);
@@ -236,10 +236,10 @@ namespace RalriNix._06_Eny {
             // not change it.
             if (ePathType != 0) return;
 
-            if (_1 != null) ePathType = EPathType.Path1;
-            else if (_2 != null) ePathType = EPathType.Path2;
-            else if (_3 != null) ePathType = EPathType.Path3;
-            else if (_4 != null) ePathType = EPathType.Path4;
+            if (_1 != null) ePathType = EPathType.T1;
+            else if (_2 != null) ePathType = EPathType.T2;
+            else if (_3 != null) ePathType = EPathType.T3;
+            else if (_4 != null) ePathType = EPathType.T4;
         }
         public bool IsT1(PathSys.Path_Type1 _t) {
             // Ready only after the base delay and once the first reach flag of the path is set; an
@@ -318,7 +318,7 @@ namespace RalriNix._06_Eny {
         /// Gems freeze while a Doing-type bomb is running and move freely when bombs are disabled.
         /// </summary>
         bool isUpdate {
-            get { return (!Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.Doing) || Cfg.eBombType == EBombType.NoBomb; }
+            get { return (!Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.BulletTime) || Cfg.eBombType == EBombType.DefenseField; }
         }
         public BltBase_Storm() {
             // 碰撞判定参数 & 公用临时矩形

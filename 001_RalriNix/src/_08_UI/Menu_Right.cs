@@ -431,15 +431,15 @@ namespace RalriNix._08_UI
                 switch (Cfg.ePlayType)
                 {
                     // 街机
-                    case AldeRen.EPlayType.Type0:
+                    case AldeRen.EPlayType._1Arc:
                         strStageType1 = strMode1;
                         break;
                     // 练习
-                    case AldeRen.EPlayType.Type1:
+                    case AldeRen.EPlayType._2ChapterSel:
                         strStageType1 = strMode2;
                         break;
                     // Boss Rush
-                    case AldeRen.EPlayType.Type2:
+                    case AldeRen.EPlayType._3BossRush:
                         strStageType1 = strMode3;
                         break;
                     default:

@@ -157,10 +157,10 @@ namespace RalriNix._08_UI
                 // Any icon type other than Rin or Hikari draws nothing but is still updated.
                 switch (_m.IconType)
                 {
-                    case EIconType.Rin:
+                    case EIconType.妹:
                         Game1.Ctt.c.DrawIcon妹(_m.ptp.RealPos, Game1.sbNM, _m.scale妹, _m.c1);
                         break;
-                    case EIconType.Hikari:
+                    case EIconType.姐:
                         Game1.Ctt.c.DrawIcon姐(_m.ptp.RealPos, Game1.sbNM, _m.scale姐, _m.c1);
                         break;
                 }
@@ -177,10 +177,10 @@ namespace RalriNix._08_UI
             {
                 switch (_m.IconType)
                 {
-                    case EIconType.Rin:
+                    case EIconType.妹:
                         Game1.Ctt.c.DrawIcon妹(_m.ptp.RealPos, Game1.sbBltA, _m.scale妹, _m.c1);
                         break;
-                    case EIconType.Hikari:
+                    case EIconType.姐:
                         Game1.Ctt.c.DrawIcon姐(_m.ptp.RealPos, Game1.sbBltA, _m.scale姐, _m.c1);
                         break;
                 }

@@ -153,7 +153,7 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
             // types it uses trail _c - 1, so _c must be 1 to 5 here.
             if (this.IsOver_EnyBreakFlame)
             {
-                if (_brk == AldeRen.EBrkType.虎雷_1_2)
+                if (_brk == AldeRen.EBrkType.爆3_Toraiki_1_2)
                 {
                     if (this.ListIsBezierOver[4])
                         return;
@@ -167,40 +167,40 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
 
             switch (_brk)
             {
-                case AldeRen.EBrkType.虎雷_1:
+                case AldeRen.EBrkType.爆1_Toraiki:
                     // This clamps _c, but the Toraiki draw calls below use a fixed count of 3.
                     if (_c > 5)
                         _c = 5;
                     Draw_BreakFire_Toraiki1_Count(_p, 3);
                     break;
-                case AldeRen.EBrkType.虎雷_2:
+                case AldeRen.EBrkType.爆2_Toraiki:
                     if (_c > 5)
                         _c = 5;
                     Draw_BreakFire_Toraiki2_Count(_p, 3);
                     break;
-                case AldeRen.EBrkType.虎雷_1_2:
+                case AldeRen.EBrkType.爆3_Toraiki_1_2:
                     if (_c > 5)
                         _c = 5;
                     this.DrawBrk_Toraiki_1_2_Count(_p);
                     break;
-                case AldeRen.EBrkType.散落战术_1:
+                case AldeRen.EBrkType.s1:
                     // The small and big variants differ only in sprite scale and in the factor
                     // applied to the random offset.
                     this.Draw_FT_1(_p, Cfg.BrkScaleSmall, Cfg.BrkPosAmendSmall);
                     break;
-                case AldeRen.EBrkType.散落战术_2:
+                case AldeRen.EBrkType.s2:
                     this.Draw_FT_2(_p, Cfg.BrkScaleSmall, Cfg.BrkPosAmendSmall);
                     break;
-                case AldeRen.EBrkType.散落战术_3:
+                case AldeRen.EBrkType.s3:
                     this.Draw_FT_3(_p, Cfg.BrkScaleSmall, Cfg.BrkPosAmendSmall);
                     break;
-                case AldeRen.EBrkType.散落战术_1_big:
+                case AldeRen.EBrkType.b1:
                     this.Draw_FT_1(_p, Cfg.BrkScaleBig, Cfg.BrkPosAmendBig);
                     break;
-                case AldeRen.EBrkType.散落战术_2_big:
+                case AldeRen.EBrkType.b2:
                     this.Draw_FT_2(_p, Cfg.BrkScaleBig, Cfg.BrkPosAmendBig);
                     break;
-                case AldeRen.EBrkType.散落战术_3_big:
+                case AldeRen.EBrkType.b3:
                     this.Draw_FT_3(_p, Cfg.BrkScaleBig, Cfg.BrkPosAmendBig);
                     break;
 

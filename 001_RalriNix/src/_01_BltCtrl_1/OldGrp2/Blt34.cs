@@ -54,7 +54,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
 
                 intBSpeedParam[i] = AldeRen.RanHlp.Int(90, 100);
 
-                structFAArrow[i] = new StctFrmAnime1(125f, 4, 0, 416, 88, 24, EFrmAnimeUpdateType.循环);
+                structFAArrow[i] = new StctFrmAnime1(125f, 4, 0, 416, 88, 24, EFrmAnimeUpdateType.LToR);
 
                 for (int j = 0; j < v2BPosAmend.GetLength(1); j++)
                 {

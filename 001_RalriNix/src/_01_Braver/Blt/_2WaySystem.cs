@@ -36,7 +36,7 @@ namespace RalriNix._01_Braver.Blt
             // Only the escort set chosen in Cfg is drawn; any other value draws no escorts.
             switch (Cfg.eCoverFireType)
             {
-                case ECoverFireType.One:
+                case ECoverFireType.Radiation:
                     Game1.Braver.副1_L1.Draw();
                     Game1.Braver.副1_L2.Draw();
                     Game1.Braver.副1_L3.Draw();
@@ -44,7 +44,7 @@ namespace RalriNix._01_Braver.Blt
                     Game1.Braver.副1_R2.Draw();
                     Game1.Braver.副1_R3.Draw();
                     break;
-                case ECoverFireType.Two:
+                case ECoverFireType.Concentrate:
                     Game1.Braver.副2_L1.Draw();
                     Game1.Braver.副2_L2.Draw();
                     Game1.Braver.副2_L3.Draw();
@@ -52,7 +52,7 @@ namespace RalriNix._01_Braver.Blt
                     Game1.Braver.副2_R2.Draw();
                     Game1.Braver.副2_R3.Draw();
                     break;
-                case ECoverFireType.Three:
+                case ECoverFireType.Trace:
                     Game1.Braver.副3_1.Draw();
                     Game1.Braver.副3_2.Draw();
                     break;
@@ -66,7 +66,7 @@ namespace RalriNix._01_Braver.Blt
 
             switch (Cfg.eCoverFireType)
             {
-                case ECoverFireType.One:
+                case ECoverFireType.Radiation:
                     Game1.Braver.副1_L1.Draw_Sample(_pBraver);
                     Game1.Braver.副1_L2.Draw_Sample(_pBraver);
                     Game1.Braver.副1_L3.Draw_Sample(_pBraver);
@@ -74,7 +74,7 @@ namespace RalriNix._01_Braver.Blt
                     Game1.Braver.副1_R2.Draw_Sample(_pBraver);
                     Game1.Braver.副1_R3.Draw_Sample(_pBraver);
                     break;
-                case ECoverFireType.Two:
+                case ECoverFireType.Concentrate:
                     Game1.Braver.副2_L1.Draw_Sample(_pBraver);
                     Game1.Braver.副2_L2.Draw_Sample(_pBraver);
                     Game1.Braver.副2_L3.Draw_Sample(_pBraver);
@@ -82,7 +82,7 @@ namespace RalriNix._01_Braver.Blt
                     Game1.Braver.副2_R2.Draw_Sample(_pBraver);
                     Game1.Braver.副2_R3.Draw_Sample(_pBraver);
                     break;
-                case ECoverFireType.Three:
+                case ECoverFireType.Trace:
                     Game1.Braver.副3_1.Draw_Sample(_pBraver);
                     Game1.Braver.副3_2.Draw_Sample(_pBraver);
                     break;
@@ -116,7 +116,7 @@ namespace RalriNix._01_Braver.Blt
 
             switch (Cfg.eCoverFireType)
             {
-                case ECoverFireType.One:
+                case ECoverFireType.Radiation:
                     // Escorts with no path object are not in flight and are skipped.
                     if (Game1.Braver.副1_L1.ptp != null)
                         if (!_isRad1) 
@@ -149,7 +149,7 @@ namespace RalriNix._01_Braver.Blt
                                     Draw_CollCheck_Radiation(Game1.Braver.副1_R3.ptp.RealPos, _enyPos, _enyRec, _ogX, _ogY, out _isRad6);
                     break;
 
-                case ECoverFireType.Two:
+                case ECoverFireType.Concentrate:
                     if (Game1.Braver.副2_L1.ptp != null)
                             if (!_isRad1)
                                 if (!Game1.Braver.副2_L1.IsColl)
@@ -181,7 +181,7 @@ namespace RalriNix._01_Braver.Blt
                                     Draw_CollCheck_Radiation(Game1.Braver.副2_R3.ptp.RealPos, _enyPos, _enyRec, _ogX, _ogY, out _isRad6);
                     break;
 
-                case ECoverFireType.Three:
+                case ECoverFireType.Trace:
                         // Type Three checks only the first escort; the second is drawn but never
                         // tested here.
                         if(Game1.Braver.副3_1.ptp!=null)

@@ -56,18 +56,18 @@ namespace RalriNix._01_Braver.Bomb
 
                 // Together with the switch below, the chosen effect is drawn twice per frame and
                 // its animation advances twice as fast.
-                if (Cfg.eBombType == EBombType._1_DefenseField)
+                if (Cfg.eBombType == EBombType.DefenseField)
                     _1_护盾.Draw(Game1.Braver.PReal);
-                else if (Cfg.eBombType == EBombType._2_BulletTime)
+                else if (Cfg.eBombType == EBombType.BulletTime)
                     _2_子弹时间.Draw();
 
                 switch(Cfg.eBombType)
                 {
-                    case EBombType._1_DefenseField:
+                    case EBombType.DefenseField:
                         _1_护盾.Draw(Game1.Braver.PReal);
                         break;
 
-                    case EBombType._2_BulletTime:
+                    case EBombType.BulletTime:
                         _2_子弹时间.Draw();
                         break;
                 }
@@ -81,11 +81,11 @@ namespace RalriNix._01_Braver.Bomb
                     // Only the effect that just ran is reset, ready for its next use.
                     switch(Cfg.eBombType)
                     {
-                        case EBombType._1_DefenseField:
+                        case EBombType.DefenseField:
                             _1_护盾.Init();
                             break;
 
-                        case EBombType._2_BulletTime:
+                        case EBombType.BulletTime:
                             _2_子弹时间.Init();
                             break;
                     }

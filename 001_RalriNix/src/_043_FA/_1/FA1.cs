@@ -69,7 +69,7 @@ namespace RalriNix._043_FA._1
             breakSE.Init();
             ptcCtrl.Init();
             // Rebuilding the animation here restarts it from frame zero whenever Init is called.
-            fa = new StctFrmAnime1(itv, frmCount, X, Y, W, H, EFrmAnimeUpdateType.Fuck);
+            fa = new StctFrmAnime1(itv, frmCount, X, Y, W, H, EFrmAnimeUpdateType.LToR);
             enyBreak.Init();
             isPlayBrkSE = false;
 

@@ -37,7 +37,7 @@ namespace RalriNix._043_FA._1_Inv
         {
             // The animation loops forward. Calling Init again restarts it at its first frame.
             fa = new StctFrmAnime1(itv, Frm_Count, X, Y, W, H,
-                EFrmAnimeUpdateType.PositiveLoop);
+                EFrmAnimeUpdateType.LToR);
         }
         public void Draw(Vector2 _enyPos, Rectangle _enyRec,
             int _enyCenterX, int _enyCenterY, float _enyHP,

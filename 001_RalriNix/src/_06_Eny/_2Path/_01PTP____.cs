@@ -64,7 +64,7 @@ namespace RalriNix._06_Eny._2Path {
         public void Update( Vector2 _pReal ) {
             if ( IsOver ) return;
             // During a bomb of type SameEnyDisapear the enemy freezes in place.
-            if ( Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.SameEnyDisapear ) return;
+            if ( Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.BulletTime ) return;
             if ( MovSpdPrm < MovSpdPrmLmt ) {
                 // MovSpdPrm counts elapsed time and only grows in the first phase, so the switch
                 // to level 2 happens once and is never undone.

@@ -260,15 +260,15 @@ namespace RalriNix._06_Eny._7UpgradeItm
         {
             switch (_type)
             {
-                case ECoverFireType.C2集中:
+                case ECoverFireType.Concentrate:
                     t2.Draw(_ptp.RealPos);
                     break;
 
-                case ECoverFireType.A1基础:
+                case ECoverFireType.Radiation:
                     t1.Draw(_ptp.RealPos);
                     break;
 
-                case ECoverFireType.B3追踪:
+                case ECoverFireType.Trace:
                     t3.Draw(_ptp.RealPos);
                     break;
             }

@@ -544,7 +544,7 @@ namespace RalriNix._07_Wave.G4
             for (int i = 0; i < EnyCount; i++)
             {
                 // prm is multiplied by nextPrm from the static imports before it is passed on.
-                listEN.Add(new RalriNix._06_Eny._3C.G4.屏中心圆环PTP_GameCenter1_Type1.EN(center, r, i.ToString(), hp, _prm * nextPrm, EBrkType.循环速度130札_向中心螺旋, spd, Vector2.Zero, i, _score));
+                listEN.Add(new RalriNix._06_Eny._3C.G4.屏中心圆环PTP_GameCenter1_Type1.EN(center, r, i.ToString(), hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, i, _score));
             }
         }
 
@@ -602,7 +602,7 @@ namespace RalriNix._07_Wave.G4
             spd = _spd;
             for (int i = 0; i < EnyCount; i++)
             {
-                listEN.Add(new RalriNix._06_Eny._3C.G4.屏中心圆环PTP_GameCenter2_Type1.EN(center, r, i.ToString(), hp, _prm * nextPrm, EBrkType.循环速度130札_向中心螺旋, spd, Vector2.Zero, i, _score));
+                listEN.Add(new RalriNix._06_Eny._3C.G4.屏中心圆环PTP_GameCenter2_Type1.EN(center, r, i.ToString(), hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, i, _score));
             }
         }
 

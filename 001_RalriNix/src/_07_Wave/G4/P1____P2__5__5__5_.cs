@@ -41,7 +41,7 @@ namespace RalriNix._07_Wave.G4
             pEd = new Vector2(334, 100) * Res.V2;
             // Fixed values (50, 0.52f, Brk15, E0270) are passed, and only score comes from the
             // constructor.
-            w0.Init(50, pBg, pEd, 0.52f, EBrkType.Brk15, Spd.E0270, score);
+            w0.Init(50, pBg, pEd, 0.52f, EBrkType.s1, Spd.E0270, score);
         }
 
         public new void Draw(string _s)

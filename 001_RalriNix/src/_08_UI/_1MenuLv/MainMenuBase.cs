@@ -68,7 +68,7 @@ namespace RalriNix._08_UI._1MenuLv {
         Vector2 pAmend2 = new Vector2(50, 10) * AldeRen.Res.V2;
         public Vector2 txtScale1 = AldeRen.Res.V2 * 1;
         public Vector2 txtScale2 = AldeRen.Res.V2 * 0.9f;
-        public AldeRen.ECtrlType ctrlType = AldeRen.ECtrlType.KeyBoard0_MouseMov1;
+        public AldeRen.ECtrlType ctrlType = AldeRen.ECtrlType.Mouse;
         public Vector2 pMouse = new Vector2(9999, 9999);
 
         public bool IsMousePosChange
@@ -132,7 +132,7 @@ namespace RalriNix._08_UI._1MenuLv {
             // 9999,9999 is a position the mouse is not expected to report, so IsMousePosChange
             // stays true until BaseCtrlChk records a real position.
             pMouse = new Vector2(9999, 9999);
-            ctrlType = AldeRen.ECtrlType.KeyBoard0_MouseMov1;
+            ctrlType = AldeRen.ECtrlType.Mouse;
             isFirstRun = true;
             isFirstEscPress = true;
             delay_Continue = 0;
@@ -148,18 +148,18 @@ namespace RalriNix._08_UI._1MenuLv {
         {
             switch (ctrlType)
             {
-                case AldeRen.ECtrlType.KeyBoard0_MouseMov1:
+                case AldeRen.ECtrlType.Mouse:
                     if (RalriNix._00_Hlp.InputChk.Is上Down || RalriNix._00_Hlp.InputChk.Is下Down)
                     {
-                        ctrlType = AldeRen.ECtrlType.MouseMov2_MouseUpDown3;
+                        ctrlType = AldeRen.ECtrlType.Keyboard;
                         pMouse.X = RalriNix._00_Hlp.InputChk.MouseX;
                         pMouse.Y = RalriNix._00_Hlp.InputChk.MouseY;
                     }
                     break;
-                case AldeRen.ECtrlType.MouseMov2_MouseUpDown3:
+                case AldeRen.ECtrlType.Keyboard:
                     if (this.IsMousePosChange)
                     { 
-                        ctrlType = AldeRen.ECtrlType.KeyBoard0_MouseMov1; 
+                        ctrlType = AldeRen.ECtrlType.Mouse; 
                     }
                     break;
                 default:
@@ -531,13 +531,13 @@ namespace RalriNix._08_UI._1MenuLv {
             {
                 switch (Cfg.eCoverFireType)
                 {
-                    case AldeRen.ECoverFireType.CovF1_MouseSwell:
+                    case AldeRen.ECoverFireType.Concentrate:
                         菜单备忘Sub("Concentrate", p菜单备忘3);
                         break;
-                    case AldeRen.ECoverFireType.CovF0_固:
+                    case AldeRen.ECoverFireType.Radiation:
                         菜单备忘Sub("Radiation", p菜单备忘3);
                         break;
-                    case AldeRen.ECoverFireType.CovF2_初追火:
+                    case AldeRen.ECoverFireType.Trace:
                         菜单备忘Sub("Trace", p菜单备忘3);
                         break;
                     default: break;

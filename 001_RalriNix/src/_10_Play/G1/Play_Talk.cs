@@ -17,12 +17,12 @@ namespace RalriNix._10_Play.G1
         /// All six portraits use the same Mio1 icon type, but each talk keeps its own instance so
         /// their animation state stays separate.
         /// </summary>
-        AldeRen.Talk.MIcon_RD icon妹1 = new AldeRen.Talk.MIcon_RD(EIconType.Mio1);
-        AldeRen.Talk.MIcon_RD icon妹2 = new AldeRen.Talk.MIcon_RD(EIconType.Mio1);
-        AldeRen.Talk.MIcon_RD icon妹3 = new AldeRen.Talk.MIcon_RD(EIconType.Mio1);
-        AldeRen.Talk.MIcon_RD icon妹4 = new AldeRen.Talk.MIcon_RD(EIconType.Mio1);
-        AldeRen.Talk.MIcon_RD icon妹5 = new AldeRen.Talk.MIcon_RD(EIconType.Mio1);
-        AldeRen.Talk.MIcon_RD icon妹6 = new AldeRen.Talk.MIcon_RD(EIconType.Mio1);
+        AldeRen.Talk.MIcon_RD icon妹1 = new AldeRen.Talk.MIcon_RD(EIconType.妹);
+        AldeRen.Talk.MIcon_RD icon妹2 = new AldeRen.Talk.MIcon_RD(EIconType.妹);
+        AldeRen.Talk.MIcon_RD icon妹3 = new AldeRen.Talk.MIcon_RD(EIconType.妹);
+        AldeRen.Talk.MIcon_RD icon妹4 = new AldeRen.Talk.MIcon_RD(EIconType.妹);
+        AldeRen.Talk.MIcon_RD icon妹5 = new AldeRen.Talk.MIcon_RD(EIconType.妹);
+        AldeRen.Talk.MIcon_RD icon妹6 = new AldeRen.Talk.MIcon_RD(EIconType.妹);
 
         public Play_Talk()
         {

@@ -16,14 +16,14 @@ namespace RalriNix._10_Play.G2
         public AldeRen.Talk.G2.Ctrl txt = new AldeRen.Talk.G2.Ctrl(Cfg.Delay_Talk);
 
         //--------------------------------------
-        private AldeRen.Talk.MIcon_RD icon妹1 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹妹默认);
-        private AldeRen.Talk.MIcon_RD icon妹2 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹妹默认);
-        private AldeRen.Talk.MIcon_RD icon妹3 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹妹默认);
-        private AldeRen.Talk.MIcon_RD icon妹4 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹妹默认);
-        private AldeRen.Talk.MIcon_RD icon妹5 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹妹默认);
-        private AldeRen.Talk.MIcon_RD icon妹6 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹妹默认);
-        private AldeRen.Talk.MIcon_RD icon妹7 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹妹默认);
-        private AldeRen.Talk.MIcon_RD icon妹8 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹妹默认);
+        private AldeRen.Talk.MIcon_RD icon妹1 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹);
+        private AldeRen.Talk.MIcon_RD icon妹2 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹);
+        private AldeRen.Talk.MIcon_RD icon妹3 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹);
+        private AldeRen.Talk.MIcon_RD icon妹4 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹);
+        private AldeRen.Talk.MIcon_RD icon妹5 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹);
+        private AldeRen.Talk.MIcon_RD icon妹6 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹);
+        private AldeRen.Talk.MIcon_RD icon妹7 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹);
+        private AldeRen.Talk.MIcon_RD icon妹8 = new AldeRen.Talk.MIcon_RD(AldeRen.EIconType.妹);
 
         public void Init()
         {

@@ -99,7 +99,7 @@ namespace RalriNix._10_Play.G4
         {
             // On Main play only Normal and Hard stop the music here; Lunatic keeps it playing into
             // dialogue 3.
-            if (Cfg.ePlayType == AldeRen.EPlayType.Main)
+            if (Cfg.ePlayType == AldeRen.EPlayType._1Arc)
             {
                 if      (Cfg.eDifficulty == AldeRen.EDifficulty._1N
                       || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
@@ -107,7 +107,7 @@ namespace RalriNix._10_Play.G4
                 else
                 { }
             }
-            else if (Cfg.ePlayType == AldeRen.EPlayType.FreeRide)
+            else if (Cfg.ePlayType == AldeRen.EPlayType._2ChapterSel)
                 play.sound.Stop2();
 
             // The clear sequence, dialogue 2 and the background transition are all set again on
@@ -120,7 +120,7 @@ namespace RalriNix._10_Play.G4
             if (Game1.bg4._99_TranToB_G4.GetIsOver)
                 if (play.talk.GetIsLast2)
                 {
-                    if (Cfg.ePlayType == AldeRen.EPlayType.Main)
+                    if (Cfg.ePlayType == AldeRen.EPlayType._1Arc)
                     {
                         if      (Cfg.eDifficulty == AldeRen.EDifficulty._1N
                               || Cfg.eDifficulty == AldeRen.EDifficulty._2H)
@@ -134,7 +134,7 @@ namespace RalriNix._10_Play.G4
                                 Game1_ElvJump.跳转_G4ToG4L_Arc_Lunatic();
                         }
                     }
-                    else if (Cfg.ePlayType == AldeRen.EPlayType.FreeRide)
+                    else if (Cfg.ePlayType == AldeRen.EPlayType._2ChapterSel)
                         Game1_ElvJump.跳转_G4ToEnding1_Arc_Normal_Hard();     //通常、ハード時は自由プレイ以外飛ばない
                 }
 

@@ -19,13 +19,13 @@ namespace RalriNix._043_FA.MagicLineSys.Magic1
             // bullets go untested.
             switch (Cfg.eCoverFireType)
             {
-                case ECoverFireType.S00___01_遍射:
+                case ECoverFireType.Radiation:
                     _1_Radiation();
                     break;
-                case ECoverFireType.S00___02_集中:
+                case ECoverFireType.Concentrate:
                     _2_Concentrate();
                     break;
-                case ECoverFireType.S00___03_追踪:
+                case ECoverFireType.Trace:
                     _3_Trace();
                     break;
             }

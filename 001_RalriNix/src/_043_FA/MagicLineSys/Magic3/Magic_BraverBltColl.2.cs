@@ -23,15 +23,15 @@ namespace RalriNix._043_FA.MagicLineSys.Magic3
         {
             switch (Cfg.eCoverFireType)
             {
-                case ECoverFireType.覆盖射击_放射:
+                case ECoverFireType.Radiation:
                     _1_Radiation();
                     break;
 
-                case ECoverFireType.覆盖射击_凝聚:
+                case ECoverFireType.Concentrate:
                     _2_Concentrate();
                     break;
 
-                case ECoverFireType.覆盖射击_尾追:
+                case ECoverFireType.Trace:
                     _3_Trace();
                     break;
 

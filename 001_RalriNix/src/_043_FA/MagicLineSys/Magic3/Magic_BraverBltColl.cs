@@ -15,15 +15,15 @@ namespace RalriNix._043_FA.MagicLineSys.Magic3
         {
             switch (Cfg.eCoverFireType)
             {
-                case AldeRen.ECoverFireType.副_1_放射:
+                case AldeRen.ECoverFireType.Radiation:
                     _1_Radiation();
                     break;
 
-                case AldeRen.ECoverFireType.副_2_集中:
+                case AldeRen.ECoverFireType.Concentrate:
                     _2_Concentrate();
                     break;
 
-                case AldeRen.ECoverFireType.副_3_集束:
+                case AldeRen.ECoverFireType.Trace:
                     _3_Trace();
                     break;
             }

@@ -10,13 +10,13 @@ namespace RalriNix._043_FA.MagicLineSys.Magic5_1
             // cancelled, including the 2-way bullets.
             switch (Cfg.eCoverFireType)
             {
-                case AldeRen.ECoverFireType._1_Radiation:
+                case AldeRen.ECoverFireType.Radiation:
                     _1_Radiation();
                     break;
-                case AldeRen.ECoverFireType._2_Concentrate:
+                case AldeRen.ECoverFireType.Concentrate:
                     _2_Concentrate();
                     break;
-                case AldeRen.ECoverFireType._3_Trace:
+                case AldeRen.ECoverFireType.Trace:
                     _3_Trace();
                     break;
             }

@@ -198,12 +198,12 @@ namespace RalriNix._043_FA.Ptc._1
 
         void CheckPosRelation(Vector2 _pBg, Vector2 _pEd)
         {
-            if      (_pEd.X > _pBg.X) this.posRelX = EPosRelation.Big;
-            else if (_pBg.X > _pEd.X) this.posRelX = EPosRelation.Small;
+            if      (_pEd.X > _pBg.X) this.posRelX = EPosRelation.BgPos_To_EdPos;
+            else if (_pBg.X > _pEd.X) this.posRelX = EPosRelation.EdPos_To_BgPos;
             else                      this.posRelX = EPosRelation.Equal;
 
-            if      (_pEd.Y > _pBg.Y) this.posRelY = EPosRelation.Big;
-            else if (_pBg.Y > _pEd.Y) this.posRelY = EPosRelation.Small;
+            if      (_pEd.Y > _pBg.Y) this.posRelY = EPosRelation.BgPos_To_EdPos;
+            else if (_pBg.Y > _pEd.Y) this.posRelY = EPosRelation.EdPos_To_BgPos;
             else                      this.posRelY = EPosRelation.Equal;
         }
 
@@ -246,7 +246,7 @@ namespace RalriNix._043_FA.Ptc._1
         {
             switch (this.posRelX)
             {
-                case EPosRelation.Big:
+                case EPosRelation.BgPos_To_EdPos:
                     // A step may overshoot the end point, so the position is clamped back onto it.
                     if ((RealPos.X - EndPos.X) >= 0f)
                     {
@@ -255,7 +255,7 @@ namespace RalriNix._043_FA.Ptc._1
                     }
                     break;
 
-                case EPosRelation.Small:
+                case EPosRelation.EdPos_To_BgPos:
                     if ((EndPos.X - RealPos.X) >= 0f)
                     {
                         RealPos.X = EndPos.X;
@@ -275,7 +275,7 @@ namespace RalriNix._043_FA.Ptc._1
         {
             switch (this.posRelY)
             {
-                case EPosRelation.Big:
+                case EPosRelation.BgPos_To_EdPos:
                     if ((RealPos.Y - EndPos.Y) >= 0f)
                     {
                         RealPos.Y = EndPos.Y;
@@ -283,7 +283,7 @@ namespace RalriNix._043_FA.Ptc._1
                     }
                     break;
 
-                case EPosRelation.Small:
+                case EPosRelation.EdPos_To_BgPos:
                     if ((EndPos.Y - RealPos.Y) >= 0f)
                     {
                         RealPos.Y = EndPos.Y;

@@ -113,8 +113,8 @@ namespace RalriNix._06_Eny._2Path._04PTP停留PTP
 
         private void ChkPosRelation(Vector2 _pBg, Vector2 _pEd)
         {
-            if (_pEd.X > _pBg.X) pRelX = EPosRelation.高; else if (_pBg.X > _pEd.X) pRelX = EPosRelation.低; else pRelX = EPosRelation.同;
-            if (_pEd.Y > _pBg.Y) pRelY = EPosRelation.高; else if (_pBg.Y > _pEd.Y) pRelY = EPosRelation.低; else pRelY = EPosRelation.同;
+            if (_pEd.X > _pBg.X) pRelX = EPosRelation.BgPos_To_EdPos; else if (_pBg.X > _pEd.X) pRelX = EPosRelation.EdPos_To_BgPos; else pRelX = EPosRelation.Equal;
+            if (_pEd.Y > _pBg.Y) pRelY = EPosRelation.BgPos_To_EdPos; else if (_pBg.Y > _pEd.Y) pRelY = EPosRelation.EdPos_To_BgPos; else pRelY = EPosRelation.Equal;
         }
 
         public void Update()
@@ -123,7 +123,7 @@ namespace RalriNix._06_Eny._2Path._04PTP停留PTP
             if (IsOver) return;
             // While an invincibility bomb is active the enemy freezes entirely, so neither the
             // move nor the stop timer advances.
-            if (RalriNix.Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.無敵) return;
+            if (RalriNix.Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.BulletTime) return;
 
             // Inbound phase lasts until the first axis reports arrival.
             if (!IsReachPosX && !IsReachPosY)
@@ -175,7 +175,7 @@ namespace RalriNix._06_Eny._2Path._04PTP停留PTP
         {
            switch(pRelX)
            {
-               case EPosRelation.高:
+               case EPosRelation.BgPos_To_EdPos:
                     // A non-negative difference also catches overshoot, and the position is
                     // clamped back onto the end X.
                     if (RealPos.X - EdPos.X >= 0) // 完全到達
@@ -184,7 +184,7 @@ namespace RalriNix._06_Eny._2Path._04PTP停留PTP
                         IsReachPosX = true;
                     }
                     break;
-               case EPosRelation.低:
+               case EPosRelation.EdPos_To_BgPos:
                     if (EdPos.X - RealPos.X >= 0) // 完全到達
                     {
                         RealPosX(EdPos.X);
@@ -204,14 +204,14 @@ namespace RalriNix._06_Eny._2Path._04PTP停留PTP
            switch(pRelY)
            {
                // Same overshoot test and clamp as on X.
-               case EPosRelation.高:
+               case EPosRelation.BgPos_To_EdPos:
                     if (RealPos.Y - EdPos.Y >= 0) // 完全到達
                     {
                         RealPosY(EdPos.Y);
                         IsReachPosY = true;
                     }
                     break;
-               case EPosRelation.低:
+               case EPosRelation.EdPos_To_BgPos:
                     if (EdPos.Y - RealPos.Y >= 0) // 完全到達
                     {
                         RealPosY(EdPos.Y);

@@ -50,19 +50,19 @@ namespace RalriNix._06_Eny._7UpgradeItm.CoverFire
             switch (ranDefaultType)
             {
                 case 0:
-                    eRealType = ECoverFireType.C2集中;
+                    eRealType = ECoverFireType.Concentrate;
                     break;
 
                 case 1:
-                    eRealType = ECoverFireType.A1基础;//会直接犯规,应该随机后赋值
+                    eRealType = ECoverFireType.Radiation;//会直接犯规,应该随机后赋值
                     break;
 
                 case 2:
-                    eRealType = ECoverFireType.B3追踪;//会直接犯规,应该随机后赋值
+                    eRealType = ECoverFireType.Trace;//会直接犯规,应该随机后赋值
                     break;
 
                 default:
-                    eRealType = ECoverFireType.C2集中;
+                    eRealType = ECoverFireType.Concentrate;
                     break;
             }
 
@@ -82,73 +82,73 @@ namespace RalriNix._06_Eny._7UpgradeItm.CoverFire
         {
             switch (eRealType)
             {
-                case ECoverFireType.C2集中:
+                case ECoverFireType.Concentrate:
                     fTimeM[0].num = 0;
-                    fTimeM[0].type = ECoverFireType.C2集中;
+                    fTimeM[0].type = ECoverFireType.Concentrate;
                     fTimeM[1].num = 1;
-                    fTimeM[1].type = ECoverFireType.A1基础;
+                    fTimeM[1].type = ECoverFireType.Radiation;
                     fTimeM[2].num = 2;
-                    fTimeM[2].type = ECoverFireType.B3追踪;
+                    fTimeM[2].type = ECoverFireType.Trace;
                     fTimeM[3].num = 3;
-                    fTimeM[3].type = ECoverFireType.C2集中;
+                    fTimeM[3].type = ECoverFireType.Concentrate;
                     fTimeM[4].num = 4;
-                    fTimeM[4].type = ECoverFireType.A1基础;
+                    fTimeM[4].type = ECoverFireType.Radiation;
                     fTimeM[5].num = 5;
-                    fTimeM[5].type = ECoverFireType.B3追踪;
+                    fTimeM[5].type = ECoverFireType.Trace;
                     fTimeM[6].num = 6;
-                    fTimeM[6].type = ECoverFireType.C2集中;
+                    fTimeM[6].type = ECoverFireType.Concentrate;
                     fTimeM[7].num = 7;
-                    fTimeM[7].type = ECoverFireType.A1基础;
+                    fTimeM[7].type = ECoverFireType.Radiation;
                     fTimeM[8].num = 8;
-                    fTimeM[8].type = ECoverFireType.B3追踪;
+                    fTimeM[8].type = ECoverFireType.Trace;
                     fTimeM[9].num = 9;
-                    fTimeM[9].type = ECoverFireType.C2集中;
+                    fTimeM[9].type = ECoverFireType.Concentrate;
                     break;
 
-                case ECoverFireType.A1基础:
+                case ECoverFireType.Radiation:
                     fTimeM[0].num = 0;
-                    fTimeM[0].type = ECoverFireType.A1基础;
+                    fTimeM[0].type = ECoverFireType.Radiation;
                     fTimeM[1].num = 1;
-                    fTimeM[1].type = ECoverFireType.B3追踪;
+                    fTimeM[1].type = ECoverFireType.Trace;
                     fTimeM[2].num = 2;
-                    fTimeM[2].type = ECoverFireType.C2集中;
+                    fTimeM[2].type = ECoverFireType.Concentrate;
                     fTimeM[3].num = 3;
-                    fTimeM[3].type = ECoverFireType.A1基础;
+                    fTimeM[3].type = ECoverFireType.Radiation;
                     fTimeM[4].num = 4;
-                    fTimeM[4].type = ECoverFireType.B3追踪;
+                    fTimeM[4].type = ECoverFireType.Trace;
                     fTimeM[5].num = 5;
-                    fTimeM[5].type = ECoverFireType.C2集中;
+                    fTimeM[5].type = ECoverFireType.Concentrate;
                     fTimeM[6].num = 6;
-                    fTimeM[6].type = ECoverFireType.A1基础;
+                    fTimeM[6].type = ECoverFireType.Radiation;
                     fTimeM[7].num = 7;
-                    fTimeM[7].type = ECoverFireType.B3追踪;
+                    fTimeM[7].type = ECoverFireType.Trace;
                     fTimeM[8].num = 8;
-                    fTimeM[8].type = ECoverFireType.C2集中;
+                    fTimeM[8].type = ECoverFireType.Concentrate;
                     fTimeM[9].num = 9;
-                    fTimeM[9].type = ECoverFireType.A1基础;
+                    fTimeM[9].type = ECoverFireType.Radiation;
                     break;
 
-                case ECoverFireType.B3追踪:
+                case ECoverFireType.Trace:
                     fTimeM[0].num = 0;
-                    fTimeM[0].type = ECoverFireType.B3追踪;
+                    fTimeM[0].type = ECoverFireType.Trace;
                     fTimeM[1].num = 1;
-                    fTimeM[1].type = ECoverFireType.C2集中;
+                    fTimeM[1].type = ECoverFireType.Concentrate;
                     fTimeM[2].num = 2;
-                    fTimeM[2].type = ECoverFireType.A1基础;
+                    fTimeM[2].type = ECoverFireType.Radiation;
                     fTimeM[3].num = 3;
-                    fTimeM[3].type = ECoverFireType.B3追踪;
+                    fTimeM[3].type = ECoverFireType.Trace;
                     fTimeM[4].num = 4;
-                    fTimeM[4].type = ECoverFireType.C2集中;
+                    fTimeM[4].type = ECoverFireType.Concentrate;
                     fTimeM[5].num = 5;
-                    fTimeM[5].type = ECoverFireType.A1基础;
+                    fTimeM[5].type = ECoverFireType.Radiation;
                     fTimeM[6].num = 6;
-                    fTimeM[6].type = ECoverFireType.B3追踪;
+                    fTimeM[6].type = ECoverFireType.Trace;
                     fTimeM[7].num = 7;
-                    fTimeM[7].type = ECoverFireType.C2集中;
+                    fTimeM[7].type = ECoverFireType.Concentrate;
                     fTimeM[8].num = 8;
-                    fTimeM[8].type = ECoverFireType.A1基础;
+                    fTimeM[8].type = ECoverFireType.Radiation;
                     fTimeM[9].num = 9;
-                    fTimeM[9].type = ECoverFireType.B3追踪;
+                    fTimeM[9].type = ECoverFireType.Trace;
                     break;
             }
         }
@@ -157,50 +157,50 @@ namespace RalriNix._06_Eny._7UpgradeItm.CoverFire
             //1种武器类型基础武器(S)或集中武器
             switch (eRealType)
             {
-                case ECoverFireType.C2集中:
+                case ECoverFireType.Concentrate:
                     fTimeM[0].num = 0;
-                    fTimeM[0].type = ECoverFireType.C2集中;
+                    fTimeM[0].type = ECoverFireType.Concentrate;
                     fTimeM[1].num = 1;
-                    fTimeM[1].type = ECoverFireType.A1基础;
+                    fTimeM[1].type = ECoverFireType.Radiation;
                     fTimeM[2].num = 2;
-                    fTimeM[2].type = ECoverFireType.C2集中;
+                    fTimeM[2].type = ECoverFireType.Concentrate;
                     fTimeM[3].num = 3;
-                    fTimeM[3].type = ECoverFireType.A1基础;
+                    fTimeM[3].type = ECoverFireType.Radiation;
                     fTimeM[4].num = 4;
-                    fTimeM[4].type = ECoverFireType.C2集中;
+                    fTimeM[4].type = ECoverFireType.Concentrate;
                     fTimeM[5].num = 5;
-                    fTimeM[5].type = ECoverFireType.A1基础;
+                    fTimeM[5].type = ECoverFireType.Radiation;
                     fTimeM[6].num = 6;
-                    fTimeM[6].type = ECoverFireType.C2集中;
+                    fTimeM[6].type = ECoverFireType.Concentrate;
                     fTimeM[7].num = 7;
-                    fTimeM[7].type = ECoverFireType.A1基础;
+                    fTimeM[7].type = ECoverFireType.Radiation;
                     fTimeM[8].num = 8;
-                    fTimeM[8].type = ECoverFireType.C2集中;
+                    fTimeM[8].type = ECoverFireType.Concentrate;
                     fTimeM[9].num = 9;
-                    fTimeM[9].type = ECoverFireType.A1基础;
+                    fTimeM[9].type = ECoverFireType.Radiation;
                     break;
 
-                case ECoverFireType.A1基础:
+                case ECoverFireType.Radiation:
                     fTimeM[0].num = 0;
-                    fTimeM[0].type = ECoverFireType.A1基础;
+                    fTimeM[0].type = ECoverFireType.Radiation;
                     fTimeM[1].num = 1;
-                    fTimeM[1].type = ECoverFireType.C2集中;
+                    fTimeM[1].type = ECoverFireType.Concentrate;
                     fTimeM[2].num = 2;
-                    fTimeM[2].type = ECoverFireType.A1基础;
+                    fTimeM[2].type = ECoverFireType.Radiation;
                     fTimeM[3].num = 3;
-                    fTimeM[3].type = ECoverFireType.C2集中;
+                    fTimeM[3].type = ECoverFireType.Concentrate;
                     fTimeM[4].num = 4;
-                    fTimeM[4].type = ECoverFireType.A1基础;
+                    fTimeM[4].type = ECoverFireType.Radiation;
                     fTimeM[5].num = 5;
-                    fTimeM[5].type = ECoverFireType.C2集中;
+                    fTimeM[5].type = ECoverFireType.Concentrate;
                     fTimeM[6].num = 6;
-                    fTimeM[6].type = ECoverFireType.A1基础;
+                    fTimeM[6].type = ECoverFireType.Radiation;
                     fTimeM[7].num = 7;
-                    fTimeM[7].type = ECoverFireType.C2集中;
+                    fTimeM[7].type = ECoverFireType.Concentrate;
                     fTimeM[8].num = 8;
-                    fTimeM[8].type = ECoverFireType.A1基础;
+                    fTimeM[8].type = ECoverFireType.Radiation;
                     fTimeM[9].num = 9;
-                    fTimeM[9].type = ECoverFireType.C2集中;
+                    fTimeM[9].type = ECoverFireType.Concentrate;
                     break;
             }
         }
@@ -218,7 +218,7 @@ namespace RalriNix._06_Eny._7UpgradeItm.CoverFire
             _1ChkCollToBraver();//查看是否与me碰撞过了
             _2ChkTypeChange();//改变武器的类型
            
-            BaseDraw(E符咒Type.E1蓝);//画黄符
+            BaseDraw(E符咒Type._1Yellow);//画黄符
             //为了判断自己什么时候画文字
             if (pLast.X != 9999) return;
             //此部分语句的前提和以上说明一样

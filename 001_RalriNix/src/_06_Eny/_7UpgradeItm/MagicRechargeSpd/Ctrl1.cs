@@ -36,7 +36,7 @@ namespace RalriNix._06_Eny._7UpgradeItm.MagicRechargeSpd
             }
 
             _1ChkCollToBraver();//查看是否与me碰撞过了
-            BaseDraw(E符咒Type.E1蓝);//画黄符
+            BaseDraw(E符咒Type._1Yellow);//画黄符
             //为了判断自己什么时候画文字
             if (pLast.X != 9999) return;
             //此部分语句的前提和以上说明一样

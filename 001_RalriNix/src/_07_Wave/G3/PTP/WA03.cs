@@ -65,34 +65,34 @@ namespace RalriNix._07_Wave.G3.PTP
             v3 = makePos(150f, 300f);
             // Vector2 is a struct, so each enemy receives its own copy of v1..v3. Reassigning the
             // fields for the next enemy leaves earlier enemies' paths unchanged.
-            w0 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w0 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
 
             v1 = makePos(303f, -20f);
             v2 = makePos(333f, 80f);
             // All six enemies share the same final point (150, 300), so every path converges there
             // after its own middle point.
             v3 = makePos(150f, 300f);
-            w1 = new _06_Eny._3C.G3.一个出现两段.EN("1", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w1 = new _06_Eny._3C.G3.一个出现两段.EN("1", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
 
             v1 = makePos(496f, -20f);
             v2 = makePos(396f, 71f);
             v3 = makePos(150f, 300f);
-            w2 = new _06_Eny._3C.G3.一个出现两段.EN("2", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w2 = new _06_Eny._3C.G3.一个出现两段.EN("2", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
 
             v1 = makePos(483f, -20f);
             v2 = makePos(443f, 89f);
             v3 = makePos(150f, 300f);
-            w3 = new _06_Eny._3C.G3.一个出现两段.EN("3", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w3 = new _06_Eny._3C.G3.一个出现两段.EN("3", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
 
             v1 = makePos(535f, -20f);
             v2 = makePos(485f, 138f);
             v3 = makePos(150f, 300f);
-            w4 = new _06_Eny._3C.G3.一个出现两段.EN("4", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w4 = new _06_Eny._3C.G3.一个出现两段.EN("4", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
 
             v1 = makePos(585f, -20f);
             v2 = makePos(520f, 173f);
             v3 = makePos(150f, 300f);
-            w5 = new _06_Eny._3C.G3.一个出现两段.EN("5", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w5 = new _06_Eny._3C.G3.一个出现两段.EN("5", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
         }
         #endregion
 
@@ -179,17 +179,17 @@ namespace RalriNix._07_Wave.G3.PTP
             v1 = new Vector2(Res.ScrCenter.X - 105f * Res.W, -20f * Res.H);
             v2 = new Vector2(Res.ScrCenter.X - 105f * Res.W, 50f * Res.H);
             v3 = new Vector2(Res.ScrCenter.X - 105f * Res.W, 100f * Res.H);
-            w0 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w0 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
 
             v1 = new Vector2(Res.ScrCenter.X, -20f * Res.H);
             v2 = new Vector2(Res.ScrCenter.X, 50f * Res.H);
             v3 = new Vector2(Res.ScrCenter.X, 100f * Res.H);
-            w1 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w1 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
 
             v1 = new Vector2(Res.ScrCenter.X + 105f * Res.W, -20f * Res.H);
             v2 = new Vector2(Res.ScrCenter.X + 105f * Res.W, 50f * Res.H);
             v3 = new Vector2(Res.ScrCenter.X + 105f * Res.W, 100f * Res.H);
-            w2 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w2 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
         }
         #endregion
 
@@ -251,12 +251,12 @@ namespace RalriNix._07_Wave.G3.PTP
             v1 = new Vector2(Res.ScrCenter.X - 70f * Res.W, -20f * Res.H);
             v2 = new Vector2(Res.ScrCenter.X - 70f * Res.W, 50f * Res.H);
             v3 = new Vector2(Res.ScrCenter.X - 70f * Res.W, 100f * Res.H);
-            w0 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w0 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
 
             v1 = new Vector2(Res.ScrCenter.X + 70f * Res.W, -20f * Res.H);
             v2 = new Vector2(Res.ScrCenter.X + 70f * Res.W, 50f * Res.H);
             v3 = new Vector2(Res.ScrCenter.X + 70f * Res.W, 100f * Res.H);
-            w1 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, 二段之间停留时间, v1, v2, v3, _score);
+            w1 = new _06_Eny._3C.G3.一个出现两段.EN("0", hp, _prm * nextPrm, EBrkType.b3, spd, 二段之间停留时间, v1, v2, v3, _score);
         }
         #endregion
 
@@ -357,13 +357,13 @@ namespace RalriNix._07_Wave.G3.PTP
 
             // Seven left-side enemies share identical points. They are told apart on screen only
             // by the staggered timing in Draw.
-            w00 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
-            w02 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
-            w04 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
-            w06 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
-            w08 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
-            w10 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
-            w12 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
+            w00 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
+            w02 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
+            w04 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
+            w06 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
+            w08 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
+            w10 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
+            w12 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_L, v2_L, v3_L, v4_L);
         }
 
         void _04向下折返三段_R(float _hp, Vector2 _spd, float _prm)
@@ -375,13 +375,13 @@ namespace RalriNix._07_Wave.G3.PTP
             v3_R = new Vector2(Res.WMax - 100f * Res.W, 100f * Res.H);
             v4_R = new Vector2(Res.WMin + 50f * Res.W, 0f * Res.H);
 
-            w01 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
-            w03 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
-            w05 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
-            w07 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
-            w09 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
-            w11 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
-            w13 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.AllKill_3Max, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
+            w01 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
+            w03 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
+            w05 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
+            w07 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
+            w09 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
+            w11 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
+            w13 = new _06_Eny._3C.G3.一个出现三段.EN("0", _hp, _prm * nextPrm, EBrkType.b3, _spd, 二段之间停留时间, v1_R, v2_R, v3_R, v4_R);
         }
         #endregion
 
@@ -488,7 +488,7 @@ namespace RalriNix._07_Wave.G3.PTP
             // The two waves therefore give their enemies different index ranges even though both
             // build eight enemies from index 0.
             for (int c = 0; c < EnyCount; c++)
-                listEN.Add(new _06_Eny._3C.G3.屏中心圆环PTP_Braver1_Type1.EN(center, r, c.ToString(), hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, new Vector2(), c + 8 , _score));
+                listEN.Add(new _06_Eny._3C.G3.屏中心圆环PTP_Braver1_Type1.EN(center, r, c.ToString(), hp, _prm * nextPrm, EBrkType.b3, spd, new Vector2(), c + 8 , _score));
         }
         #endregion
 
@@ -555,10 +555,10 @@ namespace RalriNix._07_Wave.G3.PTP
 
             // All four enemies get the same centre, radius and speed. Only the id string differs,
             // and their separation comes from the timed chain in Draw.
-            w0 = new _06_Eny._3C.G3.往返向下_右左右左.EN(center, r, "0", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, new Vector2(), _score);
-            w1 = new _06_Eny._3C.G3.往返向下_右左右左.EN(center, r, "1", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, new Vector2(), _score);
-            w2 = new _06_Eny._3C.G3.往返向下_右左右左.EN(center, r, "2", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, new Vector2(), _score);
-            w3 = new _06_Eny._3C.G3.往返向下_右左右左.EN(center, r, "3", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, new Vector2(), _score);
+            w0 = new _06_Eny._3C.G3.往返向下_右左右左.EN(center, r, "0", hp, _prm * nextPrm, EBrkType.b3, spd, new Vector2(), _score);
+            w1 = new _06_Eny._3C.G3.往返向下_右左右左.EN(center, r, "1", hp, _prm * nextPrm, EBrkType.b3, spd, new Vector2(), _score);
+            w2 = new _06_Eny._3C.G3.往返向下_右左右左.EN(center, r, "2", hp, _prm * nextPrm, EBrkType.b3, spd, new Vector2(), _score);
+            w3 = new _06_Eny._3C.G3.往返向下_右左右左.EN(center, r, "3", hp, _prm * nextPrm, EBrkType.b3, spd, new Vector2(), _score);
         }
         #endregion
 
@@ -621,10 +621,10 @@ namespace RalriNix._07_Wave.G3.PTP
             hp = _hp;
             spd = _spd;
 
-            w0 = new _06_Eny._3C.G3.往返向下_左右左右.EN(center, r, "0", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, new Vector2(), _score);
-            w1 = new _06_Eny._3C.G3.往返向下_左右左右.EN(center, r, "1", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, new Vector2(), _score);
-            w2 = new _06_Eny._3C.G3.往返向下_左右左右.EN(center, r, "2", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, new Vector2(), _score);
-            w3 = new _06_Eny._3C.G3.往返向下_左右左右.EN(center, r, "3", hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, new Vector2(), _score);
+            w0 = new _06_Eny._3C.G3.往返向下_左右左右.EN(center, r, "0", hp, _prm * nextPrm, EBrkType.b3, spd, new Vector2(), _score);
+            w1 = new _06_Eny._3C.G3.往返向下_左右左右.EN(center, r, "1", hp, _prm * nextPrm, EBrkType.b3, spd, new Vector2(), _score);
+            w2 = new _06_Eny._3C.G3.往返向下_左右左右.EN(center, r, "2", hp, _prm * nextPrm, EBrkType.b3, spd, new Vector2(), _score);
+            w3 = new _06_Eny._3C.G3.往返向下_左右左右.EN(center, r, "3", hp, _prm * nextPrm, EBrkType.b3, spd, new Vector2(), _score);
         }
         #endregion
 
@@ -690,7 +690,7 @@ namespace RalriNix._07_Wave.G3.PTP
             // The index argument is the plain loop counter, 0 to 7. The left-half wave uses the
             // same loop shifted by 8.
             for (int c = 0; c < EnyCount; c++)
-                listEN.Add(new _06_Eny._3C.G3.屏中心圆环PTP_Braver1_Type1.EN(center, r, c.ToString(), hp, _prm * nextPrm, EBrkType.AllKill_3Max, spd, new Vector2(), c, _score));
+                listEN.Add(new _06_Eny._3C.G3.屏中心圆环PTP_Braver1_Type1.EN(center, r, c.ToString(), hp, _prm * nextPrm, EBrkType.b3, spd, new Vector2(), c, _score));
         }
         #endregion
 

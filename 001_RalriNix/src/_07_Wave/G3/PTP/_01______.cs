@@ -67,7 +67,7 @@ namespace RalriNix._07_Wave.G3.PTP
             
             // The 0 before the pause time matches the top-middle enemy's argument order.
             w0 = new EXS.G3.左上出现.EN("0",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, 0, 停顿时间, bnum, bItv, _score);
         }
         #endregion

@@ -70,7 +70,7 @@ namespace RalriNix._07_Wave.G3.PTP
             // This enemy type takes no extra 0 argument before the pause time, unlike the
             // top-middle and upper-left ones.
             w0 = new EXS.G3.右上出现.EN("0",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, 停顿时间, bnum, bItv, _score);
             
         }

@@ -73,13 +73,13 @@ namespace RalriNix._07_Wave.G3.PTP
             hp = _hp;
             spd = _spd;
             w0 = new EXS.G3.中上出现.EN("0",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, 0, 停顿时间, bnum, bItv, _score);
             w1 = new EXS.G3.中上出现.EN("1",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, new V2(-25f, -25f) * Res.V2, 0, 停顿时间, bnum, bItv, _score);
             w2 = new EXS.G3.中上出现.EN("2",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, new V2(25f, -25f) * Res.V2, 0, 停顿时间, bnum, bItv, _score);
         }
         #endregion

@@ -74,13 +74,13 @@ namespace RalriNix._07_Wave.G3.PTP
 
             // No extra 0 argument here, matching the single upper-right wave.
             w0 = new EXS.G3.右上出现.EN("0",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, 停顿时间, bnum, bItv, _score);
             w1 = new EXS.G3.右上出现.EN("1",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, new V2(-25f, -25f) * Res.V2, 停顿时间, bnum, bItv, _score);
             w2 = new EXS.G3.右上出现.EN("2",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, new V2(20f, -35f) * Res.V2, 停顿时间, bnum, bItv, _score);
         }
         #endregion

@@ -70,7 +70,7 @@ namespace RalriNix._07_Wave.G3.PTP
             // The 0 argument comes before the pause time here; the upper-right enemy's constructor
             // takes no such argument.
             w0 = new EXS.G3.中上出现.EN("0",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, 0, 停顿时间, bnum, bItv, _score);
         }
         #endregion

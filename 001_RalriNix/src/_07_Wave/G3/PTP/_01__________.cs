@@ -72,13 +72,13 @@ namespace RalriNix._07_Wave.G3.PTP
             // This enemy type takes no pause or bullet settings, only the offset, midYAdj and
             // score.
             w0 = new EXS.G3.右中上出现.EN("0",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, midYAdj,_score);
             w1 = new EXS.G3.右中上出现.EN("1",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, new V2(-25f, -25f) * Res.V2, midYAdj, _score);
             w2 = new EXS.G3.右中上出现.EN("2",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, new V2(20f, -35f) * Res.V2, midYAdj, _score);
         }
         #endregion

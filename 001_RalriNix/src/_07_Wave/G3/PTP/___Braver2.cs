@@ -93,7 +93,7 @@ namespace RalriNix._07_Wave.G3.PTP
             // Draw indexes up to 15 directly and needs at least sixteen entries.
             for (int i = 0; i < EnyCount; i++)
             {
-                listEN.Add(new _06_Eny._3C.G3.屏中心圆环PTP_Braver2_Type1.EN(center, r, i.ToString(), hp, _prm * nextPrm, AldeRen.EBrkType.N斜向长弹, spd, Vector2.Zero, i, _score));
+                listEN.Add(new _06_Eny._3C.G3.屏中心圆环PTP_Braver2_Type1.EN(center, r, i.ToString(), hp, _prm * nextPrm, AldeRen.EBrkType.s1, spd, Vector2.Zero, i, _score));
             }
         }
 

@@ -62,7 +62,7 @@ namespace RalriNix._07_Wave.G3.圆
                 this.list.Add(new EN(
                     center, r, c.ToString(),
                     this.hp, _prm* nextPrm, 
-                    EBrkType.GgH,
+                    EBrkType.s1,
                     this.spd, 
                     Vector2.Zero,
                     cirTime,

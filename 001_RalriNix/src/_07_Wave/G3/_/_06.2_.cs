@@ -113,22 +113,22 @@ namespace RalriNix._07_Wave.G3.圆
             // Speed is divided by Res.W here while the radii are multiplied by it.
             spd = _spd / Res.W;
             w0 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r0, "0",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, cirTime, _score);
             w1 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r1, "1",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, cirTime, _score);
             w2 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r2, "2",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, cirTime, _score);
             w3 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r3, "3",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, cirTime, _score);
             w4 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r4, "4",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, cirTime, _score);
             w5 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r5, "5",
-                                              hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                              hp, _prm * nextPrm, EBrkType.s1,
                                               spd, V2.Zero, cirTime, _score);
         }
         #endregion

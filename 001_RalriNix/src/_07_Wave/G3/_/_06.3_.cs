@@ -101,17 +101,17 @@ namespace RalriNix._07_Wave.G3.圆
             // lists.
             for (int s = 0; s < _count; ++s)
                 list1.Add(new EXS.G3.圆.圈半最后直行_逆.EN(center1, r1, s.ToString(),
-                                                    hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                                    hp, _prm * nextPrm, EBrkType.s1,
                                                     spd, V2.Zero, cirTime, _score));
 
             for (int s = 0; s < _count; ++s)
                 list2.Add(new EXS.G3.圆.圈半最后直行_逆.EN(center2, r2, s.ToString(),
-                                                    hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                                    hp, _prm * nextPrm, EBrkType.s1,
                                                     spd, V2.Zero, cirTime, _score));
 
             for (int s = 0; s < _count; ++s)
                 list3.Add(new EXS.G3.圆.圈半最后直行_逆.EN(center3, r3, s.ToString(),
-                                                    hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                                    hp, _prm * nextPrm, EBrkType.s1,
                                                     spd, V2.Zero, cirTime, _score));
         }
 

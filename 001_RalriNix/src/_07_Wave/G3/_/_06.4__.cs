@@ -99,17 +99,17 @@ namespace RalriNix._07_Wave.G3.圆
             // _count enemies per list, named "0".."count-1" within each list.
             for (int s = 0; s < _count; ++s)
                 list1.Add(new EXS.G3.圆.圈半最后直行_顺.EN(center1, r1, s.ToString(),
-                                                    hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                                    hp, _prm * nextPrm, EBrkType.s1,
                                                     spd, V2.Zero, cirTime, _score));
 
             for (int s = 0; s < _count; ++s)
                 list2.Add(new EXS.G3.圆.圈半最后直行_顺.EN(center2, r2, s.ToString(),
-                                                    hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                                    hp, _prm * nextPrm, EBrkType.s1,
                                                     spd, V2.Zero, cirTime, _score));
 
             for (int s = 0; s < _count; ++s)
                 list3.Add(new EXS.G3.圆.圈半最后直行_顺.EN(center3, r3, s.ToString(),
-                                                    hp, _prm * nextPrm, EBrkType.Cir44_15,
+                                                    hp, _prm * nextPrm, EBrkType.s1,
                                                     spd, V2.Zero, cirTime, _score));
         }
 

@@ -49,9 +49,9 @@ namespace RalriNix._07_Wave.G3.圆
             // Speed is divided by Res.W to undo the width scaling done elsewhere.
             this.spd = _spd / Res.W;
 
-            w0 = new EN(_center, _r, "0", this.hp, _prm * nextPrm, EBrkType.GgH, this.spd, Vector2.Zero, cirTime0, _score);
-            w1 = new EN(_center, _r, "0", this.hp, _prm * nextPrm, EBrkType.GgH, this.spd, Vector2.Zero, cirTime1, _score);
-            w2 = new EN(_center, _r, "0", this.hp, _prm * nextPrm, EBrkType.GgH, this.spd, Vector2.Zero, cirTime2, _score);
+            w0 = new EN(_center, _r, "0", this.hp, _prm * nextPrm, EBrkType.s1, this.spd, Vector2.Zero, cirTime0, _score);
+            w1 = new EN(_center, _r, "0", this.hp, _prm * nextPrm, EBrkType.s1, this.spd, Vector2.Zero, cirTime1, _score);
+            w2 = new EN(_center, _r, "0", this.hp, _prm * nextPrm, EBrkType.s1, this.spd, Vector2.Zero, cirTime2, _score);
         }
 
         public void Init()

@@ -285,7 +285,7 @@ namespace RalriNix._08_UI._1MenuLv._00Main
             // state.
             Game1.UI.menuMain.menu_arc1.Init();
             Cfg.eLv = ELv._01Arc_01;
-            Cfg.ePlayType = EPlayType.Arcade;
+            Cfg.ePlayType = EPlayType._1Arc;
         }
         private void Do_Delay_2_BossRush()
         {
@@ -294,7 +294,7 @@ namespace RalriNix._08_UI._1MenuLv._00Main
         private void Do_Delay_3_ChapterSelect()
         {
             Cfg.eLv = ELv._03ChapterSelect_01;
-            Cfg.ePlayType = EPlayType.Gao;
+            Cfg.ePlayType = EPlayType._2ChapterSel;
         }
         private void Do_Delay_4_HighScores(bool _isEnLogMgr)
         {

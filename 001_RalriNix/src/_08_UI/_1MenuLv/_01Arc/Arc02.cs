@@ -644,23 +644,23 @@ namespace RalriNix._08_UI._1MenuLv._01Arc {
         /// initialises the title menu. Only eCoverFireType differs between the three.
         /// </summary>
         private void Do_Delay_Radiation() {
-            Cfg.eCoverFireType = ECoverFireType.E1Normal_Radiation;
+            Cfg.eCoverFireType = ECoverFireType.Radiation;
             Cfg.eLv = ELv.MainMenu_Title;
-            Cfg.eBombType = EBombType.E0Bomb;
+            Cfg.eBombType = EBombType.DefenseField;
             Game1.UI.menuTitle.Init();
         }
 
         private void Do_Delay_Concentrate() {
-            Cfg.eCoverFireType = ECoverFireType.E2Concentrate;
+            Cfg.eCoverFireType = ECoverFireType.Concentrate;
             Cfg.eLv = ELv.MainMenu_Title;
-            Cfg.eBombType = EBombType.E0Bomb;
+            Cfg.eBombType = EBombType.DefenseField;
             Game1.UI.menuTitle.Init();
         }
 
         private void Do_Delay_Trace() {
-            Cfg.eCoverFireType = ECoverFireType.E3Trace;
+            Cfg.eCoverFireType = ECoverFireType.Trace;
             Cfg.eLv = ELv.MainMenu_Title;
-            Cfg.eBombType = EBombType.E0Bomb;
+            Cfg.eBombType = EBombType.DefenseField;
             Game1.UI.menuTitle.Init();
         }
 

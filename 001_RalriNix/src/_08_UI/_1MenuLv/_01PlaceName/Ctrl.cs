@@ -34,7 +34,7 @@ namespace RalriNix._08_UI._1MenuLv._01PlaceName
         AldeRen.ELang eLang { get { return Game1.logMgr.MyGet.GetStr_6_3_Language_Enum; } }
 
         //リターンフラグ
-        bool IsReturn { get { return Cfg.ePlayType != AldeRen.EPlayType.Title; } }
+        bool IsReturn { get { return Cfg.ePlayType != AldeRen.EPlayType._1Arc; } }
 
 
         //文字列取得

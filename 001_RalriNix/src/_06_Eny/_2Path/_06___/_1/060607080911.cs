@@ -86,7 +86,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (Game1.Braver.Bomb.IsBegin == true)
             {
                 // Movement stops only while a mini bomb runs.
-                if (GameConfig.eBombType == HelperSystem.EBombType.mini) return;
+                if (GameConfig.eBombType == HelperSystem.EBombType.BulletTime) return;
             }
 
             //旋转
@@ -247,7 +247,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (Game1.Braver.Bomb.IsBegin == true)
             {
                 // Only the mini bomb type halts the path.
-                if (GameConfig.eBombType == HelperSystem.EBombType.mini) return;
+                if (GameConfig.eBombType == HelperSystem.EBombType.BulletTime) return;
             }
 
             //旋转
@@ -408,7 +408,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (Game1.Braver.Bomb.IsBegin == true)
             {
                 // A mini bomb freezes this path; larger bombs do not.
-                if (GameConfig.eBombType == HelperSystem.EBombType.mini) return;
+                if (GameConfig.eBombType == HelperSystem.EBombType.BulletTime) return;
             }
 
             //旋转
@@ -569,7 +569,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (Game1.Braver.Bomb.IsBegin == true)
             {
                 // Only a mini bomb pauses movement.
-                if (GameConfig.eBombType == HelperSystem.EBombType.mini) return;
+                if (GameConfig.eBombType == HelperSystem.EBombType.BulletTime) return;
             }
 
             //旋转
@@ -731,7 +731,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (Game1.Braver.Bomb.IsBegin == true)
             {
                 // Movement freezes only while a mini bomb is active.
-                if (GameConfig.eBombType == HelperSystem.EBombType.mini) return;
+                if (GameConfig.eBombType == HelperSystem.EBombType.BulletTime) return;
             }
 
             //旋转

@@ -85,7 +85,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             {
                 // Only a mini bomb freezes movement; any other bomb type lets the path keep
                 // running.
-                if (GameConfig.eBombType == HelperSystem.EBombType.mini) return;
+                if (GameConfig.eBombType == HelperSystem.EBombType.BulletTime) return;
             }
 
             //旋转

@@ -83,7 +83,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (Game1.Braver.Bomb.IsBegin == true)
             {
                 // A mini bomb pauses this enemy entirely; other bombs do not.
-                if (GameConfig.eBombType == HelperSystem.EBombType.mini) return;
+                if (GameConfig.eBombType == HelperSystem.EBombType.BulletTime) return;
             }
 
 

@@ -73,7 +73,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
         {
             // During a Brak0 bomb the whole update is skipped, which freezes movement and the
             // path.
-            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == AldeRen.EBombType.Brak0)
+            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == AldeRen.EBombType.BulletTime)
                 return;
 
             // The speed parameter ramps up by the elapsed time until it reaches its limit. It can

@@ -71,7 +71,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
         public void Update()
         {
             // During a Brak0 bomb, nothing in the update runs, so the enemy holds its place.
-            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == AldeRen.EBombType.Brak0)
+            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == AldeRen.EBombType.BulletTime)
                 return;
 
             // The speed parameter ramps toward its limit by the elapsed time each frame, possibly

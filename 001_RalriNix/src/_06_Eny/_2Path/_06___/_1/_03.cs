@@ -71,7 +71,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
         public void Update()
         {
             // A Brak0 bomb stops every part of the update.
-            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == AldeRen.EBombType.Brak0)
+            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == AldeRen.EBombType.BulletTime)
                 return;
 
             // The speed parameter increases by the elapsed time until it reaches the limit, and

@@ -74,7 +74,7 @@ namespace RalriNix._06_Eny._3C.G1.P1到达停留P2_32大圆环带动32个ptp_1N
 		{
 			BaseInit();
 			NextLmt = _nextLmt;
-			ctrl.Init(_hp, EBrkType.Default, _pBg, _pEd, Spd.E0270, _score);
+			ctrl.Init(_hp, EBrkType.s1, _pBg, _pEd, Spd.E0270, _score);
 		}
 		public void Draw(string _s)
 		{

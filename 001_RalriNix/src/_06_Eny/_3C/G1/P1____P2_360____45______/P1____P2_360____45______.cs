@@ -71,7 +71,7 @@ namespace RalriNix._06_Eny._3C.G1.P1到达停留P2_360两组错位45度与错位
 			BaseInit();
 			NextLmt = _nextLmt;
 			// Enemy speed comes from the caller here instead of a fixed Spd value.
-			ctrl.Init(_hp, EBrkType.Default, _pBg, _pEd, _enySpd, _score);
+			ctrl.Init(_hp, EBrkType.s1, _pBg, _pEd, _enySpd, _score);
 		}
 		public void Draw(string _s)
 		{

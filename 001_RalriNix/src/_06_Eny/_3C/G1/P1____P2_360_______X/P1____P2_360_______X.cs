@@ -70,7 +70,7 @@ namespace RalriNix._06_Eny._3C.G1.P1到达停留P2_360圈弹每两束围成X
 			BaseInit();
 			NextLmt = _nextLmt;
 			// Bullet speed is fixed at Spd.B380 and enemy speed at E0270.
-			ctrl.Init(Hp.G2_蝴蝶圆球随机散射, EBrkType.Default, _pBg, _pEd, Spd.E0270, Spd.B380, _score);
+			ctrl.Init(Hp.G2_蝴蝶圆球随机散射, EBrkType.s1, _pBg, _pEd, Spd.E0270, Spd.B380, _score);
 		}
 		public void Draw(string _s)
 		{

@@ -34,7 +34,7 @@ namespace RalriNix._06_Eny._3C.G1.P1到达停留P2_5Way连续10组
             NextLmt = _nextLmt;
             // NextLmt is set before the controller starts. HP, sprite speed and break type are
             // fixed for this wave, and only the positions and score come from the caller.
-            ctrl.Init(Hp.G2_椭圆小怪, EBrkType.P15_正被破掉, _pBg, _pEd, Spd.E0270, _score);      
+            ctrl.Init(Hp.G2_椭圆小怪, EBrkType.s1, _pBg, _pEd, Spd.E0270, _score);      
         }
 
         public void Draw(string _s)

@@ -71,7 +71,7 @@ namespace RalriNix._06_Eny._3C.G1.P1到达停留P2_左2排右2排中2排
 			BaseInit();
 			NextLmt = _nextLmt;
 			// Enemy speed is fixed at the slower E0170, while health comes from the caller.
-			ctrl.Init(_hp, EBrkType.Default, _pBg, _pEd, Spd.E0170, _score);
+			ctrl.Init(_hp, EBrkType.s1, _pBg, _pEd, Spd.E0170, _score);
 		}
 		public void Draw(string _s)
 		{

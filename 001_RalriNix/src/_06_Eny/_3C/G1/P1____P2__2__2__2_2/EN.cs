@@ -27,7 +27,7 @@ namespace RalriNix._06_Eny._3C.G1.P1到达停留P2_左2排右2排中2排2
             BaseInit();
             NextLmt = _nextLmt;
             // HP comes from the caller here. The speed and break type are fixed for this wave.
-            ctrl.Init(_hp, EBrkType.P15_正被破掉, _pBg, _pEd, Spd.E0270, _score);
+            ctrl.Init(_hp, EBrkType.s1, _pBg, _pEd, Spd.E0270, _score);
         }
 
         public void Draw(string _s)

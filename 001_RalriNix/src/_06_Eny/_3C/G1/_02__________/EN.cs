@@ -41,7 +41,7 @@ namespace RalriNix._06_Eny._3C.G1._02右上右下左下_自机狙
             for (int i = 0; i < EnyNum; i++)
             {
                 listCtrl[i] = new Ctrl();
-                listCtrl[i].Init(Hp.G1_wave1_蝙蝠 , EBrkType.P15_正被破掉, Spd.E0200, Spd.B350, _amend);
+                listCtrl[i].Init(Hp.G1_wave1_蝙蝠 , EBrkType.s1, Spd.E0200, Spd.B350, _amend);
                 IsHp0[i] = false;
             }
         }

@@ -75,7 +75,7 @@ namespace RalriNix._06_Eny._3C.G1.下2左2右2左下2右下2甩
 		{
 			BaseInit();
 			NextLmt = _nextLmt;
-			ctrl.Init(Hp.G2_下2_左2_右2_左下2_右下2甩, EBrkType.Default, _pBg, _pEd, Spd.E0270, _score);
+			ctrl.Init(Hp.G2_下2_左2_右2_左下2_右下2甩, EBrkType.s1, _pBg, _pEd, Spd.E0270, _score);
 		}
 		public void Draw(string _s)
 		{

@@ -32,7 +32,7 @@ namespace RalriNix._06_Eny._3C.G1.传送1
 
             ctrl.Init(
                     Hp.G1_蝙蝠紫,
-                    AldeRen.EBrkType.重直水直_R依序_褒,
+                    AldeRen.EBrkType.s1,
                     
                     _pBg, _score
             );

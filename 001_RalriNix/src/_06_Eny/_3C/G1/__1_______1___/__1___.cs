@@ -71,7 +71,7 @@ namespace RalriNix._06_Eny._3C.G1.直线1排子弹目标随第1颗不变
 			BaseInit();
 			NextLmt = _nextLmt;
 			// Same as the bat wave but with health Type2.
-			ctrl.Init(Hp.G1_蝙蝠1发Type2, EBrkType.Default, _pBg, Spd.E0270, Spd.B380, _score);
+			ctrl.Init(Hp.G1_蝙蝠1发Type2, EBrkType.s1, _pBg, Spd.E0270, Spd.B380, _score);
 		}
 		public void Draw(string _s)
 		{

@@ -41,7 +41,7 @@ namespace RalriNix._06_Eny._3C.G1.椭圆24
             ctrl.Init(
                     Hp.G2_360交叉菱形,
                     
-                    AldeRen.EBrkType.重直水直_R依序_褒,
+                    AldeRen.EBrkType.s1,
                     
                     _pBg, _pEd, Spd.E0270, _score
             );

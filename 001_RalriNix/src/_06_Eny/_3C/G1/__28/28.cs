@@ -55,7 +55,7 @@ namespace RalriNix._06_Eny._3C.G1.椭圆28 {
         public void Init(Vector2 _pBg, Vector2 _pEd, float _nextLmt, int _score) {
             BaseInit();
             NextLmt = _nextLmt;
-            ctrl.Init(Hp.G2_360交叉菱形, EBrkType.BlueM, _pBg, _pEd, Spd.E0270, _score);
+            ctrl.Init(Hp.G2_360交叉菱形, EBrkType.s1, _pBg, _pEd, Spd.E0270, _score);
         }
 
         public void Draw(string _s) {

@@ -69,7 +69,7 @@ namespace RalriNix._06_Eny._3C.G1.椭圆32
 			BaseInit();
 			NextLmt = _nextLmt;
 			// Enemy speed is E0270 here, versus E0300 in the 64 version.
-			ctrl.Init(Hp.G2_360交叉菱形, EBrkType.Default, _pBg, _pEd, Spd.E0270, _score);
+			ctrl.Init(Hp.G2_360交叉菱形, EBrkType.s1, _pBg, _pEd, Spd.E0270, _score);
 		}
 		public void Draw(string _s)
 		{

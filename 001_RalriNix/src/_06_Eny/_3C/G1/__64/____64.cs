@@ -73,7 +73,7 @@ namespace RalriNix._06_Eny._3C.G1.椭圆64
 			BaseInit();
 			NextLmt = _nextLmt;
 			// Uses enemy speed E0300, faster than the E0270 of the 32-bullet version.
-			ctrl.Init(Hp.G2_360交叉菱形, EBrkType.Default, _pBg, _pEd, Spd.E0300, _score);
+			ctrl.Init(Hp.G2_360交叉菱形, EBrkType.s1, _pBg, _pEd, Spd.E0300, _score);
 		}
 		public void Draw(string _s)
 		{

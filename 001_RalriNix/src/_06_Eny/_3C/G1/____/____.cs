@@ -91,7 +91,7 @@ namespace RalriNix._06_Eny._3C.G1.两颗分叉
 		{
 			BaseInit();
 			NextLmt = _nextLmt;
-			ctrl.Init(_hp, EBrkType.Default, _pBg, _pEd, Spd.E0270, Spd.B380, _score);
+			ctrl.Init(_hp, EBrkType.s1, _pBg, _pEd, Spd.E0270, Spd.B380, _score);
 		}
 		public void Draw(string _s)
 		{

@@ -73,7 +73,7 @@ namespace RalriNix._06_Eny._3C.G1.蝙蝠发出一串子弹
 		{
 			BaseInit();
 			NextLmt = _nextLmt;
-			ctrl.Init(Hp.G1_蝙蝠1发Type1, EBrkType.Default, _pBg, Spd.E0270, Spd.B380, _score);
+			ctrl.Init(Hp.G1_蝙蝠1发Type1, EBrkType.s1, _pBg, Spd.E0270, Spd.B380, _score);
 		}
 		public void Draw(string _s)
 		{

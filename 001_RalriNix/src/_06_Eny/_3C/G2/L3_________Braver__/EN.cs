@@ -40,7 +40,7 @@ namespace RalriNix._06_Eny._3C.G2.L3直线一排子弹目标随Braver变化
             for (int i = 0; i < EnyNum; i++)
                 {
                 listCtrl[i] = new Ctrl();
-                listCtrl[i].Init(AldeRen.Hp.G2_最后一波蝙蝠, AldeRen.EBrkType.one, AldeRen.Spd.E0270, AldeRen.Spd.B380, _amend, _score);
+                listCtrl[i].Init(AldeRen.Hp.G2_最后一波蝙蝠, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, AldeRen.Spd.B380, _amend, _score);
                 IsHp0[i] = false;
                 }
             }

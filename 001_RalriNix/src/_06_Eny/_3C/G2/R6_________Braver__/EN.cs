@@ -83,7 +83,7 @@ namespace RalriNix._06_Eny._3C.G2.R6直线一排子弹目标随Braver变化
                 this.listCtrl[c] = new Ctrl();
 
                 //  初始化初始值
-                this.listCtrl[c].Init(Hp.G2_最后一波蝙蝠, EBrkType.B6_可破,
+                this.listCtrl[c].Init(Hp.G2_最后一波蝙蝠, EBrkType.s1,
                   Spd.E0270,
                    Spd.B380,
                     _amend, _score);

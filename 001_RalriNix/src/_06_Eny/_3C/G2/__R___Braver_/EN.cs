@@ -83,7 +83,7 @@ namespace RalriNix._06_Eny._3C.G2.绕圈R直线追Braver弹
                 this.listCtrl[c] = new Ctrl();
 
                 //  初始化初始值
-                this.listCtrl[c].Init(Hp.G2_青蛙, EBrkType.B6_可破, 
+                this.listCtrl[c].Init(Hp.G2_青蛙, EBrkType.s1, 
                     Spd.E0270,                   
                      Spd.B380,
                     _amend, _score);

@@ -47,7 +47,7 @@ namespace RalriNix._06_Eny._3C.G2.随机椭圆发散圆球2L
             BaseInit();
             NextLmt = _nextLmt;
             // Fixed stats for this wave; only the limit and score vary.
-            ctrl.Init(AldeRen.Hp.G2_椭圆小怪,EBrkType.s切角下,Spd.E0270,_score);
+            ctrl.Init(AldeRen.Hp.G2_椭圆小怪,EBrkType.s1,Spd.E0270,_score);
         }
 
         public void Draw(string _s)

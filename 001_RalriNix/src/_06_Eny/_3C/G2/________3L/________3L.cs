@@ -50,7 +50,7 @@ namespace RalriNix._06_Eny._3C.G2.随机椭圆发散圆球3L
             BaseInit();
             NextLmt = _nextLmt;
             // Fixed health, break style and speed; only the limit and score come from the caller.
-            ctrl.Init(AldeRen.Hp.G2_椭圆小怪,EBrkType.s切角下,Spd.E0270,_score);
+            ctrl.Init(AldeRen.Hp.G2_椭圆小怪,EBrkType.s1,Spd.E0270,_score);
         }
 
         public void Draw(string _s)

@@ -50,7 +50,7 @@ namespace RalriNix._06_Eny._3C.G2.随机椭圆发散圆球3R
             NextLmt = _nextLmt;
             // Health, break style and speed are fixed for this wave; callers set only the spawn
             // limit and the score.
-            ctrl.Init(AldeRen.Hp.G2_椭圆小怪,EBrkType.s切角下,Spd.E0270,_score);
+            ctrl.Init(AldeRen.Hp.G2_椭圆小怪,EBrkType.s1,Spd.E0270,_score);
         }
 
         public void Draw(string _s)

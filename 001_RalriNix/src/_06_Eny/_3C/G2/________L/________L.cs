@@ -108,7 +108,7 @@ namespace RalriNix._06_Eny._3C.G2.随机椭圆发散圆球L
         {
             BaseInit();
             NextLmt = _nextLmt;
-            ctrl.Init(_hp,EBrkType.s切角下,Spd.E0270,_score);
+            ctrl.Init(_hp,EBrkType.s1,Spd.E0270,_score);
         }
 
         public void Draw(string _s)

@@ -47,7 +47,7 @@ namespace RalriNix._06_Eny._3C.G2.随机椭圆发散圆球R
             BaseInit();
             NextLmt = _nextLmt;
             // The caller chooses health; break style and speed stay fixed.
-            ctrl.Init(_hp,EBrkType.s切角下,Spd.E0270,_score);
+            ctrl.Init(_hp,EBrkType.s1,Spd.E0270,_score);
         }
 
         public void Draw(string _s)

@@ -44,7 +44,7 @@ namespace RalriNix._06_Eny._3C.G3.中上出现 {
             // Sets ePathType. The switch below depends on it being current for this frame.
             chkPathType( init.path.Path1 , init.path.Path2 , init.path.Path3 , init.path.Path4 );
             switch( ePathType ) {
-                case EPathType.E_Path1 :
+                case EPathType.T1 :
                     // This is a three-stage stagger. blt1 fires first, blt2 starts after blt1Itv
                     // exceeds bltItvLmt, and blt3 starts after blt2Itv does. Because neither
                     // counter resets here, every stage that has started stays active.
@@ -61,7 +61,7 @@ namespace RalriNix._06_Eny._3C.G3.中上出现 {
                         }
                     }
                     break;
-                case EPathType.E_Path2 :
+                case EPathType.T2 :
                     // Segments 2 and 3 check isFirstRun as well. Segments 1 and 4 check only the
                     // path.
                     if( IsT2( init.path.Path2 , init.path.isFirstRun ) ) {
@@ -76,7 +76,7 @@ namespace RalriNix._06_Eny._3C.G3.中上出现 {
                         }
                     }
                     break;
-                case EPathType.E_Path3 :
+                case EPathType.T3 :
                     if( IsT3( init.path.Path3 , init.path.isFirstRun ) ) {
                         init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                         init.blt1Itv += Cfg.ItvPlus / Res.W;
@@ -89,7 +89,7 @@ namespace RalriNix._06_Eny._3C.G3.中上出现 {
                         }
                     }
                     break;
-                case EPathType.E_Path4 :
+                case EPathType.T4 :
                     if( IsT4( init.path.Path4 ) ) {
                         init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                         init.blt1Itv += Cfg.ItvPlus / Res.W;

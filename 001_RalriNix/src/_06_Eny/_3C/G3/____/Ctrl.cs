@@ -44,7 +44,7 @@ namespace RalriNix._06_Eny._3C.G3.右上出现 {
             // reads.
             chkPathType( init.path.Path1 , init.path.Path2 , init.path.Path3 , init.path.Path4 );
             switch( ePathType ) {
-                case EPathType.E_Path1 :
+                case EPathType.T1 :
                     // Firing is staggered. blt1 fires every qualifying frame. blt2 joins once
                     // blt1Itv passes bltItvLmt, and blt3 joins once blt2Itv passes it too. The
                     // counters are never reset here, so once a later controller has started, it
@@ -63,7 +63,7 @@ namespace RalriNix._06_Eny._3C.G3.右上出现 {
                         }
                     }
                     break;
-                case EPathType.E_Path2 :
+                case EPathType.T2 :
                     // Segments 2 and 3 also take isFirstRun into account. Segments 1 and 4 do not.
                     if( IsT2( init.path.Path2 , init.path.isFirstRun ) ) {
                         init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
@@ -77,7 +77,7 @@ namespace RalriNix._06_Eny._3C.G3.右上出现 {
                         }
                     }
                     break;
-                case EPathType.E_Path3 :
+                case EPathType.T3 :
                     if( IsT3( init.path.Path3 , init.path.isFirstRun ) ) {
                         init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                         init.blt1Itv += Cfg.ItvPlus / Res.W;
@@ -90,7 +90,7 @@ namespace RalriNix._06_Eny._3C.G3.右上出现 {
                         }
                     }
                     break;
-                case EPathType.E_Path4 :
+                case EPathType.T4 :
                     if( IsT4( init.path.Path4 ) ) {
                         init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                         init.blt1Itv += Cfg.ItvPlus / Res.W;

@@ -55,7 +55,7 @@ namespace RalriNix._06_Eny._3C.G3.左上出现 {
             chkPathType(init.path.Path1, init.path.Path2, init.path.Path3, init.path.Path4);
 
             switch (ePathType) {
-                case AldeRen.EPathType.Path1:
+                case AldeRen.EPathType.T1:
                     // While the fire window is open, pattern one fires and its counter grows each
                     // frame; pattern two starts once that counter passes the limit.
                     if (IsT1(init.path.Path1)) {
@@ -75,7 +75,7 @@ namespace RalriNix._06_Eny._3C.G3.左上出现 {
                         }
                     }
                     break;
-                case AldeRen.EPathType.Path2:
+                case AldeRen.EPathType.T2:
                     // Same staggered chain as the first stage; the counters are not reset here, so
                     // a pattern that started earlier keeps firing.
                     if (IsT2(init.path.Path2, init.path.isFirstRun)) {
@@ -90,7 +90,7 @@ namespace RalriNix._06_Eny._3C.G3.左上出现 {
                         }
                     }
                     break;
-                case AldeRen.EPathType.Path3:
+                case AldeRen.EPathType.T3:
                     if (IsT3(init.path.Path3, init.path.isFirstRun)) {
                         init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
                         init.blt1Itv += Cfg.ItvPlus / AldeRen.Res.W;
@@ -103,7 +103,7 @@ namespace RalriNix._06_Eny._3C.G3.左上出现 {
                         }
                     }
                     break;
-                case AldeRen.EPathType.Path4:
+                case AldeRen.EPathType.T4:
                     if (IsT4(init.path.Path4)) {
                         init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
                         init.blt1Itv += Cfg.ItvPlus / AldeRen.Res.W;

@@ -49,18 +49,18 @@ namespace RalriNix._06_Eny._3C.G3.左中上出现 {
             chkPathType(init.path.Path1, init.path.Path2, init.path.Path3, init.path.Path4);
 
             switch (ePathType) {
-                case AldeRen.EPathType.Path1:
+                case AldeRen.EPathType.T1:
                     if (IsT1(init.path.Path1)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
                     break;
-                case AldeRen.EPathType.Path2:
+                case AldeRen.EPathType.T2:
                     // The middle stages also pass the first-run flag, so the fire check can tell
                     // the first pass from later ones.
                     if (IsT2(init.path.Path2, init.path.isFirstRun)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
                     break;
-                case AldeRen.EPathType.Path3:
+                case AldeRen.EPathType.T3:
                     if (IsT3(init.path.Path3, init.path.isFirstRun)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
                     break;
-                case AldeRen.EPathType.Path4:
+                case AldeRen.EPathType.T4:
                     if (IsT4(init.path.Path4)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
                     break;
             }

@@ -44,16 +44,16 @@ namespace RalriNix._06_Eny._3C.G3.屏中心圆环PTP_Braver2_Type1 {
                 init.bltDelay += Cfg.ItvPlus / Res.W;
             } else {
                 switch( ePathType ) {
-                    case EPathType.E_Path1 :
+                    case EPathType.T1 :
                         if( IsT1( init.path.Path1 ) ) init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                         break;
-                    case EPathType.E_Path2 :
+                    case EPathType.T2 :
                         if( IsT2( init.path.Path2 , init.path.isFirstRun ) ) init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                         break;
-                    case EPathType.E_Path3 :
+                    case EPathType.T3 :
                         if( IsT3( init.path.Path3 , init.path.isFirstRun ) ) init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                         break;
-                    case EPathType.E_Path4 :
+                    case EPathType.T4 :
                         if( IsT4( init.path.Path4 ) ) init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                         break;
                 }

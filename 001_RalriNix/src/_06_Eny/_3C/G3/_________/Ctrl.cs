@@ -37,17 +37,17 @@ namespace RalriNix._06_Eny._3C.G3.往返向下_左右左右 {
             // Sets ePathType for the switch that follows. It must stay before the switch.
             chkPathType( init.path.Path1 , init.path.Path2 , init.path.Path3 , init.path.Path4 );
             switch( ePathType ) {
-                case EPathType.E_Path1 :
+                case EPathType.T1 :
                     if( IsT1( init.path.Path1 ) ) init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                     break;
-                case EPathType.E_Path2 :
+                case EPathType.T2 :
                     // Segments 2 and 3 also pass isFirstRun. Segments 1 and 4 do not.
                     if( IsT2( init.path.Path2 , init.path.isFirstRun ) ) init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                     break;
-                case EPathType.E_Path3 :
+                case EPathType.T3 :
                     if( IsT3( init.path.Path3 , init.path.isFirstRun ) ) init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                     break;
-                case EPathType.E_Path4 :
+                case EPathType.T4 :
                     if( IsT4( init.path.Path4 ) ) init.blt1.Draw( init.path.RealPos , init.path.IsHp0 );
                     break;
             }

@@ -50,10 +50,10 @@ namespace RalriNix._06_Eny._3C.G3.往返向下_右左右左
             {
                 // Bullets fire only while the current phase passes its test. Phases 2 and 3 also
                 // depend on isFirstRun.
-                case EPathType.path1: if (IsT1(init.path.Path1)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
-                case EPathType.path2: if (IsT2(init.path.Path2, init.path.isFirstRun)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
-                case EPathType.path3: if (IsT3(init.path.Path3, init.path.isFirstRun)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
-                case EPathType.path4: if (IsT4(init.path.Path4)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
+                case EPathType.T1: if (IsT1(init.path.Path1)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
+                case EPathType.T2: if (IsT2(init.path.Path2, init.path.isFirstRun)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
+                case EPathType.T3: if (IsT3(init.path.Path3, init.path.isFirstRun)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
+                case EPathType.T4: if (IsT4(init.path.Path4)) init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
             }
         }
 

@@ -78,7 +78,7 @@ namespace RalriNix._06_Eny._3C.G4.Ctrl025
         {
             BaseInit();
             NextLmt = _nextLmt;
-            ctrl.Init(_hp, AldeRen.EBrkType.bl01, _enySpd, AldeRen.Spd.B190, _pBg, _pEd, _score);
+            ctrl.Init(_hp, AldeRen.EBrkType.b1, _enySpd, AldeRen.Spd.B190, _pBg, _pEd, _score);
         }
 
         public void Draw(string _s)

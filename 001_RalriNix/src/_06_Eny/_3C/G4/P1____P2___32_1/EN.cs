@@ -43,7 +43,7 @@ namespace RalriNix._06_Eny._3C.G4.P1到达停留P2_奇偶32_1
             NextLmt = _nextLmt;
             // Health, break type and speeds are fixed for this type. Only the limit, endpoints and
             // score come from the caller.
-            ctrl.Init(Hp.G4_110, EBrkType.M雷电四星, Spd.E0270, Spd.B190, _pBg, _pEd,_score);
+            ctrl.Init(Hp.G4_110, EBrkType.s2, Spd.E0270, Spd.B190, _pBg, _pEd,_score);
         }//
         public void Draw(string _s)
         {

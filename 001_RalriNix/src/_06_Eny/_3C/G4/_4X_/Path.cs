@@ -54,7 +54,7 @@ namespace RalriNix._06_Eny._3C.G4._4X星
             NextLmt = _nextLmt;
             // All combat values are fixed, so every instance of this formation has the same HP and
             // speeds.
-            ctrl.Init(AldeRen.Hp.G2_椭圆小怪, AldeRen.EBrkType.bl01, AldeRen.Spd.E0270, AldeRen.Spd.B190, _pBg, _pEd, _score);
+            ctrl.Init(AldeRen.Hp.G2_椭圆小怪, AldeRen.EBrkType.b1, AldeRen.Spd.E0270, AldeRen.Spd.B190, _pBg, _pEd, _score);
         }
 
         public void Draw(string _s)

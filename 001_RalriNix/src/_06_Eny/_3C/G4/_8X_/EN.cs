@@ -45,7 +45,7 @@ namespace RalriNix._06_Eny._3C.G4._8X星
             NextLmt = _nextLmt;
             // Health, break effect and both speeds are fixed for this enemy type. Only the timing
             // limit, endpoints and score vary per spawn.
-            ctrl.Init(Hp.G2_椭圆小怪, EBrkType.M雷电四星, Spd.E0270, Spd.B190, _pBg, _pEd, _score);
+            ctrl.Init(Hp.G2_椭圆小怪, EBrkType.s2, Spd.E0270, Spd.B190, _pBg, _pEd, _score);
         }//
         public void Draw(string _s)
         {

@@ -74,7 +74,7 @@ namespace RalriNix._06_Eny._3C.G4.直线3Way
             NextLmt = _nextLmt;
             // Break type, enemy speed and bullet speed are fixed. HP, timing, endpoints and score
             // come from the caller.
-            ctrl.Init(_hp, AldeRen.EBrkType.bl01, AldeRen.Spd.E0270, AldeRen.Spd.B190, _pBg, _pEd, _score);
+            ctrl.Init(_hp, AldeRen.EBrkType.b1, AldeRen.Spd.E0270, AldeRen.Spd.B190, _pBg, _pEd, _score);
         }
 
         public void Draw(string _s)

@@ -55,17 +55,17 @@ namespace RalriNix._06_Eny._3C.G4.屏中心圆环PTP_GameCenter1_Type1
             chkPathType(init.path.Path1, init.path.Path2, init.path.Path3, init.path.Path4);
             switch (ePathType)
             {
-                case EPathType.Pt1:
+                case EPathType.T1:
                     if (IsT1(init.path.Path1)) { init.blt1.Draw(init.path.RealPos, init.path.IsHp0);}
                     break;
-                case EPathType.Pt2:
+                case EPathType.T2:
                     // For segments 2 and 3, the timing check also takes the first-run flag.
                     if (IsT2(init.path.Path2, init.path.isFirstRun)) { init.blt1.Draw(init.path.RealPos, init.path.IsHp0); }
                     break;
-                case EPathType.Pt3:
+                case EPathType.T3:
                     if (IsT3(init.path.Path3, init.path.isFirstRun)) { init.blt1.Draw(init.path.RealPos, init.path.IsHp0); }
                     break;
-                case EPathType.Pt4:
+                case EPathType.T4:
                     if (IsT4(init.path.Path4)) { init.blt1.Draw(init.path.RealPos, init.path.IsHp0); }
                     break;
             }

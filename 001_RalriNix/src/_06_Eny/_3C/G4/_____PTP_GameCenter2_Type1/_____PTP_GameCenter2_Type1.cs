@@ -61,25 +61,25 @@ namespace RalriNix._06_Eny._3C.G4.屏中心圆环PTP_GameCenter2_Type1
             chkPathType(init.path.Path1, init.path.Path2, init.path.Path3, init.path.Path4);
             switch (ePathType)
             {
-                case EPathType.s01:
+                case EPathType.T1:
                     if (IsT1(init.path.Path1))
                     {
                         init.blt1.Draw(init.path.RealPos,init.path.IsHp0);
                     }
                     break;
-                case EPathType.s02:
+                case EPathType.T2:
                     if (IsT2(init.path.Path2,init.path.isFirstRun))
                     {
                         init.blt1.Draw(init.path.RealPos,init.path.IsHp0);
                     }
                     break;
-                case EPathType.s03:
+                case EPathType.T3:
                     if (IsT3(init.path.Path3,init.path.isFirstRun))
                     {
                         init.blt1.Draw(init.path.RealPos,init.path.IsHp0);
                     }
                     break;
-                case EPathType.s04:
+                case EPathType.T4:
                     if (IsT4(init.path.Path4))
                     {
                         init.blt1.Draw(init.path.RealPos,init.path.IsHp0);

@@ -79,7 +79,7 @@ namespace RalriNix._06_Eny._3C.G4.直线向下一串
             NextLmt = _nextLmt;
             // HP, break type and speeds are fixed here. Only the timing, the endpoints and the
             // score come from the caller.
-            ctrl.Init(AldeRen.Hp.G2_椭圆小怪, AldeRen.EBrkType.bl01, AldeRen.Spd.E0270, AldeRen.Spd.B190, _pBg, _pEd, _score);
+            ctrl.Init(AldeRen.Hp.G2_椭圆小怪, AldeRen.EBrkType.b1, AldeRen.Spd.E0270, AldeRen.Spd.B190, _pBg, _pEd, _score);
         }
 
         public void Draw(string _s)

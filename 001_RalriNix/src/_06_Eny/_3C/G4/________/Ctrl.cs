@@ -61,7 +61,7 @@ namespace RalriNix._06_Eny._3C.G4.上到下_跟踪导弹
             BaseInit();
             NextLmt = _nextLmt;
             // All combat values are fixed. Only the timing, the endpoints and the score vary.
-            ctrl.Init(AldeRen.Hp.G2_椭圆小怪, AldeRen.EBrkType.bl01, AldeRen.Spd.E0270, AldeRen.Spd.B190, _pBg, _pEd, _score);
+            ctrl.Init(AldeRen.Hp.G2_椭圆小怪, AldeRen.EBrkType.b1, AldeRen.Spd.E0270, AldeRen.Spd.B190, _pBg, _pEd, _score);
         }
 
         public void Draw(string _s)

@@ -31,7 +31,7 @@ namespace RalriNix._06_Eny._3C.NoUse.P1到达停留P2_360两组错位45_1
             BaseInit();
             NextLmt = _nextLmt;
             // Fixed values: health Hp.G1_360错位正转, a big-bullet break, and speed Spd.E0270.
-            ctrl.Init(Hp.G1_360错位正转, EBrkType.Bullet_Big, _pBg, _pEd, Spd.E0270, _score);
+            ctrl.Init(Hp.G1_360错位正转, EBrkType.b1, _pBg, _pEd, Spd.E0270, _score);
         }
         //Draw*【公共】
         public void Draw(String _s)

@@ -32,7 +32,7 @@ namespace RalriNix._06_Eny._3C.NoUse.P1到达停留P2_3相螺旋发散停止发�
             NextLmt = _nextLmt;
             // Fixed values: health 10, a big-bullet break, move speed Spd.E0270 and bullet speed
             // Spd.B380.
-            ctrl.Init(10, EBrkType.Bullet_Big, _pBg, _pEd, Spd.E0270, Spd.B380, _score);
+            ctrl.Init(10, EBrkType.b1, _pBg, _pEd, Spd.E0270, Spd.B380, _score);
         }
         //Draw*【公共】
         public void Draw(String _s)

@@ -32,7 +32,7 @@ namespace RalriNix._06_Eny._3C.NoUse.P1到达停留P2_蝴蝶
             BaseInit();
             NextLmt = _nextLmt;
             // Fixed values: health Hp.G2_蝴蝶圆球随机散射2, a big-bullet break, and speed Spd.E0270.
-            ctrl.Init(Hp.G2_蝴蝶圆球随机散射2, EBrkType.Bullet_Big, _pBg, _pEd, Spd.E0270, _score);
+            ctrl.Init(Hp.G2_蝴蝶圆球随机散射2, EBrkType.b1, _pBg, _pEd, Spd.E0270, _score);
         }
         //Draw*【公共】
         public void Draw(String _s)

@@ -81,7 +81,7 @@ namespace RalriNix._06_Eny._3C.NoUse.P1到达停留P2_蝴蝶2 {
         public void Init(Vector2 _pBg, Vector2 _pEd, float _nextLmt, int _score) {
             BaseInit();
             NextLmt = _nextLmt;
-            ctrl.Init(AldeRen.Hp.G1_散射蝴蝶交替_1, AldeRen.EBrkType.MapSideBrk1Scr, _pBg, _pEd, AldeRen.Spd.E0270, _score);
+            ctrl.Init(AldeRen.Hp.G1_散射蝴蝶交替_1, AldeRen.EBrkType.s1, _pBg, _pEd, AldeRen.Spd.E0270, _score);
         }
         public void Draw(string _s) {
             BaseDraw(ctrl.init.path.IsHp0, ctrl.init.path.RealPos, _s);

@@ -19,7 +19,7 @@ namespace RalriNix._06_Eny._3C.NoUse.P1到达停留P2_直线N排子弹目标随B
         public void Init(Vector2 _pBg, Vector2 _pEd, float _nextLmt, int _score) {
             BaseInit();
             NextLmt = _nextLmt;
-            ctrl.Init(10f, AldeRen.EBrkType.MapSideBrk1Scr, _pBg, _pEd, AldeRen.Spd.E0270, AldeRen.Spd.B380, _score);
+            ctrl.Init(10f, AldeRen.EBrkType.s1, _pBg, _pEd, AldeRen.Spd.E0270, AldeRen.Spd.B380, _score);
         }
         public void Draw(string _s) {
             BaseDraw(ctrl.init.path.IsHp0, ctrl.init.path.RealPos, _s);

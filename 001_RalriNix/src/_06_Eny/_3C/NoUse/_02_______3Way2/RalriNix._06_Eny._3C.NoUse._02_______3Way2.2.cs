@@ -79,7 +79,7 @@ namespace RalriNix._06_Eny._3C.NoUse._02左上左下右下_3Way2 {
             NextLmt = _nextLmt;
             for (int c = 0; c < EnyNum; c++) {
                 listCtrl[c] = new Ctrl();
-                listCtrl[c].Init(AldeRen.Hp.G2_青蛙, AldeRen.EBrkType.MapSideBrk1Scr, AldeRen.Spd.E0270, AldeRen.Spd.B380, _amend);
+                listCtrl[c].Init(AldeRen.Hp.G2_青蛙, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, AldeRen.Spd.B380, _amend);
             }
         }
         public void Draw(string _s) {

@@ -39,7 +39,7 @@ namespace RalriNix._06_Eny._3C.NoUse.左右摇摆4串动态
 
             // Fixed values are passed here: health Hp.G3_055, a big-bullet break, and speed
             // Spd.E0270.
-            ctrl.Init(Hp.G3_055, EBrkType.Bullet_Big, _pBg, _pEd, Spd.E0270, _score);
+            ctrl.Init(Hp.G3_055, EBrkType.b1, _pBg, _pEd, Spd.E0270, _score);
         }
         //Draw*【公共】
         public void Draw(String _s)

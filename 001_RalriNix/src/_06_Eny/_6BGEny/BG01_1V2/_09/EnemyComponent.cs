@@ -36,7 +36,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_1V2._09
         {
             this.Initialize();            
             this.isDraw = false;
-            this.ctrl.Init(Hp.G1_dragon, EBrkType.B15, Spd.B380, _cttType, _score);
+            this.ctrl.Init(Hp.G1_dragon, EBrkType.s1, Spd.B380, _cttType, _score);
         }
 
         public override void Draw(GameTime _t)

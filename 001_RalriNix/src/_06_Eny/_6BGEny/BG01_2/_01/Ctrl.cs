@@ -111,7 +111,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_2._01 {
             IsBegin = false;
 
             // Every bat gets 1 HP, black-and-white break type, E0200 speed and no offset.
-            ctrl.Init(1, AldeRen.EBrkType.黑白色, AldeRen.Spd.E0200, Vector2.Zero);
+            ctrl.Init(1, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, Vector2.Zero);
         }
 
         public override void Draw(GameTime _t) {

@@ -30,7 +30,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_2V2._01
             isDraw = false;
             {
                 // A zero amend leaves the built-in routes of PathL and PathR unchanged.
-                ctrl.Init(1, EBrkType.E1111, Spd.E0200, Vector2.Zero);
+                ctrl.Init(1, EBrkType.s1, Spd.E0200, Vector2.Zero);
             }
         }
 

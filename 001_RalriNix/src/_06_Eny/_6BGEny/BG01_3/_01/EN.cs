@@ -28,7 +28,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3._01
             base.Initialize();
             IsBegin = false;
             {
-                ctrl.Init(1, EBrkType.E1111, Spd.E0200);
+                ctrl.Init(1, EBrkType.s1, Spd.E0200);
             }
         }
 

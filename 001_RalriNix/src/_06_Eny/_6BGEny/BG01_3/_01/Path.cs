@@ -51,12 +51,12 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3._01 {
             CheckPosRelation(_pBg, _pEd);
         }
         void CheckPosRelation(Vector2 _bg, Vector2 _ed) {
-            if (_ed.X > _bg.X) posRelX = EPosRelation.Plus;
-            else if (_bg.X > _ed.X) posRelX = EPosRelation.Minus;
+            if (_ed.X > _bg.X) posRelX = EPosRelation.BgPos_To_EdPos;
+            else if (_bg.X > _ed.X) posRelX = EPosRelation.EdPos_To_BgPos;
             else posRelX = EPosRelation.Equal;
 
-            if (_ed.Y > _bg.Y) posRelY = EPosRelation.Plus;
-            else if (_bg.Y > _ed.Y) posRelY = EPosRelation.Minus;
+            if (_ed.Y > _bg.Y) posRelY = EPosRelation.BgPos_To_EdPos;
+            else if (_bg.Y > _ed.Y) posRelY = EPosRelation.EdPos_To_BgPos;
             else posRelY = EPosRelation.Equal;
         }
 
@@ -66,7 +66,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3._01 {
         public void Update() {
             if (IsOver) return;
             // Movement freezes while a Doing-type bomb is running.
-            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.Doing) return;
+            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.BulletTime) return;
 
             // Reaching the end on either axis stops the approach, so on a diagonal path the other
             // axis may never reach EdPos.
@@ -98,7 +98,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3._01 {
 
         void Update_CheckX() {
             switch (posRelX) {
-                case EPosRelation.Plus:
+                case EPosRelation.BgPos_To_EdPos:
                     // Once the end point is overshot, the position is snapped back to EdPos. An
                     // equal coordinate counts as reached at once.
                     if (RealPos.X - EdPos.X >= 0) {
@@ -106,7 +106,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3._01 {
                         IsReachPosX = true;
                     }
                     break;
-                case EPosRelation.Minus:
+                case EPosRelation.EdPos_To_BgPos:
                     if (EdPos.X - RealPos.X >= 0) {
                         RealPosX(EdPos.X);
                         IsReachPosX = true;
@@ -120,13 +120,13 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3._01 {
         }
         void Update_CheckY() {
             switch (posRelY) {
-                case EPosRelation.Plus:
+                case EPosRelation.BgPos_To_EdPos:
                     if (RealPos.Y - EdPos.Y >= 0) {
                         RealPosY(EdPos.Y);
                         IsReachPosY = true;
                     }
                     break;
-                case EPosRelation.Minus:
+                case EPosRelation.EdPos_To_BgPos:
                     if (EdPos.Y - RealPos.Y >= 0) {
                         RealPosY(EdPos.Y);
                         IsReachPosY = true;

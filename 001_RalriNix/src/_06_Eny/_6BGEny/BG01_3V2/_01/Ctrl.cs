@@ -36,38 +36,38 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3V2._01
             // Once the wave is over, no path is updated or drawn again.
             if (IsOver) return;
             init.path1.Update();
-            init.path1.Draw_HPCheck(_sb, EBrkType.E1111);
+            init.path1.Draw_HPCheck(_sb, EBrkType.s1);
             // Each timer is only advanced while the paths before it are drawing, so the releases
             // form a chain. With 0.5 s gaps, path 8 starts about 3.5 s in, and the wave ends about
             // 3.5 s after that.
             if (init.ott1.Update(Cfg.ItvPlus))
             {
                 init.path2.Update();
-                init.path2.Draw_HPCheck(_sb, EBrkType.E1111);
+                init.path2.Draw_HPCheck(_sb, EBrkType.s1);
                 if (init.ott2.Update(Cfg.ItvPlus))
                 {
                     init.path3.Update();
-                    init.path3.Draw_HPCheck(_sb, EBrkType.E1111);
+                    init.path3.Draw_HPCheck(_sb, EBrkType.s1);
                     if (init.ott3.Update(Cfg.ItvPlus))
                     {
                         init.path4.Update();
-                        init.path4.Draw_HPCheck(_sb, EBrkType.E1111);
+                        init.path4.Draw_HPCheck(_sb, EBrkType.s1);
                         if (init.ott4.Update(Cfg.ItvPlus))
                         {
                             init.path5.Update();
-                            init.path5.Draw_HPCheck(_sb, EBrkType.E1111);
+                            init.path5.Draw_HPCheck(_sb, EBrkType.s1);
                             if (init.ott5.Update(Cfg.ItvPlus))
                             {
                                 init.path6.Update();
-                                init.path6.Draw_HPCheck(_sb, EBrkType.E1111);
+                                init.path6.Draw_HPCheck(_sb, EBrkType.s1);
                                 if (init.ott6.Update(Cfg.ItvPlus))
                                 {
                                     init.path7.Update();
-                                    init.path7.Draw_HPCheck(_sb, EBrkType.E1111);
+                                    init.path7.Draw_HPCheck(_sb, EBrkType.s1);
                                     if (init.ott7.Update(Cfg.ItvPlus))
                                     {
                                         init.path8.Update();
-                                        init.path8.Draw_HPCheck(_sb, EBrkType.E1111);
+                                        init.path8.Draw_HPCheck(_sb, EBrkType.s1);
                                         // The 3.5 s on ott8 is the final delay. IsOver is set
                                         // after this delay even if enemies are still on their
                                         // routes.

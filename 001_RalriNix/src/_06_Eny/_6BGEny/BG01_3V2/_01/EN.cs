@@ -33,7 +33,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3V2._01
             base.Initialize();
             isDraw = false;
             {
-                ctrl.Init(1, EBrkType.E1111, Spd.E0200);
+                ctrl.Init(1, EBrkType.s1, Spd.E0200);
             }
         }
 

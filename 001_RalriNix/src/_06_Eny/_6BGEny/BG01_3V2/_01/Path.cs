@@ -64,20 +64,20 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3V2._01
         {
             // The direction on each axis decides which comparison counts as arriving. EQU treats
             // that axis as already arrived on the first check.
-            if (_ed.X > _bg.X) posRelX = EPosRelation.LG;
-            else if (_bg.X > _ed.X) posRelX = EPosRelation.SM;
-            else posRelX = EPosRelation.EQU;
+            if (_ed.X > _bg.X) posRelX = EPosRelation.BgPos_To_EdPos;
+            else if (_bg.X > _ed.X) posRelX = EPosRelation.EdPos_To_BgPos;
+            else posRelX = EPosRelation.Equal;
 
-            if (_ed.Y > _bg.Y) posRelY = EPosRelation.LG;
-            else if (_bg.Y > _ed.Y) posRelY = EPosRelation.SM;
-            else posRelY = EPosRelation.EQU;
+            if (_ed.Y > _bg.Y) posRelY = EPosRelation.BgPos_To_EdPos;
+            else if (_bg.Y > _ed.Y) posRelY = EPosRelation.EdPos_To_BgPos;
+            else posRelY = EPosRelation.Equal;
         }
         public void Update()
         {
             if (IsOver) return;
             // While a type E01 bomb is active, the path freezes: it does not move and no timers
             // advance.
-            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.E01) return;
+            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.BulletTime) return;
             // Either axis arriving ends the moving phase. With a vertical route, X is EQU, so this
             // branch runs for only one frame.
             if (!IsReachPosX && !IsReachPosY)
@@ -117,7 +117,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3V2._01
         {
             switch (posRelX)
             {
-                case EPosRelation.LG:
+                case EPosRelation.BgPos_To_EdPos:
                     // Going toward a larger X, reaching or passing EdPos.X counts as arrived, and
                     // the position is snapped back onto EdPos.X.
                     if (RealPos.X - EdPos.X >= 0)
@@ -126,7 +126,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3V2._01
                         IsReachPosX = true;
                     }
                     break;
-                case EPosRelation.SM:
+                case EPosRelation.EdPos_To_BgPos:
                     if (EdPos.X - RealPos.X >= 0)
                     {
                         RealPosX(EdPos.X);
@@ -144,14 +144,14 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3V2._01
             switch (posRelY)
             {
                 // The same rule applies on Y: an overshoot is clamped to EdPos.Y.
-                case EPosRelation.LG:
+                case EPosRelation.BgPos_To_EdPos:
                     if (RealPos.Y - EdPos.Y >= 0)
                     {
                         RealPosY(EdPos.Y);
                         IsReachPosY = true;
                     }
                     break;
-                case EPosRelation.SM:
+                case EPosRelation.EdPos_To_BgPos:
                     if (EdPos.Y - RealPos.Y >= 0)
                     {
                         RealPosY(EdPos.Y);

@@ -21,7 +21,7 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Fast
             BaseInit();
             // The same swarm as the slow variant, but at speed E月之泪 and with the default
             // Draw_HPCheck scale.
-            ctrl.Init(1, EBrkType.sys評語_Hard, AldeRen.Spd.E月之泪);
+            ctrl.Init(1, EBrkType.s1, AldeRen.Spd.E月之泪);
         }
 
         public override void Draw(GameTime _t)

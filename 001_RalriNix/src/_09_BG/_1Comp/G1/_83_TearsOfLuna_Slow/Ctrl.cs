@@ -16,7 +16,7 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Slow
         {
             BaseInit();
             // The swarm runs at the slow E月之泪Slow speed, with hp fixed at 1.
-            ctrl.Init(1, EBrkType.sys評語_Hard, AldeRen.Spd.E月之泪Slow);
+            ctrl.Init(1, EBrkType.s1, AldeRen.Spd.E月之泪Slow);
         }
 
         public override void Draw(GameTime _t)

@@ -63,7 +63,7 @@ namespace RalriNix._09_BG._1Comp.G2.Bg93_InvEny01
             isOver = false;     
 
             // The enemy starts with hp 1 and no position offset.
-            ctrl.Init(1, EBrkType.闯关小BOSS__1, Spd.E0032, Vector2.Zero);
+            ctrl.Init(1, EBrkType.爆2_Toraiki, Spd.E0032, Vector2.Zero);
         }
 
         public override void Draw(GameTime _t)

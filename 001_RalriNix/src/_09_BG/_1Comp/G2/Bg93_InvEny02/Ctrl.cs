@@ -31,7 +31,7 @@ namespace RalriNix._09_BG._1Comp.G2.Bg93_InvEny02
             BaseInit();
             isOver = false;
             // Resets the enemy group every time this layer is re-initialised.
-            ctrl.Init(1, EBrkType.E15, Spd.E0200, Vector2.Zero);
+            ctrl.Init(1, EBrkType.s1, Spd.E0200, Vector2.Zero);
         }
 
         public override void Draw(GameTime _t)

@@ -106,7 +106,7 @@ namespace RalriNix._09_BG._1Comp.G3.Bg2_河流
             fas[i].Draw(_sb, poss[i], type1._02Rec,
                    (int)type1._03Center.X, (int)type1._03Center.Y,
                    1, type1._04Scale * scales[i],
-                   type1._03Center, EBrkType._15, 1, false, c);
+                   type1._03Center, EBrkType.s1, 1, false, c);
         }
     }
 }

@@ -105,7 +105,7 @@ namespace RalriNix._09_BG._1Comp.G3.Bg2_河流
             // Lights do not move; the animation object supplies the twinkle at a fixed position.
             listFA[i].Draw(_sb, _pos, type1._02Rec,
                    (int)type1._03Center.X, (int)type1._03Center.Y,
-                   1, type1._04Scale, type1._03Center, EBrkType._15,
+                   1, type1._04Scale, type1._03Center, EBrkType.s1,
                    1, false, listColor[i]);
         }
     }

@@ -99,7 +99,7 @@ namespace RalriNix._09_BG._1Comp.G5_G3.Bg2_河流
                 InitSub_6_1(i, spdMin, spdMax, scaleMin, scaleMax);
                 poss[i].Y = hMin;
             }
-            fas[i].Draw(_sb, poss[i], type1._02Rec, (int)type1._03Center.X, (int)type1._03Center.Y, 1, type1._04Scale * scales[i], type1._03Center, EBrkType.垂直水平翻转, 1, false, c);
+            fas[i].Draw(_sb, poss[i], type1._02Rec, (int)type1._03Center.X, (int)type1._03Center.Y, 1, type1._04Scale * scales[i], type1._03Center, EBrkType.s1, 1, false, c);
         }
     }
 }

@@ -94,7 +94,7 @@ namespace RalriNix._09_BG._1Comp.G5_G3.Bg2_河流
         }
         private void Draw_Sub(int i, Vector2 _pos, SpriteBatch _sb)
         {
-            listFA[i].Draw(_sb, _pos, type1._02Rec, (int)type1._03Center.X, (int)type1._03Center.Y, 1, type1._04Scale, type1._03Center, EBrkType.垂直水平翻转, 1, false, listColor[i]);
+            listFA[i].Draw(_sb, _pos, type1._02Rec, (int)type1._03Center.X, (int)type1._03Center.Y, 1, type1._04Scale, type1._03Center, EBrkType.s1, 1, false, listColor[i]);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace RalriNix._06_Eny._3C.G1.Dragon.自机狙非跟踪4
             NextLmt = _nextLmt;
             // The bullet speed is fixed at Spd.B380. HP, content type and score come from the
             // caller.
-            ctrl.Init(_hp, EBrkType.P15_正被破掉, Spd.B380, _cttType, _score);
+            ctrl.Init(_hp, EBrkType.s1, Spd.B380, _cttType, _score);
         }
 
         public void Draw(string _s)

@@ -103,16 +103,16 @@ namespace RalriNix._06_Eny._3C.G1.聚圈绕圈._06 {
             // Only the segment found by chkPathType is tested. Each IsT check decides whether this
             // frame is a firing frame for that segment.
             switch (ePathType) {
-                case EPathType.Path1:
+                case EPathType.T1:
                     if (IsT1(init.path.Path1)) Draw_Blt();
                     break;
-                case EPathType.Path2:
+                case EPathType.T2:
                     if (IsT2(init.path.Path2, init.path.isFirstRun)) Draw_Blt();
                     break;
-                case EPathType.Path3:
+                case EPathType.T3:
                     if (IsT3(init.path.Path3, init.path.isFirstRun)) Draw_Blt();
                     break;
-                case EPathType.Path4:
+                case EPathType.T4:
                     if (IsT4(init.path.Path4)) Draw_Blt();
                     break;
             }

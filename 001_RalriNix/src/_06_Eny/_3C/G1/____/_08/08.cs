@@ -74,22 +74,22 @@ namespace RalriNix._06_Eny._3C.G1.聚圈绕圈._08 {
             // Every segment fires the same bullet. Only the timing test differs from segment to
             // segment.
             switch (ePathType) {
-                case EPathType.Path1:
+                case EPathType.T1:
                     if (IsT1(init.path.Path1)) {
                         init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
                     }
                     break;
-                case EPathType.Path2:
+                case EPathType.T2:
                     if (IsT2(init.path.Path2, init.path.isFirstRun)) {
                         init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
                     }
                     break;
-                case EPathType.Path3:
+                case EPathType.T3:
                     if (IsT3(init.path.Path3, init.path.isFirstRun)) {
                         init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
                     }
                     break;
-                case EPathType.Path4:
+                case EPathType.T4:
                     if (IsT4(init.path.Path4)) {
                         init.blt1.Draw(init.path.RealPos, init.path.IsHp0);
                     }

@@ -28,7 +28,7 @@ namespace RalriNix._06_Eny._3C.G4.Laser._2_1Way_Ro3
             BaseInit();
             NextLmt = _nextLmt;
             // The same NextLmt is passed both to the base and to the path.
-            ctrl.Init(_hp, AldeRen.EBrkType.全蚀, _enySpd, AldeRen.Spd.B190, _pBg, _pEd, _nextLmt, _score);
+            ctrl.Init(_hp, AldeRen.EBrkType.s3, _enySpd, AldeRen.Spd.B190, _pBg, _pEd, _nextLmt, _score);
         }
         public void Draw(string _s)
         {

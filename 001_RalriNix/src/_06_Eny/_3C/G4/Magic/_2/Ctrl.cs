@@ -75,16 +75,16 @@ namespace RalriNix._06_Eny._3C.G4.Magic._2
             // Each case fires only while its segment check passes. Any other type never shoots.
             switch (ePathType)
             {
-                case EPathType.圆心不动顺时针336:
+                case EPathType.T1:
                     if (IsT1(init.path.Path1))
                         init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
-                case EPathType.圆心不动逆时针215:
+                case EPathType.T2:
                     if (IsT2(init.path.Path2, init.path.isFirstRun))
                         init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
-                case EPathType.圆心不动循环:
+                case EPathType.T3:
                     if (IsT3(init.path.Path3, init.path.isFirstRun))
                         init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
-                case EPathType.圆心移动椭圆LToR:
+                case EPathType.T4:
                     if (IsT4(init.path.Path4))
                         init.blt1.Draw(init.path.RealPos, init.path.IsHp0); break;
                 default: break;

@@ -28,16 +28,16 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Fast.EnyType1
             for (int i = 0; i < init.list索伦之眼.Count; i++)
             {
                 init.list索伦之眼[i].Update();
-                init.list索伦之眼[i].Draw_HPCheck(_sb, EBrkType.sys評語_Hard, init.c);
+                init.list索伦之眼[i].Draw_HPCheck(_sb, EBrkType.s1, init.c);
 
                 init.list青蛙[i].Update();
-                init.list青蛙[i].Draw_HPCheck(_sb, EBrkType.sys評語_Hard, init.c);
+                init.list青蛙[i].Draw_HPCheck(_sb, EBrkType.s1, init.c);
 
                 init.list眼球怪[i].Update();
-                init.list眼球怪[i].Draw_HPCheck(_sb, EBrkType.sys評語_Hard, init.c);
+                init.list眼球怪[i].Draw_HPCheck(_sb, EBrkType.s1, init.c);
 
                 init.list螃蟹精[i].Update();
-                init.list螃蟹精[i].Draw_HPCheck(_sb, EBrkType.sys評語_Hard, init.c);
+                init.list螃蟹精[i].Draw_HPCheck(_sb, EBrkType.s1, init.c);
 
                 // Each OTT gates the next creature, so the swarm enters in staggered waves and a
                 // false result ends this frame early.

@@ -58,12 +58,12 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Fast.Path
         /// </summary>
         private void CheckPosRelation(Vector2 _bg ,Vector2 _ed)
         {
-            if (_ed.X > _bg.X) posRelX = EPosRelation.AddOrGreater;
-            else if (_bg.X > _ed.X) posRelX = EPosRelation.MinusOrSmaller;
+            if (_ed.X > _bg.X) posRelX = EPosRelation.BgPos_To_EdPos;
+            else if (_bg.X > _ed.X) posRelX = EPosRelation.EdPos_To_BgPos;
             else posRelX = EPosRelation.Equal;
 
-            if (_ed.Y > _bg.Y) posRelY = EPosRelation.AddOrGreater;
-            else if (_bg.Y > _ed.Y) posRelY = EPosRelation.MinusOrSmaller;
+            if (_ed.Y > _bg.Y) posRelY = EPosRelation.BgPos_To_EdPos;
+            else if (_bg.Y > _ed.Y) posRelY = EPosRelation.EdPos_To_BgPos;
             else posRelY = EPosRelation.Equal;
         }
 
@@ -71,7 +71,7 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Fast.Path
         {
             if (IsOver) return;
             // Movement and the stop timer both pause while this bomb type is active.
-            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.全败) return;
+            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.BulletTime) return;
 
             // Phase one ends as soon as either axis reaches its end point.
             if (IsReachPosX == false && IsReachPosY == false)
@@ -110,7 +110,7 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Fast.Path
         {
             switch (posRelX)
             {
-                case EPosRelation.AddOrGreater:
+                case EPosRelation.BgPos_To_EdPos:
                     // Snaps the position to EdPos once it is reached or passed in the travel
                     // direction.
                     if (RealPos.X - EdPos.X >= 0)
@@ -119,7 +119,7 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Fast.Path
                         IsReachPosX = true;
                     }
                     break;
-                case EPosRelation.MinusOrSmaller:
+                case EPosRelation.EdPos_To_BgPos:
                     if (EdPos.X - RealPos.X >= 0)
                     {
                         RealPosX(EdPos.X);
@@ -138,14 +138,14 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Fast.Path
         {
             switch (posRelY)
             {
-                case EPosRelation.AddOrGreater:
+                case EPosRelation.BgPos_To_EdPos:
                     if (RealPos.Y - EdPos.Y >= 0)
                     {
                         RealPosY(EdPos.Y);
                         IsReachPosY = true;
                     }
                     break;
-                case EPosRelation.MinusOrSmaller:
+                case EPosRelation.EdPos_To_BgPos:
                     if (EdPos.Y - RealPos.Y >= 0)
                     {
                         RealPosY(EdPos.Y);

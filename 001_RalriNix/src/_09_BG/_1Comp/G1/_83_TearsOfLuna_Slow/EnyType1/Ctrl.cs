@@ -35,16 +35,16 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Slow.EnyType1
             {
                 init.list索伦之眼[i].Update();
                 // The 0 is the unused _BaseScore argument.
-                init.list索伦之眼[i].Draw_HPCheck(_sb, EBrkType.sys評語_Hard, 0, init.c,init.V2Scale);
+                init.list索伦之眼[i].Draw_HPCheck(_sb, EBrkType.s1, 0, init.c,init.V2Scale);
 
                 init.list青蛙[i].Update();
-                init.list青蛙[i].Draw_HPCheck(_sb, EBrkType.sys評語_Hard, 0, init.c,init.V2Scale);
+                init.list青蛙[i].Draw_HPCheck(_sb, EBrkType.s1, 0, init.c,init.V2Scale);
 
                 init.list眼球怪[i].Update();
-                init.list眼球怪[i].Draw_HPCheck(_sb, EBrkType.sys評語_Hard, 0, init.c, init.V2Scale);
+                init.list眼球怪[i].Draw_HPCheck(_sb, EBrkType.s1, 0, init.c, init.V2Scale);
 
                 init.list螃蟹精[i].Update();
-                init.list螃蟹精[i].Draw_HPCheck(_sb, EBrkType.sys評語_Hard, 0, init.c, init.V2Scale);
+                init.list螃蟹精[i].Draw_HPCheck(_sb, EBrkType.s1, 0, init.c, init.V2Scale);
 
                 // Staggered release: creature i+1 is processed only once OTT i returns true, so
                 // the swarm enters in waves, with gaps of about 0.1 to 0.12 of the OTT unit.

@@ -62,12 +62,12 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Slow.Path
         /// </summary>
         private void CheckPosRelation(Vector2 _bg ,Vector2 _ed)
         {
-            if (_ed.X > _bg.X)  posRelX = EPosRelation.AddOrGreater;
-            else if (_bg.X > _ed.X) posRelX = EPosRelation.MinusOrSmaller;
+            if (_ed.X > _bg.X)  posRelX = EPosRelation.BgPos_To_EdPos;
+            else if (_bg.X > _ed.X) posRelX = EPosRelation.EdPos_To_BgPos;
             else posRelX = EPosRelation.Equal;
 
-            if (_ed.Y > _bg.Y) posRelY = EPosRelation.AddOrGreater;
-            else if (_bg.Y > _ed.Y) posRelY = EPosRelation.MinusOrSmaller;
+            if (_ed.Y > _bg.Y) posRelY = EPosRelation.BgPos_To_EdPos;
+            else if (_bg.Y > _ed.Y) posRelY = EPosRelation.EdPos_To_BgPos;
             else posRelY = EPosRelation.Equal;
         }
 
@@ -75,7 +75,7 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Slow.Path
         {
             if (IsOver) return;
             // While this bomb type is active, the sprite freezes: no movement and no stop timer.
-            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.全败) return;
+            if (Game1.Braver.Bomb.IsBegin && Cfg.eBombType == EBombType.BulletTime) return;
 
             // Phase one moves until the first axis arrives. Once either flag is set, the sprite
             // switches to the wait-then-resume phase.
@@ -116,7 +116,7 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Slow.Path
         {
             switch (posRelX)
             {
-                case EPosRelation.AddOrGreater:
+                case EPosRelation.BgPos_To_EdPos:
                     // Overshoot is clamped: once the position passes EdPos on this axis, it is
                     // snapped back onto EdPos.
                     if (RealPos.X - EdPos.X >= 0)
@@ -125,7 +125,7 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Slow.Path
                         IsReachPosX = true;
                     }
                     break;
-                case EPosRelation.MinusOrSmaller:
+                case EPosRelation.EdPos_To_BgPos:
                     if (EdPos.X - RealPos.X >= 0)
                     {
                         RealPosX(EdPos.X);
@@ -145,14 +145,14 @@ namespace RalriNix._09_BG._1Comp.G1._83_TearsOfLuna_Slow.Path
         {
             switch (posRelY)
             {
-                case EPosRelation.AddOrGreater:
+                case EPosRelation.BgPos_To_EdPos:
                     if (RealPos.Y - EdPos.Y >= 0)
                     {
                         RealPosY(EdPos.Y);
                         IsReachPosY = true;
                     }
                     break;
-                case EPosRelation.MinusOrSmaller:
+                case EPosRelation.EdPos_To_BgPos:
                     if (EdPos.Y - RealPos.Y >= 0)
                     {
                         RealPosY(EdPos.Y);

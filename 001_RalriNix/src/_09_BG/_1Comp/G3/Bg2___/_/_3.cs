@@ -86,7 +86,7 @@ namespace RalriNix._09_BG._1Comp.G3.Bg2_河流.鱼
         void Draw_Sub1(int i, Vector2 _pos, SpriteBatch _sb)
         {
             listFA[i].Draw(_sb, _pos, type1._02Rec, (int)type1._03Center.X, (int)type1._03Center.Y, 1f
-                , type1._04Scale * Res.W, type1._03Center, AldeRen.EBrkType.c15_Color, 1, false, listColor[i]);
+                , type1._04Scale * Res.W, type1._03Center, AldeRen.EBrkType.s1, 1, false, listColor[i]);
         }
         void Draw_Sub2(Vector2 _p, SpriteBatch _sb)
         {

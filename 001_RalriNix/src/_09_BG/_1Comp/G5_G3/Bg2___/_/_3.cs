@@ -123,7 +123,7 @@ namespace RalriNix._09_BG._1Comp.G5_G3.Bg2_河流.鱼
         {
             listFA[i].Draw(_sb,
                 _pos,
-                type1._02Rec, (int)type1._03Center.X, (int)type1._03Center.Y, 1, type1._04Scale, type1._03Center, AldeRen.EBrkType.无,
+                type1._02Rec, (int)type1._03Center.X, (int)type1._03Center.Y, 1, type1._04Scale, type1._03Center, AldeRen.EBrkType.s1,
                 1,
                 false, listColor[i]
                 );

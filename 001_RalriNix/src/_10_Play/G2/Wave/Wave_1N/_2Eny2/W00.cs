@@ -101,26 +101,26 @@ namespace RalriNix._10_Play.G2.Wave.Wave_1N._2Eny2 {
          cb0.Init();
          // Each enemy gets its base-plus-random offset, for example (0, 0) + (12.5, -7) = (12.5,
          // -7). The other arguments are the same for all twenty.
-         w00.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend00 +amend00_1, AldeRen.Score.S00200);
-     w01.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend01 +amend01_1, AldeRen.Score.S00200);
-     w02.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend02 +amend02_1, AldeRen.Score.S00200);
-     w03.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend03 +amend03_1, AldeRen.Score.S00200);
-     w04.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend04 +amend04_1, AldeRen.Score.S00200);
-     w05.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend05 +amend05_1, AldeRen.Score.S00200);
-     w06.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend06 +amend06_1, AldeRen.Score.S00200);
-     w07.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend07 +amend07_1, AldeRen.Score.S00200);
-     w08.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend08 +amend08_1, AldeRen.Score.S00200);
-     w09.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend09 +amend09_1, AldeRen.Score.S00200);
-     w10.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend10 +amend10_1, AldeRen.Score.S00200);
-     w11.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend11 +amend11_1, AldeRen.Score.S00200);
-     w12.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend12 +amend12_1, AldeRen.Score.S00200);
-     w13.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend13 +amend13_1, AldeRen.Score.S00200);
-     w14.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend14 +amend14_1, AldeRen.Score.S00200);
-     w15.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend15 +amend15_1, AldeRen.Score.S00200);
-     w16.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend16 +amend16_1, AldeRen.Score.S00200);
-     w17.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend17 +amend17_1, AldeRen.Score.S00200);
-     w18.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend18 +amend18_1, AldeRen.Score.S00200);
-     w19.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.G2_相_6龙出3连, AldeRen.Spd.E0270, amend19 +amend19_1, AldeRen.Score.S00200);
+         w00.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend00 +amend00_1, AldeRen.Score.S00200);
+     w01.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend01 +amend01_1, AldeRen.Score.S00200);
+     w02.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend02 +amend02_1, AldeRen.Score.S00200);
+     w03.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend03 +amend03_1, AldeRen.Score.S00200);
+     w04.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend04 +amend04_1, AldeRen.Score.S00200);
+     w05.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend05 +amend05_1, AldeRen.Score.S00200);
+     w06.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend06 +amend06_1, AldeRen.Score.S00200);
+     w07.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend07 +amend07_1, AldeRen.Score.S00200);
+     w08.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend08 +amend08_1, AldeRen.Score.S00200);
+     w09.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend09 +amend09_1, AldeRen.Score.S00200);
+     w10.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend10 +amend10_1, AldeRen.Score.S00200);
+     w11.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend11 +amend11_1, AldeRen.Score.S00200);
+     w12.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend12 +amend12_1, AldeRen.Score.S00200);
+     w13.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend13 +amend13_1, AldeRen.Score.S00200);
+     w14.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend14 +amend14_1, AldeRen.Score.S00200);
+     w15.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend15 +amend15_1, AldeRen.Score.S00200);
+     w16.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend16 +amend16_1, AldeRen.Score.S00200);
+     w17.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend17 +amend17_1, AldeRen.Score.S00200);
+     w18.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend18 +amend18_1, AldeRen.Score.S00200);
+     w19.Init(AldeRen.Hp.G2_转圈, prm1 * nextPrm, AldeRen.EBrkType.s3, AldeRen.Spd.E0270, amend19 +amend19_1, AldeRen.Score.S00200);
       }
       public void Draw() {
          // Once the wave is over, nothing below runs. Per the existing note, this keeps the combo

@@ -35,7 +35,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_1N._3Eny3
             //装入波形
             pBg = new Vector2((AldeRen.Res.WMin + 170) * AldeRen.Res.W, (-30) * AldeRen.Res.H);
             edPos = new Vector2((AldeRen.Res.WMin + 171) * AldeRen.Res.W, 101 * AldeRen.Res.H);
-            w00.Init(AldeRen.Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.N_SPEC_P_AtkHhp, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+            w00.Init(AldeRen.Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
         }
         public void Draw()

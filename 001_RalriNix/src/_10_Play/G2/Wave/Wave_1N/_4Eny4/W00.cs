@@ -41,20 +41,20 @@ namespace RalriNix._10_Play.G2.Wave.Wave_1N._4Eny4
             //装入波形
             pBg = new Vector2((AldeRen.Res.WMin - 30) * AldeRen.Res.W, 100 * AldeRen.Res.H);
             edPos = new Vector2((AldeRen.Res.WMin + 160) * AldeRen.Res.W, 101 * AldeRen.Res.H);
-            w00.Init(AldeRen.Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.N_SPEC_P_AtkHhp, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+            w00.Init(AldeRen.Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
             pBg = new Vector2((AldeRen.Res.WMax + 30) * AldeRen.Res.W, 100 * AldeRen.Res.H);
             edPos = new Vector2((AldeRen.Res.WMax - 160) * AldeRen.Res.W, 101 * AldeRen.Res.H);
-            w01.Init(AldeRen.Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.N_SPEC_P_AtkHhp, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+            w01.Init(AldeRen.Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
 
             pBg = new Vector2((AldeRen.Res.WMin - 30) * AldeRen.Res.W, 150 * AldeRen.Res.H);
             edPos = new Vector2((AldeRen.Res.WMin + 160) * AldeRen.Res.W, 151 * AldeRen.Res.H);
-            w02.Init(AldeRen.Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.N_SPEC_P_AtkHhp, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+            w02.Init(AldeRen.Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
             pBg = new Vector2((AldeRen.Res.WMax + 30) * AldeRen.Res.W, 150 * AldeRen.Res.H);
             edPos = new Vector2((AldeRen.Res.WMax - 160) * AldeRen.Res.W, 151 * AldeRen.Res.H);
-            w03.Init(AldeRen.Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.N_SPEC_P_AtkHhp, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+            w03.Init(AldeRen.Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
         }
         public void Draw()

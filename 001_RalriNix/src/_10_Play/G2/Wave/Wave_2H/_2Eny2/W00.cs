@@ -104,26 +104,26 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._2Eny2
             IsNext = new bool[EnyCount];
             cb0.Init();
             // HP scale is prm1 * nextPrm. For example, if nextPrm is 1, the scale is 0.23.
-            w00.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend00 + amend00_1, Score.S00200);
-            w01.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend01 + amend01_1, Score.S00200);
-            w02.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend02 + amend02_1, Score.S00200);
-            w03.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend03 + amend03_1, Score.S00200);
-            w04.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend04 + amend04_1, Score.S00200);
-            w05.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend05 + amend05_1, Score.S00200);
-            w06.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend06 + amend06_1, Score.S00200);
-            w07.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend07 + amend07_1, Score.S00200);
-            w08.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend08 + amend08_1, Score.S00200);
-            w09.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend09 + amend09_1, Score.S00200);
-            w10.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend10 + amend10_1, Score.S00200);
-            w11.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend11 + amend11_1, Score.S00200);
-            w12.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend12 + amend12_1, Score.S00200);
-            w13.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend13 + amend13_1, Score.S00200);
-            w14.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend14 + amend14_1, Score.S00200);
-            w15.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend15 + amend15_1, Score.S00200);
-            w16.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend16 + amend16_1, Score.S00200);
-            w17.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend17 + amend17_1, Score.S00200);
-            w18.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend18 + amend18_1, Score.S00200);
-            w19.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.All, Spd.E0270, amend19 + amend19_1, Score.S00200);
+            w00.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend00 + amend00_1, Score.S00200);
+            w01.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend01 + amend01_1, Score.S00200);
+            w02.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend02 + amend02_1, Score.S00200);
+            w03.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend03 + amend03_1, Score.S00200);
+            w04.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend04 + amend04_1, Score.S00200);
+            w05.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend05 + amend05_1, Score.S00200);
+            w06.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend06 + amend06_1, Score.S00200);
+            w07.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend07 + amend07_1, Score.S00200);
+            w08.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend08 + amend08_1, Score.S00200);
+            w09.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend09 + amend09_1, Score.S00200);
+            w10.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend10 + amend10_1, Score.S00200);
+            w11.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend11 + amend11_1, Score.S00200);
+            w12.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend12 + amend12_1, Score.S00200);
+            w13.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend13 + amend13_1, Score.S00200);
+            w14.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend14 + amend14_1, Score.S00200);
+            w15.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend15 + amend15_1, Score.S00200);
+            w16.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend16 + amend16_1, Score.S00200);
+            w17.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend17 + amend17_1, Score.S00200);
+            w18.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend18 + amend18_1, Score.S00200);
+            w19.Init(Hp.G2_转圈, prm1 * nextPrm, EBrkType.s1, Spd.E0270, amend19 + amend19_1, Score.S00200);
         }
         /// <summary>
         /// Per-frame step, run in a fixed order: release, completion check, draw, then combo.

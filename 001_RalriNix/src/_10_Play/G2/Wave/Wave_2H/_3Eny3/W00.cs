@@ -39,16 +39,16 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._3Eny3
             // The end y is one unit off the start y, which keeps the start and end points distinct
             // even though the path is horizontal.
             edPos = new Vector2((Res.WMin + 160f) * Res.W, 101f * Res.H);//到
-            w00.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.ca1111, Spd.E0200, Score.S00200);
+            w00.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
             pBg = new Vector2((Res.WMax + 30f) * Res.W, 100f * Res.H);//从右
             edPos = new Vector2((Res.WMax - 160f) * Res.W, 101f * Res.H);//到
-            w01.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.ca1111, Spd.E0200, Score.S00200);
+            w01.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
             pBg = new Vector2((Res.WMin - 30f) * Res.W, 150f * Res.H);//从左
             edPos = new Vector2((Res.WMin + 160f) * Res.W, 151f * Res.H);//到
-            w02.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.ca1111, Spd.E0200, Score.S00200);
+            w02.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
             pBg = new Vector2((Res.WMax + 30f) * Res.W, 150f * Res.H);//从右
             edPos = new Vector2((Res.WMax - 160f) * Res.W, 151f * Res.H);//到
-            w03.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.ca1111, Spd.E0200, Score.S00200);
+            w03.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
             #endregion
         }
         #endregion

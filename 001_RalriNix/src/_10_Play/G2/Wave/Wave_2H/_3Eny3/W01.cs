@@ -38,7 +38,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._3Eny3
             // End x is one unit off the start x, so the drop is nearly vertical without the two
             // points matching.
             edPos = new Vector2((Res.WMin + 171f) * Res.W, 101f * Res.H);
-            w00.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.ca1111, Spd.E0200, Score.S00200);
+            w00.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
             #endregion
         }
         #endregion

@@ -38,13 +38,13 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._3Eny3
             // separated only by release timing.
             pBg = new Vector2((Res.WMin - 30f) * Res.W, -30f * Res.H);//从左上
             edPos = new Vector2((Res.WMin + 270f) * Res.W, 200f * Res.H);//到
-            w00.Init(Hp.G2_从上向下发散, pBg, edPos, prm1 * nextPrm, EBrkType.ca1111, Spd.E0200, Score.S00200);
+            w00.Init(Hp.G2_从上向下发散, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
             pBg = new Vector2((Res.WMax + 30f) * Res.W, -30f * Res.H);//从右上
             edPos = new Vector2((Res.WMax - 270f) * Res.W, 200f * Res.H);//到
-            w01.Init(Hp.G2_从上向下发散, pBg, edPos, prm1 * nextPrm, EBrkType.ca1111, Spd.E0200, Score.S00200);
+            w01.Init(Hp.G2_从上向下发散, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
             pBg = new Vector2((Res.WMin - 30f) * Res.W, -30f * Res.H);//从左上
             edPos = new Vector2((Res.WMin + 270f) * Res.W, 200f * Res.H);//到
-            w02.Init(Hp.G2_从上向下发散, pBg, edPos, prm1 * nextPrm, EBrkType.ca1111, Spd.E0200, Score.S00200);
+            w02.Init(Hp.G2_从上向下发散, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
             #endregion
         }
         #endregion

@@ -47,19 +47,19 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._4Eny4
             // The end Y is 1 unit below the start so the path is never zero-length in Y.
             pBg   = new Vector2((AldeRen.Res.WMin - 30f) * Res.W, 100f * Res.H);
             edPos = new Vector2((AldeRen.Res.WMin + 160f) * Res.W, 101 * Res.H);
-            w00.Init(Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, EBrkType.无敌, Spd.E0200, Score.S00200);
+            w00.Init(Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
 
             pBg   = new Vector2((AldeRen.Res.WMax + 30f) * Res.W, 100f * Res.H);
             edPos = new Vector2((AldeRen.Res.WMax - 160f) * Res.W, 101f * Res.H);
-            w01.Init(Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, EBrkType.无敌, Spd.E0200, Score.S00200);
+            w01.Init(Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
 
             pBg   = new Vector2((AldeRen.Res.WMin - 30f) * Res.W, 150f * Res.H);
             edPos = new Vector2((AldeRen.Res.WMin + 160f) * Res.W, 151f * Res.H);
-            w02.Init(Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, EBrkType.无敌, Spd.E0200, Score.S00200);
+            w02.Init(Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
 
             pBg   = new Vector2((AldeRen.Res.WMax + 30f) * Res.W, 150f * Res.H);
             edPos = new Vector2((AldeRen.Res.WMax - 160f) * Res.W, 151f * Res.H);
-            w03.Init(Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, EBrkType.无敌, Spd.E0200, Score.S00200);
+            w03.Init(Hp.G2_转圈1, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
         }
 
         public void Draw()
@@ -203,7 +203,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._4Eny4
             // nearly vertical.
             pBg = new Vector2(((AldeRen.Res.WMin + 170f) * Res.W), -30 * Res.H);
             edPos = new Vector2(((AldeRen.Res.WMin + 171f) * Res.W), 101 * Res.H);
-            w00.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.无敌, Spd.E0200, Score.S00200);
+            w00.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, Score.S00200);
         }
         
         public void Draw()

@@ -42,7 +42,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._3Eny3
             edPos = new Microsoft.Xna.Framework.Vector2(
                 (AldeRen.Res.WMin + 270) * AldeRen.Res.W, AldeRen.Res.H * 200);
             w00.Init(AldeRen.Hp.G2_转圈, pBg, edPos,
-                prm1 * nextPrm, AldeRen.EBrkType.是, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+                prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
             //右到左
             pBg = new Microsoft.Xna.Framework.Vector2(
@@ -50,7 +50,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._3Eny3
             edPos = new Microsoft.Xna.Framework.Vector2(
                 (AldeRen.Res.WMax - 270) * AldeRen.Res.W, AldeRen.Res.H * 200);
             w01.Init(AldeRen.Hp.G2_转圈, pBg, edPos,
-                prm1 * nextPrm, AldeRen.EBrkType.是, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+                prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
             //左到右
             pBg = new Microsoft.Xna.Framework.Vector2(
@@ -59,7 +59,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._3Eny3
                 (AldeRen.Res.WMin + 270) * AldeRen.Res.W, AldeRen.Res.H * 200);
             // Same path as w00, but with the 从上向下发散 health type instead of 转圈.
             w02.Init(AldeRen.Hp.G2_从上向下发散, pBg, edPos,
-                prm1 * nextPrm, AldeRen.EBrkType.是, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+                prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
             //右到左
             pBg = new Microsoft.Xna.Framework.Vector2(
@@ -67,7 +67,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._3Eny3
             edPos = new Microsoft.Xna.Framework.Vector2(
                 (AldeRen.Res.WMax - 270) * AldeRen.Res.W, AldeRen.Res.H * 200);
             w03.Init(AldeRen.Hp.G2_转圈, pBg, edPos,
-                prm1 * nextPrm, AldeRen.EBrkType.是, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+                prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
         }
 
         public void Draw()

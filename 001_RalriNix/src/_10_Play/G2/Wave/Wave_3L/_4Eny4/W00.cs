@@ -37,7 +37,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._4Eny4
             edPos = new Microsoft.Xna.Framework.Vector2(
                 (AldeRen.Res.WMin + 160) * AldeRen.Res.W, AldeRen.Res.H * 101);
             w00.Init(AldeRen.Hp.G2_转圈, pBg, edPos,
-                prm1 * nextPrm, AldeRen.EBrkType.是, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+                prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
             //右到左
             pBg = new Microsoft.Xna.Framework.Vector2(
@@ -45,7 +45,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._4Eny4
             edPos = new Microsoft.Xna.Framework.Vector2(
                 (AldeRen.Res.WMax - 160) * AldeRen.Res.W, AldeRen.Res.H * 101);
             w01.Init(AldeRen.Hp.G2_转圈, pBg, edPos, 
-                prm1 * nextPrm, AldeRen.EBrkType.是, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+                prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
             //左到右
             pBg = new Microsoft.Xna.Framework.Vector2(
@@ -53,7 +53,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._4Eny4
             edPos = new Microsoft.Xna.Framework.Vector2(
                 (AldeRen.Res.WMin + 160) * AldeRen.Res.W, AldeRen.Res.H * 151);
             w02.Init(AldeRen.Hp.G2_转圈, pBg, edPos,
-                prm1 * nextPrm, AldeRen.EBrkType.是, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+                prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
 
             //右到左
             pBg = new Microsoft.Xna.Framework.Vector2(
@@ -61,7 +61,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._4Eny4
             edPos = new Microsoft.Xna.Framework.Vector2(
                 (AldeRen.Res.WMax - 160) * AldeRen.Res.W, AldeRen.Res.H * 151);
             w03.Init(AldeRen.Hp.G2_转圈, pBg, edPos,
-                prm1 * nextPrm, AldeRen.EBrkType.是, AldeRen.Spd.E0200, AldeRen.Score.S00200);
+                prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0200, AldeRen.Score.S00200);
         }
 
         public void Draw()

@@ -43,7 +43,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._4Eny4
             edPos = new Vector2((Res.WMin + 171f) * Res.W, 101f * Res.H);
 
             // The speed factor is prm1 times nextPrm, for example 1.23 * nextPrm.
-            w00.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.Brk, Spd.E0200, AldeRen.Score.S00200);
+            w00.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, AldeRen.Score.S00200);
         }
 
         public void Draw()

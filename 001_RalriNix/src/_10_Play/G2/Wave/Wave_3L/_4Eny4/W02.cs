@@ -41,13 +41,13 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._4Eny4
             // 200.
             pBg = new Vector2((Res.WMin - 30f) * Res.W, -30f * Res.H);
             edPos = new Vector2((Res.WMin + 270f) * Res.W, 200f * Res.H);
-            w00.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.Brk, Spd.E0200, AldeRen.Score.S00200);
+            w00.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, AldeRen.Score.S00200);
 
             // The right group mirrors the left one from Res.WMax: it starts 30 units outside and
             // stops 270 units inside.
             pBg = new Vector2((Res.WMax + 30f) * Res.W, -30f * Res.H);
             edPos = new Vector2((Res.WMax - 270f) * Res.W, 200f * Res.H);
-            w01.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.Brk, Spd.E0200, AldeRen.Score.S00200);
+            w01.Init(Hp.G2_转圈, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0200, AldeRen.Score.S00200);
         }
 
         public void Draw()

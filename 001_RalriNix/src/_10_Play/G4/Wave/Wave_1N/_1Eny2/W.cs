@@ -51,39 +51,39 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny2 {
 			edPos = new Vector2(334, 100) * AldeRen.Res.V2;
 			// The fourth argument is prm1 or prm2 scaled by nextPrm; the last enemy of each group
 			// gets prm2.
-			w00.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w00.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(394, -15) * AldeRen.Res.V2;
 			edPos = new Vector2(384, 100) * AldeRen.Res.V2;
-			w01.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w01.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(444, -15) * AldeRen.Res.V2;
 			edPos = new Vector2(434, 100) * AldeRen.Res.V2;
-			w02.Init(AldeRen.Hp.G4_050, pBg, edPos, prm2 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w02.Init(AldeRen.Hp.G4_050, pBg, edPos, prm2 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(274, -15) * AldeRen.Res.V2;
 			edPos = new Vector2(475, 100) * AldeRen.Res.V2;
-			w10.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w10.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(274, -15) * AldeRen.Res.V2;
 			edPos = new Vector2(515, 100) * AldeRen.Res.V2;
-			w11.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w11.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(289, -15) * AldeRen.Res.V2;
 			edPos = new Vector2(570, 100) * AldeRen.Res.V2;
-			w12.Init(AldeRen.Hp.G4_050, pBg, edPos, prm2 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w12.Init(AldeRen.Hp.G4_050, pBg, edPos, prm2 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(649, -15) * AldeRen.Res.V2;
 			edPos = new Vector2(239, 100) * AldeRen.Res.V2;
-			w20.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w20.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(664, -15) * AldeRen.Res.V2;
 			edPos = new Vector2(254, 100) * AldeRen.Res.V2;
-			w21.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w21.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(679, -15) * AldeRen.Res.V2;
 			edPos = new Vector2(269, 100) * AldeRen.Res.V2;
-			w22.Init(AldeRen.Hp.G4_050, pBg, edPos, prm2 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w22.Init(AldeRen.Hp.G4_050, pBg, edPos, prm2 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 		}
 
 		public void Draw() {
@@ -211,27 +211,27 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny2 {
 			// offset. For example, (110, -50) * V2 added to (ScrCenter.X, 0) ends above the top
 			// edge.
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0) + new Vector2(110, -50) * AldeRen.Res.V2;
-			w00.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w00.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(AldeRen.Res.WMax + 50, 260) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0) + new Vector2(-10, -50) * AldeRen.Res.V2;
-			w01.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w01.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(AldeRen.Res.WMin - 50, 220) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0) + new Vector2(180, -50) * AldeRen.Res.V2;
-			w02.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w02.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(AldeRen.Res.WMax + 50, 180) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0) + new Vector2(-80, -50) * AldeRen.Res.V2;
-			w03.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w03.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(AldeRen.Res.WMin - 50, 140) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0) + new Vector2(250, -50) * AldeRen.Res.V2;
-			w04.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w04.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(AldeRen.Res.WMax + 50, 100) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0) + new Vector2(-150, -50) * AldeRen.Res.V2;
-			w05.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w05.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 		}
 
 		public void Draw() {
@@ -330,29 +330,29 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny2 {
 			// Ends 50 units left of WMin, so this enemy leaves the screen rather than stopping on
 			// it.
 			edPos = new Vector2(AldeRen.Res.WMin - 50, 300) * AldeRen.Res.V2;
-			w00.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w00.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(520, -50) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.WMin - 50, 220) * AldeRen.Res.V2;
-			w01.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w01.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(590, -50) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.WMin - 50, 140) * AldeRen.Res.V2;
-			w02.Init(AldeRen.Hp.G4_050, pBg, edPos, prm2 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w02.Init(AldeRen.Hp.G4_050, pBg, edPos, prm2 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(250, -50) * AldeRen.Res.V2;
 			// WMax + 50 - 100 equals WMax - 50, so these three stop 50 units inside the right
 			// bound rather than beyond it.
 			edPos = new Vector2(AldeRen.Res.WMax + 50 - 100, 260) * AldeRen.Res.V2;
-			w03.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w03.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(180, -50) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.WMax + 50 - 100, 180) * AldeRen.Res.V2;
-			w04.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w04.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
 			pBg = new Vector2(250, -50) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.WMax + 50 - 100, 100) * AldeRen.Res.V2;
-			w05.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.E15BrkCrzBoss, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w05.Init(AldeRen.Hp.G4_050, pBg, edPos, prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 		}
 
 		public void Draw() {

@@ -36,7 +36,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny2
             // Index i is passed both as the enemy's name and as its slot. The _prm value is scaled
             // by nextPrm from the base class.
             for (int i = 0; i < EnyCount; i++)
-                list.Add(new _06_Eny._3C.G1.聚圈绕圈._04.EN(center, _rBegin, _rEnd, i.ToString(), _hp, _prm*nextPrm, EBrkType.圆形, _spd, Vector2.Zero, i, _score));
+                list.Add(new _06_Eny._3C.G1.聚圈绕圈._04.EN(center, _rBegin, _rEnd, i.ToString(), _hp, _prm*nextPrm, EBrkType.s1, _spd, Vector2.Zero, i, _score));
         }
 
         public void Init()

@@ -35,7 +35,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny2
             // is created around the screen centre.
             for (int i = 0; i < EnyCount; i++)
                 list.Add(new EN(center, _rBegin, _rEnd, i.ToString(), _hp, _prm * nextPrm
-                    , EBrkType.All, _spd, Vector2.Zero, i, _score));
+                    , EBrkType.s1, _spd, Vector2.Zero, i, _score));
         }
 
         public void Init()

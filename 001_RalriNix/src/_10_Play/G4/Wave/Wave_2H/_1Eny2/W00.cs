@@ -43,42 +43,42 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
 
             pBg = new Vector2(344, -15) * Res.V2;
             edPos = new Vector2(334, 100) * Res.V2;
-            w00.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.Brk0S, Spd.E0270, 2.8f, Score.S00500);
+            w00.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0270, 2.8f, Score.S00500);
 
             pBg = new Vector2(394, -15) * Res.V2;
             edPos = new Vector2(384, 100) * Res.V2;
-            w01.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.Brk0S, Spd.E0270, 2.8f, Score.S00500);
+            w01.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0270, 2.8f, Score.S00500);
 
             pBg = new Vector2(444, -15) * Res.V2;
             edPos = new Vector2(434, 100) * Res.V2;
-            w02.Init(Hp.G4_050, pBg, edPos, prm2 * nextPrm, EBrkType.Brk0S, Spd.E0270, 2.8f, Score.S00500);
+            w02.Init(Hp.G4_050, pBg, edPos, prm2 * nextPrm, EBrkType.s1, Spd.E0270, 2.8f, Score.S00500);
 
 
             pBg = new Vector2(274, -15) * Res.V2;
             edPos = new Vector2(475, 100) * Res.V2;
-            w10.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.Brk0S, Spd.E0270, 2.8f, Score.S00500);
+            w10.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0270, 2.8f, Score.S00500);
 
             pBg = new Vector2(274, -15) * Res.V2;
             edPos = new Vector2(515, 100) * Res.V2;//1114 前 505
-            w11.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.Brk0S, Spd.E0270, 2.8f, Score.S00500);
+            w11.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0270, 2.8f, Score.S00500);
 
             pBg = new Vector2(289, -15) * Res.V2;//1114 前 269
             edPos = new Vector2(570, 100) * Res.V2;//1114 前 590 
-            w12.Init(Hp.G4_050, pBg, edPos, prm2 * nextPrm, EBrkType.Brk0S, Spd.E0270, 2.8f, Score.S00500);
+            w12.Init(Hp.G4_050, pBg, edPos, prm2 * nextPrm, EBrkType.s1, Spd.E0270, 2.8f, Score.S00500);
 
 
             //-------------------- LtoR
             pBg = new Vector2(649, -15) * Res.V2;
             edPos = new Vector2(239, 100) * Res.V2;
-            w20.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.Brk0S, Spd.E0270, 2.8f, Score.S00500);
+            w20.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0270, 2.8f, Score.S00500);
 
             pBg = new Vector2(664, -15) * Res.V2;
             edPos = new Vector2(254, 100) * Res.V2;
-            w21.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.Brk0S, Spd.E0270, 2.8f, Score.S00500);
+            w21.Init(Hp.G4_050, pBg, edPos, prm1 * nextPrm, EBrkType.s1, Spd.E0270, 2.8f, Score.S00500);
 
             pBg = new Vector2(679, -15) * Res.V2;
             edPos = new Vector2(269, 100) * Res.V2;
-            w22.Init(Hp.G4_050, pBg, edPos, prm2 * nextPrm, EBrkType.Brk0S, Spd.E0270, 2.8f, Score.S00500);
+            w22.Init(Hp.G4_050, pBg, edPos, prm2 * nextPrm, EBrkType.s1, Spd.E0270, 2.8f, Score.S00500);
         }
         public void Draw()
         {

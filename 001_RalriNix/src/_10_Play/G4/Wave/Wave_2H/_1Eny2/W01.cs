@@ -96,7 +96,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500
@@ -109,7 +109,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500
@@ -122,7 +122,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500
@@ -135,7 +135,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500
@@ -148,7 +148,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500
@@ -161,7 +161,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500

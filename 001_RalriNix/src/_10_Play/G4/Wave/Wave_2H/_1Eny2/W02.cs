@@ -85,7 +85,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500
@@ -99,7 +99,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500
@@ -113,7 +113,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm2 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500
@@ -127,7 +127,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500
@@ -141,7 +141,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500
@@ -157,7 +157,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny2
                 pBg,
                 edPos,  //結束目的地
                 prm1 * nextPrm,
-                AldeRen.EBrkType.止碼_T1P4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8f,
                 AldeRen.Score.S00500

@@ -49,31 +49,31 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2 {
 			cb0.Init();
 			pBg = new Vector2((200f + 144), -15f) * AldeRen.Res.V2;
 			edPos = new Vector2((200f + 134), 100f) * AldeRen.Res.V2;
-			w00.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270,2.8f, AldeRen.Score.S00500);
+			w00.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270,2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2((200f + 194), -15f) * AldeRen.Res.V2;
 			edPos = new Vector2((200f + 184), 100f) * AldeRen.Res.V2;
-			w01.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w01.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2((200f + 244), -15f) * AldeRen.Res.V2;
 			edPos = new Vector2((200f + 234), 100f) * AldeRen.Res.V2;
-			w02.Init(AldeRen.Hp.G4_031, pBg, edPos, prm2 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w02.Init(AldeRen.Hp.G4_031, pBg, edPos, prm2 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(274f, -15f) * AldeRen.Res.V2;
 			edPos = new Vector2((475f), 100f) * AldeRen.Res.V2;
-			w10.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w10.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(274f, -15f) * AldeRen.Res.V2;
 			edPos = new Vector2((515f), 100f) * AldeRen.Res.V2;
-			w11.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w11.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(289f, -15f) * AldeRen.Res.V2;
 			edPos = new Vector2((570f), 100f) * AldeRen.Res.V2;
-			w12.Init(AldeRen.Hp.G4_031, pBg, edPos, prm2 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w12.Init(AldeRen.Hp.G4_031, pBg, edPos, prm2 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(649f, -15f) * AldeRen.Res.V2;
 			edPos = new Vector2((239f), 100f) * AldeRen.Res.V2;
-			w20.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w20.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(664f, -15f) * AldeRen.Res.V2;
 			edPos = new Vector2((254f), 100f) * AldeRen.Res.V2;
-			w21.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w21.Init(AldeRen.Hp.G4_031, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(679f, -15f) * AldeRen.Res.V2;
 			edPos = new Vector2((269f), 100f) * AldeRen.Res.V2;
-			w22.Init(AldeRen.Hp.G4_031, pBg, edPos, prm2 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w22.Init(AldeRen.Hp.G4_031, pBg, edPos, prm2 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 		}
 
 

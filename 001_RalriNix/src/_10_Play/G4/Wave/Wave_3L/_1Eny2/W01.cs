@@ -40,22 +40,22 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2 {
 			// ScrCenter.X is added unscaled, while only the offset is multiplied by Res.V2.
 			// Targets mirror around the center at ±110/180/250 and end above the top, at -50.
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X,0f) + (new Vector2(200f - 90f, -50f) * AldeRen.Res.V2);
-			w00.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w00.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(AldeRen.Res.WMax + 50f, 260f) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0f) + (new Vector2(-110f, -50f) * AldeRen.Res.V2);
-			w01.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w01.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(AldeRen.Res.WMin - 50f, 220f) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0f) + (new Vector2(180f, -50f) * AldeRen.Res.V2);
-			w02.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w02.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(AldeRen.Res.WMax + 50f, 180f) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0f) + (new Vector2(-180f, -50f) * AldeRen.Res.V2);
-			w03.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w03.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(AldeRen.Res.WMin - 50f, 140f) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0f) + (new Vector2(250f, -50f) * AldeRen.Res.V2);
-			w04.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w04.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 			pBg = new Vector2(AldeRen.Res.WMax + 50f, 100f) * AldeRen.Res.V2;
 			edPos = new Vector2(AldeRen.Res.ScrCenter.X, 0f) + (new Vector2(-250f, -50f) * AldeRen.Res.V2);
-			w05.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.combo), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+			w05.Init(AldeRen.Hp.G4_033, pBg, edPos, prm1 * nextPrm, (AldeRen.EBrkType.s1), AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 		}
 
 		public void Draw() {

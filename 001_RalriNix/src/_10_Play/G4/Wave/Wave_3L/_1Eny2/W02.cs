@@ -71,7 +71,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm1 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500
@@ -88,7 +88,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm1 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500
@@ -106,7 +106,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm2 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500
@@ -125,7 +125,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm1 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500
@@ -142,7 +142,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm1 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500
@@ -160,7 +160,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm1 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500

@@ -62,7 +62,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm1 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500
@@ -79,7 +79,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm1 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500
@@ -97,7 +97,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm2 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500
@@ -116,7 +116,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm1 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500
@@ -133,7 +133,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm1 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500
@@ -151,7 +151,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny2
                 pBg,
                 edPos,
                 prm1 * nextPrm,
-                AldeRen.EBrkType.綠超過1與4發,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 2.8F,
                 AldeRen.Score.S00500

@@ -36,7 +36,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._1_Blt16._001
         {
             base.BaseInit();
             NextLmt = _nextLmt;
-            ctrl.Init(hp, EBrkType.EBT15QC, Spd.B380, _cttType,score);
+            ctrl.Init(hp, EBrkType.s1, Spd.B380, _cttType,score);
         }
         public void Draw(string _s)
         {

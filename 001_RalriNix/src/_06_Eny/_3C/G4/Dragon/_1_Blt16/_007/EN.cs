@@ -46,7 +46,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._1_Blt16._007
             NextLmt = _nextLmt;
             // The break type and bullet speed are fixed. The content type selects the path's
             // visual.
-            ctrl.Init(hp, EBrkType.M雷电四星, Spd.B380, _cttType, score);
+            ctrl.Init(hp, EBrkType.s2, Spd.B380, _cttType, score);
         }//end Init
         public void Draw(string _s)
         {

@@ -87,7 +87,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._2_Blt24._006
             this.BaseInit();
 
             NextLmt = _nextLmt;
-            ctrl.Init(hp,EBrkType.GreenCircle, Spd.B380, _cttType, score);
+            ctrl.Init(hp,EBrkType.s2, Spd.B380, _cttType, score);
         }
 
         public void Draw(string _s)

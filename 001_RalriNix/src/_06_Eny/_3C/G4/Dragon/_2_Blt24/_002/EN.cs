@@ -29,7 +29,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._2_Blt24._002
             BaseInit();
             NextLmt = _nextLmt;
             // Break type and bullet speed are fixed here; only hp, content type and score vary.
-            ctrl.Init(hp, AldeRen.EBrkType.全蚀, AldeRen.Spd.B380, _cttType, score);
+            ctrl.Init(hp, AldeRen.EBrkType.s3, AldeRen.Spd.B380, _cttType, score);
         }
         public void Draw(string _s)
         {

@@ -31,7 +31,7 @@ namespace RalriNix._06_Eny._3C.G4.Dragon._3_Blt32._004
             NextLmt = _nextLmt;
             // The break effect and bullet speed are fixed here. Hp and score come from the
             // constructor.
-            ctrl.Init(hp,EBrkType.GreenCircle, Spd.B380, _cttType, score);
+            ctrl.Init(hp,EBrkType.s2, Spd.B380, _cttType, score);
         }
 
         public void Draw(string _s)

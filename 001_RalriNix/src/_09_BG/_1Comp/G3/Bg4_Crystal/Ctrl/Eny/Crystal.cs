@@ -110,14 +110,14 @@ namespace RalriNix._09_BG._1Comp.G3.Bg4_Crystal.Ctrl.Eny
         private void Draw_引导水晶外围(SpriteBatch _sb)
         {            
             path_引导水晶外围.Update();
-            path_引导水晶外围.Draw_HPCheck(_sb, EBrkType.水晶引导);        
+            path_引导水晶外围.Draw_HPCheck(_sb, EBrkType.b1);        
         }
         private void Draw_引导水晶(SpriteBatch _sb)
         {
             // The path is advanced on every draw call, so its speed depends on how often Draw is
             // called.
             path_引导水晶.Update();
-            path_引导水晶.Draw_HPCheck(_sb, EBrkType.水晶本体);
+            path_引导水晶.Draw_HPCheck(_sb, EBrkType.b2);
         }
         
         private static Color cPtc1 = new Color(70, 70, 70, 70);

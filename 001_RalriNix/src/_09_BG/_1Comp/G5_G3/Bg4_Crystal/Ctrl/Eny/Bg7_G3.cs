@@ -125,13 +125,13 @@ namespace RalriNix._09_BG._1Comp.G5_G3.Bg4_Crystal.Ctrl.Eny
         private void Draw_引导水晶外围(SpriteBatch _sb)
         {
             path_引导水晶外围.Update();
-            path_引导水晶外围.Draw_HPCheck(_sb, AldeRen.EBrkType.引导水晶外围);
+            path_引导水晶外围.Draw_HPCheck(_sb, AldeRen.EBrkType.b1);
         }
 
         private void Draw_引导水晶(SpriteBatch _sb)
         {
             path_引导水晶.Update();
-            path_引导水晶.Draw_HPCheck(_sb, AldeRen.EBrkType.引导水晶);
+            path_引导水晶.Draw_HPCheck(_sb, AldeRen.EBrkType.b2);
         }
 
         private void Draw_PtcCircle(SpriteBatch _sb)

@@ -357,7 +357,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._1
                 pBg = _pBase + _pBg;
                 edPos = _pBase + _pEd;
                 _w.Init(AldeRen.Hp.G4_050, pBg, edPos, 0.078f
-                    , AldeRen.EBrkType.Rotate
+                    , AldeRen.EBrkType.s1
                     , AldeRen.Spd.E0270, AldeRen.Score.S00200);
             }
             else

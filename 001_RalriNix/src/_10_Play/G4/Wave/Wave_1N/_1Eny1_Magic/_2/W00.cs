@@ -69,7 +69,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270, 
                 stopLmtPrm,
                 Score.S00500
@@ -85,7 +85,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500
@@ -99,7 +99,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500
@@ -113,7 +113,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500
@@ -127,7 +127,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500

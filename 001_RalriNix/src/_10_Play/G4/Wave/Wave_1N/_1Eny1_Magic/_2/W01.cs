@@ -66,7 +66,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270, 
                 stopLmtPrm,
                 Score.S00500
@@ -80,7 +80,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500
@@ -94,7 +94,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500
@@ -108,7 +108,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500
@@ -122,7 +122,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500

@@ -67,7 +67,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270, 
                 stopLmtPrm,
                 Score.S00500
@@ -81,7 +81,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500
@@ -95,7 +95,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500
@@ -109,7 +109,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500
@@ -123,7 +123,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1_Magic._2
                 pBg,
                 edPos,
                 0.598f,
-                AldeRen.EBrkType.G4,
+                AldeRen.EBrkType.s1,
                 AldeRen.Spd.E0270,
                 stopLmtPrm,
                 Score.S00500

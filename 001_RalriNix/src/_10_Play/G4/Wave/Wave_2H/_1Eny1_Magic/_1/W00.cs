@@ -311,7 +311,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny1_Magic._1
                 _w = new EN();
                 pBg = _pBase + _pBg;
                 edPos = _pBase + _pEd;
-                _w.Init(Hp.G4_050, pBg, edPos, 0.077999994f, EBrkType.S01, Spd.E0270, Score.S00200);
+                _w.Init(Hp.G4_050, pBg, edPos, 0.077999994f, EBrkType.s1, Spd.E0270, Score.S00200);
             }
             else
             {

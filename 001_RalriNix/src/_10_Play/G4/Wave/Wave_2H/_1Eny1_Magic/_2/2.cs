@@ -58,27 +58,27 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny1_Magic._2
             //w0
             pBg = new Vector2(364, -15) * Res.V2;
             edPos = new Vector2(354, 100) * Res.V2;
-            w0.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType._15, Spd.E0270, stopLmtPrm, Score.S00500);
+            w0.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott00.Init();
             //w1
             pBg = new Vector2(464, -15) * Res.V2;
             edPos = new Vector2(454, 100) * Res.V2;
-            w1.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType._15, Spd.E0270, stopLmtPrm, Score.S00500);
+            w1.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott01.Init();
             //w2
             pBg = new Vector2(564, -15) * Res.V2;
             edPos = new Vector2(554, 100) * Res.V2;
-            w2.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType._15, Spd.E0270, stopLmtPrm, Score.S00500);
+            w2.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott02.Init();
             //w3
             pBg = new Vector2(464, -15) * Res.V2;
             edPos = new Vector2(454, 100) * Res.V2;
-            w3.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType._15, Spd.E0270, stopLmtPrm, Score.S00500);
+            w3.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott03.Init();
             //w4
             pBg = new Vector2(364, -15) * Res.V2;
             edPos = new Vector2(354, 100) * Res.V2;
-            w4.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType._15, Spd.E0270, stopLmtPrm, Score.S00500);
+            w4.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott04.Init();
         }
 
@@ -223,27 +223,27 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny1_Magic._2
             //w0
             pBg = new Vector2(294, -15) * Res.V2;
             edPos = new Vector2(284, 100) * Res.V2;
-            w0.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType._15, Spd.E0270, stopLmtPrm, Score.S00500);
+            w0.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott00.Init();
             //w1
             pBg = new Vector2(404, -15) * Res.V2;
             edPos = new Vector2(394, 100) * Res.V2;
-            w1.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType._15, Spd.E0270, stopLmtPrm, Score.S00500);
+            w1.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott01.Init();
             //w2
             pBg = new Vector2(504, -15) * Res.V2;
             edPos = new Vector2(494, 100) * Res.V2;
-            w2.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType._15, Spd.E0270, stopLmtPrm, Score.S00500);
+            w2.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott02.Init();
             //w3
             pBg = new Vector2(404, -15) * Res.V2;
             edPos = new Vector2(394, 100) * Res.V2;
-            w3.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType._15, Spd.E0270, stopLmtPrm, Score.S00500);
+            w3.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott03.Init();
             //w4
             pBg = new Vector2(294, -15) * Res.V2;
             edPos = new Vector2(284, 100) * Res.V2;
-            w4.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType._15, Spd.E0270, stopLmtPrm, Score.S00500);
+            w4.Init(Hp.G4_040, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott04.Init();
         }
 

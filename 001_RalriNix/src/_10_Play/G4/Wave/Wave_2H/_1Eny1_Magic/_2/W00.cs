@@ -56,27 +56,27 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny1_Magic._2
             edPos = new Vector2(284, 100) * Res.V2;
             // Enemies 0 and 4, and likewise 1 and 3, share start and end points, so the columns
             // fill outward and then back.
-            w0.Init(Hp.G4_040, pBg, edPos, .598f, EBrkType.左向右和右向左按列出现后左右甩出, Spd.E0270, stopLmtPrm, Score.S00500);
+            w0.Init(Hp.G4_040, pBg, edPos, .598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott00.Init();
 
             pBg = new Vector2(394, -15) * Res.V2;
             edPos = new Vector2(384, 100) * Res.V2;
-            w1.Init(Hp.G4_040, pBg, edPos, .598f, EBrkType.左向右和右向左按列出现后左右甩出, Spd.E0270, stopLmtPrm, Score.S00500);
+            w1.Init(Hp.G4_040, pBg, edPos, .598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott01.Init();
 
             pBg = new Vector2(494, -15) * Res.V2;
             edPos = new Vector2(484, 100) * Res.V2;
-            w2.Init(Hp.G4_040, pBg, edPos, .598f, EBrkType.左向右和右向左按列出现后左右甩出, Spd.E0270, stopLmtPrm, Score.S00500);
+            w2.Init(Hp.G4_040, pBg, edPos, .598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott02.Init();
 
             pBg = new Vector2(394, -15) * Res.V2;
             edPos = new Vector2(384, 100) * Res.V2;
-            w3.Init(Hp.G4_040, pBg, edPos, .598f, EBrkType.左向右和右向左按列出现后左右甩出, Spd.E0270, stopLmtPrm, Score.S00500);
+            w3.Init(Hp.G4_040, pBg, edPos, .598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott03.Init();
 
             pBg = new Vector2(294, -15) * Res.V2;
             edPos = new Vector2(284, 100) * Res.V2;
-            w4.Init(Hp.G4_040, pBg, edPos, .598f, EBrkType.左向右和右向左按列出现后左右甩出, Spd.E0270, stopLmtPrm, Score.S00500);
+            w4.Init(Hp.G4_040, pBg, edPos, .598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott04.Init();
         }
         

@@ -771,7 +771,7 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny1_Magic._1
                 edPos = _pBase + _pEd;
 
                 _w.Init(Hp.G4_magic1, pBg, edPos, 0.078f,
-                    EBrkType.B00001111, Spd.E0270, Score.S00200);
+                    EBrkType.s1, Spd.E0270, Score.S00200);
             }
             else
             {

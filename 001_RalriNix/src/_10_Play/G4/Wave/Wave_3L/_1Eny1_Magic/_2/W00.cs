@@ -72,27 +72,27 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny1_Magic._2
 			edPos = new Vector2(284, 100) * Res.V2;
 			// Every enemy shares the same hp, speed, break type, stop limit of 3 and score, and
 			// only the position differs.
-			w0.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.F, Spd.E0270, stopLmtPrm, Score.S00500);
+			w0.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
 			ott00.Init();
 
 			pBg = new Vector2(409, -15) * Res.V2;
 			edPos = new Vector2(399, 100) * Res.V2;
-			w1.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.F, Spd.E0270, stopLmtPrm, Score.S00500);
+			w1.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
 			ott01.Init();
 
 			pBg = new Vector2(509, -15) * Res.V2;
 			edPos = new Vector2(499, 100) * Res.V2;
-			w2.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.F, Spd.E0270, stopLmtPrm, Score.S00500);
+			w2.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
 			ott02.Init();
 
 			pBg = new Vector2(394, -15) * Res.V2;
 			edPos = new Vector2(384, 100) * Res.V2;
-			w3.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.F, Spd.E0270, stopLmtPrm, Score.S00500);
+			w3.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
 			ott03.Init();
 
 			pBg = new Vector2(309, -15) * Res.V2;
 			edPos = new Vector2(299, 100) * Res.V2;
-			w4.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.F, Spd.E0270, stopLmtPrm, Score.S00500);
+			w4.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
 			ott04.Init();
 
 			cb0.Init();

@@ -57,23 +57,23 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny1_Magic._2
             edPos = new Vector2(354, 100) * Res.V2;
             // Each enemy starts off screen at y -15 and stops 10 units left of its start column at
             // y 100, both scaled by Res.V2.
-            w0.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.行_向右行_向左, Spd.E0270, stopLmtPrm, Score.S00500);
+            w0.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott00.Init();
             pBg = new Vector2(464, -15) * Res.V2;
             edPos = new Vector2(454, 100) * Res.V2;
-            w1.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.行_向右行_向左, Spd.E0270, stopLmtPrm, Score.S00500);
+            w1.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott01.Init();
             pBg = new Vector2(564, -15) * Res.V2;
             edPos = new Vector2(554, 100) * Res.V2;
-            w2.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.行_向右行_向左, Spd.E0270, stopLmtPrm, Score.S00500);
+            w2.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott02.Init();
             pBg = new Vector2(464, -15) * Res.V2;
             edPos = new Vector2(454, 100) * Res.V2;
-            w3.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.行_向右行_向左, Spd.E0270, stopLmtPrm, Score.S00500);
+            w3.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott03.Init();
             pBg = new Vector2(364, -15) * Res.V2;
             edPos = new Vector2(354, 100) * Res.V2;
-            w4.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.行_向右行_向左, Spd.E0270, stopLmtPrm, Score.S00500);
+            w4.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott04.Init();
             cb0.Init();
         }

@@ -56,23 +56,23 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny1_Magic._2
             // column at y 100.
             pBg = new Vector2(294, -15) * Res.V2;
             edPos = new Vector2(284, 100) * Res.V2;
-            w0.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.行_向右行_向左, Spd.E0270, stopLmtPrm, Score.S00500);
+            w0.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott00.Init();
             pBg = new Vector2(404, -15) * Res.V2;
             edPos = new Vector2(394, 100) * Res.V2;
-            w1.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.行_向右行_向左, Spd.E0270, stopLmtPrm, Score.S00500);
+            w1.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott01.Init();
             pBg = new Vector2(504, -15) * Res.V2;
             edPos = new Vector2(494, 100) * Res.V2;
-            w2.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.行_向右行_向左, Spd.E0270, stopLmtPrm, Score.S00500);
+            w2.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott02.Init();
             pBg = new Vector2(404, -15) * Res.V2;
             edPos = new Vector2(394, 100) * Res.V2;
-            w3.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.行_向右行_向左, Spd.E0270, stopLmtPrm, Score.S00500);
+            w3.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott03.Init();
             pBg = new Vector2(294, -15) * Res.V2;
             edPos = new Vector2(284, 100) * Res.V2;
-            w4.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.行_向右行_向左, Spd.E0270, stopLmtPrm, Score.S00500);
+            w4.Init(Hp.G4_031, pBg, edPos, 0.598f, EBrkType.s1, Spd.E0270, stopLmtPrm, Score.S00500);
             ott04.Init();
             cb0.Init();
         }
