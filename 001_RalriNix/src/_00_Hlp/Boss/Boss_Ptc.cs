@@ -2,6 +2,7 @@ using System;
 
 using AldeRen;
 using ContentSys;
+using FA = ContentSys.FA;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

@@ -47,7 +47,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
                 // Brightness fades along the laser: dot 0 gets 255, dot 10 gets 255 / 8 = 31.
                 // Green is num * 3 cast to byte, so it wraps once num passes 85.
                 byte num = (byte) (255f / ((j * this.fLaserLengthPrm) + 1f));
-                this.colorLaser[j] = new Color(num, (byte) (num * 3), num, (int) 0xff);
+                this.colorLaser[j] = new Color(num, (byte) (num * 3), num, (byte) 0xff);
             }
         }
 

@@ -5,6 +5,7 @@ using AldeRen;
 using ContentSys;
 using PathSys;
 using RalriNix._00_Hlp.Effect2D;
+using Ptc = RalriNix._00_Hlp.Effect2D.Ptc;
 
 namespace RalriNix._01_BltCtrl_1.OldGrp2
 {

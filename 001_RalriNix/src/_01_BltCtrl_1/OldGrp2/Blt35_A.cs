@@ -113,7 +113,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
 
             // Index i gives alpha 255-i, so a larger index gives a fainter big laser. FreezeTime
             // indexes this with fLaserCTime, which reaches up to about 255.
-            for (int i = 0; i < 256; i++) cBLaser[i] = new Color(255, 255, 255, (byte)(255 - i));
+            for (int i = 0; i < 256; i++) cBLaser[i] = new Color(255, 255, 255, 255 - i);
         }
         public void Init()
         {

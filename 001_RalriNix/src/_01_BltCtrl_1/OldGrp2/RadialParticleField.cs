@@ -1,6 +1,7 @@
 using System;
 using RalriNix._01_BltCtrl_1.OldGrp2;
 using RalriNix._00_Hlp.Effect2D.Ptc;
+using Particle2D = RalriNix._00_Hlp.Effect2D.Ptc.Ptc2D;
 using Microsoft.Xna.Framework;
 
 namespace RalriNix._01_BltCtrl_1.OldGrp2

@@ -53,7 +53,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp1.Grp04
             intASttRadius[3] = 450 + c;
 
             for (int i = 0; i < 256; i++)
-                cBLaser[i] = new Color(255, 255, 255, (byte)(255 - i));
+                cBLaser[i] = new Color(255, 255, 255, 255 - i);
         }
 
         public void Init()

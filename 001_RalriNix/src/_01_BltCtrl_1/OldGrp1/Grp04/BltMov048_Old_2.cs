@@ -103,7 +103,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp1.Grp04
       for (int i = 0; i < 256; i++)
       {
         // Alpha falls from 255 at index 0 to 0 at index 255, giving a fading color ramp.
-        cBLaser[i] = new Color(255, 255, 255, (byte)(255 - i));
+        cBLaser[i] = new Color(255, 255, 255, 255 - i);
       }
     }
 

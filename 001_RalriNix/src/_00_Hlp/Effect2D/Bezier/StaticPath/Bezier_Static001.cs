@@ -20,10 +20,10 @@ namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
     public Vector2 v2;
     public Vector2 v3;
     /// <summary>
-    /// Base_02 runs the particles; it only sees the points passed to its Init, so later edits to
+    /// BezierCurveAnimator runs the particles; it only sees the points passed to its Init, so later edits to
     /// v0..v3 have no effect until Init runs again.
     /// </summary>
-    public Base_02 ctrl = new Base_02();
+    public BezierCurveAnimator ctrl = new BezierCurveAnimator();
 
     public Bezier_Static001() { }
 
@@ -36,7 +36,7 @@ namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
       this.v2 = new Vector2(150f, 270f) * Res.V2;
       this.v3 = new Vector2(-560f, 220f) * Res.V2;
 
-      this.ctrl.Init(v0, v1, v2, v3, ptcCount, num, itv);
+      this.ctrl.Init(v0, v1, v2, v3, ptcCount, num, Interval);
     }
 
     /// <summary>
@@ -51,7 +51,7 @@ namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
       this.v2 = new Vector2(150f, 270f) * Res.V2;
       this.v3 = new Vector2(-560f, 220f) * Res.V2;
 
-      this.ctrl.Init(v0, v1, v2, v3, ptcCount, num, itv);
+      this.ctrl.Init(v0, v1, v2, v3, ptcCount, num, Interval);
     }
 
     public void Update()

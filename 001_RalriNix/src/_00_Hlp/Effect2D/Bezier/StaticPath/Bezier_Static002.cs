@@ -20,7 +20,7 @@ namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
     public Vector2 v1;
     public Vector2 v2;
     public Vector2 v3;
-    public Base_02 ctrl = new Base_02();
+    public BezierCurveAnimator ctrl = new BezierCurveAnimator();
 
     public Bezier_Static002() { }
 
@@ -34,7 +34,7 @@ namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
       this.v2 = new Vector2(450f, 50f) * Res.V2;
       this.v3 = new Vector2(350f, -15f) * Res.V2;
 
-      this.ctrl.Init(this.v0, this.v1, this.v2, this.v3, this.ptcCount, this.num, this.itv);
+      this.ctrl.Init(this.v0, this.v1, this.v2, this.v3, this.ptcCount, this.num, this.Interval);
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
       this.v2 = new Vector2(450f, 50f) * Res.V2;
       this.v3 = new Vector2(350f, -15f) * Res.V2;
 
-      this.ctrl.Init(this.v0, this.v1, this.v2, this.v3, this.ptcCount, this.num, this.itv);
+      this.ctrl.Init(this.v0, this.v1, this.v2, this.v3, this.ptcCount, this.num, this.Interval);
     }
 
     public void Update()

@@ -20,7 +20,7 @@ namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
     public Vector2 v1;
     public Vector2 v2;
     public Vector2 v3;
-    public Base_02 ctrl = new Base_02();
+    public BezierCurveAnimator ctrl = new BezierCurveAnimator();
 
     public Bezier_Static004() { }
 
@@ -32,7 +32,7 @@ namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
       this.v2 = new Vector2(-100f, 50f) * Res.V2;
       this.v3 = new Vector2(-300f, -30f) * Res.V2;
 
-      this.ctrl.Init(v0, v1, v2, v3, ptcCount, num, itv);
+      this.ctrl.Init(v0, v1, v2, v3, ptcCount, num, Interval);
     }
 
     /// <summary>
@@ -47,7 +47,7 @@ namespace RalriNix._00_Hlp.Effect2D.Bezier.StaticPath
       this.v2 = new Vector2(-100f, 50f) * Res.V2;
       this.v3 = new Vector2(-300f, -30f) * Res.V2;
 
-      this.ctrl.Init(v0, v1, v2, v3, ptcCount, num, itv);
+      this.ctrl.Init(v0, v1, v2, v3, ptcCount, num, Interval);
     }
 
     public void Update()
