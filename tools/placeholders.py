@@ -47,7 +47,7 @@ for kind, name in sorted(assets):
 		pcm = b'\0' * 4410
 		xnb(p + '.xnb', ['SoundEffectReader'], struct.pack('<iHHIIHHHi', 18, 1, 1, 22050, 44100, 2, 16, 0, len(pcm)) + pcm + struct.pack('<iii', 0, len(pcm) // 2, 100))
 	elif kind == 'Song':
-		subprocess.run(['sox', '-n', '-r', '22050', '-c', '1', p + '.ogg', 'trim', '0', '1'], check=True)
+		os.path.exists(p + '.ogg') or subprocess.run(['sox', '-n', '-r', '22050', '-c', '1', p + '.ogg', 'trim', '0', '1'], check=True)
 		xnb(p + '.xnb', ['SongReader', 'Int32Reader'], s7(os.path.basename(name) + '.ogg') + u7(2) + struct.pack('<i', 1000))
 	elif kind != 'SpriteFont':
 		raise SystemExit('no placeholder for ' + kind)
