@@ -21,6 +21,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P4
         /// </summary>
         public void SetNewHP(float _hp) { if (!isSetNewHP) { ctrl.init.c.SetNewHP(_hp); isSetNewHP = true; } }
         private bool isSetNewHP;
+        public bool GetIsSetNewHP => isSetNewHP;
         public bool IsHp0 => ctrl.init.c.IsHp0;
 
         public EN(float _hp, Vector2 _spd)
