@@ -185,30 +185,30 @@ namespace RalriNix
 
                 switch (this.talk1.talkStep)
                 {
-                    case 0: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[0], this.txt.Get_5_Re(this.eLang).Pos[0]); break;
-                    case 1: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[1], this.txt.Get_5_Re(this.eLang).Pos[1]); 
-                        switch (this.txt.Get_5_Re(this.eLang).Pos[1])
+                    case 0: this.talk1.Draw(this.txt.m4(this.eLang).Txt[0], this.txt.m4(this.eLang).Pos[0]); break;
+                    case 1: this.talk1.Draw(this.txt.m4(this.eLang).Txt[1], this.txt.m4(this.eLang).Pos[1]); 
+                        switch (this.txt.m4(this.eLang).Pos[1])
                         {
                             case AldeRen.ETalkPos.Left: break;
                             case AldeRen.ETalkPos.Down: this.DrawIcon(this.icon妹1); break;
                         }
                         break;
-                    case 2: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[2], this.txt.Get_5_Re(this.eLang).Pos[2]);
-                        switch (this.txt.Get_5_Re(this.eLang).Pos[2])
+                    case 2: this.talk1.Draw(this.txt.m4(this.eLang).Txt[2], this.txt.m4(this.eLang).Pos[2]);
+                        switch (this.txt.m4(this.eLang).Pos[2])
                         {
                             case AldeRen.ETalkPos.Left: break;
                             case AldeRen.ETalkPos.Down: this.DrawIcon(this.icon妹1); break;
                         }
                         break;
-                    case 3: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[3], this.txt.Get_5_Re(this.eLang).Pos[3]); 
-                        switch (this.txt.Get_5_Re(this.eLang).Pos[3])
+                    case 3: this.talk1.Draw(this.txt.m4(this.eLang).Txt[3], this.txt.m4(this.eLang).Pos[3]); 
+                        switch (this.txt.m4(this.eLang).Pos[3])
                         {
                             case AldeRen.ETalkPos.Left: break;
                             case AldeRen.ETalkPos.Down: this.DrawIcon(this.icon姐1); break;
                         }
                         break;
-                    case 4: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[4], this.txt.Get_5_Re(this.eLang).Pos[4]);
-                        switch (this.txt.Get_5_Re(this.eLang).Pos[4])
+                    case 4: this.talk1.Draw(this.txt.m4(this.eLang).Txt[4], this.txt.m4(this.eLang).Pos[4]);
+                        switch (this.txt.m4(this.eLang).Pos[4])
                         {
                             case AldeRen.ETalkPos.Left: break;
                             case AldeRen.ETalkPos.Down: break;
@@ -237,11 +237,11 @@ namespace RalriNix
 
                 switch (this.talk1.talkStep)
                 {
-                    case 0: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[0], this.txt.Get_5_Re(this.eLang).Pos[0]); break;
-                    case 1: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[1], this.txt.Get_5_Re(this.eLang).Pos[1]); break;
-                    case 2: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[2], this.txt.Get_5_Re(this.eLang).Pos[2]); break;
-                    case 3: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[3], this.txt.Get_5_Re(this.eLang).Pos[3]); break;
-                    case 4: this.talk1.Draw(this.txt.Get_5_Re(this.eLang).Txt[4], this.txt.Get_5_Re(this.eLang).Pos[4]); break;
+                    case 0: this.talk1.Draw(this.txt.m4(this.eLang).Txt[0], this.txt.m4(this.eLang).Pos[0]); break;
+                    case 1: this.talk1.Draw(this.txt.m4(this.eLang).Txt[1], this.txt.m4(this.eLang).Pos[1]); break;
+                    case 2: this.talk1.Draw(this.txt.m4(this.eLang).Txt[2], this.txt.m4(this.eLang).Pos[2]); break;
+                    case 3: this.talk1.Draw(this.txt.m4(this.eLang).Txt[3], this.txt.m4(this.eLang).Pos[3]); break;
+                    case 4: this.talk1.Draw(this.txt.m4(this.eLang).Txt[4], this.txt.m4(this.eLang).Pos[4]); break;
                     case 5: this.step2_Over = true; break;
                 }
             }
@@ -264,8 +264,8 @@ namespace RalriNix
 
                 switch (this.talk2.talkStep)
                 {
-                    case 0: this.talk2.Draw(this.txt.Get_6_Re(this.eLang).Txt[0], this.txt.Get_6_Re(this.eLang).Pos[0]); break;
-                    case 1: this.talk2.Draw(this.txt.Get_6_Re(this.eLang).Txt[1], this.txt.Get_6_Re(this.eLang).Pos[1]); break;
+                    case 0: this.talk2.Draw(this.txt.m5(this.eLang).Txt[0], this.txt.m5(this.eLang).Pos[0]); break;
+                    case 1: this.talk2.Draw(this.txt.m5(this.eLang).Txt[1], this.txt.m5(this.eLang).Pos[1]); break;
                     case 3: this.step4_Over = true; break;
                 }
 
@@ -284,8 +284,8 @@ namespace RalriNix
 
                 switch (this.talk2.talkStep)
                 {
-                    case 0: this.talk2.Draw(this.txt.Get_6_Re(this.eLang).Txt[0], this.txt.Get_6_Re(this.eLang).Pos[0]); break;
-                    case 1: this.talk2.Draw(this.txt.Get_6_Re(this.eLang).Txt[1], this.txt.Get_6_Re(this.eLang).Pos[1]); break;
+                    case 0: this.talk2.Draw(this.txt.m5(this.eLang).Txt[0], this.txt.m5(this.eLang).Pos[0]); break;
+                    case 1: this.talk2.Draw(this.txt.m5(this.eLang).Txt[1], this.txt.m5(this.eLang).Pos[1]); break;
                     case 3: this.step4_Over = true; break;
                 }
             }
@@ -307,7 +307,7 @@ namespace RalriNix
 
                 switch (this.talk3.talkStep)
                 {
-                    case 0: this.talk2.Draw(this.txt.Get_7_Re(this.eLang).Txt[0], this.txt.Get_7_Re(this.eLang).Pos[0]); break;
+                    case 0: this.talk2.Draw(this.txt.m6(this.eLang).Txt[0], this.txt.m6(this.eLang).Pos[0]); break;
                     case 1: this.step6_Over = true; break;
                 }
 
@@ -326,7 +326,7 @@ namespace RalriNix
 
                 switch (this.talk3.talkStep)
                 {
-                    case 0: this.talk2.Draw(this.txt.Get_7_Re(this.eLang).Txt[0], this.txt.Get_7_Re(this.eLang).Pos[0]); break;
+                    case 0: this.talk2.Draw(this.txt.m6(this.eLang).Txt[0], this.txt.m6(this.eLang).Pos[0]); break;
                     case 1: this.step6_Over = true; break;
                 }
             }
