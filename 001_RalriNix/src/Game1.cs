@@ -256,7 +256,7 @@ namespace RalriNix
         //遊戲資料夾
         private void Game1_InitContent()
         {
-            Content.RootDirectory = "Content";
+            Content.RootDirectory = Directory.GetCurrentDirectory();
         }
 
         private void Game1_InitScreen()
