@@ -7,20 +7,20 @@ namespace RalriNix._10_Play.G3.Wave._09_Boss1 {
     /// controller its own current HP.
     /// </summary>
     public class Boss1_P1_1N {
-        public RalriNix._06_Eny._4Boss.G3.B1.P1._1N.Boss1Phase1NormalController bossCtrl;
-        public Boss1_P1_1N(float _hp, Vector2 _spd) { bossCtrl = new RalriNix._06_Eny._4Boss.G3.B1.P1._1N.Boss1Phase1NormalController(_hp, _spd); }
+        public RalriNix._06_Eny._4Boss.G3.B1.P1.EN bossCtrl;
+        public Boss1_P1_1N(float _hp, Vector2 _spd) { bossCtrl = new RalriNix._06_Eny._4Boss.G3.B1.P1.EN(_hp, _spd); }
         public void Init() { bossCtrl.Init(0f); }
         public void Draw() { bossCtrl.Draw(bossCtrl.ctrl.init.c.Hp); }
     }
     public class Boss1_P1_2H {
-        public RalriNix._06_Eny._4Boss.G3.B1.P1._2H.Boss1Phase1HardController bossCtrl;
-        public Boss1_P1_2H(float _hp, Vector2 _spd) { bossCtrl = new RalriNix._06_Eny._4Boss.G3.B1.P1._2H.Boss1Phase1HardController(_hp, _spd); }
+        public RalriNix._06_Eny._4Boss.G3.B1.P1.EN bossCtrl;
+        public Boss1_P1_2H(float _hp, Vector2 _spd) { bossCtrl = new RalriNix._06_Eny._4Boss.G3.B1.P1.EN(_hp, _spd); }
         public void Init() { bossCtrl.Init(0f); }
         public void Draw() { bossCtrl.Draw(bossCtrl.ctrl.init.c.Hp); }
     }
     public class Boss1_P1_3L {
-        public RalriNix._06_Eny._4Boss.G3.B1.P1._3L.Boss1Phase1LunaticController bossCtrl;
-        public Boss1_P1_3L(float _hp, Vector2 _spd) { bossCtrl = new RalriNix._06_Eny._4Boss.G3.B1.P1._3L.Boss1Phase1LunaticController(_hp, _spd); }
+        public RalriNix._06_Eny._4Boss.G3.B1.P1.EN bossCtrl;
+        public Boss1_P1_3L(float _hp, Vector2 _spd) { bossCtrl = new RalriNix._06_Eny._4Boss.G3.B1.P1.EN(_hp, _spd); }
         public void Init() { bossCtrl.Init(0f); }
         public void Draw() { bossCtrl.Draw(bossCtrl.ctrl.init.c.Hp); }
     }
@@ -119,7 +119,7 @@ namespace RalriNix._10_Play.G3.Wave._09_Boss1 {
     /// Exposes the phase-2 controller's movement flags and positions unchanged.
     /// </summary>
     public class Boss1_P2 {
-        public RalriNix._06_Eny._4Boss.G3.B1.P2.Boss1Phase2Controller bossCtrl;
+        public RalriNix._06_Eny._4Boss.G3.B1.P2.EN bossCtrl;
         public Vector2 Is_0_开始移动Pos { get { return bossCtrl.Is_0_开始移动Pos; } }
         public bool Is_0_开始移动 { get { return bossCtrl.Is_0_开始移动; } }
         public bool Is_1_到达屏幕外 { get { return bossCtrl.Is_1_到达屏幕外; } }
@@ -127,14 +127,14 @@ namespace RalriNix._10_Play.G3.Wave._09_Boss1 {
         public bool Is_2_开始返回 { get { return bossCtrl.Is_2_开始返回; } }
         public bool Is_3_返回到屏幕内 { get { return bossCtrl.Is_3_返回到屏幕内; } }
 
-        public Boss1_P2(float _hp, Vector2 _spd) { bossCtrl = new RalriNix._06_Eny._4Boss.G3.B1.P2.Boss1Phase2Controller(_hp, _spd); }
+        public Boss1_P2(float _hp, Vector2 _spd) { bossCtrl = new RalriNix._06_Eny._4Boss.G3.B1.P2.EN(_hp, _spd); }
         public void Init() { bossCtrl.Init(0f); }
         public void Draw() { bossCtrl.Draw(bossCtrl.ctrl.init.c.Hp); }
     }
 
 
     public class Boss1_P3 {
-        public RalriNix._06_Eny._4Boss.G3.B1.P3.Boss1Phase3Controller bossCtrl;
+        public RalriNix._06_Eny._4Boss.G3.B1.P4.EN bossCtrl;
         public bool Is_0_开始移动 { get { return bossCtrl.Is_0_开始移动; } }
         public bool Is_1_到达屏幕外 { get { return bossCtrl.Is_1_到达屏幕外; } }
         public bool Is_2_开始返回 { get { return bossCtrl.Is_2_开始返回; } }
@@ -149,7 +149,7 @@ namespace RalriNix._10_Play.G3.Wave._09_Boss1 {
         float hp { get { return bossCtrl.ctrl.init.c.Hp; } }
         Boss1_P3_Eny eny = new Boss1_P3_Eny();
 
-        public Boss1_P3(float _hp, Vector2 _spd) { bossCtrl = new RalriNix._06_Eny._4Boss.G3.B1.P3.Boss1Phase3Controller(_hp, _spd); }
+        public Boss1_P3(float _hp, Vector2 _spd) { bossCtrl = new RalriNix._06_Eny._4Boss.G3.B1.P4.EN(_hp, _spd); }
         public void Init() { bossCtrl.Init(0f); eny.Init(); }
         public void Draw() {
             // This phase passes HpStr to its controller, where the other phases pass Hp.
