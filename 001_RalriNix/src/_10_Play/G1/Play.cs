@@ -6,7 +6,7 @@ namespace RalriNix._10_Play.G1
 		public Play_Talk talk;
 		public Play_Sound sound;
 		Play_BossTimeB1 bossTime;
-		public Wave.EN wave;
+		public Wave.StageWaveController wave;
 
 		public Play() : base()
 		{
@@ -14,7 +14,7 @@ namespace RalriNix._10_Play.G1
 			talk = new Play_Talk();
 			sound = new Play_Sound();
 			bossTime = new Play_BossTimeB1(this);
-			wave = new Wave.EN(this);
+			wave = new Wave.StageWaveController(this);
 		}
 
 		public override void Init()

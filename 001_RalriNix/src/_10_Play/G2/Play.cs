@@ -10,14 +10,14 @@ namespace RalriNix._10_Play.G2 {
         Play_BossTimeB1 bossTimeB1;
         Play_BossTimeB2 bossTimeB2;
 
-        public RalriNix._10_Play.G2.WaveCtrl.EN wave;
+        public RalriNix._10_Play.G2.WaveCtrl.StageWaveController wave;
         public Play() {
             ctrl = new Play_Ctrl(this);
             talk = new Play_Talk();
             sound = new Play_Sound();
             bossTimeB1 = new Play_BossTimeB1(this);
             bossTimeB2 = new Play_BossTimeB2(this);
-            wave = new RalriNix._10_Play.G2.WaveCtrl.EN(this);
+            wave = new RalriNix._10_Play.G2.WaveCtrl.StageWaveController(this);
         }
 
 

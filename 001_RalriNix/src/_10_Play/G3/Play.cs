@@ -9,7 +9,7 @@ namespace RalriNix._10_Play.G3
         private Play_BossTimeB1 bossTimeB1;
         public Play_Sound sound;
         public Play_Talk talk;
-        public RalriNix._10_Play.G3.Wave.EN wave;
+        public RalriNix._10_Play.G3.Wave.StageWaveController wave;
 
         public Play()
         {
@@ -17,7 +17,7 @@ namespace RalriNix._10_Play.G3
             this.talk = new Play_Talk();
             this.sound = new Play_Sound();
             this.bossTimeB1 = new Play_BossTimeB1(this);
-            this.wave = new RalriNix._10_Play.G3.Wave.EN();
+            this.wave = new RalriNix._10_Play.G3.Wave.StageWaveController();
         }
 
         public override void Draw()

@@ -20,7 +20,7 @@ namespace RalriNix._10_Play.G4
         Play_BossTimeB1 bossTimeB1;
         Play_BossTimeB2 bossTimeB2;
         //Wave
-        public Wave.EN wave;
+        public Wave.StageWaveController wave;
         //Pic
         DrawString_Pic_UpToCenter pic_UpToCenter_Alert = new DrawString_Pic_UpToCenter();
 
@@ -31,7 +31,7 @@ namespace RalriNix._10_Play.G4
         {
             ctrl = new Play_Ctrl(this);
             talk = new Play_Talk();
-            wave = new Wave.EN(this);
+            wave = new Wave.StageWaveController(this);
             bossTimeB1 = new Play_BossTimeB1(this);
             bossTimeB2 = new Play_BossTimeB2(this);
             sound = new Play_Sound();

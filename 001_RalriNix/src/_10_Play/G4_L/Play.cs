@@ -13,7 +13,7 @@ namespace RalriNix._10_Play.G4_L
         {
             ctrl = new Play_Ctrl( this );
             talk = new Play_Talk();
-            wave = new RalriNix._10_Play.G4_L.Wave.EN( this );
+            wave = new RalriNix._10_Play.G4_L.Wave.StageWaveController( this );
             bossTimeB1 = new Play_BossTimeB1( this );
             sound = new Play_Sound();
         }
@@ -55,7 +55,7 @@ namespace RalriNix._10_Play.G4_L
         public Play_Talk talk;
         public Play_Sound sound;
         private Play_BossTimeB1 bossTimeB1;
-        public RalriNix._10_Play.G4_L.Wave.EN wave;
+        public RalriNix._10_Play.G4_L.Wave.StageWaveController wave;
 
         DrawString_Pic_UpToCenter pic_UpToCenter_Alert = new DrawString_Pic_UpToCenter();
 	}

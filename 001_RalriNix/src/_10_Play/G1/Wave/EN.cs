@@ -4,7 +4,7 @@ namespace RalriNix._10_Play.G1.Wave
     /// Holds every stage of the level and a begin flag for each. Draw only draws stages whose flag
     /// is set, and the caller sequences them through the SetBegin, SetOver and GetIsOver members.
     /// </summary>
-    public class EN
+    public class StageWaveController
     {
         //##############
         public void SetBegin_01_过场() { isBegin_01_过场 = true; }
@@ -545,7 +545,7 @@ namespace RalriNix._10_Play.G1.Wave
         /// The ending needs the Play instance, so it is built here rather than inline like the
         /// other stages.
         /// </summary>
-        public EN(Play _c)
+        public StageWaveController(Play _c)
         {
             _06_end = new _04_Ending.Ending(_c);
         }

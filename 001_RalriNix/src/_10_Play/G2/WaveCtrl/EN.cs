@@ -15,7 +15,7 @@ namespace RalriNix._10_Play.G2.WaveCtrl
     /// WaveHandler Enemy 召唤敌机的类
     /// IsBegin_eny0
     /// </summary>
-    public class EN
+    public class StageWaveController
     {
         #region delare
         /// <summary>!! ——（0）——0——— [dx_0] WaveBegin()</summary>
@@ -426,7 +426,7 @@ namespace RalriNix._10_Play.G2.WaveCtrl
         /// The ending stages take the Play instance, so they are created here; all the other stages
         /// are created in their field initializers.
         /// </summary>
-        public EN(Play _c)
+        public StageWaveController(Play _c)
         {
             _11_GodsCreation = new Wave._05_Ending.GodsCreation(_c);
             _12_ending = new Wave._05_Ending.Ending(_c);

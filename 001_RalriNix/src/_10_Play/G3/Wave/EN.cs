@@ -1,6 +1,6 @@
 namespace RalriNix._10_Play.G3.Wave
 {
-    public class EN
+    public class StageWaveController
     {
         /// <summary>
         /// Created lazily on the first Draw after Init and drawn on every later Draw; Init sets it
@@ -351,7 +351,7 @@ namespace RalriNix._10_Play.G3.Wave
         public RalriNix._10_Play.G3.Wave._10.Play_Wave_Braver2睁眼
             braver2睁眼 = new RalriNix._10_Play.G3.Wave._10.Play_Wave_Braver2睁眼();
 
-        public EN()
+        public StageWaveController()
         {
             
         }

@@ -6,7 +6,7 @@ namespace RalriNix._10_Play.G4.Wave {
     /// set, and the Get properties report completion from the wave object that matches the current
     /// difficulty.
     /// </summary>
-    public class EN
+    public class StageWaveController
     {
         #region ・属性
 
@@ -231,7 +231,7 @@ namespace RalriNix._10_Play.G4.Wave {
 
         #endregion
 
-        public EN(Play _c)
+        public StageWaveController(Play _c)
         {
             this._27_end = new Wave._10_Ending.Ending(_c);
         }

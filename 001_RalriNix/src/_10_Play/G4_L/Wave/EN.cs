@@ -3,7 +3,7 @@ namespace RalriNix._10_Play.G4_L.Wave
     /// <summary>
     /// Wave sequence for this stage: one boss, then the score screen.
     /// </summary>
-    public class EN
+    public class StageWaveController
     {
         //Boss1
         public _00_Boss1._1_Boss1 _01_boss1P1;
@@ -24,7 +24,7 @@ namespace RalriNix._10_Play.G4_L.Wave
         public bool GetIsOver_27_Score { get { return _27_score.IsOver; } }
 
 
-        public EN(Play _c)
+        public StageWaveController(Play _c)
         {
             _27_score = new _06_Score.Score(_c);
         }
