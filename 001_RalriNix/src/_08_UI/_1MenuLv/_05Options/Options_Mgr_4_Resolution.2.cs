@@ -4,7 +4,7 @@ using AldeRen;
 namespace RalriNix._08_UI._1MenuLv._05Options
 {
     /// <summary>
-    /// Six resolution choices give an index clamped to 0..5. The new value is applied on leaving
+    /// Five resolution choices give an index clamped to 0..4. The new value is applied on leaving
     /// the screen through the row-7 item, when RestartApp_If_ResolutionChange runs.
     /// </summary>
     class Options_Mgr_4_Resolution : Options_Mgr_Base
@@ -24,8 +24,8 @@ namespace RalriNix._08_UI._1MenuLv._05Options
             {
                 // The value is saved immediately as a three-digit string, e.g. 3 is stored as
                 // "003".
-                if (isRecInMouseL) if (!ottMouse._1_GetIsClose) { vol = 范围修正0To5(getInt - 1); Game1.logMgr.MySet.Set_6_5_Resolution(返回三位Str(vol)); ottMouse._1_SetClose(); }
-                if (isRecInMouseR) if (!ottMouse._1_GetIsClose) { vol = 范围修正0To5(getInt + 1); Game1.logMgr.MySet.Set_6_5_Resolution(返回三位Str(vol)); ottMouse._1_SetClose(); }
+                if (isRecInMouseL) if (!ottMouse._1_GetIsClose) { vol = 范围修正0To4(getInt - 1); Game1.logMgr.MySet.Set_6_5_Resolution(返回三位Str(vol)); ottMouse._1_SetClose(); }
+                if (isRecInMouseR) if (!ottMouse._1_GetIsClose) { vol = 范围修正0To4(getInt + 1); Game1.logMgr.MySet.Set_6_5_Resolution(返回三位Str(vol)); ottMouse._1_SetClose(); }
             }
         }
         /// <summary>
@@ -33,9 +33,9 @@ namespace RalriNix._08_UI._1MenuLv._05Options
         /// </summary>
         public void UpdateStatus_Keyboard(OTT2 ottA, OTT2 ottD)
         {
-            if (InputChk.Is左Down) { if (!ottA._1_GetIsClose) { vol = 范围修正0To5(getInt - 1); Game1.logMgr.MySet.Set_6_5_Resolution(返回三位Str(vol)); ottA._1_SetClose(); } }
+            if (InputChk.Is左Down) { if (!ottA._1_GetIsClose) { vol = 范围修正0To4(getInt - 1); Game1.logMgr.MySet.Set_6_5_Resolution(返回三位Str(vol)); ottA._1_SetClose(); } }
             else { if (ottA._1_GetIsClose) ottA.Init(); }
-            if (InputChk.Is右Down) { if (!ottD._1_GetIsClose) { vol = 范围修正0To5(getInt + 1); Game1.logMgr.MySet.Set_6_5_Resolution(返回三位Str(vol)); ottD._1_SetClose(); } }
+            if (InputChk.Is右Down) { if (!ottD._1_GetIsClose) { vol = 范围修正0To4(getInt + 1); Game1.logMgr.MySet.Set_6_5_Resolution(返回三位Str(vol)); ottD._1_SetClose(); } }
             else { if (ottD._1_GetIsClose) ottD.Init(); }
         }
         public void Draw()
