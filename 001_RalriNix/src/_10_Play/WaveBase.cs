@@ -90,6 +90,11 @@ namespace RalriNix._10_Play
 		{
 			if ( isCplt1 ) if ( Delay3.Update( Cfg.ItvPlus ) ) IsOver = true;
 		}
+		/// <summary>
+		/// Sets _isCplt once _ott, stepped by _itv, has run out: the delay check the G4 waves write
+		/// as IsPlus.
+		/// </summary>
+		protected static void IsPlus(out bool _isCplt, OTT _ott, float _itv) { _isCplt = _ott.Update(_itv); }
 		const float value = 0.65f;
 		public bool _1_Chk1_Sub(int i, bool _timeChk)
 		{

@@ -68,7 +68,7 @@ namespace RalriNix._10_Play
             }
             else
             {
-                if ( coverFireItm == null ) coverFireItm = new CoverFire.Ctrl3( _p );
+                if ( coverFireItm == null ) coverFireItm = new _06_Eny._7UpgradeItm.CoverFire.Ctrl3( _p );
             }
         }
 
@@ -83,7 +83,7 @@ namespace RalriNix._10_Play
             }
             else
             {
-                if ( chargingItm == null ) chargingItm = new MagicRechargeSpd.Ctrl1( _p );
+                if ( chargingItm == null ) chargingItm = new _06_Eny._7UpgradeItm.MagicRechargeSpd.Ctrl1( _p );
             }
         }
 	}

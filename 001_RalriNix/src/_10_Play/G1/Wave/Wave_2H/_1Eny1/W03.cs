@@ -56,28 +56,28 @@ namespace RalriNix._10_Play.G1.Wave.Wave_2H._1Eny1
             // The first eight spawn points alternate between the left side (100, 120, 140, 160)
             // and the right side (600, 580, 560, 540). All of them head to the same end point, 334
             // by 160.
-            w00.Init(this.pBg, this.edPos, this.prm1 * this.nextPrm, AldeRen.Score.S00200);
+            w00.Init(this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.Score.S00200);
             this.pBg = new Vector2(600f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
-            w01.Init(this.pBg, this.edPos, this.prm1 * this.nextPrm, AldeRen.Score.S00200);
+            w01.Init(this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.Score.S00200);
             this.pBg = new Vector2(120f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
-            w02.Init(this.pBg, this.edPos, this.prm1 * this.nextPrm, AldeRen.Score.S00200);
+            w02.Init(this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.Score.S00200);
             this.pBg = new Vector2(580f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
-            w03.Init(this.pBg, this.edPos, this.prm1 * this.nextPrm, AldeRen.Score.S00200);
+            w03.Init(this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.Score.S00200);
             this.pBg = new Vector2(140f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
-            w04.Init(this.pBg, this.edPos, this.prm1 * this.nextPrm, AldeRen.Score.S00200);
+            w04.Init(this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.Score.S00200);
             this.pBg = new Vector2(560f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
-            w05.Init(this.pBg, this.edPos, this.prm1 * this.nextPrm, AldeRen.Score.S00200);
+            w05.Init(this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.Score.S00200);
             this.pBg = new Vector2(160f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
-            w06.Init(this.pBg, this.edPos, this.prm1 * this.nextPrm, AldeRen.Score.S00200);
+            w06.Init(this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.Score.S00200);
             this.pBg = new Vector2(540f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
-            w07.Init(this.pBg, this.edPos, this.prm3 * this.nextPrm, AldeRen.Score.S00200);
+            w07.Init(this.pBg, this.edPos, this.prm3 * nextPrm, AldeRen.Score.S00200);
             this.pBg = new Vector2(540f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
             // w08, w10, w12 and w14 get 0 in place of prm1 * nextPrm. w07 and w11 use prm3, which
@@ -85,13 +85,13 @@ namespace RalriNix._10_Play.G1.Wave.Wave_2H._1Eny1
             w08.Init(this.pBg, this.edPos, 0f, AldeRen.Score.S00200);
             this.pBg = new Vector2(160f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
-            w09.Init(this.pBg, this.edPos, this.prm1 * this.nextPrm, AldeRen.Score.S00200);
+            w09.Init(this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.Score.S00200);
             this.pBg = new Vector2(540f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
             w10.Init(this.pBg, this.edPos, 0f, AldeRen.Score.S00200);
             this.pBg = new Vector2(160f, -15f) * Res.V2;
             this.edPos = new Vector2(334f, 160f) * Res.V2;
-            w11.Init(this.pBg, this.edPos, this.prm3 * this.nextPrm, AldeRen.Score.S00200);
+            w11.Init(this.pBg, this.edPos, this.prm3 * nextPrm, AldeRen.Score.S00200);
             // The last four enemies start and end 100 units further right than w08 to w11. For
             // example, the end x of 334 becomes 434 before Res.V2 scaling.
             float c = 100f;
@@ -100,13 +100,13 @@ namespace RalriNix._10_Play.G1.Wave.Wave_2H._1Eny1
             w12.Init(this.pBg, this.edPos, 0f, AldeRen.Score.S00200);
             this.pBg = new Vector2(160f + c, -15f) * Res.V2;
             this.edPos = new Vector2(334f + c, 160f) * Res.V2;
-            w13.Init(this.pBg, this.edPos, this.prm1 * this.nextPrm, AldeRen.Score.S00200);
+            w13.Init(this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.Score.S00200);
             this.pBg = new Vector2(540f + c, -15f) * Res.V2;
             this.edPos = new Vector2(334f + c, 160f) * Res.V2;
             w14.Init(this.pBg, this.edPos, 0f, AldeRen.Score.S00200);
             this.pBg = new Vector2(160f + c, -15f) * Res.V2;
             this.edPos = new Vector2(334f + c, 160f) * Res.V2;
-            w15.Init(this.pBg, this.edPos, this.prm1 * this.nextPrm, AldeRen.Score.S00200);
+            w15.Init(this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.Score.S00200);
         }
         public void Draw()
         {
@@ -196,7 +196,7 @@ namespace RalriNix._10_Play.G1.Wave.Wave_2H._1Eny1
             if (!_timeChk) return;
             // Delay1 advances only on frames where the gate is open, so the wave-end delay counts
             // from the w11 gate and not from wave start.
-            this.isCplt1 = Delay1.Update(this.Cfg.ItvPlus);
+            this.isCplt1 = Delay1.Update(Cfg.ItvPlus);
             // Only w08 to w15 are checked. Enemies w00 to w07 take no part in deciding isCplt2.
             IsCplt.Chk(ref this.isCplt2
                 , w08.IsOver

@@ -9,15 +9,15 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._1Eny1
     {
         const int EnyCount = 6;
         const int EnyCountCombo = 4;
-        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w00 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4);
-        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w01 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4);
-        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w02 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4);
+        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w00 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4, 0f);
+        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w01 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4, 0f);
+        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w02 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4, 0f);
         _00_Hlp.Score.Combo_In_Wave cb00 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
         _00_Hlp.Score.Combo_In_Wave cb01 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
         _00_Hlp.Score.Combo_In_Wave cb02 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
-        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w10 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4);
-        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w11 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4);
-        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w12 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4);
+        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w10 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4, 0f);
+        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w11 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4, 0f);
+        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w12 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4, 0f);
         _00_Hlp.Score.Combo_In_Wave cb10 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
         _00_Hlp.Score.Combo_In_Wave cb11 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
         _00_Hlp.Score.Combo_In_Wave cb12 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
@@ -40,19 +40,19 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._1Eny1
             IsNext = new bool[EnyCount];
             // Every group is built with the same timing value, prm1 times nextPrm, and a zero
             // origin, so groups differ only in enemy type and in when their flag is set.
-            w00.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w00.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             // Each group has its own combo counter, so a kill chain in one group never adds to or
             // breaks the chain of another.
             cb00.Init();
-            w01.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w01.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb01.Init();
-            w02.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w02.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb02.Init();
-            w10.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w10.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb10.Init();
-            w11.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w11.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb11.Init();
-            w12.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w12.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb12.Init();
         }
         /// <summary>
@@ -203,15 +203,15 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._1Eny1
         /// </summary>
         const int EnyCount = 6;
         const int EnyCountCombo = 4;
-        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w00 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4);
-        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w01 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4);
-        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w02 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4);
+        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w00 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4, 0f);
+        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w01 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4, 0f);
+        _06_Eny._3C.G2.绕圈L直线追Braver弹.EN w02 = new _06_Eny._3C.G2.绕圈L直线追Braver弹.EN(4, 0f);
         _00_Hlp.Score.Combo_In_Wave cb00 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
         _00_Hlp.Score.Combo_In_Wave cb01 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
         _00_Hlp.Score.Combo_In_Wave cb02 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
-        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w10 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4);
-        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w11 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4);
-        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w12 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4);
+        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w10 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4, 0f);
+        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w11 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4, 0f);
+        _06_Eny._3C.G2.绕圈R直线追Braver弹.EN w12 = new _06_Eny._3C.G2.绕圈R直线追Braver弹.EN(4, 0f);
         _00_Hlp.Score.Combo_In_Wave cb10 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
         _00_Hlp.Score.Combo_In_Wave cb11 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
         _00_Hlp.Score.Combo_In_Wave cb12 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountCombo);
@@ -228,17 +228,17 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._1Eny1
             BaseInit();
             Delay1.Init();
             IsNext = new bool[EnyCount];
-            w00.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w00.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb00.Init();
-            w01.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w01.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb01.Init();
-            w02.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w02.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb02.Init();
-            w10.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w10.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb10.Init();
-            w11.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w11.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb11.Init();
-            w12.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w12.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb12.Init();
         }
         public void Draw()
@@ -355,12 +355,12 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._1Eny1
         /// every group.
         /// </summary>
         const int EnyCountSub = 4;
-        _06_Eny._3C.G2.L1直线一排子弹目标随Braver变化.EN w00 = new _06_Eny._3C.G2.L1直线一排子弹目标随Braver变化.EN(4);
-        _06_Eny._3C.G2.L2直线一排子弹目标随Braver变化.EN w01 = new _06_Eny._3C.G2.L2直线一排子弹目标随Braver变化.EN(4);
-        _06_Eny._3C.G2.L3直线一排子弹目标随Braver变化.EN w02 = new _06_Eny._3C.G2.L3直线一排子弹目标随Braver变化.EN(4);
-        _06_Eny._3C.G2.L4直线一排子弹目标随Braver变化.EN w03 = new _06_Eny._3C.G2.L4直线一排子弹目标随Braver变化.EN(4);
-        _06_Eny._3C.G2.L5直线一排子弹目标随Braver变化.EN w04 = new _06_Eny._3C.G2.L5直线一排子弹目标随Braver变化.EN(4);
-        _06_Eny._3C.G2.L6直线一排子弹目标随Braver变化.EN w05 = new _06_Eny._3C.G2.L6直线一排子弹目标随Braver变化.EN(4);
+        _06_Eny._3C.G2.L1直线一排子弹目标随Braver变化.EN w00 = new _06_Eny._3C.G2.L1直线一排子弹目标随Braver变化.EN(4, 0f);
+        _06_Eny._3C.G2.L2直线一排子弹目标随Braver变化.EN w01 = new _06_Eny._3C.G2.L2直线一排子弹目标随Braver变化.EN(4, 0f);
+        _06_Eny._3C.G2.L3直线一排子弹目标随Braver变化.EN w02 = new _06_Eny._3C.G2.L3直线一排子弹目标随Braver变化.EN(4, 0f);
+        _06_Eny._3C.G2.L4直线一排子弹目标随Braver变化.EN w03 = new _06_Eny._3C.G2.L4直线一排子弹目标随Braver变化.EN(4, 0f);
+        _06_Eny._3C.G2.L5直线一排子弹目标随Braver变化.EN w04 = new _06_Eny._3C.G2.L5直线一排子弹目标随Braver变化.EN(4, 0f);
+        _06_Eny._3C.G2.L6直线一排子弹目标随Braver变化.EN w05 = new _06_Eny._3C.G2.L6直线一排子弹目标随Braver变化.EN(4, 0f);
         _00_Hlp.Score.Combo_In_Wave cb0 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountSub);
         _00_Hlp.Score.Combo_In_Wave cb1 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountSub);
         _00_Hlp.Score.Combo_In_Wave cb2 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountSub);
@@ -379,17 +379,17 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._1Eny1
             BaseInit();
             Delay1.Init();
             IsNext = new bool[EnyCount];
-            w00.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w00.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb0.Init();
-            w01.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w01.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb1.Init();
-            w02.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w02.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb2.Init();
-            w03.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w03.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb3.Init();
-            w04.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w04.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb4.Init();
-            w05.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w05.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb5.Init();
         }
         public void Draw()
@@ -507,12 +507,12 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._1Eny1
     {
         const int EnyCount = 6;
         const int EnyCountSub = 4;
-        _06_Eny._3C.G2.R1直线一排子弹目标随Braver变化.EN w00 = new _06_Eny._3C.G2.R1直线一排子弹目标随Braver变化.EN(4);
-        _06_Eny._3C.G2.R2直线一排子弹目标随Braver变化.EN w01 = new _06_Eny._3C.G2.R2直线一排子弹目标随Braver变化.EN(4);
-        _06_Eny._3C.G2.R3直线一排子弹目标随Braver变化.EN w02 = new _06_Eny._3C.G2.R3直线一排子弹目标随Braver变化.EN(4);
-        _06_Eny._3C.G2.R4直线一排子弹目标随Braver变化.EN w03 = new _06_Eny._3C.G2.R4直线一排子弹目标随Braver变化.EN(4);
-        _06_Eny._3C.G2.R5直线一排子弹目标随Braver变化.EN w04 = new _06_Eny._3C.G2.R5直线一排子弹目标随Braver变化.EN(4);
-        _06_Eny._3C.G2.R6直线一排子弹目标随Braver变化.EN w05 = new _06_Eny._3C.G2.R6直线一排子弹目标随Braver变化.EN(4);
+        _06_Eny._3C.G2.R1直线一排子弹目标随Braver变化.EN w00 = new _06_Eny._3C.G2.R1直线一排子弹目标随Braver变化.EN(4, 0f);
+        _06_Eny._3C.G2.R2直线一排子弹目标随Braver变化.EN w01 = new _06_Eny._3C.G2.R2直线一排子弹目标随Braver变化.EN(4, 0f);
+        _06_Eny._3C.G2.R3直线一排子弹目标随Braver变化.EN w02 = new _06_Eny._3C.G2.R3直线一排子弹目标随Braver变化.EN(4, 0f);
+        _06_Eny._3C.G2.R4直线一排子弹目标随Braver变化.EN w03 = new _06_Eny._3C.G2.R4直线一排子弹目标随Braver变化.EN(4, 0f);
+        _06_Eny._3C.G2.R5直线一排子弹目标随Braver变化.EN w04 = new _06_Eny._3C.G2.R5直线一排子弹目标随Braver变化.EN(4, 0f);
+        _06_Eny._3C.G2.R6直线一排子弹目标随Braver变化.EN w05 = new _06_Eny._3C.G2.R6直线一排子弹目标随Braver变化.EN(4, 0f);
         _00_Hlp.Score.Combo_In_Wave cb0 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountSub);
         _00_Hlp.Score.Combo_In_Wave cb1 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountSub);
         _00_Hlp.Score.Combo_In_Wave cb2 = new _00_Hlp.Score.Combo_In_Wave(AldeRen.Score.S00200, EnyCountSub);
@@ -532,17 +532,17 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._1Eny1
             BaseInit();
             Delay1.Init();
             IsNext = new bool[EnyCount];
-            w00.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w00.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb0.Init();
-            w01.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w01.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb1.Init();
-            w02.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w02.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb2.Init();
-            w03.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w03.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb3.Init();
-            w04.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w04.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb4.Init();
-            w05.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero);
+            w05.Init(prm1 * nextPrm, Microsoft.Xna.Framework.Vector2.Zero, AldeRen.Score.S00200);
             cb5.Init();
         }
         public void Draw()

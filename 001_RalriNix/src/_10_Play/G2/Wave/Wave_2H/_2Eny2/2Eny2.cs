@@ -122,16 +122,16 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._2Eny2
         }
         /// <summary>
         /// Runs only once the last enemy's time check is true, so the end delay never starts
-        /// counting before the last spawn. The wave is judged complete from IsCplt1 (delay elapsed)
-        /// and IsCplt2 (listed enemies over); which of these WaveBase needs is not shown here.
+        /// counting before the last spawn. The wave is judged complete from isCplt1 (delay elapsed)
+        /// and isCplt2 (listed enemies over); which of these WaveBase needs is not shown here.
         /// </summary>
         void _2_LastChk(bool _timeChk)
         {
             if (!_timeChk) return;
-            IsCplt1 = Delay1.Update(Cfg.ItvPlus);
+            isCplt1 = Delay1.Update(Cfg.ItvPlus);
             // Only the last four enemies, w06 to w09, are checked for IsOver. Earlier ones are
             // assumed finished by the time these are, since they spawned first.
-            IsCplt.Chk(ref IsCplt2,w06.IsOver, w07.IsOver, w08.IsOver, w09.IsOver);
+            IsCplt.Chk(ref isCplt2,w06.IsOver, w07.IsOver, w08.IsOver, w09.IsOver);
         }
         /// <summary>
         /// Draws slots in order and stops at the first closed one. This matches _1_Chk1, which
@@ -294,9 +294,9 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._2Eny2
         void _2_LastChk(bool _timeChk)
         {
             if (!_timeChk) return;
-            IsCplt1 = Delay1.Update(Cfg.ItvPlus);
+            isCplt1 = Delay1.Update(Cfg.ItvPlus);
             // Only w04 to w07, the last four enemies, decide completion.
-            IsCplt.Chk(ref IsCplt2, w04.IsOver, w05.IsOver, w06.IsOver, w07.IsOver);
+            IsCplt.Chk(ref isCplt2, w04.IsOver, w05.IsOver, w06.IsOver, w07.IsOver);
         }
         void _3_Draw()
         {
@@ -416,9 +416,9 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._2Eny2
         void _2_LastChk(bool _timeChk)
         {
             if (!_timeChk) return;
-            IsCplt1 = Delay1.Update(Cfg.ItvPlus);
+            isCplt1 = Delay1.Update(Cfg.ItvPlus);
             // Here all four enemies are checked, because the wave has only four.
-            IsCplt.Chk(ref IsCplt2, w00.IsOver, w01.IsOver, w02.IsOver, w03.IsOver);
+            IsCplt.Chk(ref isCplt2, w00.IsOver, w01.IsOver, w02.IsOver, w03.IsOver);
         }
         void _3_Draw()
         {
@@ -515,9 +515,9 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._2Eny2
         void _2_LastChk(bool _timeChk)
         {
             if (!_timeChk) return;
-            IsCplt1 = Delay1.Update(Cfg.ItvPlus);
-            // All four enemies must be over for IsCplt2.
-            IsCplt.Chk(ref IsCplt2, w00.IsOver, w01.IsOver, w02.IsOver, w03.IsOver);
+            isCplt1 = Delay1.Update(Cfg.ItvPlus);
+            // All four enemies must be over for isCplt2.
+            IsCplt.Chk(ref isCplt2, w00.IsOver, w01.IsOver, w02.IsOver, w03.IsOver);
         }
         void _3_Draw()
         {
@@ -601,8 +601,8 @@ namespace RalriNix._10_Play.G2.Wave.Wave_2H._2Eny2
         void _2_LastChk(bool _timeChk)
         {
             if (!_timeChk) return;
-            IsCplt1 = Delay1.Update(Cfg.ItvPlus);
-            IsCplt.Chk(ref IsCplt2, w00.IsOver);
+            isCplt1 = Delay1.Update(Cfg.ItvPlus);
+            IsCplt.Chk(ref isCplt2, w00.IsOver);
         }
         void _3_Draw()
         {

@@ -30,11 +30,11 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._1Eny1
         /// <summary>
         /// The 4 passed here matches EnyCountSub, so each tracker covers one group's enemies.
         /// </summary>
-        private 绕圈L直线追Braver弹.EN w00 = new 绕圈L直线追Braver弹.EN(4);
+        private 绕圈L直线追Braver弹.EN w00 = new 绕圈L直线追Braver弹.EN(4, 0f);
 
-        private 绕圈L直线追Braver弹.EN w01 = new 绕圈L直线追Braver弹.EN(4);
+        private 绕圈L直线追Braver弹.EN w01 = new 绕圈L直线追Braver弹.EN(4, 0f);
 
-        private 绕圈L直线追Braver弹.EN w02 = new 绕圈L直线追Braver弹.EN(4);
+        private 绕圈L直线追Braver弹.EN w02 = new 绕圈L直线追Braver弹.EN(4, 0f);
 
         public W00()
         {

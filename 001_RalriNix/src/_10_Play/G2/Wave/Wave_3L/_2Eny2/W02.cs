@@ -123,7 +123,7 @@ namespace RalriNix._10_Play.G2.Wave.Wave_3L._2Eny2
 			isCplt1 = Delay1.Update(Cfg.ItvPlus);
 
 			AldeRen.IsCplt.Chk(ref isCplt2
-				, w00.IsOver, w01.IsOver, w02.IsOver, w03.IsOver, w04.IsOver, w05.IsOver, w06.IsOver, w07.IsOver, w08.IsOver, w09.IsOver
+				, w00.IsOver & w01.IsOver, w02.IsOver, w03.IsOver, w04.IsOver, w05.IsOver, w06.IsOver, w07.IsOver, w08.IsOver, w09.IsOver
 				);
 		}
 

@@ -60,7 +60,7 @@ namespace RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1
             if (!_timeChk) return;
             // The wave completes only when the delay has run out and all three enemies report
             // IsOver.
-            base.isCplt1 = base.Delay1.Update(base.Cfg.ItvPlus);
+            base.isCplt1 = base.Delay1.Update(Cfg.ItvPlus);
             AldeRen.IsCplt.Chk(ref base.isCplt2, w0.w0.IsOver, w0.w1.IsOver, w0.w2.IsOver);
         }
         private void _3_Draw()

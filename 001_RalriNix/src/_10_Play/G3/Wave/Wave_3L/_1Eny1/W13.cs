@@ -59,7 +59,7 @@ namespace RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1
             if (!_timeChk) return;
             // isCplt1 is set by the delay and isCplt2 by all enemies being over. Both are needed
             // to finish.
-            base.isCplt1 = base.Delay1.Update(base.Cfg.ItvPlus);
+            base.isCplt1 = base.Delay1.Update(Cfg.ItvPlus);
             AldeRen.IsCplt.Chk(ref base.isCplt2, w0.w0.IsOver, w0.w1.IsOver, w0.w2.IsOver);
         }
         private void _3_Draw()

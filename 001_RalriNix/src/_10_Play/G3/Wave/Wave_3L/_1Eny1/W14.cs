@@ -54,7 +54,7 @@ namespace RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1
         {
             if (!_timeChk) return;
             // Finishing requires the delay plus IsOver on w0, w1 and w2.
-            base.isCplt1 = base.Delay1.Update(base.Cfg.ItvPlus);
+            base.isCplt1 = base.Delay1.Update(Cfg.ItvPlus);
             AldeRen.IsCplt.Chk(ref base.isCplt2, w0.w0.IsOver, w0.w1.IsOver, w0.w2.IsOver);
         }
         private void _3_Draw()

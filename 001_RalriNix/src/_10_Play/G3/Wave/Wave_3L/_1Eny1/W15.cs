@@ -58,7 +58,7 @@ namespace RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1
         {
             if (!_timeChk) return;
             // Both the delay and all-enemies-over must be true for the wave to finish.
-            base.isCplt1 = base.Delay1.Update(base.Cfg.ItvPlus);
+            base.isCplt1 = base.Delay1.Update(Cfg.ItvPlus);
             AldeRen.IsCplt.Chk(ref base.isCplt2, w0.w0.IsOver, w0.w1.IsOver, w0.w2.IsOver);
         }
         private void _3_Draw()

@@ -65,7 +65,7 @@ namespace RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1
         private void _2_LastChk(bool _timeChk)
         {
             if (!_timeChk) return;
-            base.isCplt1 = base.Delay1.Update(base.Cfg.ItvPlus);
+            base.isCplt1 = base.Delay1.Update(Cfg.ItvPlus);
             // The wave finishes after the delay once all six enemies report IsOver.
             AldeRen.IsCplt.Chk(ref base.isCplt2, w0.w0.IsOver, w0.w1.IsOver, w0.w2.IsOver, w0.w3.IsOver, w0.w4.IsOver, w0.w5.IsOver);
         }
