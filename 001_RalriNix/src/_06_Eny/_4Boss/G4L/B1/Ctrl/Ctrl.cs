@@ -40,6 +40,13 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl
             step = 0;
             foreach (System.Action i in inits) i();
         }
+
+        /// <summary> A timeout ends the boss without a kill bonus: neither crystal scores. </summary>
+        public void SetScore0_p1()
+        {
+            c.path_引导水晶.eny1.faCtrl.BaseScore = Score.S00000;
+            c.path_引导水晶外围.eny1.faCtrl.BaseScore = Score.S00000;
+        }
     }
 
     public class Ctrl : CtrlBase
@@ -74,6 +81,8 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl
 
         void Draw_Eny()
         {
+            // The stage's timeout zeroes the guide crystal; the ring, which decides the end, follows.
+            if (init.c.path_引导水晶.eny1.HP <= 0) init.c.path_引导水晶外围.eny1.HP = 0;
             init.c.path_引导水晶.Update();
             init.c.path_引导水晶.Draw_HPCheck(init.eBrkType);
             init.c.path_地球.Update();

@@ -7,38 +7,45 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P4.Ctrl
     using Path0 = RalriNix._06_Eny._4Boss.G3.B1.P2.Path.Path0;
 
     /// <summary>
-    /// Phase 4 body: one crystal on the out-and-back route of phase 2.
+    /// Phase 4 body: the guide crystal and its outer ring on the out-and-back route of phase 2;
+    /// the ring takes the hits and decides death and position, as in phase 2.
     /// </summary>
     public class Body
     {
         const float scalePrm = 0.8f;
-        _1_Inv.FA1C fa;
+        _1_Inv.FA1C fa引导水晶, fa引导水晶外围;
         Vector2 spd;
 
-        public Path0 path;
-        public bool IsHp0 { get { return path.IsHp0; } }
-        public Vector2 RealPos { get { return path.RealPos; } }
-        public float Hp { get { return path.eny1.HP; } }
+        public Path0 path_引导水晶;
+        public Path0 path_引导水晶外围;
+        public bool IsHp0 { get { return path_引导水晶外围.IsHp0; } }
+        public Vector2 RealPos { get { return path_引导水晶外围.RealPos; } }
+        public float Hp { get { return path_引导水晶外围.eny1.HP; } }
         public string HpStr { get { return Hp.ToString(); } }
 
         public Body(float _hp, Vector2 _spd)
         {
             spd = _spd;
-            fa = new _1_Inv.FA1C(_hp, Game1.Ctt.c引导水晶外围.Pic, scalePrm);
+            fa引导水晶 = new _1_Inv.FA1C(_hp, Game1.Ctt.c引导水晶.Pic, scalePrm);
+            fa引导水晶外围 = new _1_Inv.FA1C(_hp, Game1.Ctt.c引导水晶外围.Pic, scalePrm);
         }
 
-        public void SetNewHP(float _hp) { path.eny1.HP = _hp; }
+        public void SetNewHP(float _hp) { path_引导水晶.eny1.HP = _hp; path_引导水晶外围.eny1.HP = _hp; }
+        public void SetScore0_path_引导水晶() { path_引导水晶.eny1.faCtrl.BaseScore = Score.S00000; }
+        public void SetScore0_path_引导水晶外围() { path_引导水晶外围.eny1.faCtrl.BaseScore = Score.S00000; }
 
         public void Init()
         {
-            path = new Path0(fa, 0f, Vector2.Zero, spd);
-            path.SetNoAddBlts();
+            path_引导水晶 = new Path0(fa引导水晶, 0f, new Vector2(8f, -11f) * Res.V2 * scalePrm, spd); path_引导水晶.SetNoAddBlts();
+            path_引导水晶外围 = new Path0(fa引导水晶外围, 0f, Vector2.Zero, spd); path_引导水晶外围.SetNoAddBlts();
         }
 
         public void Draw()
         {
-            path.Update();
-            path.Draw_HPCheck(EBrkType.b1);
+            path_引导水晶.Update();
+            path_引导水晶.Draw_HPCheck(EBrkType.b2);
+            path_引导水晶外围.Update();
+            path_引导水晶外围.Draw_HPCheck(EBrkType.b1);
         }
     }
 
@@ -58,7 +65,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P4.Ctrl
     public class Ctrl : CtrlBase
     {
         public Init init = new Init();
-        Path0 path { get { return init.c.path; } }
+        Path0 path { get { return init.c.path_引导水晶外围; } }
 
         public bool Is_0_开始移动 { get { return path.Is_0_开始移动; } }
         public bool Is_1_到达屏幕外 { get { return path.Is_1_到达屏幕外; } }
