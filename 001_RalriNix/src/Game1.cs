@@ -249,8 +249,13 @@ namespace RalriNix
             //垂直同步
             graphics.PreparingDeviceSettings +=
                 (object sender, PreparingDeviceSettingsEventArgs e) =>
+                {
                 e.GraphicsDeviceInformation.PresentationParameters.PresentationInterval =
                     PresentInterval.One;
+                // MonoGame asks for the most samples (32) when multisampling is preferred; 4 is
+                // what common drivers (and Mesa's software one) give.
+                e.GraphicsDeviceInformation.PresentationParameters.MultiSampleCount = 4;
+                };
         }
 
         //遊戲資料夾
