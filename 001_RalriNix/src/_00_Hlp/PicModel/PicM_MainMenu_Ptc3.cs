@@ -164,7 +164,7 @@ namespace RalriNix._00_Hlp.PicModel
                 // Scaled by Res.W: at Res.W = 2 the size falls between 0.6 and 1.0. chkIsOver
                 // watches this value falling to zero.
                 this.ptc_Meter1[_grp].FSPScale[i] = RanHlp.Flt(0.3f, 0.5f) * Res.W;//子粒子的精灵大小
-                this.ptc_Meter1[_grp].SPRanRo[i] = RanHlp.Int(0 + 180 + 50 + 20, 360 - 180 - 50 - 20);//子粒子起始旋转值
+                this.ptc_Meter1[_grp].SPRanRo[i] = RanHlp.Int(360 - 180 - 50 - 20, 0 + 180 + 50 + 20);//子粒子起始旋转值
                 this.ptc_Meter1[_grp].FSPRanSpd[i] = RanHlp.Flt(5f, 15f);//子粒子移动随机速度
                 // Offset in unscaled units, from -15 to 15 on each axis.
                 this.ptc_Meter1[_grp].PSPRan[i] = new Vector2(RanHlp.Flt(-15f, 15f), RanHlp.Flt(-15f, 15f));//随机位置偏移值

@@ -167,7 +167,7 @@ namespace RalriNix._00_Hlp.PicModel
             for (int i = 0; i < this.ptc_Meter1[_grp].SPCount; i++)
             {
                 this.ptc_Meter1[_grp].FSPScale[i] = RanHlp.Flt(0.3f, 0.5f) * Res.W;//子粒子的精灵大小
-                this.ptc_Meter1[_grp].SPRanRo[i] = RanHlp.Int(0 + 180 + 50 + 20, 360 - 180 - 50 - 20);//子粒子起始旋转值
+                this.ptc_Meter1[_grp].SPRanRo[i] = RanHlp.Int(360 - 180 - 50 - 20, 0 + 180 + 50 + 20);//子粒子起始旋转值
                 // Fixed at 5 instead of the 5 to 15 range, so the sub-particles move at the same
                 // speed.
                 this.ptc_Meter1[_grp].FSPRanSpd[i] = 5f;//子粒子移动速度
