@@ -14,16 +14,17 @@ namespace RalriNix.Tests
 	/// </summary>
 	public class PathTests
 	{
-		static PathTests()
+		public PathTests()
 		{
-			// One frame of one second: Fps 1, so MovTimeHlp.TElps is 1/6000.
-			FPS_Static.Update(new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(1)));
-			// The screen of the 800x480 resolution: the play field runs from x 208 to 592.
+			// The 800x480 screen at scale 1, whatever a game run before left: the play field runs
+			// from x 208 to 592.
+			if (FPS_Static.Fps == 0) FPS_Static.Update(new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(1)));
+			Spd.ResScale_V2 = Vector2.One;
 			Res.W = 1f;
 			IsOutScr.Init(800, 480, Vector2.One);
 		}
 
-		const float Step = 6000f * 10f;	// ten pixels an update at TElps 1/6000
+		static float Step { get { return 10f / MovTimeHlp.TElps; } }	// ten pixels an update
 
 		[Fact]
 		public void PtpOneTime_Update_Q_StopsAtItsEndPoint()
@@ -98,7 +99,7 @@ namespace RalriNix.Tests
 		[Fact]
 		public void PathBase_WaitsOutALegsDelayAndStopsWhileBulletTimeBegins()
 		{
-			PathBase path = MakePath(5f / 6000f);	// five updates at full time
+			PathBase path = MakePath(5.5f * MovTimeHlp.TElps);	// five and a half updates at full time
 			for (int i = 0; i < 5; i++) path.BaseUpdate(false, EBombType.DefenseField);
 			Assert.Equal(new Vector2(300, 100), path.RealPos);
 
