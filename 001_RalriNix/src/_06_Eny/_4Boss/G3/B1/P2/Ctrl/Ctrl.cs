@@ -1,6 +1,6 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
-using _1_Inv = RalriNix._043_FA._1_Inv;
+using _1 = RalriNix._043_FA._1;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P2.Ctrl
 {
@@ -15,7 +15,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P2.Ctrl
     {
         const float scalePrm = 0.8f;
         static Color c引导水晶 = new Color(200, 200, 200, 100);
-        _1_Inv.FA1C fa引导水晶, fa引导水晶外围;
+        _1.FA1C fa引导水晶, fa引导水晶外围;
         Vector2 spd;
         bool isDraw护盾;
         DefenseField r护盾 = new DefenseField();
@@ -29,9 +29,9 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P2.Ctrl
         public Crystal(float _hp, Vector2 _spd)
         {
             spd = _spd;
-            fa引导水晶 = new _1_Inv.FA1C(_hp, Game1.Ctt.c引导水晶.Pic, scalePrm);
+            fa引导水晶 = new _1.FA1C(_hp, Game1.Ctt.c引导水晶.Pic, scalePrm);
             fa引导水晶.hpColorCtrl_Step2.cWhite = fa引导水晶.hpColorCtrl_Step2.cRed = c引导水晶;
-            fa引导水晶外围 = new _1_Inv.FA1C(_hp, Game1.Ctt.c引导水晶外围.Pic, scalePrm);
+            fa引导水晶外围 = new _1.FA1C(_hp, Game1.Ctt.c引导水晶外围.Pic, scalePrm);
             fa引导水晶外围.hpColorCtrl_Step2.cWhite = fa引导水晶外围.hpColorCtrl_Step2.cRed = c引导水晶;
         }
 

@@ -21,7 +21,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P2.Path
         public bool Is_2_开始返回 { get { return Path1.Ptp[3].IsBegin; } }
         public bool Is_3_返回到屏幕内 { get { return Path1.IsReach[3]; } }
 
-        public Path0(_043_FA._1_Inv.FA1C _fa, float _overDelay, Vector2 _amend, Vector2 _spd)// _spd不能是0
+        public Path0(_043_FA._1.FA1C _fa, float _overDelay, Vector2 _amend, Vector2 _spd)// _spd不能是0
         {
             spd = _spd;
             BaseCreateFA1(_fa, _amend);

@@ -1,6 +1,6 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
-using _1_Inv = RalriNix._043_FA._1_Inv;
+using _1 = RalriNix._043_FA._1;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P4.Ctrl
 {
@@ -13,7 +13,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P4.Ctrl
     public class Body
     {
         const float scalePrm = 0.8f;
-        _1_Inv.FA1C fa引导水晶, fa引导水晶外围;
+        _1.FA1C fa引导水晶, fa引导水晶外围;
         Vector2 spd;
 
         public Path0 path_引导水晶;
@@ -26,8 +26,8 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P4.Ctrl
         public Body(float _hp, Vector2 _spd)
         {
             spd = _spd;
-            fa引导水晶 = new _1_Inv.FA1C(_hp, Game1.Ctt.c引导水晶.Pic, scalePrm);
-            fa引导水晶外围 = new _1_Inv.FA1C(_hp, Game1.Ctt.c引导水晶外围.Pic, scalePrm);
+            fa引导水晶 = new _1.FA1C(_hp, Game1.Ctt.c引导水晶.Pic, scalePrm);
+            fa引导水晶外围 = new _1.FA1C(_hp, Game1.Ctt.c引导水晶外围.Pic, scalePrm);
         }
 
         public void SetNewHP(float _hp) { path_引导水晶.eny1.HP = _hp; path_引导水晶外围.eny1.HP = _hp; }
