@@ -96,7 +96,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P2.Ctrl
         {
             init.ElpsTime += MovTimeHlp.TElps;
             init.c.Draw();
-            if (path.Path1.IsReach[1]) init.b_03_大圆自机狙.Draw(init.c.RealPos, init.c.IsHp0);
+            if (path.Path1.IsReach[0]) init.b_03_大圆自机狙.Draw(init.c.RealPos, init.c.IsHp0);
             if (Is_3_返回到屏幕内) init.b_04_波浪.Draw(init.c.RealPos, init.c.IsHp0);
         }
     }

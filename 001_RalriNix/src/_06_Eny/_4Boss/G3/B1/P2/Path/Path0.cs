@@ -7,19 +7,19 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P2.Path
 {
     /// <summary>
     /// Route of phases 2 and 4: in from the top to the upper centre, a wait, out over the top edge,
-    /// a wait off screen, then back to the upper centre to stay. Point N is reached by segment N
-    /// and left by segment N + 1, as in P1's route.
+    /// a wait off screen, then back to the upper centre to stay. Point N is reached by segment
+    /// N - 1 and left by segment N, as in P1's route.
     /// </summary>
     public class Path0 : PathBase
     {
         Vector2 spd;
 
-        public Vector2 Is_0_开始移动Pos { get { return Path1.Ptp[2].BgPos; } }
-        public bool Is_0_开始移动 { get { return Path1.Ptp[2].IsBegin; } }
-        public bool Is_1_到达屏幕外 { get { return Path1.IsReach[2]; } }
-        public Vector2 Is_2_开始返回Pos { get { return Path1.Ptp[3].BgPos; } }
-        public bool Is_2_开始返回 { get { return Path1.Ptp[3].IsBegin; } }
-        public bool Is_3_返回到屏幕内 { get { return Path1.IsReach[3]; } }
+        public Vector2 Is_0_开始移动Pos { get { return Path1.Ptp[1].BgPos; } }
+        public bool Is_0_开始移动 { get { return Path1.Ptp[1].IsBegin; } }
+        public bool Is_1_到达屏幕外 { get { return Path1.IsReach[1]; } }
+        public Vector2 Is_2_开始返回Pos { get { return Path1.Ptp[2].BgPos; } }
+        public bool Is_2_开始返回 { get { return Path1.Ptp[2].IsBegin; } }
+        public bool Is_3_返回到屏幕内 { get { return Path1.IsReach[2]; } }
 
         public Path0(_043_FA._1.FA1C _fa, float _overDelay, Vector2 _amend, Vector2 _spd)// _spd不能是0
         {

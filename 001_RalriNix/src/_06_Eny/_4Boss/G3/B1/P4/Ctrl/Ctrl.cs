@@ -86,7 +86,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P4.Ctrl
         {
             init.ElpsTime += MovTimeHlp.TElps;
             init.c.Draw();
-            if (path.Path1.IsReach[1]) { init.b1.Draw(init.c.RealPos, init.c.IsHp0); init.b2.Draw(init.c.RealPos, init.c.IsHp0); }
+            if (path.Path1.IsReach[0]) { init.b1.Draw(init.c.RealPos, init.c.IsHp0); init.b2.Draw(init.c.RealPos, init.c.IsHp0); }
             if (Is_3_返回到屏幕内) { init.b3.Draw(init.c.RealPos, init.c.IsHp0); init.b4.Draw(init.c.RealPos, init.c.IsHp0); }
         }
     }
