@@ -143,6 +143,33 @@ namespace RalriNix.Tests
 		}
 
 		[Fact]
+		public void ClearingStage1_UnlocksStage2PracticeForItsDifficultyOnly()
+		{
+			var log = Game1.logMgr;
+			EDifficulty before = Cfg.eDifficulty;
+			try
+			{
+				Assert.True(log.解锁Practice_N_G2());
+				Assert.False(log.解锁Practice_N_G2());	// only the first clear reports an unlock
+
+				Cfg.eDifficulty = EDifficulty._1N;
+				log.Refresh_Menu_Status();
+				Assert.True(log.IsEn_Practice_G2);
+				Assert.False(log.IsEn_Practice_G3);
+
+				Cfg.eDifficulty = EDifficulty._2H;
+				log.Refresh_Menu_Status();
+				Assert.False(log.IsEn_Practice_G2);
+			}
+			finally
+			{
+				log.line0 = RalriNix._11_Log.LogMgr_Data.status0_01;
+				log.ReWrite();
+				Cfg.eDifficulty = before;
+			}
+		}
+
+		[Fact]
 		public void Achievement_ReachesSteamBehindTheGamesSwitches()
 		{
 			// Game1's constructor started Steam and requested the stats, as Cfg switches it.
