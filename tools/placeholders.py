@@ -2,13 +2,14 @@
 """Makes the blank placeholder content in ContentSystem/Content/bin/Windows/ (run from the repo root).
 
 Every asset that the code loads as Load<T>(Prefix1 + "name") gets a stand-in XNB for MonoGame DesktopGL:
-a Texture2D is 1x1 and transparent (the menu buttons 44x44), a SoundEffect is 0.1 s of silent 16-bit PCM, a Song names a 1 s
+a Texture2D is 64x64 and transparent (the menu buttons 44x44), a SoundEffect is 0.1 s of silent 16-bit PCM, a Song names a 1 s
 silent .ogg beside it (made with sox). SpriteFontCh.spritefont lists every character of the code's
 string literals; MonoGame's mgcb (dotnet tool dotnet-mgcb 3.8.3) builds it into the real SpriteFontCh.xnb
 from WenQuanYi Micro Hei (Debian's fonts-wqy-microhei)."""
 import os, re, struct, subprocess
 
 OUT = 'ContentSystem/Content/bin/Windows/'
+# Hit boxes are taken from a texture's size (e.g. ContentSys's Eny七星瓢虫: 0.8 and 0.65 of it), so a texture is 64x64.
 # The menus take their mouse hit boxes from the button's size (MainMenuBase.Draw项: rows 35 px apart, 44 * 0.8 = 35).
 SIZE = {'TEX_Button/Play': 44, 'TEX_Button/Close': 44}
 PARTS = [d for d in sorted(os.listdir('.')) if re.match(r'00\d_', d)]
@@ -44,7 +45,7 @@ for kind, name in sorted(assets):
 	p = OUT + name
 	os.makedirs(os.path.dirname(p), exist_ok=True)
 	if kind == 'Texture2D':
-		n = SIZE.get(name, 1)
+		n = SIZE.get(name, 64)
 		xnb(p + '.xnb', ['Texture2DReader'], struct.pack('<iIIII', 0, n, n, 1, 4 * n * n) + b'\0' * (4 * n * n))
 	elif kind == 'SoundEffect':
 		pcm = b'\0' * 4410
