@@ -1,0 +1,136 @@
+using System;
+using System.Reflection;
+using AldeRen;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Steamworks;
+using Xunit;
+
+namespace RalriNix.Tests
+{
+	[Collection("Game")]
+	public class StageFlowTests
+	{
+		readonly GameFixture f;
+		public StageFlowTests(GameFixture fixture) { f = fixture; }
+
+		[Fact]
+		public void Arcade_MenuChoicesCarryIntoStage1_AndItsClearGoesOnToStage2()
+		{
+			var log = Game1.logMgr;
+			string line0 = log.line0;
+			EDifficulty difficulty = Cfg.eDifficulty;
+			ECoverFireType coverFire = Cfg.eCoverFireType;
+			EPlayType playType = Cfg.ePlayType;
+			FastStage1(true);
+			try
+			{
+				// An arcade clear is only reached through these menus, so the two make one test.
+				// Stage 1 is set up on the way back to the main menu, so the switches go on first.
+				Assert.Equal(ELv._01Arc_01, f.Choose(1));
+				Assert.Equal(ELv._01Arc_02, Pick(2));		// hard
+				// The cover-fire menu sets the type already as its sample shows the item moved to.
+				Assert.Equal(ELv.MainMenu_Title, Pick(2));	// concentrate
+				Assert.True(f.RunUntil(() => Cfg.eLv == ELv.G1, 1000));	// the title goes on by itself
+				Assert.Equal(EPlayType._1Arc, Cfg.ePlayType);
+				Assert.Equal(EDifficulty._2H, Cfg.eDifficulty);
+				Assert.Equal(ECoverFireType.Concentrate, Cfg.eCoverFireType);
+
+				ClearStage1();
+				Assert.Equal(ELv.G2, Cfg.eLv);
+				Assert.Contains("ACHV_2_0", SteamUserStats.Achieved);
+			}
+			finally
+			{
+				FastStage1(false);
+				log.line0 = line0;	// the clear unlocked stage 2 practice in the save
+				log.ReWrite();
+				Cfg.eDifficulty = difficulty;
+				Cfg.eCoverFireType = coverFire;
+				Cfg.ePlayType = playType;
+				f.ToMainMenu();
+			}
+		}
+
+		[Fact]
+		public void Practice_Stage1Clear_GoesBackToTheMainMenu()
+		{
+			EDifficulty difficulty = Cfg.eDifficulty;
+			ECoverFireType coverFire = Cfg.eCoverFireType;
+			EPlayType playType = Cfg.ePlayType;
+			FastStage1(true);
+			try
+			{
+				Assert.Equal(ELv._03ChapterSelect_01, f.Choose(3));
+				Assert.Equal(ELv._03ChapterSelect_02, Pick(1));	// normal: its stage 1 is open from the first start
+				Assert.Equal(ELv._03ChapterSelect_03, Pick(1));
+				Assert.Equal(ELv.G1, Pick(1));
+
+				ClearStage1();
+				Assert.Equal(ELv.MainMenu, Cfg.eLv);
+			}
+			finally
+			{
+				FastStage1(false);
+				Cfg.eDifficulty = difficulty;
+				Cfg.eCoverFireType = coverFire;
+				Cfg.ePlayType = playType;
+				f.ToMainMenu();
+			}
+		}
+
+		/// <summary>
+		/// Picks item N (S moves down, Enter chooses) of the menu screen on show once it takes keys:
+		/// each fades in, then waits Cfg.Delay_Continue, about 90 frames in all. Returns the screen
+		/// it leads to.
+		/// </summary>
+		ELv Pick(int item)
+		{
+			ELv on = Cfg.eLv;
+			f.RunFrames(100);
+			for (int i = 1; i < item; i++) f.Press(Keys.S);
+			f.Press(Keys.Enter);
+			f.RunUntil(() => Cfg.eLv != on, 60);
+			return Cfg.eLv;
+		}
+
+		/// <summary>
+		/// Plays stage 1 to its clear with J held seven frames in eight: held, it fires; each fresh
+		/// press moves the closing dialogue on (but starts its second talk over, which then ends on
+		/// its timer, so presses are kept apart). Each frame runs as the game loop runs it, with
+		/// FrameworkDispatcher.Update first: it hands finished sounds back, and without it a fight
+		/// runs out of sound instances.
+		/// </summary>
+		void ClearStage1()
+		{
+			for (int i = 0; i < 5000 && Cfg.eLv == ELv.G1; i++)
+			{
+				if (i % 8 == 0) f.Hold(); else f.Hold(Keys.J);
+				FrameworkDispatcher.Update();
+				f.Frame();
+			}
+			f.Hold();
+		}
+
+		static readonly FieldInfo[] hp = typeof(Hp).GetFields(BindingFlags.Public | BindingFlags.Static);
+		object[] hpBefore;
+
+		/// <summary>
+		/// The first commit's debug switches that make a stage 1 clear short: the stage starts at
+		/// its boss, the player can't be hit and the boss has a 30th of its HP. IsEn_DemoBossLowHp
+		/// only takes effect in Game1's constructor (Hp.SetBossLowHp), so that call is made here
+		/// and Hp's values are put back from a copy.
+		/// </summary>
+		void FastStage1(bool on)
+		{
+			Cfg.IsEn_DemoFastStagePass = on;
+			Cfg.IsEn_Braver无敌 = on;
+			if (on)
+			{
+				hpBefore = Array.ConvertAll(hp, x => x.GetValue(null));
+				Hp.SetBossLowHp(true);
+			}
+			else for (int i = 0; i < hp.Length; i++) hp[i].SetValue(null, hpBefore[i]);
+		}
+	}
+}
