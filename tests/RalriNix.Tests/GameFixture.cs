@@ -39,13 +39,15 @@ namespace RalriNix.Tests
 
 		/// <summary>
 		/// One frame: the first runs Initialize and LoadContent as the game loop does; the others
-		/// call Update then Draw with the game's fixed step (0.01666 s), without waiting for the clock.
+		/// run as the loop runs them (FrameworkDispatcher.Update, which hands finished sounds back,
+		/// then Update and Draw) with the game's fixed step (0.01666 s), without waiting for the clock.
 		/// </summary>
 		public void Frame()
 		{
 			if (!started) { Game.RunOneFrame(); started = true; return; }
 			total += Game.TargetElapsedTime;
 			var t = new GameTime(total, Game.TargetElapsedTime);
+			FrameworkDispatcher.Update();
 			update.Invoke(Game, new object[] { t });
 			draw.Invoke(Game, new object[] { t });
 		}
