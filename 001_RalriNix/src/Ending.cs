@@ -272,15 +272,15 @@ namespace RalriNix
                 this.DrawIcon(this.icon妹2);
             }
             /// <summary>
-            /// A single 2.8 second timer keeps counting across the lines and is never reset here. A
-            /// J press also re-inits talk2 itself.
+            /// A single 2.8 second timer moves the lines on; a J press moves on one line and starts
+            /// the timer again, as talk3 does.
             /// </summary>
             private void DrawSub_Step4_Talk2_Keyboard()
             {
                 if (this.ottTalk2.Update(Cfg.ItvPlus)) this.talk2.talkStep++;
 
                 if (this.isFirstRun_ForTalk) if (!_00_Hlp.InputChk.IsJ) this.isFirstRun_ForTalk = false;
-                if (!this.isFirstRun_ForTalk) if (_00_Hlp.InputChk.IsJ) { this.talk2.talkStep++; this.isFirstRun_ForTalk = true; this.talk2.Init(); }
+                if (!this.isFirstRun_ForTalk) if (_00_Hlp.InputChk.IsJ) { this.talk2.talkStep++; this.isFirstRun_ForTalk = true; this.ottTalk2.Init(); }
 
                 switch (this.talk2.talkStep)
                 {

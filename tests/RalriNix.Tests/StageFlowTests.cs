@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using AldeRen;
-using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Steamworks;
 using Xunit;
@@ -95,18 +94,14 @@ namespace RalriNix.Tests
 		}
 
 		/// <summary>
-		/// Plays stage 1 to its clear with J held seven frames in eight: held, it fires; each fresh
-		/// press moves the closing dialogue on (but starts its second talk over, which then ends on
-		/// its timer, so presses are kept apart). Each frame runs as the game loop runs it, with
-		/// FrameworkDispatcher.Update first: it hands finished sounds back, and without it a fight
-		/// runs out of sound instances.
+		/// Plays stage 1 to its clear with J pressed every other frame: held, it fires; each fresh
+		/// press moves the closing dialogue on.
 		/// </summary>
 		void ClearStage1()
 		{
 			for (int i = 0; i < 5000 && Cfg.eLv == ELv.G1; i++)
 			{
-				if (i % 8 == 0) f.Hold(); else f.Hold(Keys.J);
-				FrameworkDispatcher.Update();
+				if (i % 2 == 0) f.Hold(); else f.Hold(Keys.J);
 				f.Frame();
 			}
 			f.Hold();
