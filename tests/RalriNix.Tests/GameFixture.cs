@@ -106,6 +106,32 @@ namespace RalriNix.Tests
 			return Cfg.eLv;
 		}
 
+		/// <summary>
+		/// Runs a test that plays from the menus; then back on the main menu, and what the menus
+		/// chose and play wrote to the save are put back, so that the next test starts as this one did.
+		/// </summary>
+		public void Playing(Action test)
+		{
+			var log = Game1.logMgr;
+			string line0 = log.line0;
+			EDifficulty difficulty = Cfg.eDifficulty;
+			ECoverFireType coverFire = Cfg.eCoverFireType;
+			EPlayType playType = Cfg.ePlayType;
+			EBombType bomb = Cfg.eBombType;
+			try { test(); }
+			finally
+			{
+				ToMainMenu();	// also gives back the lives and continues
+				Cfg.eDifficulty = difficulty;
+				Cfg.eCoverFireType = coverFire;
+				Cfg.ePlayType = playType;
+				Cfg.eBombType = bomb;
+				log.line0 = line0;
+				log.ReWrite();
+				log.Refresh_Menu_Status();
+			}
+		}
+
 		public void Dispose() { Hold(); Game.Dispose(); }
 	}
 

@@ -13,50 +13,35 @@ namespace RalriNix.Tests
 		[Fact]
 		public void Stage2_FirstWave_ThePlayersShotDestroysAnEnemy()
 		{
-			f.ToMainMenu();
-			var log = Game1.logMgr;
 			var menu = Game1.UI.menuMain;
-			string line0 = log.line0;
-			EDifficulty difficulty = Cfg.eDifficulty;
-			ECoverFireType coverFire = Cfg.eCoverFireType;
-			EPlayType playType = Cfg.ePlayType;
-			EBombType bombType = Cfg.eBombType;
 			Cfg.IsEn_Braver无敌 = true;
 			try
 			{
-				log.解锁Practice_N_G2();	// as clearing stage 1 on Normal does
+				f.Playing(() =>
+				{
+					Game1.logMgr.解锁Practice_N_G2();	// as clearing stage 1 on Normal does
 
-				// Stage select: Normal, Radiation, then Stage 2 (one step down).
-				Assert.Equal(ELv._03ChapterSelect_01, f.Choose(3));
-				Pick(menu.menu_chptSel1.key, ELv._03ChapterSelect_02);
-				Pick(menu.menu_chptSel2.key, ELv._03ChapterSelect_03);
-				Assert.True(f.RunUntil(() => !menu.menu_chptSel3.key.isFirstRun));
-				f.Press(Keys.S);
-				Pick(menu.menu_chptSel3.key, ELv.G2);
+					// Stage select: Normal, Radiation, then Stage 2 (one step down).
+					Assert.Equal(ELv._03ChapterSelect_01, f.Choose(3));
+					Pick(menu.menu_chptSel1.key, ELv._03ChapterSelect_02);
+					Pick(menu.menu_chptSel2.key, ELv._03ChapterSelect_03);
+					Assert.True(f.RunUntil(() => !menu.menu_chptSel3.key.isFirstRun));
+					f.Press(Keys.S);
+					Pick(menu.menu_chptSel3.key, ELv.G2);
 
-				// The opening talk moves on only when J is let go and pressed again.
-				var play = Game1.UI.playG2;
-				int n = 0;
-				Assert.True(f.RunUntil(() => { if (n++ % 4 < 2) f.Hold(Keys.J); else f.Hold(); return play.talk.GetIsLast1; }, 1200));
+					// The opening talk moves on only when J is let go and pressed again.
+					var play = Game1.UI.playG2;
+					int n = 0;
+					Assert.True(f.RunUntil(() => { if (n++ % 4 < 2) f.Hold(Keys.J); else f.Hold(); return play.talk.GetIsLast1; }, 1200));
 
-				// J held fires. Until the stage is totalled the running score is its hit score alone
-				// (ToMainMenu cleared stage 1's).
-				f.Hold(Keys.J);
-				Assert.True(f.RunUntil(() => Game1.score.GetInt > 0, 600));
-				Assert.False(play.wave.GetIsOver_eny0);	// still the first wave
+					// J held fires. Until the stage is totalled the running score is its hit score alone
+					// (Choose went through ToMainMenu, which cleared stage 1's).
+					f.Hold(Keys.J);
+					Assert.True(f.RunUntil(() => Game1.score.GetInt > 0, 600));
+					Assert.False(play.wave.GetIsOver_eny0);	// still the first wave
+				});
 			}
-			finally
-			{
-				f.ToMainMenu();
-				Cfg.IsEn_Braver无敌 = false;
-				Cfg.eDifficulty = difficulty;
-				Cfg.eCoverFireType = coverFire;
-				Cfg.ePlayType = playType;
-				Cfg.eBombType = bombType;
-				log.line0 = line0;
-				log.ReWrite();
-				log.Refresh_Menu_Status();
-			}
+			finally { Cfg.IsEn_Braver无敌 = false; }
 		}
 
 		/// <summary>

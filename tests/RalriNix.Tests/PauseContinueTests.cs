@@ -77,22 +77,12 @@ namespace RalriNix.Tests
 		/// </summary>
 		void InPlay(Action test)
 		{
-			EDifficulty difficulty = Cfg.eDifficulty;
-			ECoverFireType coverFire = Cfg.eCoverFireType;
-			EBombType bomb = Cfg.eBombType;
-			try
+			f.Playing(() =>
 			{
 				Assert.Equal(ELv._01Arc_01, f.Choose(1));
 				PressUntil(Keys.J, () => Game1.UI.playG1.talk.GetIsLast1);
 				test();
-			}
-			finally
-			{
-				f.ToMainMenu();	// also gives back the lives and continues
-				Cfg.eDifficulty = difficulty;
-				Cfg.eCoverFireType = coverFire;
-				Cfg.eBombType = bomb;
-			}
+			});
 		}
 
 		// Menus and talk take a key only after a short wait: press it until it is taken.

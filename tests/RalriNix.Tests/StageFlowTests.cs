@@ -16,13 +16,7 @@ namespace RalriNix.Tests
 		[Fact]
 		public void Arcade_MenuChoicesCarryIntoStage1_AndItsClearGoesOnToStage2()
 		{
-			var log = Game1.logMgr;
-			string line0 = log.line0;
-			EDifficulty difficulty = Cfg.eDifficulty;
-			ECoverFireType coverFire = Cfg.eCoverFireType;
-			EPlayType playType = Cfg.ePlayType;
-			FastStage1(true);
-			try
+			FastStage1(() =>
 			{
 				// An arcade clear is only reached through these menus, so the two make one test.
 				// Stage 1 is set up on the way back to the main menu, so the switches go on first.
@@ -38,27 +32,13 @@ namespace RalriNix.Tests
 				ClearStage1();
 				Assert.Equal(ELv.G2, Cfg.eLv);
 				Assert.Contains("ACHV_2_0", SteamUserStats.Achieved);
-			}
-			finally
-			{
-				FastStage1(false);
-				log.line0 = line0;	// the clear unlocked stage 2 practice in the save
-				log.ReWrite();
-				Cfg.eDifficulty = difficulty;
-				Cfg.eCoverFireType = coverFire;
-				Cfg.ePlayType = playType;
-				f.ToMainMenu();
-			}
+			});
 		}
 
 		[Fact]
 		public void Practice_Stage1Clear_GoesBackToTheMainMenu()
 		{
-			EDifficulty difficulty = Cfg.eDifficulty;
-			ECoverFireType coverFire = Cfg.eCoverFireType;
-			EPlayType playType = Cfg.ePlayType;
-			FastStage1(true);
-			try
+			FastStage1(() =>
 			{
 				Assert.Equal(ELv._03ChapterSelect_01, f.Choose(3));
 				Assert.Equal(ELv._03ChapterSelect_02, Pick(1));	// normal: its stage 1 is open from the first start
@@ -67,15 +47,7 @@ namespace RalriNix.Tests
 
 				ClearStage1();
 				Assert.Equal(ELv.MainMenu, Cfg.eLv);
-			}
-			finally
-			{
-				FastStage1(false);
-				Cfg.eDifficulty = difficulty;
-				Cfg.eCoverFireType = coverFire;
-				Cfg.ePlayType = playType;
-				f.ToMainMenu();
-			}
+			});
 		}
 
 		/// <summary>
@@ -108,24 +80,27 @@ namespace RalriNix.Tests
 		}
 
 		static readonly FieldInfo[] hp = typeof(Hp).GetFields(BindingFlags.Public | BindingFlags.Static);
-		object[] hpBefore;
 
 		/// <summary>
 		/// The first commit's debug switches that make a stage 1 clear short: the stage starts at
 		/// its boss, the player can't be hit and the boss has a 30th of its HP. IsEn_DemoBossLowHp
 		/// only takes effect in Game1's constructor (Hp.SetBossLowHp), so that call is made here
-		/// and Hp's values are put back from a copy.
+		/// and Hp's values are put back from a copy. The test plays as f.Playing runs it (the clear
+		/// unlocks the next stage's practice in the save, which it puts back).
 		/// </summary>
-		void FastStage1(bool on)
+		void FastStage1(Action test)
 		{
-			Cfg.IsEn_DemoFastStagePass = on;
-			Cfg.IsEn_Braver无敌 = on;
-			if (on)
+			object[] hpBefore = Array.ConvertAll(hp, x => x.GetValue(null));
+			Cfg.IsEn_DemoFastStagePass = true;
+			Cfg.IsEn_Braver无敌 = true;
+			Hp.SetBossLowHp(true);
+			try { f.Playing(test); }
+			finally
 			{
-				hpBefore = Array.ConvertAll(hp, x => x.GetValue(null));
-				Hp.SetBossLowHp(true);
+				Cfg.IsEn_DemoFastStagePass = false;
+				Cfg.IsEn_Braver无敌 = false;
+				for (int i = 0; i < hp.Length; i++) hp[i].SetValue(null, hpBefore[i]);
 			}
-			else for (int i = 0; i < hp.Length; i++) hp[i].SetValue(null, hpBefore[i]);
 		}
 	}
 }
