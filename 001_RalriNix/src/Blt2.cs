@@ -251,7 +251,7 @@ namespace RalriNix
                     {
                         for (int j = 0; j < BNum; j++) Draw_Sub1_MovBlt(i, j, spdMin);
                     }
-                    else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < BgTimesLmt2)
+                    else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < fBGTimesDelayLmt[i] + BgTimesLmt2)
                     {
                         for (int j = 0; j < BNum; j++) Draw_Sub1_MovBlt(i, j, spd2);
                     }
