@@ -282,8 +282,8 @@ namespace RalriNix._00_Hlp.Boss
             // Places the four aura points at fixed offsets around the boss.
             for (int i = 0; i < v2APosAmend.Length; i++)
             {
-                v2APos[i].X = pBoss.X + v2APosAmend[i].X * Res.W;
-                v2APos[i].Y = pBoss.Y + v2APosAmend[i].Y * Res.H;
+                v2APos[i].X = pBoss.X + v2APosAmend[i].X;
+                v2APos[i].Y = pBoss.Y + v2APosAmend[i].Y;
             }
         }
 
@@ -466,7 +466,7 @@ namespace RalriNix._00_Hlp.Boss
             {
                 if (FBossPosY < fDownMax15)
                 {
-                    BossTurnDown15(MovTimeHlp.TElps);
+                    BossTurnDown15(Cfg.ItvPlus);
                 }
                 else
                 {
