@@ -51,8 +51,8 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
 
         EnyBreaksRanDirHlp breakRanDirHlp = new EnyBreaksRanDirHlp();
         /// <summary>
-        /// This resets the effect for a new wreck. Init_爆炸1 appends five entries to each list
-        /// rather than replacing them, and the draw methods only ever index 0 to 4.
+        /// This resets the effect for a new wreck. Init_爆炸1 clears each list and refills it
+        /// with five fresh entries, and the draw methods only ever index 0 to 4.
         /// </summary>
         public void Init()
         {
@@ -78,6 +78,12 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
         }
         void Init_爆炸1()
         {
+            this.pFire.Clear();
+            this.ListBezierPath.Clear();
+            this.ListBezierTime.Clear();
+            this.ListIsBezierOver.Clear();
+            this.ListPBezier.Clear();
+            this.ListBezierTimePrm.Clear();
             for (var c = 0; c < Eny_FAEff_2.Count; c++)
             {
                 // The marker 9999,9999 tells the draw methods that the burst points are still
@@ -150,7 +156,7 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
             // The early exit needs both conditions: the flame flag is set and the relevant spark
             // trail has run out. The trails finish after the flames, so the sparks keep drawing
             // for a while after the sprites stop. For 虎雷_1_2 the check uses trail 4; for the other
-            // types it uses trail _c - 1, so _c must be 1 to 5 here.
+            // types it uses trail _c - 1, with _c above 5 taken as 5.
             if (this.IsOver_EnyBreakFlame)
             {
                 if (_brk == AldeRen.EBrkType.爆3_Toraiki_1_2)
@@ -160,7 +166,7 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
                 }
                 else
                 {
-                    if (this.ListIsBezierOver[_c - 1])
+                    if (this.ListIsBezierOver[System.Math.Min(_c, Eny_FAEff_2.Count) - 1])
                         return;
                 }
             }
@@ -675,9 +681,9 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
         public void Draw()
         {
             if (this.IsOver) return;
-            // After the scale snaps to zero, Draw returns here on every later call before any
-            // other work.
-            if (this.Scale == 0) return;
+            // After the scale snaps to zero, the effect is marked finished and Draw returns here
+            // before any other work.
+            if (this.Scale == 0) { this.IsOver = true; return; }
 
             if (Fa.CrtFrm < Fa.FrmCount - 1)
             {
@@ -710,7 +716,7 @@ namespace RalriNix._00_Hlp.BreakCtrl_Eny
             }
             else
             {
-                // The finished flag is set only when the frame animation reaches its last frame.
+                // The finished flag is also set when the frame animation reaches its last frame.
                 this.IsOver = true;
             }
         }
