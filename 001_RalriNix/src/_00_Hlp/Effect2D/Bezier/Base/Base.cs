@@ -28,10 +28,9 @@ namespace RalriNix._00_Hlp.Effect2D.Bezier.Base
 
             tSquared = _t * _t;
             tCubed = tSquared * _t;
-            // The cubic term is multiplied by Res.W and the square term divided by it, so this
-            // equals the plain cubic only when Res.W is 1.
-            result.X = ax * tCubed * HelperSystem.Res.W + bx * tSquared / HelperSystem.Res.W + cx * _t + _cp[0].X;
-            result.Y = ay * tCubed * HelperSystem.Res.W + by * tSquared / HelperSystem.Res.W + cy * _t + _cp[0].Y;
+            // Evaluate the plain cubic at _t.
+            result.X = ax * tCubed + bx * tSquared + cx * _t + _cp[0].X;
+            result.Y = ay * tCubed + by * tSquared + cy * _t + _cp[0].Y;
             return result;
         }
 
