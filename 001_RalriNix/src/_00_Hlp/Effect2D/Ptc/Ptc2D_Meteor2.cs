@@ -12,10 +12,10 @@ namespace RalriNix._00_Hlp.Effect2D.Ptc
     public class Ptc2D_Meteor2
     {
         /// <summary>
-        /// This limit is static, so every Ptc2D_Meteor2 shares it; the last instance to run
-        /// UpdateBPCountLmt decides how many body points all of them draw.
+        /// This limit belongs to each Ptc2D_Meteor2; its own UpdateBPCountLmt decides how many
+        /// body points it draws.
         /// </summary>
-        private static int intBPCountLmt = 0;
+        private int intBPCountLmt = 0;
 
         float fTimePrm = 0;
         float fTimePrmItv = 0.005f;
