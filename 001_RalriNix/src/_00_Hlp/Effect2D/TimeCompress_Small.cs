@@ -95,14 +95,14 @@ namespace RalriNix._00_Hlp.Effect2D
             Update_IsStartCheck();
         }
         /// <summary>
-        /// Ring i starts once ring i-1 has shrunk into (0.06, 0.08], so every ring trails the one
+        /// Ring i starts once ring i-1 has shrunk to 0.08 or below, so every ring trails the one
         /// before it.
         /// </summary>
         private void Update_IsStartCheck()
         {
             for (int i = 1; i < num; i++)
                 if (!listIsStart[i])
-                    if (scaleLmt3 < listScale[i - 1] && listScale[i - 1] <= scaleLmt2) listIsStart[i] = true;
+                    if (listScale[i - 1] <= scaleLmt2) listIsStart[i] = true;
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace RalriNix._00_Hlp.Effect2D
         {
             for (int i = 1; i < num; i++)
                 if (!listIsStart[i])
-                    if (scaleLmt3 > listScale[i - 1] && listScale[i - 1] <= scaleLmt2) listIsStart[i] = true;
+                    if (scaleLmt3 < listScale[i - 1]) listIsStart[i] = true;
         }
 
         private float Update_ScaleUpdate(float _scale)
