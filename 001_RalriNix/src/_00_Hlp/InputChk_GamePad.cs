@@ -74,9 +74,10 @@ namespace RalriNix._00_Hlp
             }
             finally
             {
-                // Runs after every attempt that passes the cap check, success or failure, so the
-                // cap counts total attempts, not errors.
-                ++errCount;
+                // Runs after every attempt that passes the cap check; only attempts that leave no
+                // state are counted, and a good poll clears the count, so the cap counts errors in
+                // a row.
+                if (state == null) ++errCount; else errCount = 0;
             }
         }
 
