@@ -177,7 +177,7 @@ namespace RalriNix._00_Hlp.Score
             }
         }
         /// <summary>
-        /// The running score is cumulative: a stage reports its own total and hit plus those of all
+        /// The running score is cumulative: a stage reports its own score plus those of all
         /// earlier stages.
         /// </summary>
         public string GetStr
@@ -215,20 +215,21 @@ namespace RalriNix._00_Hlp.Score
         #endregion
         #region G过渡
         /// <summary>
-        /// Hit is counted both inside total and again here, so once a stage total exists its hits
-        /// count twice.
+        /// Hit is already inside total, so a stage counts its total once it exists and its hits
+        /// until then.
         /// </summary>
-        string GetStr_G1 { get { return (g1.total + g1.hit).ToString(); } }
-        string GetStr_G2 { get { return (g1.total + g1.hit + g2.total + g2.hit).ToString(); } }
-        string GetStr_G3 { get { return (g1.total + g1.hit + g2.total + g2.hit + g3.total + g3.hit).ToString(); } }
-        string GetStr_G4 { get { return (g1.total + g1.hit + g2.total + g2.hit + g3.total + g3.hit + g4.total + g4.hit).ToString(); } }
-        string GetStr_G4L { get { return (g1.total + g1.hit + g2.total + g2.hit + g3.total + g3.hit + g4.total + g4.hit + g4L.total + g4L.hit).ToString(); } }
+        static long Cur(model _m) { return _m.total != 0 ? _m.total : _m.hit; }
+        string GetStr_G1 { get { return GetInt_G1.ToString(); } }
+        string GetStr_G2 { get { return GetInt_G2.ToString(); } }
+        string GetStr_G3 { get { return GetInt_G3.ToString(); } }
+        string GetStr_G4 { get { return GetInt_G4.ToString(); } }
+        string GetStr_G4L { get { return GetInt_G4L.ToString(); } }
         string GetStr_All { get { return GetStr_G4L; } }
-        long GetInt_G1 { get { return (g1.total + g1.hit); } }
-        long GetInt_G2 { get { return (g1.total + g1.hit + g2.total + g2.hit); } }
-        long GetInt_G3 { get { return (g1.total + g1.hit + g2.total + g2.hit + g3.total + g3.hit); } }
-        long GetInt_G4 { get { return (g1.total + g1.hit + g2.total + g2.hit + g3.total + g3.hit + g4.total + g4.hit); } }
-        long GetInt_G4L { get { return (g1.total + g1.hit + g2.total + g2.hit + g3.total + g3.hit + g4.total + g4.hit + g4L.total + g4L.hit); } }
+        long GetInt_G1 { get { return Cur(g1); } }
+        long GetInt_G2 { get { return Cur(g1) + Cur(g2); } }
+        long GetInt_G3 { get { return Cur(g1) + Cur(g2) + Cur(g3); } }
+        long GetInt_G4 { get { return Cur(g1) + Cur(g2) + Cur(g3) + Cur(g4); } }
+        long GetInt_G4L { get { return Cur(g1) + Cur(g2) + Cur(g3) + Cur(g4) + Cur(g4L); } }
         long GetInt_All { get { return GetInt_G4L; } }
         #endregion
         #region 初始化
