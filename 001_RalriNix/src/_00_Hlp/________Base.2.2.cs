@@ -48,8 +48,8 @@ namespace RalriNix._00_Hlp
             // rather than Cfg.ItvPlus.
             if (this.ott_Begin.Update(Cfg.ItvPlus))
             {
-                // The last step can take alpha below zero before the clamp, so the byte cast may
-                // wrap on that frame.
+                // The last step can take alpha below zero before the clamp, so the value is kept
+                // at or above zero for the byte cast.
                 if (cAPrm >= 0)
                 {
                     cAPrm -= MovTimeHlp.TElps * cAPrmDe;
@@ -61,7 +61,7 @@ namespace RalriNix._00_Hlp
                 }
             }
 
-            c.A = (byte)cAPrm;
+            c.A = (byte)MathHelper.Max(cAPrm, 0);
             _sb.Draw(t._01Texture, Res.ScrCenter, t._02Rec, c, 0, t._03Center, scale, SpriteEffects.None, 0);
         }
     }
