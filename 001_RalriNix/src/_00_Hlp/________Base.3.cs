@@ -35,8 +35,8 @@ namespace RalriNix._00_Hlp
         {
             if (isOver) return;
 
-            // Alpha may pass 255 for one frame before it is clamped, and the byte cast then wraps,
-            // so that frame can flash near-transparent.
+            // Alpha may pass 255 for one frame before it is clamped; the value is capped at 255
+            // before the byte cast for that frame.
             if (cAPrm <= 255)
             {
                 // Rate is cAPrmDe alpha units per unit of Cfg.ItvPlus, scaled by _spdRatio; at 93
@@ -49,7 +49,7 @@ namespace RalriNix._00_Hlp
                 isOver = true;
             }
 
-            c.A = (byte)cAPrm;
+            c.A = (byte)MathHelper.Min(cAPrm, 255);
             _sb.Draw(t._01Texture, Res.ScrCenter, t._02Rec, c, 0, t._03Center, scale, SpriteEffects.None, 0);
         }
     }
