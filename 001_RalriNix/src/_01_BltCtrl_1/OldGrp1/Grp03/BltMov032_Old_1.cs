@@ -55,9 +55,9 @@ namespace RalriNix._01_BltCtrl_1.OldGrp1.Grp03
     {
       for (int i = 0; i < intBGNum; i++)
       {
-        // Bullet i starts once the shared clock fTimes[0] passes i times 0.01; only bullet 0
+        // Bullet i starts once the shared clock fTimes[0] reaches i times 0.01; only bullet 0
         // drives this clock, and it pauses while the enemy is dead or off screen.
-        if (fTimes[0] > i * itv)
+        if (fTimes[0] >= i * itv)
         {
           if (!_isHp0 && !_isOutScreen) fTimes[i] += AldeRen.MovTimeHlp.TElps * fSpdPrm;
 
