@@ -69,6 +69,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp1.Grp04
 
             for (int j = 0; j < intGroupCount; j++)
             {
+                vector2Pos[i, j] = Vector2.Zero;
                 vector2RanPos[i, j].X = AldeRen.RanHlp.Flt(-8f, 8f);
                 vector2RanPos[i, j].Y = AldeRen.RanHlp.Flt(-8f, 8f);
                 // Speed factors from 1 to 1.05 make bullets in a ring drift slightly apart as it
