@@ -44,7 +44,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             fRoTimes[0, 1] = 350 + c2;
             fRoTimes[0, 2] = 350 + c4;
             fRoTimes[0, 3] = 350 + c6;
-            fRoTimes[0, 4] = 350 - c8;
+            fRoTimes[0, 4] = 350 + c8;
             fRoTimes[0, 5] = 350 - c2;
             fRoTimes[0, 6] = 350 - c4;
             fRoTimes[0, 7] = 350 - c6;
@@ -55,7 +55,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             fRoTimes[1, 1] = 350 + c2 + 900;
             fRoTimes[1, 2] = 350 + c4 + 900;
             fRoTimes[1, 3] = 350 + c6 + 900;
-            fRoTimes[1, 4] = 350 - c8 + 900;
+            fRoTimes[1, 4] = 350 + c8 + 900;
             fRoTimes[1, 5] = 350 - c2 + 900;
             fRoTimes[1, 6] = 350 - c4 + 900;
             fRoTimes[1, 7] = 350 - c6 + 900;
@@ -64,7 +64,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             fRoTimes[2, 1] = 350 + c2 + 1800;
             fRoTimes[2, 2] = 350 + c4 + 1800;
             fRoTimes[2, 3] = 350 + c6 + 1800;
-            fRoTimes[2, 4] = 350 - c8 + 1800;
+            fRoTimes[2, 4] = 350 + c8 + 1800;
             fRoTimes[2, 5] = 350 - c2 + 1800;
             fRoTimes[2, 6] = 350 - c4 + 1800;
             fRoTimes[2, 7] = 350 - c6 + 1800;
@@ -73,7 +73,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             fRoTimes[3, 1] = 350 + c2 + 2700;
             fRoTimes[3, 2] = 350 + c4 + 2700;
             fRoTimes[3, 3] = 350 + c6 + 2700;
-            fRoTimes[3, 4] = 350 - c8 + 2700;
+            fRoTimes[3, 4] = 350 + c8 + 2700;
             fRoTimes[3, 5] = 350 - c2 + 2700;
             fRoTimes[3, 6] = 350 - c4 + 2700;
             fRoTimes[3, 7] = 350 - c6 + 2700;
