@@ -32,8 +32,8 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             int c4 = 130;
             int c6 = 195;
             int c8 = 260;
-            // 600 + 450 starts arm 0 at 105 degrees; arm 3 reaches 600 + 195 + 2700 + 450 = 3945
-            // at most.
+            // 600 + 450 starts arm 0 at 105 degrees; arm 3 starts above 3599 are wrapped by
+            // subtracting 3600.
             fRoTimes[0, 0] = 600 + 450;
             fRoTimes[0, 1] = 600 + c2 + 450;
             fRoTimes[0, 2] = 600 + c4 + 450;
@@ -50,10 +50,10 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             fRoTimes[2, 2] = 600 + c4 + 1800 + 450;
             fRoTimes[2, 3] = 600 + c6 + 1800 + 450;
             fRoTimes[2, 4] = 600 - c8 + 1800 + 450;
-            fRoTimes[3, 0] = 600 + 2700 + 450;
-            fRoTimes[3, 1] = 600 + c2 + 2700 + 450;
-            fRoTimes[3, 2] = 600 + c4 + 2700 + 450;
-            fRoTimes[3, 3] = 600 + c6 + 2700 + 450;
+            fRoTimes[3, 0] = 600 + 2700 + 450 - 3600;
+            fRoTimes[3, 1] = 600 + c2 + 2700 + 450 - 3600;
+            fRoTimes[3, 2] = 600 + c4 + 2700 + 450 - 3600;
+            fRoTimes[3, 3] = 600 + c6 + 2700 + 450 - 3600;
             fRoTimes[3, 4] = 600 - c8 + 2700 + 450;
 
             for (int i = 0; i < v2Pos.GetLength(0); i++)
@@ -94,8 +94,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                         for (int j = 0; j < fRoTimes.GetLength(1); j++)
                         {
                             fRoTimes[i, j] += MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * intRoSpd;
-                            // Angles above 3599 reset to 0 on the first frame, before any bullet
-                            // is launched, so the 3945 start never reaches the table.
+                            // Angles above 3599 reset to 0.
                             if (fRoTimes[i, j] > 3599) fRoTimes[i, j] = 0;
                         }
                     }
