@@ -94,7 +94,13 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             }
 
             //画面外の場合はなにもせず終了
-            if (v2BRPos[intGroupNum, 0].Y > 600f)
+            bool blnAllOut = true;
+            for (int i = 0; i < intRBNum; i++)
+            {
+                if (v2BRPos[intGroupNum, i].Y <= 600f)
+                    blnAllOut = false;
+            }
+            if (blnAllOut)
                 return;
 
             for (int i = 0; i < intRBNum; i++)
