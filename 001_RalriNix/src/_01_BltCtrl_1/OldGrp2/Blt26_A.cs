@@ -195,7 +195,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                     // i < 10.
                     for (int i = 0; i < intBulletCount; i++)
                     {
-                        if (Game1.BossPtc.PBoss.X - v2StartPos[intGroupNum].Y > i * itv)
+                        if (Game1.BossPtc.PBoss.Y - v2StartPos[intGroupNum].Y > i * itv)
                         {
                             // The zero check stops a bullet from being placed twice, so it keeps
                             // moving after release instead of snapping back to the boss.
