@@ -133,7 +133,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                     InitBullet(i);
                     MoveBulletShort(i);
                 }
-                else if (fTimes > fLongMovParam * (i + 1) && fTimes < fLongMovParam * (i + 1))
+                else if (fTimes > fLongMovParam * (i + 1))
                 {
                     MoveBulletLong(i);
                 }
@@ -158,7 +158,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                 // are out, because i * 1.3 < 6.5 only for i < 5.
                 for (int i = 0; i < intBulletCount; i++)
                 {
-                    if (Game1.BossPtc.PBoss.X - v2StartPos[intGroupNum].Y > i * itv)
+                    if (Game1.BossPtc.PBoss.Y - v2StartPos[intGroupNum].Y > i * itv)
                     {
                         // The zero check keeps already-released bullets from being reset to the
                         // boss position.
