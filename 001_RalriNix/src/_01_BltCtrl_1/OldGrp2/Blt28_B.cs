@@ -96,8 +96,8 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
         {
             if (intBulletGroup == -1)
                 return;
-            // All 40 groups are stepped every frame, including groups not yet released; their
-            // radius grows from the start.
+            // All 40 groups are checked every frame; only released groups are stepped, so their
+            // radius grows from the release.
             for (int i = 0; i < 40; i++)
             {
                  // A group takes the turret positions only on the frame its number first shows up,
@@ -115,7 +115,8 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                 }
                 #region 移动
                 // 第i批弹幕移动
-                DrawBullet(i);
+                if (isDraw[i])
+                    DrawBullet(i);
                 #endregion
             }
             #region 碰撞
