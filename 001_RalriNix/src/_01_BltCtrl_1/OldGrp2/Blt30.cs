@@ -118,7 +118,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                     // The end test only looks at the last left group's first bullet, at degree
                     // 320. It has not started yet, so its speed is 0 and the test stays false
                     // until it moves.
-                    if (AldeRen.Cir.c0360.y[0] * floatSpeedLeft[intBigGroupCount - 1] * floatSpeedAmendLeft[intBigGroupCount - 1, 0] 
+                    if (AldeRen.Cir.c0360.y[intStartLeft] * floatSpeedLeft[intBigGroupCount - 1] * floatSpeedAmendLeft[intBigGroupCount - 1, 0] 
                         + vector2PosAmendLeft[intBigGroupCount - 1, 0].Y + intY > 700f)
                     {
                         isOver = true;
