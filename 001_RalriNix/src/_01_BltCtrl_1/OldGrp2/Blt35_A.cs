@@ -335,9 +335,9 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                 if (fLaserCTime < fLaserCTimeLimit)
                 {
                     fLaserCTime += AldeRen.MovTimeHlp.TElps * 40;
-                    // The cast stays below 256 because the check above leaves at most one step of
-                    // overshoot past 255. A very large frame time could push it to 256 or more.
-                    drawBLaser(v2ArrowPos[intGroupNum, i], intTempRo[intGroupNum, i], cBLaser[(int)fLaserCTime]);
+                    // The check above leaves up to one step of overshoot past 255, so the index
+                    // is capped at 255.
+                    drawBLaser(v2ArrowPos[intGroupNum, i], intTempRo[intGroupNum, i], cBLaser[Math.Min((int)fLaserCTime, 255)]);
                 }
             }
         }
