@@ -103,18 +103,18 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             }
             
             // Heading offset of 8 steps in the 32-entry table; for j = 25, 25 + 8 = 33 wraps to 33
-            // - 31 = 2.
+            // - 32 = 1.
             intTemp = j + 8;
-            if (intTemp > 31) intTemp -= 31;
+            if (intTemp > 31) intTemp -= 32;
             Pos2_L[i, j, k].X += Cir.c0032.x[intTemp] * MovTimeHlp.TElps * spd * 1.5f;///1.5是为了补偿spd2(1.5是由于移动s时会误差导致显示的有些断层，线并非相连)
             Pos2_L[i, j, k].Y += Cir.c0032.y[intTemp] * MovTimeHlp.TElps * spd; 
 
             Game1.Ctt.cShot.DrawSmall红(Pos2_L[i, j, k], Game1.sbBltA);
             Game1.coll._04x04_ForBraver(Pos2_L[i, j, k]);
 
-            // Mirror offset; for j = 3, 3 - 8 = -5 wraps to -5 + 31 = 26.
+            // Mirror offset; for j = 3, 3 - 8 = -5 wraps to -5 + 32 = 27.
             intTemp = j - 8;
-            if (intTemp < 0) intTemp += 31;
+            if (intTemp < 0) intTemp += 32;
 
             Pos2_R[i, j, k].X += Cir.c0032.x[intTemp] * MovTimeHlp.TElps * spd * 1.5f;///1.5是为了补偿spd2(1.5是由于移动s时会误差导致显示的有些断层，线并非相连)
             Pos2_R[i, j, k].Y += Cir.c0032.y[intTemp] * MovTimeHlp.TElps * spd; 
