@@ -687,19 +687,19 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             {
                 if (v2BPos[intANum, intBNum].X == 9999f)
                 {
-                    if (intANum >= 0 && intANum < 900)
+                    if (fAArray[intANum] >= 0 && fAArray[intANum] < 900)
                     {
                         intRandomBRotation[intANum, intBNum] = RanHlp.Int(90, 180);
                     }
-                    if (intANum >= 900 && intANum < 1800)
+                    if (fAArray[intANum] >= 900 && fAArray[intANum] < 1800)
                     {
                         intRandomBRotation[intANum, intBNum] = RanHlp.Int(270, 359);
                     }
-                    if (intANum >= 1800 && intANum < 2700)
+                    if (fAArray[intANum] >= 1800 && fAArray[intANum] < 2700)
                     {
                         intRandomBRotation[intANum, intBNum] = RanHlp.Int(0, 89);
                     }
-                    if (intANum >= 2700 && intANum < 3600)
+                    if (fAArray[intANum] >= 2700 && fAArray[intANum] < 3600)
                     {
                         intRandomBRotation[intANum, intBNum] = RanHlp.Int(90, 179);
                     }
