@@ -85,7 +85,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             Random floatCount = new Random();
             for (int forCount_i = 0; forCount_i < bulletCount; forCount_i++)
             {
-                float floatCount360_forNowI = floatCount.Next(360);
+                float floatCount360_forNowI = floatCount.Next(1, 360);
                 // The angle is i * 360 / r degrees, turned into radians. For example, i = 3 and r
                 // = 90 gives 12 degrees, or about 0.209 radians.
                 particle2D_1000_9[forCount_i] = new Particle2D(new Vector2(240, 80), forCount_i * 360 / floatCount360_forNowI / 57.29578f);
