@@ -120,6 +120,7 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
             // While the enemy's HP is zero, fTimes stops, so no further waves start. Bullets
             // already released keep moving.
             if (!_isHp0) fTimes += Cfg.ItvPlus / Res.W * 10;
+            if (fTimes > (BNum - 1) * itv) isLastSend = true;
 
             // Each angle climbs toward its target and is then clamped to it. The exact target is
             // written back because the last step may overshoot, and the != test then stops further
