@@ -114,6 +114,7 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
         {
             // When HP is zero, no new waves are released, but bullets already in flight continue.
             if (!_isHp0) fTimes += Cfg.ItvPlus / Res.W * 10;
+            if (fTimes > (BNum - 1) * itv) isLastSend = true;
 
             // Waves are released in index order, and each wave spawns one bullet per stream.
             for (int x = 0; x < BNum; x++) if (fTimes > x * itv)
@@ -143,8 +144,8 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
             // on the frame it leaves.
             isNeedDraw1[i] = !IsOutScr.Chk050(v2Pos1[i]);
 
-            v2Pos1[i].X += Cir.c3600.x[intRo1[i]] * Cfg.ItvPlus * spd;
-            v2Pos1[i].Y += Cir.c3600.y[intRo1[i]] * Cfg.ItvPlus * spd;
+            v2Pos1[i].X += Cir.c3600.x[intRo1[i]] * MovTimeHlp.TElps * spd;
+            v2Pos1[i].Y += Cir.c3600.y[intRo1[i]] * MovTimeHlp.TElps * spd;
 
             Game.Ctt.c.draw菱形红(v2Pos1[i], fRo1[i], Game.sbBltA);
 
