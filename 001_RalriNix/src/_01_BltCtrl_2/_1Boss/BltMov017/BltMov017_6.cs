@@ -44,12 +44,14 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
                 v2Pos3[i].X = 9999;
                 v2Pos4[i].X = 9999;
                 v2Pos5[i].X = 9999;
+                v2Pos6[i].X = 9999;
                 
                 isNeedDraw1[i] = true;
                 isNeedDraw2[i] = true;
                 isNeedDraw3[i] = true;
                 isNeedDraw4[i] = true;
                 isNeedDraw5[i] = true;
+                isNeedDraw6[i] = true;
             }
         }
 
@@ -143,9 +145,8 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
 
             isNeedDraw3[i] = !IsOutScr.Chk050(v2Pos3[i]);
 
-            // This stream's step is scaled by Cfg.ItvPlus, while the others use MovTimeHlp.TElps.
-            v2Pos3[i].X += Cir.c3600.x[intRo3[i]] * Cfg.ItvPlus * spd;
-            v2Pos3[i].Y += Cir.c3600.y[intRo3[i]] * Cfg.ItvPlus * spd;
+            v2Pos3[i].X += Cir.c3600.x[intRo3[i]] * MovTimeHlp.TElps * spd;
+            v2Pos3[i].Y += Cir.c3600.y[intRo3[i]] * MovTimeHlp.TElps * spd;
 
             Game1.Ctt.c.draw菱形红(v2Pos3[i], fRo3[i], Game1.sbNM);
             Game1.coll._04x04_ForBraver(v2Pos3[i]);
