@@ -43,7 +43,11 @@ namespace RalriNix._01_Braver.Blt
                 for (int i = 0; i < oneWay.Pos.Length; i++)
                     if (!_isDecrease)
                         if (!oneWay.IsColl[i])
+                        {
                             Draw_Sub_Normal_Sub(oneWay.Pos[i], oneWay.IsColl[i], _enyPos, _enyRec, _enyCenterX, _enyCenterY, out _pBltPos, out _isDecrease);
+                            if (_isDecrease)
+                                oneWay.IsColl[i] = true;
+                        }
         }
         /// <summary>
         /// The bool is passed by value, so the assignment below leaves IsColl on the bullet
