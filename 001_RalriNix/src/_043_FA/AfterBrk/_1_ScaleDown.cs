@@ -97,10 +97,10 @@ namespace RalriNix._043_FA.AfterBrk
                     Game1.Braver.Bomb.IsBegin,
                     Cfg.eBombType);
 
-                // This overload drops the division by Res.W, so a wreck of this kind shrinks Res.W
-                // times faster per frame than an FA1C wreck.
+                // This overload divides by Res.W as well, so a wreck of this kind shrinks at the
+                // same rate per frame as an FA1C wreck.
                 if (_eny.afterBrkM._1_Scale >= 0) _eny.afterBrkM._1_Scale -=
-                    _eny.afterBrkM._1_Scale_Prm * Cfg.ItvPlus;
+                    Cfg.ItvPlus / Res.W * _eny.afterBrkM._1_Scale_Prm;
                 else                               _eny.afterBrkM._1_Scale = 0;
 
                 _eny.afterBrkM._1_Ro += Cfg.ItvPlus
