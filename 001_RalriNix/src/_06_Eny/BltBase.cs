@@ -386,8 +386,8 @@ namespace RalriNix._06_Eny {
             rectBraverBig.X = tempX;
             rectBraverBig.Y = tempY;
 
-            // The group finishes only once every gem has been collected and has also fallen off
-            // the bottom; a gem collected early still needs its fall flag.
+            // The group finishes once every gem has either been collected or fallen off the
+            // bottom.
             isAllFinish = true;
             for (int i = 0; i < p.Length; i++) {
                 if (!isGemGet[i]) Draw_Check_Gem(i);
@@ -395,7 +395,7 @@ namespace RalriNix._06_Eny {
                 if (!isGemGet[i] && !isGemFallY[i])
                     Draw_Check_IsFallY(i);
 
-                if (!isGemGet[i] || !isGemFallY[i]) isAllFinish = false;
+                if (!isGemGet[i] && !isGemFallY[i]) isAllFinish = false;
             }
 
             if (isAllFinish) IsOver = true;
