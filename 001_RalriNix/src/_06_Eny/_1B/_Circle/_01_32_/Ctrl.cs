@@ -87,7 +87,7 @@ namespace RalriNix._06_Eny._1B._Circle._01_32圈
             for (int i = 0; i < blt.Pos.GetLength(0); i++)
                 for (int j = 0; j < blt.Pos.GetLength(1); j++)
                 {
-                    if (blt.Pos[i, j].X != 9999)
+                    if (blt.Pos[i, j].X != 9999 && !blt.IsStorm[i, j])
                     {
                         distX = MathHelper.Distance(blt.Pos[i, j].X, _pos.X);
                         distY = MathHelper.Distance(blt.Pos[i, j].Y, _pos.Y);
@@ -109,7 +109,7 @@ namespace RalriNix._06_Eny._1B._Circle._01_32圈
             if (blt.Pos == null) return;
             tmpI = blt.Pos.GetLength(0) - 1;
             tmpJ = blt.Pos.GetLength(1) - 1;
-            bool b2 = blt.Pos[tmpI, tmpJ].X == 9999;
+            bool b2 = blt.Pos[tmpI, 0].X == 9999;
             if (!b2) IsOver = ChkLastOutScreen.Chk3000(blt.Pos[tmpI, tmpJ]);
         }
     }
