@@ -153,7 +153,7 @@ namespace RalriNix._06_Eny._1B._Circle._02_跟踪_左右依次
         /// </summary>
         void Draw_Hp0_StormColl_L( Vector2 _pos , float _dist , List<Vector2> _listP , ref RalriNix._06_Eny._1B._Circle._02_跟踪_左右同时.BltL _b )
         {
-            if ( _b.Pos.X != 9999 )
+            if ( _b.Pos.X != 9999 && !_b.IsStorm )
             {
                 this.distX = MathHelper.Distance( _b.Pos.X , _pos.X );
                 this.distY = MathHelper.Distance( _b.Pos.Y , _pos.Y );
@@ -171,7 +171,7 @@ namespace RalriNix._06_Eny._1B._Circle._02_跟踪_左右依次
             if ( _b.ListPosOther != null )
             {
                 for ( int i = 0; i < _b.ListPosOther.Count; i++ )
-                    if ( _b.ListPosOther [ i ].X != 9999 )
+                    if ( _b.ListPosOther [ i ].X != 9999 && !_b.IsStorm2 [ i ] )
                     {
                         this.distX = MathHelper.Distance( _b.ListPosOther [ i ].X , _pos.X );
                         this.distY = MathHelper.Distance( _b.ListPosOther [ i ].Y , _pos.Y );
@@ -188,7 +188,7 @@ namespace RalriNix._06_Eny._1B._Circle._02_跟踪_左右依次
 
         void Draw_Hp0_StormColl_R( Vector2 _pos , float _dist , List<Vector2> _listP , ref RalriNix._06_Eny._1B._Circle._02_跟踪_左右同时.BltR _b )
         {
-            if ( _b.Pos.X != 9999 )
+            if ( _b.Pos.X != 9999 && !_b.IsStorm )
             {
                 this.distX = MathHelper.Distance( _b.Pos.X , _pos.X );
                 this.distY = MathHelper.Distance( _b.Pos.Y , _pos.Y );
@@ -205,7 +205,7 @@ namespace RalriNix._06_Eny._1B._Circle._02_跟踪_左右依次
             if ( _b.ListPosOther != null )
             {
                 for ( int i = 0; i < _b.ListPosOther.Count; i++ )
-                    if ( _b.ListPosOther [ i ].X != 9999 )
+                    if ( _b.ListPosOther [ i ].X != 9999 && !_b.IsStorm2 [ i ] )
                     {
                         this.distX = MathHelper.Distance( _b.ListPosOther [ i ].X , _pos.X );
                         this.distY = MathHelper.Distance( _b.ListPosOther [ i ].Y , _pos.Y );
