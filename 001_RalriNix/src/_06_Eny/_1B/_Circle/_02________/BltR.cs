@@ -208,8 +208,9 @@ namespace RalriNix._06_Eny._1B._Circle._02_跟踪_左右同时
                 for (int i = 0; i < ListPosOther.Count; i++) ListPosOther[i] = _p;
             }
             // Shift from the back so no value is overwritten before it is copied.
-            for (int i = ListPosOther.Count - 1; i >= 1; i--) ListPosOther[i] = ListPosOther[i - 1];
+            for (int i = ListPosOther.Count - 1; i >= 1; i--) { ListPosOther[i] = ListPosOther[i - 1]; IsStorm2[i] = IsStorm2[i - 1]; }
             ListPosOther[0] = _p;
+            IsStorm2[0] = false;
         }
     }
 }
