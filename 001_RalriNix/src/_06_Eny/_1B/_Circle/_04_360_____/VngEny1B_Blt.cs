@@ -255,7 +255,7 @@ namespace RalriNix._06_Eny._1B._Circle._04_360度随机散射
                     for (int j = 0; j < blt.RealPos.GetLength(1); j++)
                     {
                         // Skips slots still holding the not-launched marker.
-                        if (blt.RealPos[i, j].X != 9999)
+                        if (blt.RealPos[i, j].X != 9999 && !blt.IsStorm[i, j])
                         {
                             distX = MathHelper.Distance(blt.RealPos[i, j].X, _pos.X);
                             distY = MathHelper.Distance(blt.RealPos[i, j].Y, _pos.Y);
