@@ -258,7 +258,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
 
             for (int jj = 0; jj < blt.BNum; jj++)
             {
-                if (blt.Pos1[jj].X != 9999f)
+                if (blt.Pos1[jj].X != 9999f && !blt.IsStorm1[jj])
                 {
                     distX = MathHelper.Distance(blt.Pos1[jj].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos1[jj].Y, _pos.Y);
@@ -269,7 +269,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
                         Game1.score.AddGem(1);
                     }
                 }
-                if (blt.Pos2[jj].X != 9999f)
+                if (blt.Pos2[jj].X != 9999f && !blt.IsStorm2[jj])
                 {
                     distX = MathHelper.Distance(blt.Pos2[jj].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos2[jj].Y, _pos.Y);
@@ -280,7 +280,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
                         Game1.score.AddGem(1);
                     }
                 }
-                if (blt.Pos3[jj].X != 9999f)
+                if (blt.Pos3[jj].X != 9999f && !blt.IsStorm3[jj])
                 {
                     distX = MathHelper.Distance(blt.Pos3[jj].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos3[jj].Y, _pos.Y);
