@@ -29,7 +29,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋发散停止发散
         /// next Init.
         /// </summary>
         public int BNum = 75;
-        private float SpdPrm1 = 7f;
+        private float SpdPrm1 = 700f;
         private float SpdPrm2 = 0f;
         //频数
         private const float Itv = 0.19f;
@@ -180,28 +180,28 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋发散停止发散
             {
                 if (fTimesGrp[i] <= fTimesGrpLmt1)
                 {
-                    Pos2[i].X += Cir.c3600.x[intRo2[i]] * SpdPrm1;
-                    Pos2[i].Y += Cir.c3600.y[intRo2[i]] * SpdPrm1;
+                    Pos2[i].X += Cir.c3600.x[intRo2[i]] * SpdPrm1 * Cfg.ItvPlus;
+                    Pos2[i].Y += Cir.c3600.y[intRo2[i]] * SpdPrm1 * Cfg.ItvPlus;
                 }
                 else if (fTimesGrpLmt1 < fTimesGrp[i] & fTimesGrp[i] <= fTimesGrpLmt2)
                 {
-                    Pos2[i].X += Cir.c3600.x[intRo2[i]] * SpdPrm2;
-                    Pos2[i].Y += Cir.c3600.y[intRo2[i]] * SpdPrm2;
+                    Pos2[i].X += Cir.c3600.x[intRo2[i]] * SpdPrm2 * Cfg.ItvPlus;
+                    Pos2[i].Y += Cir.c3600.y[intRo2[i]] * SpdPrm2 * Cfg.ItvPlus;
                 }
                 else if (fTimesGrpLmt2 < fTimesGrp[i] & fTimesGrp[i] <= fTimesGrpLmt3)
                 {
-                    Pos2[i].X += Cir.c3600.x[intRo2[i]] * SpdPrm1;
-                    Pos2[i].Y += Cir.c3600.y[intRo2[i]] * SpdPrm1;
+                    Pos2[i].X += Cir.c3600.x[intRo2[i]] * SpdPrm1 * Cfg.ItvPlus;
+                    Pos2[i].Y += Cir.c3600.y[intRo2[i]] * SpdPrm1 * Cfg.ItvPlus;
                 }
                 else if (fTimesGrpLmt3 < fTimesGrp[i] & fTimesGrp[i] <= fTimesGrpLmt4)
                 {
-                    Pos2[i].X += Cir.c3600.x[intRo2[i]] * SpdPrm2;
-                    Pos2[i].Y += Cir.c3600.y[intRo2[i]] * SpdPrm2;
+                    Pos2[i].X += Cir.c3600.x[intRo2[i]] * SpdPrm2 * Cfg.ItvPlus;
+                    Pos2[i].Y += Cir.c3600.y[intRo2[i]] * SpdPrm2 * Cfg.ItvPlus;
                 }
                 else
                 {
-                    Pos2[i].X += Cir.c3600.x[intRo2[i]] * SpdPrm1;
-                    Pos2[i].Y += Cir.c3600.y[intRo2[i]] * SpdPrm1;
+                    Pos2[i].X += Cir.c3600.x[intRo2[i]] * SpdPrm1 * Cfg.ItvPlus;
+                    Pos2[i].Y += Cir.c3600.y[intRo2[i]] * SpdPrm1 * Cfg.ItvPlus;
                 }
 
 
@@ -220,28 +220,28 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋发散停止发散
             {
                 if (fTimesGrp[i] <= fTimesGrpLmt1)
                 {
-                    Pos3[i].X += Cir.c3600.x[intRo3[i]] * SpdPrm1;
-                    Pos3[i].Y += Cir.c3600.y[intRo3[i]] * SpdPrm1;
+                    Pos3[i].X += Cir.c3600.x[intRo3[i]] * SpdPrm1 * Cfg.ItvPlus;
+                    Pos3[i].Y += Cir.c3600.y[intRo3[i]] * SpdPrm1 * Cfg.ItvPlus;
                 }
                 else if (fTimesGrpLmt1 < fTimesGrp[i] & fTimesGrp[i] <= fTimesGrpLmt2)
                 {
-                    Pos3[i].X += Cir.c3600.x[intRo3[i]] * SpdPrm2;
-                    Pos3[i].Y += Cir.c3600.y[intRo3[i]] * SpdPrm2;
+                    Pos3[i].X += Cir.c3600.x[intRo3[i]] * SpdPrm2 * Cfg.ItvPlus;
+                    Pos3[i].Y += Cir.c3600.y[intRo3[i]] * SpdPrm2 * Cfg.ItvPlus;
                 }
                 else if (fTimesGrpLmt2 < fTimesGrp[i] & fTimesGrp[i] <= fTimesGrpLmt3)
                 {
-                    Pos3[i].X += Cir.c3600.x[intRo3[i]] * SpdPrm1;
-                    Pos3[i].Y += Cir.c3600.y[intRo3[i]] * SpdPrm1;
+                    Pos3[i].X += Cir.c3600.x[intRo3[i]] * SpdPrm1 * Cfg.ItvPlus;
+                    Pos3[i].Y += Cir.c3600.y[intRo3[i]] * SpdPrm1 * Cfg.ItvPlus;
                 }
                 else if (fTimesGrpLmt3 < fTimesGrp[i] & fTimesGrp[i] <= fTimesGrpLmt4)
                 {
-                    Pos3[i].X += Cir.c3600.x[intRo3[i]] * SpdPrm2;
-                    Pos3[i].Y += Cir.c3600.y[intRo3[i]] * SpdPrm2;
+                    Pos3[i].X += Cir.c3600.x[intRo3[i]] * SpdPrm2 * Cfg.ItvPlus;
+                    Pos3[i].Y += Cir.c3600.y[intRo3[i]] * SpdPrm2 * Cfg.ItvPlus;
                 }
                 else
                 {
-                    Pos3[i].X += Cir.c3600.x[intRo3[i]] * SpdPrm1;
-                    Pos3[i].Y += Cir.c3600.y[intRo3[i]] * SpdPrm1;
+                    Pos3[i].X += Cir.c3600.x[intRo3[i]] * SpdPrm1 * Cfg.ItvPlus;
+                    Pos3[i].Y += Cir.c3600.y[intRo3[i]] * SpdPrm1 * Cfg.ItvPlus;
                 }
 
                 Game1.Ctt.c.draw菱形紫(Pos3[i], Ro3[i], Game1.sbBltA);
