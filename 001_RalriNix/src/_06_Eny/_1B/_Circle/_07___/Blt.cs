@@ -196,6 +196,8 @@ namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶
                     {
                         pBg[i, j, k].X = _x;
                         pBg[i, j, k].Y = _y;
+                        pBg[i + 1, j, k].X = _x;
+                        pBg[i + 1, j, k].Y = _y;
                     }
                 }
             }
@@ -212,12 +214,18 @@ namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶
 
                 #region R
                 for (int j = sttRBlt_2; j < edRBlt_2; j++)
+                {
                     DrawBlt_DetectColl(i, BGC, j);
+                    DrawBlt_DetectColl(i + 1, BGC, j);
+                }
                 #endregion R
 
                 #region L
                 for (int j = sttLBlt_2; j < edLBlt_2; j++)
+                {
                     DrawBlt_DetectColl(i, BGC, j);
+                    DrawBlt_DetectColl(i + 1, BGC, j);
+                }
                 #endregion L
             }
         }
