@@ -45,6 +45,7 @@ namespace RalriNix._06_Eny._1B._Circle._08_蝴蝶圆球随机散射
             fTimes = 0;
             fGrpTimes = new float[GrpNum];
             IsStorm = new bool[GrpNum, BNum];
+            BPos = new Vector2[GrpNum, BNum];
             for (int j = 0; j < GrpNum; j++)
             {
                 ro[j] = 0;
