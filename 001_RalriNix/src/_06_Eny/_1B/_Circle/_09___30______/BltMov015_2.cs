@@ -94,7 +94,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                 {
                     // Bullet i of group j starts only after the group's first bullet timer passes
                     // i * 0.25, which staggers the bullets along the stream.
-                    if (fTimes1[j, 0] > i * itv)
+                    if (fTimes1[j, 0] >= i * itv)
                     {
                         // Timers stop advancing while _isHp0 is true, so no new bullets start, but
                         // bullets already in flight keep moving and drawing.
