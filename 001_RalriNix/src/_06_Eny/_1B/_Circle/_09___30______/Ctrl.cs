@@ -260,7 +260,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
             if (blt03_1[i] == null) return;
             if (blt03_1[i].v2RealPos == null) return;
 
-            // Only blt03_1 is tested; bullets of blt03_2 are never turned into gems here.
+            // blt03_2 is read without a null check, so it must be filled whenever blt03_1 is.
             for (int j = 0; j < blt03_1[i].v2RealPos.GetLength(0); j++)
             {
                 for (int jj = 0; jj < blt03_1[i].v2RealPos.GetLength(1); jj++)
@@ -272,6 +272,17 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     {
                         _listP.Add(V2Temp);
                         blt03_1[i].IsStorm[j, jj] = true;
+
+                        Game1.score.AddGem(1);
+                    }
+
+                    V2Temp = blt03_2[i].v2RealPos[j, jj];
+                    distX = MathHelper.Distance(V2Temp.X, _pos.X);
+                    distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
+                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    {
+                        _listP.Add(V2Temp);
+                        blt03_2[i].IsStorm[j, jj] = true;
 
                         Game1.score.AddGem(1);
                     }
