@@ -160,6 +160,8 @@ namespace RalriNix._06_Eny._1B._Circle._10_子弹束Blt32_B
 
             for (int i = 0; i < BC; i++)
             {
+                if (IsStorm[0, i]) continue;
+
                 // Five bullets fan out over consecutive degrees. A sum past 359 wraps; for
                 // example, 358+3 gives 1.
                 if (sttAngle[0] + i < 360) temp = sttAngle[0] + i;
@@ -196,6 +198,8 @@ namespace RalriNix._06_Eny._1B._Circle._10_子弹束Blt32_B
 
                     for (int j = 0; j < BC; j++)
                     {
+                        if (IsStorm[i, j]) continue;
+
                         //将超过360度的角度折回0至359度
                         if ((sttAngle[i] + j) / 360 == 0) temp = sttAngle[i] + j;
                         else temp = sttAngle[i] + j - (sttAngle[i] + j) / 360 * 360;
