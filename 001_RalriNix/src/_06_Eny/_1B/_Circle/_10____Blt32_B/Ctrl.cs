@@ -87,8 +87,8 @@ namespace RalriNix._06_Eny._1B._Circle._10_子弹束Blt32_B
 
         /// <summary>
         /// Turns every spawned bullet within _dist of _pos into a gem. Each one is added to _listP,
-        /// flagged so it stops moving and drawing, and scores one gem. A bullet still in range on a
-        /// later call is counted again.
+        /// flagged so it stops moving and drawing, and scores one gem. A bullet already collected is
+        /// skipped on later calls.
         /// </summary>
         void Draw_Hp0_StormColl(MGPos _pos, float _dist, List<MGPos> _listP)
         {
@@ -105,7 +105,7 @@ namespace RalriNix._06_Eny._1B._Circle._10_子弹束Blt32_B
                         {
                             // X of 9999 marks a slot not yet spawned; it has no real position to
                             // test.
-                            if (blt.bltB[j].Pos[ii, i].X != 9999f)
+                            if (blt.bltB[j].Pos[ii, i].X != 9999f && !blt.bltB[j].IsStorm[ii, i])
                             {
                                 distX = MathHelper.Distance(blt.bltB[j].Pos[ii, i].X, _pos.X);
                                 distY = MathHelper.Distance(blt.bltB[j].Pos[ii, i].Y, _pos.Y);
@@ -127,15 +127,17 @@ namespace RalriNix._06_Eny._1B._Circle._10_子弹束Blt32_B
             if (blt != null)
                 if (blt.bltB != null)
                 {
+                    bool allOut = true;
                     for (int j = 0; j < blt.bltB.Length; j++)
                     {
                         // The last slot of each group spawns last, so it stands for the whole
                         // group leaving the screen.
                         V2Temp=blt.bltB[j].Pos[blt.bltB[j].Pos.GetLength(0) - 1, blt.bltB[j].Pos.GetLength(1) - 1];
                         {
-                            IsOver = ChkLastOutScreen.Chk200(V2Temp);
+                            if (!ChkLastOutScreen.Chk200(V2Temp)) allOut = false;
                         }
                     }
+                    IsOver = allOut;
                 }
         }
     }//class
