@@ -67,14 +67,13 @@ namespace RalriNix._06_Eny._1B._Circle._11_椭圆28 {
 			for (int i = 0; i < this.blt.P.GetLength(0); i++) {
 				for (int j = 0; j < this.blt.P.GetLength(1); j++) {
 					// Skips bullets that were never placed, which are still at 9999.
-					if (this.blt.P[i, j].X != 9999) {
+					if (this.blt.P[i, j].X != 9999 && !this.blt.IsStorm[i, j]) {
 						this.distX = MathHelper.Distance(this.blt.P[i, j].X, _pos.X);
 						this.distY = MathHelper.Distance(this.blt.P[i, j].Y, _pos.Y);
 
 						if (IsOutScr.IsInStorm(distX, distY, _dist)) {
 							_listP.Add(this.blt.P[i, j]);
-							// A caught bullet stays in P, so later checks can catch it again and
-							// add another gem.
+							// A caught bullet stays in P but is marked, so later checks skip it.
 							this.blt.IsStorm[i, j] = true;
 							Game1.score.AddGem(1);
 						}
