@@ -112,7 +112,7 @@ namespace RalriNix._06_Eny._1B._Circle._12_发散圆形弹幕发散停止发散
                             distX = MathHelper.Distance(blt.V2Pos[i, j].X, _pos.X);
                             distY = MathHelper.Distance(blt.V2Pos[i, j].Y, _pos.Y);
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm[i, j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.v2Pos[i, j]);
                                 blt.IsStorm[i, j] = true;
