@@ -285,6 +285,7 @@ namespace RalriNix._06_Eny._1B._Circle._14_360两组错位45度与错位十字
                         for (int i1 = 0; i1 < listBlt1[j].listPoss.GetLength(0); i1++)
                             if (listBlt1[j].listPoss[i1, 0].X != 9999)
                                 for (int i2 = 0; i2 < listBlt1[j].listPoss.GetLength(1); i2++)
+                                    if (!listBlt1[j].IsStorm[i1, i2])
                                     {
                                         distX = MathHelper.Distance(listBlt1[j].listPoss[i1, i2].X, _pos.X);
                                         distY = MathHelper.Distance(listBlt1[j].listPoss[i1, i2].Y, _pos.Y);
@@ -300,6 +301,7 @@ namespace RalriNix._06_Eny._1B._Circle._14_360两组错位45度与错位十字
                         for (int i1 = 0; i1 < listBlt2[j].listPoss.GetLength(0); i1++)
                             if (listBlt2[j].listPoss[i1, 0].X != 9999)
                                 for (int i2 = 0; i2 < listBlt2[j].listPoss.GetLength(1); i2++)
+                                    if (!listBlt2[j].IsStorm[i1, i2])
                                     {
                                         distX = MathHelper.Distance(listBlt2[j].listPoss[i1, i2].X, _pos.X);
                                         distY = MathHelper.Distance(listBlt2[j].listPoss[i1, i2].Y, _pos.Y);
@@ -395,6 +397,11 @@ namespace RalriNix._06_Eny._1B._Circle._14_360两组错位45度与错位十字
                                                                                                 listBlt2[10].Draw(_enyPos, _isHp0);
                                                                                                 if (listBlt2[10].IsLastGrpStart)
                                                                                                 {
+                                                                                                    listBlt1[11].Draw(_enyPos, _isHp0);
+                                                                                                    if (listBlt1[11].IsLastGrpStart)
+                                                                                                    {
+                                                                                                        listBlt2[11].Draw(_enyPos, _isHp0);
+                                                                                                    }
                                                                                                 }
                                                                                             }
                                                                                         }
