@@ -307,7 +307,7 @@ namespace RalriNix._06_Eny._1B._Circle._15_360两组错位45
                                 {
                                     distX = MathHelper.Distance(listBlt1[i].listP[j, k].X, _pos.X);
                                     distY = MathHelper.Distance(listBlt1[i].listP[j, k].Y, _pos.Y);
-                                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                    if (IsOutScr.IsInStorm(distX, distY, _dist) && !listBlt1[i].IsStorm[j, k])
                                     {
                                         _listP.Add(listBlt1[i].listP[j, k]);
                                         listBlt1[i].IsStorm[j, k] = true;
@@ -324,7 +324,7 @@ namespace RalriNix._06_Eny._1B._Circle._15_360两组错位45
                                 {
                                     distX = MathHelper.Distance(listBlt2[i].listP[j, k].X, _pos.X);
                                     distY = MathHelper.Distance(listBlt2[i].listP[j, k].Y, _pos.Y);
-                                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                    if (IsOutScr.IsInStorm(distX, distY, _dist) && !listBlt2[i].IsStorm[j, k])
                                     {
                                         _listP.Add(listBlt2[i].listP[j, k]);
                                         listBlt2[i].IsStorm[j, k] = true;
@@ -454,7 +454,7 @@ namespace RalriNix._06_Eny._1B._Circle._15_360两组错位45
 
                     distX = MathHelper.Distance(blt.listP[i, k].X, _pos.X);
                     distY = MathHelper.Distance(blt.listP[i, k].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (IsOutScr.IsInStorm(distX, distY, _dist) && !blt.IsStorm[i, k])
                     {
                         _listP.Add(blt.listP[i, k]);
                         blt.IsStorm[i, k] = true;
@@ -534,7 +534,7 @@ namespace RalriNix._06_Eny._1B._Circle._15_360两组错位45
                     {
                         distX = MathHelper.Distance(blt.listP[i, k].X, _pos.X);
                         distY = MathHelper.Distance(blt.listP[i, k].Y, _pos.Y);
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (IsOutScr.IsInStorm(distX, distY, _dist) && !blt.IsStorm[i, k])
                         {
                             _listP.Add(blt.listP[i, k]);
                             blt.IsStorm[i, k] = true;
