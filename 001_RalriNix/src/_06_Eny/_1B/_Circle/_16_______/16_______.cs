@@ -228,10 +228,10 @@ namespace RalriNix._06_Eny._1B._Circle._16_从上向下发散
 
         void Draw_Hp0_StormColl_L(int i, Vector2 _pos, float _dist, System.Collections.Generic.List<Vector2> _listP)
         {            
-            // Each bullet whose distance from _pos passes IsInStorm is added to the storm list and
-            // marked captured, and earns one gem.
+            // Each bullet not yet captured whose distance from _pos passes IsInStorm is added to the
+            // storm list and marked captured, and earns one gem.
             distX = MathHelper.Distance(blt1_M.listPos_L1[i].X, _pos.X); distY = MathHelper.Distance(blt1_M.listPos_L1[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
+            if (!blt1_M.IsStorm_L1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
             {
                 _listP.Add(blt1_M.listPos_L1[i]);
                 blt1_M.IsStorm_L1[i] = true;
@@ -239,7 +239,7 @@ namespace RalriNix._06_Eny._1B._Circle._16_从上向下发散
             }
 
             distX = MathHelper.Distance(blt1_M.listPos_L2[i].X, _pos.X); distY = MathHelper.Distance(blt1_M.listPos_L2[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
+            if (!blt1_M.IsStorm_L2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
             {
                 _listP.Add(blt1_M.listPos_L2[i]);
                 blt1_M.IsStorm_L2[i] = true;
@@ -247,7 +247,7 @@ namespace RalriNix._06_Eny._1B._Circle._16_从上向下发散
             }
 
             distX = MathHelper.Distance(blt1_M.listPos_L3[i].X, _pos.X); distY = MathHelper.Distance(blt1_M.listPos_L3[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
+            if (!blt1_M.IsStorm_L3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
             {
                 _listP.Add(blt1_M.listPos_L3[i]);
                 blt1_M.IsStorm_L3[i] = true;
@@ -255,7 +255,7 @@ namespace RalriNix._06_Eny._1B._Circle._16_从上向下发散
             }
 
             distX = MathHelper.Distance(blt1_M.listPos_L4[i].X, _pos.X); distY = MathHelper.Distance(blt1_M.listPos_L4[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
+            if (!blt1_M.IsStorm_L4[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
             {
                 _listP.Add(blt1_M.listPos_L4[i]);
                 blt1_M.IsStorm_L4[i] = true;
@@ -265,7 +265,7 @@ namespace RalriNix._06_Eny._1B._Circle._16_从上向下发散
         void Draw_Hp0_StormColl_R(int i, Vector2 _pos, float _dist, System.Collections.Generic.List<Vector2> _listP)
         {
             distX = MathHelper.Distance(blt1_M.listPos_R1[i].X, _pos.X); distY = MathHelper.Distance(blt1_M.listPos_R1[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
+            if (!blt1_M.IsStorm_R1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
             {
                 _listP.Add(blt1_M.listPos_R1[i]);
                 blt1_M.IsStorm_R1[i] = true;
@@ -273,7 +273,7 @@ namespace RalriNix._06_Eny._1B._Circle._16_从上向下发散
             }
 
             distX = MathHelper.Distance(blt1_M.listPos_R2[i].X, _pos.X); distY = MathHelper.Distance(blt1_M.listPos_R2[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
+            if (!blt1_M.IsStorm_R2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
             {
                 _listP.Add(blt1_M.listPos_R2[i]);
                 blt1_M.IsStorm_R2[i] = true;
@@ -281,7 +281,7 @@ namespace RalriNix._06_Eny._1B._Circle._16_从上向下发散
             }
 
             distX = MathHelper.Distance(blt1_M.listPos_R3[i].X, _pos.X); distY = MathHelper.Distance(blt1_M.listPos_R3[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
+            if (!blt1_M.IsStorm_R3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
             {
                 _listP.Add(blt1_M.listPos_R3[i]);
                 blt1_M.IsStorm_R3[i] = true;
@@ -289,7 +289,7 @@ namespace RalriNix._06_Eny._1B._Circle._16_从上向下发散
             }
 
             distX = MathHelper.Distance(blt1_M.listPos_R4[i].X, _pos.X); distY = MathHelper.Distance(blt1_M.listPos_R4[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
+            if (!blt1_M.IsStorm_R4[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))  // 200
             {
                 _listP.Add(blt1_M.listPos_R4[i]);
                 blt1_M.IsStorm_R4[i] = true;
