@@ -225,7 +225,7 @@ namespace RalriNix._06_Eny._1B._Circle._17_32大圆环带动32个ptp_1N
             for ( int i = 0; i < this.blt.GrpNum; i++ )
                 for ( int j = 0; j < this.blt.BltNum; j++ )
                 {
-                    if ( this.blt.listPos[ i , j ].X != 9999 )
+                    if ( this.blt.listPos[ i , j ].X != 9999 && !this.blt.IsStorm1[ i , j ] )
                     {
                         distX = MathHelper.Distance( this.blt.listPos [ i , j ].X , _pos.X );
                         distY = MathHelper.Distance( this.blt.listPos [ i , j ].Y , _pos.Y );
@@ -243,7 +243,7 @@ namespace RalriNix._06_Eny._1B._Circle._17_32大圆环带动32个ptp_1N
 
                     // An aimed shot has its own IsStorm2 flag, so clearing a ring bullet leaves
                     // its aimed twin alive.
-                    if ( this.blt.listPtpMov[ i , j ].RealPos.X != 9999 )
+                    if ( this.blt.listPtpMov[ i , j ].RealPos.X != 9999 && !this.blt.IsStorm2[ i , j ] )
                     {
                         distX = MathHelper.Distance( this.blt.listPtpMov [ i , j ].RealPos.X , _pos.X );
                         distY = MathHelper.Distance( this.blt.listPtpMov [ i , j ].RealPos.Y , _pos.Y );
