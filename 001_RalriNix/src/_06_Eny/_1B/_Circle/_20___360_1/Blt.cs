@@ -189,16 +189,19 @@ namespace RalriNix._06_Eny._1B._Circle._20_奇偶360_1
             for ( int i = 0; i < this.blt.Pos.GetLength( 0 ); i++ )
                 for ( int j = 0; j < this.blt.Pos.GetLength( 1 ); j++ )
                 {
-                    // Unspawned slots still hold X 9999 and are skipped, so they award no gem.
-                    if ( this.blt.Pos[ i , j ].X == 9999 ) continue;
+                    // Unspawned slots still hold X 9999 and are skipped, so they award no gem;
+                    // so are slots already cleared.
+                    if ( this.blt.Pos[ i , j ].X == 9999 || this.blt.IsStorm[ i , j ] ) continue;
+                    // Slots of the half of a ring that is never moved or drawn are skipped too.
+                    if ( i % 2 != j % 2 ) continue;
 
                     this.distX = MathHelper.Distance( this.blt.Pos [ i , j ].X , _pos.X );
                     this.distY = MathHelper.Distance( this.blt.Pos [ i , j ].Y , _pos.Y );
                     if ( IsOutScr.IsInStorm( this.distX , this.distY , _dist ) )
                     {
                         _listP.Add( this.blt.Pos [ i , j ] );
-                        // A cleared bullet is no longer moved, drawn or collided. Its position
-                        // stays, so a later bomb can catch it and award another gem.
+                        // A cleared bullet is no longer moved, drawn or collided, and later
+                        // scans skip it.
                         this.blt.IsStorm[i,j] = true;
 
                         Game1.score.AddGem( 1 );
