@@ -129,17 +129,29 @@ namespace RalriNix._06_Eny._1B._Circle._21_4X星
                     Pos4[i].X += Cir.c0360.cir[315].X * Cfg.ItvPlus * spd;
                     Pos4[i].Y += Cir.c0360.cir[315].Y * Cfg.ItvPlus * spd;
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos1[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos1[i]);
+                    if (!IsStorm1[i])
+                    {
+                        Game1.Ctt.cShot.DrawSmall红(Pos1[i], Game1.sbBltA);
+                        Game1.coll._04x04_ForBraver(Pos1[i]);
+                    }
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos2[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos2[i]);
+                    if (!IsStorm2[i])
+                    {
+                        Game1.Ctt.cShot.DrawSmall红(Pos2[i], Game1.sbBltA);
+                        Game1.coll._04x04_ForBraver(Pos2[i]);
+                    }
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos3[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos3[i]);
+                    if (!IsStorm3[i])
+                    {
+                        Game1.Ctt.cShot.DrawSmall红(Pos3[i], Game1.sbBltA);
+                        Game1.coll._04x04_ForBraver(Pos3[i]);
+                    }
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos4[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos4[i]);
+                    if (!IsStorm4[i])
+                    {
+                        Game1.Ctt.cShot.DrawSmall红(Pos4[i], Game1.sbBltA);
+                        Game1.coll._04x04_ForBraver(Pos4[i]);
+                    }
                 }
                 else return;
             }
