@@ -144,29 +144,29 @@ namespace RalriNix._06_Eny._1B._Circle._21_8X星
 
                     // Each bullet is drawn and then checked against the player every frame it is
                     // active.
-                    Game1.Ctt.cShot.DrawSmall红(Pos1[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos1[i]);
+                    if (!IsStorm1[i]) Game1.Ctt.cShot.DrawSmall红(Pos1[i], Game1.sbBltA);
+                    if (!IsStorm1[i]) Game1.coll._04x04_ForBraver(Pos1[i]);
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos2[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos2[i]);
+                    if (!IsStorm2[i]) Game1.Ctt.cShot.DrawSmall红(Pos2[i], Game1.sbBltA);
+                    if (!IsStorm2[i]) Game1.coll._04x04_ForBraver(Pos2[i]);
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos3[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos3[i]);
+                    if (!IsStorm3[i]) Game1.Ctt.cShot.DrawSmall红(Pos3[i], Game1.sbBltA);
+                    if (!IsStorm3[i]) Game1.coll._04x04_ForBraver(Pos3[i]);
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos4[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos4[i]);
+                    if (!IsStorm4[i]) Game1.Ctt.cShot.DrawSmall红(Pos4[i], Game1.sbBltA);
+                    if (!IsStorm4[i]) Game1.coll._04x04_ForBraver(Pos4[i]);
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos5[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos5[i]);
+                    if (!IsStorm5[i]) Game1.Ctt.cShot.DrawSmall红(Pos5[i], Game1.sbBltA);
+                    if (!IsStorm5[i]) Game1.coll._04x04_ForBraver(Pos5[i]);
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos6[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos6[i]);
+                    if (!IsStorm6[i]) Game1.Ctt.cShot.DrawSmall红(Pos6[i], Game1.sbBltA);
+                    if (!IsStorm6[i]) Game1.coll._04x04_ForBraver(Pos6[i]);
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos7[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos7[i]);
+                    if (!IsStorm7[i]) Game1.Ctt.cShot.DrawSmall红(Pos7[i], Game1.sbBltA);
+                    if (!IsStorm7[i]) Game1.coll._04x04_ForBraver(Pos7[i]);
 
-                    Game1.Ctt.cShot.DrawSmall红(Pos8[i], Game1.sbBltA);
-                    Game1.coll._04x04_ForBraver(Pos8[i]);
+                    if (!IsStorm8[i]) Game1.Ctt.cShot.DrawSmall红(Pos8[i], Game1.sbBltA);
+                    if (!IsStorm8[i]) Game1.coll._04x04_ForBraver(Pos8[i]);
                 }
                 else return;
             }
