@@ -104,7 +104,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组
 
         /// <summary>
         /// The X == 9999 check skips bullets whose position is still unset. A bullet that is
-        /// already hidden can still be counted again on a later sweep.
+        /// already hidden is skipped on a later sweep.
         /// </summary>
         private void Draw_Hp0_StormColl_0(
         Vector2 _pos,
@@ -124,7 +124,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组
                             distX = MathHelper.Distance(blt.blt0[i].RealPos.X, _pos.X);
                             distY = MathHelper.Distance(blt.blt0[i].RealPos.Y, _pos.Y);
 
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm0[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.blt0[i].RealPos);
                                 blt.IsStorm0[i] = true;
@@ -154,7 +154,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组
                             distX = MathHelper.Distance(blt.blt1[i].RealPos.X, _pos.X);
                             distY = MathHelper.Distance(blt.blt1[i].RealPos.Y, _pos.Y);
 
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.blt1[i].RealPos);
                                 blt.IsStorm1[i] = true;
@@ -184,7 +184,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组
                             distX = MathHelper.Distance(blt.blt2[i].RealPos.X, _pos.X);
                             distY = MathHelper.Distance(blt.blt2[i].RealPos.Y, _pos.Y);
 
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.blt2[i].RealPos);
                                 blt.IsStorm2[i] = true;
@@ -214,7 +214,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组
                             distX = MathHelper.Distance(blt.blt3[i].RealPos.X, _pos.X);
                             distY = MathHelper.Distance(blt.blt3[i].RealPos.Y, _pos.Y);
 
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.blt3[i].RealPos);
                                 blt.IsStorm3[i] = true;
@@ -244,7 +244,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组
                             distX = MathHelper.Distance(blt.blt4[i].RealPos.X, _pos.X);
                             distY = MathHelper.Distance(blt.blt4[i].RealPos.Y, _pos.Y);
 
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm4[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.blt4[i].RealPos);
                                 blt.IsStorm4[i] = true;
