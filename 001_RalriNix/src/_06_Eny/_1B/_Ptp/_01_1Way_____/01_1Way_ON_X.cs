@@ -367,7 +367,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组_向下
                 for (int i = 0; i < blt.blt0.Length; i++)
                 {
                     //Attention 注释：必要的爆炸条件
-                    if (blt.blt0[i] != null)
+                    if (blt.blt0[i] != null && !blt.IsStorm0[i])
                     {
                         // RealPos is a Vector2 struct, so this check is always true, and the 9999
                         // check is the one that filters.
@@ -398,7 +398,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组_向下
                 for (int i = 0; i < blt.blt1.Length; i++)
                 {
                     //Attention 注释：必要的爆炸条件
-                    if (blt.blt1[i] != null)
+                    if (blt.blt1[i] != null && !blt.IsStorm1[i])
                     {
                         if (blt.blt1[i].RealPos != null)
                             if (blt.blt1[i].RealPos.X != 9999)
@@ -427,7 +427,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组_向下
                 for (int i = 0; i < blt.blt2.Length; i++)
                 {
                     //Attention 注释：必要的爆炸条件
-                    if (blt.blt2[i] != null)
+                    if (blt.blt2[i] != null && !blt.IsStorm2[i])
                     {
                         if (blt.blt2[i].RealPos != null)
                             if (blt.blt2[i].RealPos.X != 9999)
@@ -456,7 +456,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组_向下
                 for (int i = 0; i < blt.blt3.Length; i++)
                 {
                     //Attention 注释：必要的爆炸条件
-                    if (blt.blt3[i] != null)
+                    if (blt.blt3[i] != null && !blt.IsStorm3[i])
                     {
                         if (blt.blt3[i].RealPos != null)
                             if (blt.blt3[i].RealPos.X != 9999)
@@ -485,7 +485,7 @@ namespace RalriNix._06_Eny._1B._Ptp._01_1Way多组_向下
                 for (int i = 0; i < blt.blt4.Length; i++)
                 {
                     //Attention 注释：必要的爆炸条件
-                    if (blt.blt4[i] != null)
+                    if (blt.blt4[i] != null && !blt.IsStorm4[i])
                     {
                         if (blt.blt4[i].RealPos != null)
                             if (blt.blt4[i].RealPos.X != 9999)
