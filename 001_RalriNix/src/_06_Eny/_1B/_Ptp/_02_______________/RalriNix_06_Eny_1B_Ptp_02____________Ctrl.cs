@@ -448,11 +448,11 @@ namespace RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不�
                 distX = MathHelper.Distance(blt.listBltMov[i].RealPos.X, _pos.X);
                 distY = MathHelper.Distance(blt.listBltMov[i].RealPos.Y, _pos.Y);
 
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                if (!blt.IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                     _listP.Add(blt.listBltMov[i].RealPos);
                     blt.IsStorm[i] = true;
-                    // Each cancelled bullet awards one gem. IsStorm is not checked here, so a
-                    // bullet already cancelled can be counted again on a later call.
+                    // Each cancelled bullet awards one gem. IsStorm is checked first, so a
+                    // bullet already cancelled is not counted again on a later call.
                     Game1.score.AddGem(1);
                 }
 
