@@ -174,8 +174,8 @@ namespace RalriNix._06_Eny._1B._Ptp._08_自机狙一颗一颗连续共5颗
         const float bltRoPrm_Min = 35, bltRoPrm_Max = 45;
         public _04_PtpHlp_Blt.BltMov002_001Way[] listBltMov;
         /// <summary>
-        /// BNum starts at 2, so the constructor sizes its arrays for two shots, no matter what Init
-        /// is later given.
+        /// BNum starts at 2, so the constructor sizes its arrays for two shots; Init resizes them
+        /// when it is given another count.
         /// </summary>
         int BNum = 2;
 
@@ -198,12 +198,23 @@ namespace RalriNix._06_Eny._1B._Ptp._08_自机狙一颗一颗连续共5颗
         public void Init(int _bNum)
         {
             base.BaseInit();
-            // bltRo is rebuilt before BNum changes, so it keeps the old length while listBltMov
-            // uses _bNum.
-            bltRo = new float[BNum];
+            // bltRo is rebuilt with _bNum, the same length listBltMov uses.
+            bltRo = new float[_bNum];
             // Draw_Blt loops over listBltMov, so _bNum sets the shot count; ranPosAmend, bltRoPrm
             // and bltRo are indexed by the same i.
             this.BNum = _bNum;
+            if (ranPosAmend.Length != BNum)
+            {
+                ranPosAmend = new Vector2[BNum];
+                bltRoPrm = new float[BNum];
+                for (int i = 0; i < BNum; i++)
+                {
+                    tempX = AldeRen.RanHlp.Flt(-5, 5);
+                    tempY = AldeRen.RanHlp.Flt(-5, 5);
+                    ranPosAmend[i] = new Vector2(tempX, tempY) * AldeRen.Res.V2;
+                    bltRoPrm[i] = AldeRen.RanHlp.Flt(bltRoPrm_Min, bltRoPrm_Max);
+                }
+            }
 
             this.fTimes = 0;
             listBltMov = new _04_PtpHlp_Blt.BltMov002_001Way[BNum];
