@@ -82,7 +82,7 @@ namespace RalriNix._06_Eny._1B._Ptp._10_
 				for(int j = 0; j < blt.BPos.GetLength(1); j++)
 				{
 					// Rings that have not been released are skipped using the 9999 marker.
-					if(blt.BPos[i, j].X != 9999f)
+					if(blt.BPos[i, j].X != 9999f && !blt.IsStorm[i, j])
 					{
 						//座標保存
 						distX = MathHelper.Distance(blt.BPos[i, j].X, _pos.X);
