@@ -85,7 +85,7 @@ namespace RalriNix._06_Eny._1B._Ptp._11_直线N排子弹目标随Braver变化
                 return;
             for (int i = 0; i < blt.listBltMov.Length; i++)
                 if (blt.listBltMov[i] != null)
-                    if (blt.listBltMov[i].RealPos.X != 9999)
+                    if (blt.listBltMov[i].RealPos.X != 9999 && blt.IsStorm[i] == false)
                     {
                         this.distX = MathHelper.Distance(blt.listBltMov[i].RealPos.X, _pos.X);
                         this.distY = MathHelper.Distance(blt.listBltMov[i].RealPos.Y, _pos.Y);
