@@ -50,7 +50,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排
             else { Draw_NoHp0_IsLastOutScreen(); }
 
             // The player's bomb clears bullets around the player on any frame. Bullets already
-            // cleared are still tested and can pay out again.
+            // cleared are skipped.
             if (AldeRen.MovTimeHlp.IsBeginDefenseField(Game1.Braver.Bomb.IsBegin, Cfg.eBombType))
                 Draw_Hp0_StormColl(Game1.Braver.PReal, Game1.Storm_Small, storm.BombPos);
 
@@ -73,7 +73,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排
                 if (blt.listPos_L1[i].X == 9999f) continue;
                 distX = MathHelper.Distance(blt.listPos_L1[i].X, _pos.X);    //離
                 distY = MathHelper.Distance(blt.listPos_L1[i].Y, _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt.IsStorm_L1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.listPos_L1[i]);
                     blt.IsStorm_L1[i] = true;
@@ -82,7 +82,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排
 
                 distX = MathHelper.Distance(blt.listPos_L2[i].X, _pos.X);    //離
                 distY = MathHelper.Distance(blt.listPos_L2[i].Y, _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt.IsStorm_L2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.listPos_L2[i]);
                     blt.IsStorm_L2[i] = true;
@@ -91,7 +91,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排
 
                 distX = MathHelper.Distance(blt.listPos_R1[i].X, _pos.X);    //離
                 distY = MathHelper.Distance(blt.listPos_R1[i].Y, _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt.IsStorm_R1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.listPos_R1[i]);
                     blt.IsStorm_R1[i] = true;
@@ -100,7 +100,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排
 
                 distX = MathHelper.Distance(blt.listPos_R2[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.listPos_R2[i].Y, _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt.IsStorm_R2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.listPos_R2[i]);
                     blt.IsStorm_R2[i] = true;
@@ -109,7 +109,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排
 
                 distX = MathHelper.Distance(blt.listPos_M1[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.listPos_M1[i].Y, _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt.IsStorm_M1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.listPos_M1[i]);
                     blt.IsStorm_M1[i] = true;
@@ -118,7 +118,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排
 
                 distX = MathHelper.Distance(blt.listPos_M2[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.listPos_M2[i].Y, _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt.IsStorm_M2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.listPos_M2[i]);
                     blt.IsStorm_M2[i] = true;
