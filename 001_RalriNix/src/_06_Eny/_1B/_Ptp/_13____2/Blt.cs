@@ -96,7 +96,7 @@ namespace RalriNix._06_Eny._1B._Ptp._13_点对点2
                     {
                         // EndPos is set when bullet 0 spawns, and every later bullet aims at that
                         // same point.
-                        if (c == 0) EndPos = _enyPos;
+                        if (c == 0) EndPos = destPos;
                         // Spawn points step right by XPrm * Res.W. With XPrm = 18, bullet 3 starts
                         // 54 * Res.W to the right of the enemy.
                         v2Temp.X = _enyPos.X + c * Res.W * XPrm;
