@@ -247,13 +247,12 @@ namespace RalriNix._06_Eny._1B._组合._01_
         public void Draw(Vector2 _enyPos, bool _isHp0)
         {
             if (!_isHp0) fTimes += Cfg.ItvPlus / Res.W;
-            // Rings 0 to 2 shrink toward their limits, while rings 3 and 4 use the growing form of
-            // the test. Each one clamps to its own limit.
+            // All five rings shrink toward their limits. Each one clamps to its own limit.
             if (radius0 > radiusLmt0) radius0 -= radiusSpdPrm * MovTimeHlp.TElps; else radius0 = radiusLmt0;
             if (radius1 > radiusLmt1) radius1 -= radiusSpdPrm * MovTimeHlp.TElps; else radius1 = radiusLmt1;
             if (radius2 > radiusLmt2) radius2 -= radiusSpdPrm * MovTimeHlp.TElps; else radius2 = radiusLmt2;
-            if (radius3 < radiusLmt3) radius3 += radiusSpdPrm * MovTimeHlp.TElps; else radius3 = radiusLmt3;
-            if (radius4 < radiusLmt4) radius4 += radiusSpdPrm * MovTimeHlp.TElps; else radius4 = radiusLmt4;
+            if (radius3 > radiusLmt3) radius3 -= radiusSpdPrm * MovTimeHlp.TElps; else radius3 = radiusLmt3;
+            if (radius4 > radiusLmt4) radius4 -= radiusSpdPrm * MovTimeHlp.TElps; else radius4 = radiusLmt4;
             for (int i = 0; i < bltNum; i++)
             {
                 if (fTimes > i * itv)
