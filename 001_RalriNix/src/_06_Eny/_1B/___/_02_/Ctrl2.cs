@@ -94,7 +94,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
         }
         
         /// <summary>
-        /// Adds each bullet within _dist of _enyPos to _listP and scores one gem for it. This one
+        /// Adds each bullet within _dist of _enyPos that is not yet a gem to _listP and scores one gem for it. This one
         /// never skips parked bullets at X = 9999, unlike the same method in Ctrl.
         /// </summary>
         private void Draw_Hp0_StormColl(Vector2 _enyPos, float _dist, List<Vector2> _listP)
@@ -105,7 +105,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
             {
                 distX = MathHelper.Distance(blt1.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt1.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt1.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt1.baseClass.hlp[c].Pos);
                     blt1.baseClass.hlp[c].IsStorm = true;
@@ -114,7 +114,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt2.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt2.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt2.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt2.baseClass.hlp[c].Pos);
                     blt2.baseClass.hlp[c].IsStorm = true;
@@ -123,7 +123,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt3.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt3.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt3.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt3.baseClass.hlp[c].Pos);
                     blt3.baseClass.hlp[c].IsStorm = true;
@@ -132,7 +132,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt4.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt4.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt4.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt4.baseClass.hlp[c].Pos);
                     blt4.baseClass.hlp[c].IsStorm = true;
