@@ -187,17 +187,17 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
                 distX = MathHelper.Distance(blt0.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt0.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
                 // The X and Y distances are tested separately against _dist by IsInStorm.
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt0.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt0.baseClass.hlp[Count].Pos);
-                    // The IsStorm flag is not checked first, so a bullet that is still in range is
+                    // The IsStorm flag is checked first, so a bullet that is still in range is not
                     // added again on a later call.
                     blt0.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
                 }
                 
                 distX = MathHelper.Distance(blt1.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt1.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt1.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt1.baseClass.hlp[Count].Pos);
                     blt1.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -205,7 +205,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt2.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt2.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt2.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt2.baseClass.hlp[Count].Pos);
                     blt2.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -213,7 +213,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt3.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt3.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt3.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt3.baseClass.hlp[Count].Pos);
                     blt3.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -221,7 +221,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt4.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt4.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt4.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt4.baseClass.hlp[Count].Pos);
                     blt4.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -229,7 +229,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt5.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt5.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt5.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt5.baseClass.hlp[Count].Pos);
                     blt5.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -237,7 +237,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt6.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt6.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt6.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt6.baseClass.hlp[Count].Pos);
                     blt6.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -245,7 +245,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt7.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt7.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt7.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt7.baseClass.hlp[Count].Pos);
                     blt7.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -253,7 +253,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt8.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt8.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt8.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt8.baseClass.hlp[Count].Pos);
                     blt8.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -261,7 +261,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt9.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt9.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt9.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt9.baseClass.hlp[Count].Pos);
                     blt9.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -269,7 +269,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt10.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt10.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt10.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt10.baseClass.hlp[Count].Pos);
                     blt10.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -277,7 +277,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt11.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt11.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt11.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt11.baseClass.hlp[Count].Pos);
                     blt11.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -285,7 +285,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt12.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt12.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt12.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt12.baseClass.hlp[Count].Pos);
                     blt12.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -293,7 +293,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt13.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt13.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt13.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt13.baseClass.hlp[Count].Pos);
                     blt13.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -301,7 +301,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt14.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt14.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt14.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt14.baseClass.hlp[Count].Pos);
                     blt14.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -309,7 +309,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt15.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt15.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt15.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt15.baseClass.hlp[Count].Pos);
                     blt15.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -317,7 +317,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt16.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt16.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt16.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt16.baseClass.hlp[Count].Pos);
                     blt16.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -325,7 +325,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt17.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt17.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt17.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt17.baseClass.hlp[Count].Pos);
                     blt17.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -333,7 +333,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt18.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt18.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt18.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt18.baseClass.hlp[Count].Pos);
                     blt18.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -341,7 +341,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt19.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt19.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt19.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt19.baseClass.hlp[Count].Pos);
                     blt19.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -349,7 +349,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt20.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt20.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt20.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt20.baseClass.hlp[Count].Pos);
                     blt20.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -357,7 +357,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt21.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt21.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt21.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt21.baseClass.hlp[Count].Pos);
                     blt21.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -365,7 +365,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt22.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt22.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt22.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt22.baseClass.hlp[Count].Pos);
                     blt22.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
@@ -373,7 +373,7 @@ namespace RalriNix._06_Eny._1B._组合._04_甩24束
 
                 distX = MathHelper.Distance(blt23.baseClass.hlp[Count].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt23.baseClass.hlp[Count].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt23.baseClass.hlp[Count].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt23.baseClass.hlp[Count].Pos);
                     blt23.baseClass.hlp[Count].IsStorm = true; RalriNix.Game1.score.AddGem(1);
