@@ -132,7 +132,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             IsHp0 = EnyHPChk.IsHp0;
             IsOver = EnyHPChk.IsOver_EnyBreakFlame;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver |= ottOverDelay.Update(GameConfig.ItvPlus);
         }
 
 
@@ -159,7 +159,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (listV2Temp[listV2Temp.Count - 1] == listV2Temp2[listV2Temp2.Length - 1])
                 IsOver = true;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver |= ottOverDelay.Update(GameConfig.ItvPlus);
 
             EnyHPChk.HPCheck3(
                 eny3Inv,
@@ -291,7 +291,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             IsHp0 = EnyHPChk.IsHp0;
             IsOver = EnyHPChk.IsOver_EnyBreakFlame;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver |= ottOverDelay.Update(GameConfig.ItvPlus);
         }
 
 
@@ -320,7 +320,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (listV2Temp[listV2Temp.Count - 1] == listV2Temp2[listV2Temp2.Length - 1])
                 IsOver = true;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver |= ottOverDelay.Update(GameConfig.ItvPlus);
 
             EnyHPChk.HPCheck3(
                 eny3Inv,
@@ -452,7 +452,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             IsHp0 = EnyHPChk.IsHp0;
             IsOver = EnyHPChk.IsOver_EnyBreakFlame;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver |= ottOverDelay.Update(GameConfig.ItvPlus);
         }
 
 
@@ -481,7 +481,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (listV2Temp[listV2Temp.Count - 1] == listV2Temp2[listV2Temp2.Length - 1])
                 IsOver = true;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver |= ottOverDelay.Update(GameConfig.ItvPlus);
 
             EnyHPChk.HPCheck3(
                 eny3Inv,
@@ -613,7 +613,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             IsHp0 = EnyHPChk.IsHp0;
             IsOver = EnyHPChk.IsOver_EnyBreakFlame;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver |= ottOverDelay.Update(GameConfig.ItvPlus);
         }
 
 
@@ -642,7 +642,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (listV2Temp[listV2Temp.Count - 1] == listV2Temp2[listV2Temp2.Length - 1])
                 IsOver = true;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver |= ottOverDelay.Update(GameConfig.ItvPlus);
 
             EnyHPChk.HPCheck3(
                 eny3Inv,
@@ -775,7 +775,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             IsHp0 = EnyHPChk.IsHp0;
             IsOver = EnyHPChk.IsOver_EnyBreakFlame;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver |= ottOverDelay.Update(GameConfig.ItvPlus);
         }
 
 
@@ -802,7 +802,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (listV2Temp[listV2Temp.Count - 1] == listV2Temp2[listV2Temp2.Length - 1])
                 IsOver = true;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver |= ottOverDelay.Update(GameConfig.ItvPlus);
 
             EnyHPChk.HPCheck3(
                 eny3Inv,
