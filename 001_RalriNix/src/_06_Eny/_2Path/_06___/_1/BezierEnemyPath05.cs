@@ -130,7 +130,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             IsHp0 = EnyHPChk.IsHp0;
             IsOver = EnyHPChk.IsOver_EnyBreakFlame;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver = ottOverDelay.Update(GameConfig.ItvPlus) || IsOver;
         }
 
 
@@ -156,7 +156,7 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             if (listV2Temp[listV2Temp.Count - 1] == listV2Temp2[listV2Temp2.Length - 1])
                 IsOver = true;
 
-            IsOver = ottOverDelay.Update(GameConfig.ItvPlus);
+            IsOver = ottOverDelay.Update(GameConfig.ItvPlus) || IsOver;
 
             EnyHPChk.HPCheck3(
                 eny3Inv,
