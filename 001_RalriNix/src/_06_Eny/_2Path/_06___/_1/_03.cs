@@ -127,8 +127,9 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             Decrease = EnyHPChk.Decrease;
             IsHp0 = EnyHPChk.IsHp0;
             IsOver = EnyHPChk.IsOver_EnyBreakFlame;
-            // The timer's value replaces the break-flame state.
-            IsOver=ottOverDelay.Update(Cfg.ItvPlus);
+            // The timer can also end the enemy, without clearing the break-flame state.
+            if (ottOverDelay.Update(Cfg.ItvPlus))
+                IsOver = true;
         }
         /// <summary>
         /// Dimmed variant that draws the Inv body with colour c.
@@ -155,8 +156,9 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             listV2Temp2 = bezierCtrl.ctrl.ListCanvas[bezierCtrl.ctrl.ListCanvas.Count - 1];
             if (listV2Temp[listV2Temp.Count - 1] == listV2Temp2[listV2Temp2.Length-1])
                 IsOver = true;
-            // This assignment overrides the end-of-path comparison above.
-            IsOver = ottOverDelay.Update(Cfg.ItvPlus);
+            // The timer can also end the enemy, without clearing the end-of-path result above.
+            if (ottOverDelay.Update(Cfg.ItvPlus))
+                IsOver = true;
 
             EnyHPChk.HPCheck3(
                 eny3Inv,
