@@ -127,8 +127,8 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             up.Decrease = EnyHPChk.Decrease;
             up.IsHp0 = EnyHPChk.IsHp0;
             IsOver = EnyHPChk.IsOver_EnyBreakFlame;
-            // The timer's result replaces the break-flame value assigned just above.
-            IsOver=ottOverDelay.Update(Cfg.ItvPlus);
+            // The timer's result is combined with the break-flame value assigned just above.
+            IsOver = ottOverDelay.Update(Cfg.ItvPlus) || IsOver;
         }
         /// <summary>
         /// Dimmed draw using the Inv body and colour c. Both draw methods tick the same timer.
@@ -155,8 +155,8 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             listV2Temp2 = bezierCtrl.ctrl.ListCanvas[bezierCtrl.ctrl.ListCanvas.Count - 1];
             if (listV2Temp[listV2Temp.Count - 1] == listV2Temp2[listV2Temp2.Length - 1])
                 IsOver = true;
-            // Whatever the comparison above set, the timer decides IsOver here.
-            IsOver = ottOverDelay.Update(Cfg.ItvPlus);
+            // The timer's result is combined with the end-of-path value set just above.
+            IsOver = ottOverDelay.Update(Cfg.ItvPlus) || IsOver;
             EnyHPChk.HPCheck3(
                 eny3Inv,
             listV2Temp,
