@@ -92,9 +92,9 @@ namespace RalriNix._06_Eny._4Boss.Ctrl004.Blt
             #endregion
             for(int g = 0; g < BltMov015_2.BGNum; g++){
                 for(int b = 0; b < BltMov015_2.BNum; b++){
-                    // Bullet b of a group starts only once that group's first timer passes b*0.25.
+                    // Bullet b of a group starts only once that group's first timer reaches b*0.25.
                     // Both directions are gated by direction 1's timer.
-                    if(fTimes1[g,0] > b * BltMov015_2.itv){
+                    if(fTimes1[g,0] >= b * BltMov015_2.itv){
                         if(_isHp0 == false && Cfg.IsStatus_BraverCollided == false){
                             fTimes1[g,b] += Cfg.ItvPlus / Res.W * BltMov015_2.fSpdPrm;
                             DrawBlt1(g,b,_pos);
