@@ -73,9 +73,9 @@ namespace RalriNix._06_Eny._4Boss.Ctrl005.Blt
             {
                 for (int j = 0; j < BNum; j++)
                 {
-                    // Bullet j of an arm is released once that arm's first bullet timer passes j ×
-                    // 0.9, e.g. bullet 3 is released after 2.7.
-                    if (fTimes1[i, 0] > j * itv)
+                    // Bullet j of an arm is released once that arm's first bullet timer reaches j ×
+                    // 0.9, e.g. bullet 3 is released at 2.7.
+                    if (fTimes1[i, 0] >= j * itv)
                     {
                         if (!_isHp0 && !Cfg.IsStatus_BraverCollided)
                         {
