@@ -126,8 +126,8 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Blt
             {
                 if (IsOutScr.Chk030(Pos[i, j])) isNeedDraw1[i, j] = false;
 
-                Pos[i, j].X += Cir.c0360.x[RanRo[i, j]] * fRanSpdPrm[i, j] * 0.8f * Res.W * Cfg.ItvPlus;
-                Pos[i, j].Y += Cir.c0360.y[RanRo[i, j]] * fRanSpdPrm[i, j] * 0.8f * Res.W * Cfg.ItvPlus;
+                Pos[i, j].X += Cir.c0360.x[RanRo[i, j]] * fRanSpdPrm[i, j] * 0.8f * Cfg.ItvPlus;
+                Pos[i, j].Y += Cir.c0360.y[RanRo[i, j]] * fRanSpdPrm[i, j] * 0.8f * Cfg.ItvPlus;
 
                 //起始时的垂直角度
                 if (fRo[i, j] == 9999) fRo[i, j] = -(Cir.c0360.ro[RanRo[i, j]] + Cir.c0360.ro[90]);
