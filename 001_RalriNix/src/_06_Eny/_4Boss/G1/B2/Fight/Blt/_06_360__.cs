@@ -126,6 +126,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt
                             if (fBltDelay > fBltDelayLmt)
                                 if (isCanDraw[i])
                                     if (!IsStorm[i, j]) DrawBlt(i, j, _isHp0);
+                                    else if (j == 0 && !_isHp0) fBltTimes[i, 0] += (AldeRen.MovTimeHlp.TElps) * BSpd[i, 0];
                     }
                 }
             }
