@@ -148,6 +148,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt
                 fRoTime[_grpNum] += MovTimeHlp.TElps * fMovLengthPrm;
                 fRanRoSpd += MovTimeHlp.TElps * spd;
                 RoTime(_grpNum);
+                fLaserCTime = 0;
                 for (int i = 0; i < ANum; i++)
                 {
                     // During rotation, the charge animations are reset each frame, so every firing
@@ -219,12 +220,12 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt
                 Game1.Ctt.c浮游炮OnePic.Draw(Game1.sbBltA, ArrowPos[i], tmpRo[i]);
                 Game1.Ctt.c.DrawDarkPtcCount(Game1.sbBltA, ArrowPos[i], Cfg.ArrowPtcScalePrm, 2);
 
-                // fLaserCTime is shared by all turrets and all cycles and is never reset outside
-                // Init. Once it reaches 255, the big laser is no longer drawn in any later cycle.
+                // fLaserCTime is shared by all turrets and is reset during each cycle's rotation
+                // phase. Once it reaches 255, the big laser is no longer drawn for the rest of that cycle.
                 if (fLaserCTime < fLaserCTimeLmt)
                 {
                     fLaserCTime += MovTimeHlp.TElps * 40;
-                    DrawBLaser(ArrowPos[i], tmpRo[i], cBLaser[(int)fLaserCTime]);
+                    DrawBLaser(ArrowPos[i], tmpRo[i], cBLaser[(int)MathHelper.Min(fLaserCTime, fLaserCTimeLmt)]);
                 }
             }
         }
