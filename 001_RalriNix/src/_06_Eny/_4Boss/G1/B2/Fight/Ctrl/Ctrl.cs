@@ -500,12 +500,12 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl {
             Game1.Ctt.c.DrawDarkPtcCount(Game1.sbBltA, init.p1.RealPos + pAAmend4, Cfg.ArrowPtcScalePrm, 2);
         }
         private void DrawArrow_Step2() {
-            // pAStep2_* already hold absolute positions taken from the boss, and p1.RealPos is
-            // added to them again here.
-            init.ptcA1.Draw(init.p1.RealPos + pAStep2_1, Game1.sbBltA, true, init.p2.IsHp0);
-            init.ptcA2.Draw(init.p1.RealPos + pAStep2_2, Game1.sbBltA, true, init.p2.IsHp0);
-            init.ptcA3.Draw(init.p1.RealPos + pAStep2_3, Game1.sbBltA, true, init.p2.IsHp0);
-            init.ptcA4.Draw(init.p1.RealPos + pAStep2_4, Game1.sbBltA, true, init.p2.IsHp0);
+            // pAStep2_* already hold absolute positions taken from the boss, so they are used
+            // as they are.
+            init.ptcA1.Draw(pAStep2_1, Game1.sbBltA, true, init.p2.IsHp0);
+            init.ptcA2.Draw(pAStep2_2, Game1.sbBltA, true, init.p2.IsHp0);
+            init.ptcA3.Draw(pAStep2_3, Game1.sbBltA, true, init.p2.IsHp0);
+            init.ptcA4.Draw(pAStep2_4, Game1.sbBltA, true, init.p2.IsHp0);
             // Before the first phase 2 update the movers are still null. Until then, only the
             // particles above are drawn.
             if(PtpStep2_1 != null) {
