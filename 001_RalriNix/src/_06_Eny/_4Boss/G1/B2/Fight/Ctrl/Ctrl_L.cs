@@ -806,10 +806,10 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
 
         private void DrawArrow_Step2()
         {
-            init.ptcA1.Draw(init.p1.RealPos + pAStep2_1, Game1.sbBltA, true, init.p2.IsHp0);
-            init.ptcA2.Draw(init.p1.RealPos + pAStep2_2, Game1.sbBltA, true, init.p2.IsHp0);
-            init.ptcA3.Draw(init.p1.RealPos + pAStep2_3, Game1.sbBltA, true, init.p2.IsHp0);
-            init.ptcA4.Draw(init.p1.RealPos + pAStep2_4, Game1.sbBltA, true, init.p2.IsHp0);
+            init.ptcA1.Draw(pAStep2_1, Game1.sbBltA, true, init.p2.IsHp0);
+            init.ptcA2.Draw(pAStep2_2, Game1.sbBltA, true, init.p2.IsHp0);
+            init.ptcA3.Draw(pAStep2_3, Game1.sbBltA, true, init.p2.IsHp0);
+            init.ptcA4.Draw(pAStep2_4, Game1.sbBltA, true, init.p2.IsHp0);
 
             // Guards against drawing before the step 2 moves are created.
             if (PtpStep2_1 != null)
