@@ -134,7 +134,11 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Blt
         {
             Vector2 _v = Pos[Pos.Length - 1];
             if (Pos[Pos.Length - 1].X != 9999)
-                if (IsOutScr.Chk300(Pos[Pos.Length - 1])) IsOver = true;
+            {
+                for (int i = 0; i < Pos.Length; i++)
+                    if (!IsStorm[i] && !IsOutScr.Chk300(Pos[i])) return;
+                IsOver = true;
+            }
         }
     }
 }
