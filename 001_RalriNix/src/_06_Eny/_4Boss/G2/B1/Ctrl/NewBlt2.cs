@@ -96,8 +96,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
                 // Positions whose X equals 9999f are skipped in all three loops.
                 if (blt.Pos1[i].X != 9999f)
                 {
-                    distX = 0f;
-                    distY = 0f;
+                    distX = MathHelper.Distance(p.X, _pos.X);
+                    distY = MathHelper.Distance(p.Y, _pos.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos1[i]);
@@ -110,8 +110,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
                 Vector2 p = blt.Pos2[i];
                 if (blt.Pos2[i].X != 9999f)
                 {
-                    distX = 0f;
-                    distY = 0f;
+                    distX = MathHelper.Distance(p.X, _pos.X);
+                    distY = MathHelper.Distance(p.Y, _pos.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2[i]);
@@ -124,8 +124,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
                 Vector2 p = blt.Pos3[i];
                 if (blt.Pos3[i].X != 9999f)
                 {
-                    distX = 0f;
-                    distY = 0f;
+                    distX = MathHelper.Distance(p.X, _pos.X);
+                    distY = MathHelper.Distance(p.Y, _pos.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos3[i]);
