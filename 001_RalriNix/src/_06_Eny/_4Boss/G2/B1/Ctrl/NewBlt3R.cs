@@ -149,8 +149,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
         Vector2 p = _blt.Pos[i];
         if (_blt.Pos[i].X != 9999f)
         {
-          distX = 0f;
-          distY = 0f;
+          distX = MathHelper.Distance(p.X, _pos.X);
+          distY = MathHelper.Distance(p.Y, _pos.Y);
           if (IsOutScr.IsInStorm(distX, distY, _dist))
           {
             _listP.Add(_blt.Pos[i]);
