@@ -371,8 +371,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
     {
       if (_m.P[_i].X != 9999f)
       {
-        distX = 0f;
-        distY = 0f;
+        distX = MathHelper.Distance(_m.P[_i].X, _pos.X);
+        distY = MathHelper.Distance(_m.P[_i].Y, _pos.Y);
         if (IsOutScr.IsInStorm(distX, distY, _dist))
         {
           _listP.Add(_m.P[_i]);
@@ -392,8 +392,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
     {
       if (_m.PL[_i].X != 9999f)
       {
-        distX = 0f;
-        distY = 0f;
+        distX = MathHelper.Distance(_m.PL[_i].X, _pos.X);
+        distY = MathHelper.Distance(_m.PL[_i].Y, _pos.Y);
         if (IsOutScr.IsInStorm(distX, distY, _dist))
         {
           _listP.Add(_m.PL[_i]);
@@ -411,8 +411,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
     {
       if (_m.PR[_i].X != 9999f)
       {
-        distX = 0f;
-        distY = 0f;
+        distX = MathHelper.Distance(_m.PR[_i].X, _pos.X);
+        distY = MathHelper.Distance(_m.PR[_i].Y, _pos.Y);
         if (IsOutScr.IsInStorm(distX, distY, _dist))
         {
           _listP.Add(_m.PR[_i]);
