@@ -384,8 +384,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
             // that segment as turned into a storm point.
             if (_m.P[_i].X != 9999f)
             {
-                distX = 0;
-                distY = 0;   
+                distX = Math.Abs(_m.P[_i].X - _pos.X);
+                distY = Math.Abs(_m.P[_i].Y - _pos.Y);
                 // The test receives distX and distY, which are both set just above, together with
                 // the radius _dist. The result decides whether this segment is added to the list.
                 if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
@@ -404,8 +404,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
         {
             if (_m.PL[_i].X != 9999f)
             {   
-                distX = 0;
-                distY = 0;   
+                distX = Math.Abs(_m.PL[_i].X - _pos.X);
+                distY = Math.Abs(_m.PL[_i].Y - _pos.Y);
                 if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_m.PL[_i]);
@@ -418,8 +418,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
         {
             if (_m.PR[_i].X != 9999f)
             {
-                distX = 0;
-                distY = 0;   
+                distX = Math.Abs(_m.PR[_i].X - _pos.X);
+                distY = Math.Abs(_m.PR[_i].Y - _pos.Y);
                 if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_m.PR[_i]);
