@@ -66,9 +66,9 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Path
                 makePath_Sub(337, 75, 291, 60, 0, _xAmend);
                 makePath_Sub(291, 60, 316, 53, 0, _xAmend);
                 makePath_Sub(316, 53, 342, 55, 0, _xAmend);
-                // This segment ends at y 0 and the next loop starts at (369, 44), so the end and
-                // the next start do not match.
-                makePath_Sub(342, 55, 369, 0, 0, _xAmend);
+                // This segment ends at (369, 44), where the next loop starts, so the end and
+                // the next start match.
+                makePath_Sub(342, 55, 369, 44, 0, _xAmend);
             }
         }
         void makePath_Sub(float _x1, float _y1, float _x2, float _y2, float _delay, Vector2 _v2Amend)
