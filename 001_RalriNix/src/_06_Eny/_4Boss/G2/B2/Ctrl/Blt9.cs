@@ -92,8 +92,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Ctrl
         }
 
         /// <summary>
-        /// This collects every live bullet in P1 and P2 into _listP and marks it as storm. A slot
-        /// whose X is 9999 counts as empty and is skipped.
+        /// This collects every live bullet in P1 and P2 within _dist of _p on both axes into _listP
+        /// and marks it as storm. A slot whose X is 9999 counts as empty and is skipped.
         /// </summary>
         private void Draw_Hp0_StormColl(Vector2 _p, float _dist, List<Vector2> _listP)
         {
@@ -106,8 +106,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Ctrl
                 {
                     if (blt.P1[i].X != 9999)
                     {
-                        distX = 0;
-                        distY = 0;
+                        distX = MathHelper.Distance(blt.P1[i].X, _p.X);
+                        distY = MathHelper.Distance(blt.P1[i].Y, _p.Y);
 
                         if (IsOutScr.IsInStorm(distX, distY, _dist))
                         {
@@ -124,8 +124,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Ctrl
                 {
                     if (blt.P2[i].X != 9999)
                     {
-                        distX = 0;
-                        distY = 0;
+                        distX = MathHelper.Distance(blt.P2[i].X, _p.X);
+                        distY = MathHelper.Distance(blt.P2[i].Y, _p.Y);
 
                         if (IsOutScr.IsInStorm(distX, distY, _dist))
                         {
@@ -260,8 +260,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Ctrl
         {
             if (_m.P[i] != null)
             {
-                distX = 0;
-                distY = 0;
+                distX = MathHelper.Distance(_m.P[i].X, _pos.X);
+                distY = MathHelper.Distance(_m.P[i].Y, _pos.Y);
 
                 if (IsOutScr.IsInStorm(distX, distY, _dist))
                 {
@@ -380,8 +380,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Ctrl
         {
             if (_m.P[i] != null)
             {
-                distX = 0;
-                distY = 0;
+                distX = MathHelper.Distance(_m.P[i].X, _pos.X);
+                distY = MathHelper.Distance(_m.P[i].Y, _pos.Y);
 
                 if (IsOutScr.IsInStorm(distX, distY, _dist))
                 {
