@@ -388,6 +388,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType1
                     for (int j = 0; j < BCount2; j++)
                     {
                         Poss2[i, j] = new Vector2(9999, 9999);
+                        ptp[i, j] = null;
                     }
                 }
             }
