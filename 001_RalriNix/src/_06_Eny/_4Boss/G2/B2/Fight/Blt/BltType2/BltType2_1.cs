@@ -293,6 +293,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType2
                 APos = new Vector2(9999, 9999);
                 ptp = null;
                 IsStorm = new bool[LCount, BCount];
+                BltPtps = new PtpOneTime[LCount, BCount];
                 // 9999,9999 marks an unused shot position.
                 for (int i = 0; i < LCount; i++) for (int j = 0; j < BCount; j++) Blts[i, j] = new Vector2(9999, 9999);
             }
