@@ -186,15 +186,17 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType3
             count0 = m4.BltPtps.GetLength(0);
             count1 = m4.BltPtps.GetLength(1);
             
-            // The pattern ends when the last volley of the first turret's list has started and
+            // The pattern ends when the last volley of every turret's list has started and
             // passed the Chk230 screen-limit test.
-            if (listBlt1 != null && listBlt1[listBlt1.Count - 1] != null && listBlt1[listBlt1.Count - 1].m9.ptp != null && listBlt1[listBlt1.Count - 1].m9.ptp.IsBegin)
+            if (IsLastVolleyOut(listBlt1) && IsLastVolleyOut(listBlt2) && IsLastVolleyOut(listBlt3) && IsLastVolleyOut(listBlt4))
             {
-                if (AldeRen.IsOutScr.Chk230(listBlt1[listBlt1.Count - 1].m9.ptp.RealPos))
-                {
-                    IsOver = true;
-                }
+                IsOver = true;
             }
+        }
+        private bool IsLastVolleyOut(List<BltType3_Arrow_Blt> _list)
+        {
+            return _list != null && _list[_list.Count - 1] != null && _list[_list.Count - 1].m9.ptp != null && _list[_list.Count - 1].m9.ptp.IsBegin
+                && AldeRen.IsOutScr.Chk230(_list[_list.Count - 1].m9.ptp.RealPos);
         }
         public class Module
         {
