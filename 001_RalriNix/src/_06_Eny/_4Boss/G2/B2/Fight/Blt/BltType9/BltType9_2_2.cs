@@ -106,6 +106,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType9
 
         void MovBlt(ref Module _m, int i, Vector2 _pos)
         {
+            if (_m.IsStorm[i]) return;
             if (_m.P[i].X == 9999)
             {
                 _m.P[i] = _pos;
