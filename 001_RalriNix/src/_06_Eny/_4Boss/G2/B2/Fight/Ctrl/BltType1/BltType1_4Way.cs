@@ -53,7 +53,10 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType1 {
 			if  ( isHp0_StormDeadCount >= IsHp0_StormDeadCount_Lmt ) IsOver = true;
 		}
 
+		Vector2 stormCentre;
+
 		void Draw_Hp0_StormColl( Vector2 _pos , float _dist , List<Vector2> _listP ){
+			stormCentre = _pos;
 			if ( blt == null ) return;
 			// Only m1's arrays are checked, so m2 to m4 must be built with the same grid sizes and
 			// a ptp array.
@@ -94,8 +97,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType1 {
 
 		void Draw_Hp0_StormColl_Sub1( Vector2 _pos , float _dist , ref List<Vector2> _listP , ref bool _IsStorm ){
 			if ( _pos.X != 9999 ){
-				distX = 0;
-				distY = 0;
+				distX = MathHelper.Distance(_pos.X, stormCentre.X);
+				distY = MathHelper.Distance(_pos.Y, stormCentre.Y);
 				if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
 					_listP.Add( _pos );
 					_IsStorm = true;
