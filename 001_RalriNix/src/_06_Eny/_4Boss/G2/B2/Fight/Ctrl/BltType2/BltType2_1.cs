@@ -92,8 +92,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType2 {
 				for ( int j= 0 ; j < _m.Blts.GetLength(1) ; j ++ ){
 					// An X of 9999 marks an unused grid cell.
 					if ( _m.Blts[i,j].X != 9999 ){
-						distX = 0;
-						distY = 0;
+						distX = MathHelper.Distance(_m.Blts[i,j].X, _pos.X);
+						distY = MathHelper.Distance(_m.Blts[i,j].Y, _pos.Y);
 						if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
 							_listP.Add( _m.Blts[i,j] );
 							_m.IsStorm[i,j] = true;
