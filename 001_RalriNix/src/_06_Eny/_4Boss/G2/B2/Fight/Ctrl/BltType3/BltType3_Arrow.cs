@@ -61,8 +61,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType3 {
 			if ( blt.m3 == null ) return;
 			if ( blt.m4 == null ) return;
 
-			distX = 0;
-			distY = 0;
+			distX = System.Math.Abs( _pos.X - blt.m1.APos.X );
+			distY = System.Math.Abs( _pos.Y - blt.m1.APos.Y );
 			// A single test decides for all four arrows, so one gem is given for the whole set
 			// rather than one per arrow.
 			if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
