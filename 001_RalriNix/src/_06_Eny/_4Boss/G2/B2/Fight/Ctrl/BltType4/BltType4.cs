@@ -76,8 +76,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType4 {
 			// 9999 in X marks an empty slot; the flag is set through ref so the bullet object
 			// stops moving and drawing that bullet.
 			if ( _p.X != 9999 ){
-				distX = 0;
-				distY = 0;
+				distX = MathHelper.Distance(_p.X, _pos.X);
+				distY = MathHelper.Distance(_p.Y, _pos.Y);
 				if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
 					_listP.Add( _p );
 					_IsStorm = true;
