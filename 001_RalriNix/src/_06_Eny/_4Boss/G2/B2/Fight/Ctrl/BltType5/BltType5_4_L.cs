@@ -87,10 +87,9 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType5 {
 			Vector2 p = _m.listP[_i];
 			// An X of 9999 marks a slot that holds no live bullet, so it is skipped.
 			if ( _m.listP[_i].X != 9999 ){
-				// Both offsets are reset to zero before the range test, so with these values every
-				// live bullet counts as inside the storm.
-				distX = 0;
-				distY = 0;
+				// The distances on each axis from the storm centre to the bullet feed the range test.
+				distX = MathHelper.Distance(p.X, _pos.X);
+				distY = MathHelper.Distance(p.Y, _pos.Y);
 				if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
 					_listP.Add( _m.listP[_i] );
 					_m.IsStorm[_i] = true;
