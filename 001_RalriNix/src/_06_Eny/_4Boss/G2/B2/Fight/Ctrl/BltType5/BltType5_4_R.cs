@@ -119,8 +119,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType5
             // Entries whose X equals 9999 are skipped.
             if (_m.listP[_i].X == 9999) return;
 
-            distX = 0f;
-            distY = 0f;
+            distX = MathHelper.Distance(_m.listP[_i].X, _pos.X);
+            distY = MathHelper.Distance(_m.listP[_i].Y, _pos.Y);
             if (IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 // Each bullet pulled in is stored for the effect, flagged, and scores one gem.
