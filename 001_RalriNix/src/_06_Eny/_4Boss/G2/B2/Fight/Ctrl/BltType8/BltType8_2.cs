@@ -149,8 +149,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType8
             /*看他在768*1366*1.5*1.5內是否有塞到這範圍,
             有=>這一顆會有碰撞 */
 
-            distX = 0;
-            distY = 0;
+            distX = MathHelper.Distance(_m.Pos[i].X, _pos.X);
+            distY = MathHelper.Distance(_m.Pos[i].Y, _pos.Y);
 
             if (IsOutScr.IsInStorm(distX,
                 distY, _dist))
