@@ -59,7 +59,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl
             // and hide the markers.
             this.IsStepOver = false;
             this.fBltTime = 0f;
-            init.InitPrm(0f, _brk, _spd, _bSpd, _amend);
+            init.InitPrm(_hp, _brk, _spd, _bSpd, _amend);
         }
 
         /// <summary>
