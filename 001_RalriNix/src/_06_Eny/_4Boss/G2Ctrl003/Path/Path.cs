@@ -23,6 +23,7 @@ namespace RalriNix._06_Eny._4Boss.G2Ctrl003.Path
         float fStopTime = 0;
         float fStopTimeLmt = 2;
         AldeRen.Ptp.PtpOneTime ptpOut;
+        AldeRen.Ptp.PtpOneTime ptpIn;
         public Path(_043_FA._1.FA1C _fa, Vector2 _pBg, Vector2 _pEd, Vector2 _spd, float _hp, float _fStopTimeLmt)
         {
             // Each constructor sets only the enemy slot for its type. Only the FA2 overloads also
@@ -54,6 +55,7 @@ namespace RalriNix._06_Eny._4Boss.G2Ctrl003.Path
             // The exit path is built reversed (EdPos to BgPos), so the boss leaves along the way
             // it came in.
             ptpOut = new AldeRen.Ptp.PtpOneTime(EdPos, BgPos);
+            ptpIn = new AldeRen.Ptp.PtpOneTime(BgPos, EdPos);
             CheckPosRelation(_pBg, _pEd);
         }
         private void CheckPosRelation(Vector2 _bg, Vector2 _ed)
@@ -76,9 +78,9 @@ namespace RalriNix._06_Eny._4Boss.G2Ctrl003.Path
             if (!IsReachPosX && !IsReachPosY)
             {
                 if (MovSpdPrm < MovSpdPrmLmt) MovSpdPrm += AldeRen.MovTimeHlp.TElps;
-                // In this phase RealPos is reset to BgPos every frame, and nothing shown here
-                // moves it toward EdPos. The reach checks therefore see only the start position.
-                RealPos = BgPos;
+                // In this phase RealPos is stepped from BgPos toward EdPos every frame, and the
+                // reach checks see the moved position.
+                RealPos = ptpIn.Update_Q(Spd);
                 Update_CheckX();
                 Update_CheckY();
             }
