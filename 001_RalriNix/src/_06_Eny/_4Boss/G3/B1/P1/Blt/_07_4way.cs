@@ -439,10 +439,10 @@ public class _07_4way
     void chkIsOver_全屏()
     {
         if (!IsOver) {
-            // In 全屏 mode the pattern ends when the final bullet's current position passes the
-            // Chk500 bounds.
+            // In 全屏 mode the pattern ends when the final bullet has retired or its current
+            // position passes the Chk500 bounds.
             if (RealPos1[3, BCount - 1].X == 9999);
-            else if (AldeRen.IsOutScr.Chk500(RealPos1[3, BCount - 1])) IsOver = true; // 以最后一个子弹的位置为参考
+            else if (isOver1[3, BCount - 1] || AldeRen.IsOutScr.Chk500(RealPos1[3, BCount - 1])) IsOver = true; // 以最后一个子弹的位置为参考
         }
     }
     void chkIsOver1_全屏(int _aCount, int _bCount)
