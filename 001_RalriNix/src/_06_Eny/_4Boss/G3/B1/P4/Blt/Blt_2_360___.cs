@@ -58,7 +58,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P4.Blt
             {
                 // Only group 0's timer gates the releases, so fTimes[0] must keep growing for any
                 // later group to start.
-                if (fTimes[0] > i * itv)
+                if (fTimes[0] >= i * itv)
                 {
                     if(!_isHp0) fTimes[i] += Cfg.ItvPlus / Res.W * fTimePrm;
                     if(!_isHp0) fTimes2[i] += Cfg.ItvPlus / Res.W * fTimePrm;
