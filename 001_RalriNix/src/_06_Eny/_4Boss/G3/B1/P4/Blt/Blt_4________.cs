@@ -75,7 +75,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P4.Blt
                     {
                         // Pos_Start stays at 9999 until the burst's first draw copies in the boss
                         // position.
-                        Pos[i, j, k].X = 9999; PosAmend[i, j, k].X = 0; PosAmend[i, j, k].Y = 0; spdAmend[i, j, k] = 0; spd[i, j, k] = 0; Pos_Start[i, j, k].X = 9999; Pos_Start[i, j, k].Y = 9999; isNeedDraw[i, j, k] = true;
+                        Pos[i, j, k].X = 9999; PosAmend[i, j, k].X = 0; PosAmend[i, j, k].Y = 0; spdAmend[i, j, k] = 0; spd[i, j, k] = 0; Pos_Start[i, j, k].X = 9999; Pos_Start[i, j, k].Y = 9999; isNeedDraw[i, j, k] = true; IsStorm[i, j, k] = false;
                     }
                 }
             }
