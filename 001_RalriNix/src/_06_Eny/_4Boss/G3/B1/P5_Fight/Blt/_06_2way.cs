@@ -413,7 +413,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt
                 // The pattern only ends after the last emitter's final bullet has been launched
                 // and has left the screen.
                 if (BPos1[ACount - 1, BCount - 1].X != 9999)
-                    if (IsOutScr.Chk300(BPos1[ACount - 1, BCount - 1]))
+                    if (IsOutScr.Chk300(RealPos1[ACount - 1, BCount - 1]))
                         IsOver = true;
             }
 
