@@ -89,7 +89,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                     if (blt.RealPos[xi, yi].X == 9999) continue;
 
                     //同时，还要判断是否碰撞Storm
-                    distX = 0; distY = 0;
+                    distX = MathHelper.Distance(blt.RealPos[xi, yi].X, _pos.X); distY = MathHelper.Distance(blt.RealPos[xi, yi].Y, _pos.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.RealPos[xi, yi]);
