@@ -87,7 +87,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                     if (blt.RealPos1[xi, yi].X == 9999) continue;
 
                     //同时，还要判断是否碰撞Storm
-                    distX = 0; distY = 0;
+                    distX = MathHelper.Distance(blt.RealPos1[xi, yi].X, _pos.X); distY = MathHelper.Distance(blt.RealPos1[xi, yi].Y, _pos.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.RealPos1[xi, yi]);
@@ -105,7 +105,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                     if (blt.RealPos2[xi, yi].X == 9999) continue;
 
                     //同时，还要判断是否碰撞Storm
-                    distX = 0; distY = 0;
+                    distX = MathHelper.Distance(blt.RealPos2[xi, yi].X, _pos.X); distY = MathHelper.Distance(blt.RealPos2[xi, yi].Y, _pos.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.RealPos2[xi, yi]);
@@ -122,7 +122,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                 if (blt.APos[xi].X == 9999) continue;
 
                 //同时，还要判断是否碰撞Storm
-                distX = 0; distY = 0;
+                distX = MathHelper.Distance(blt.APos[xi].X, _pos.X); distY = MathHelper.Distance(blt.APos[xi].Y, _pos.Y);
                 if (IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.APos[xi]);
