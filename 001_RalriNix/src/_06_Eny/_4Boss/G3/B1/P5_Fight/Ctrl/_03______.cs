@@ -79,8 +79,8 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                     for ( int j = 0; j < blt.Pos.GetLength( 1 ); j++ )
                     {
                         if ( blt.Pos[ i , j ].X == 9999 ) continue;
-                        distX = 0;
-                        distY = 0;
+                        distX = MathHelper.Distance(blt.Pos[ i , j ].X, _pos.X);
+                        distY = MathHelper.Distance(blt.Pos[ i , j ].Y, _pos.Y);
                         if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
                         {
                             _listP.Add( blt.Pos[ i , j ] );
