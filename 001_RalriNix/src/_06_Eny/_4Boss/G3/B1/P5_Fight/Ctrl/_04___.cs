@@ -92,7 +92,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                 if (blt.m1.pos[i].X == 9999) continue;
 
                 //同时，还要判断是否碰撞Storm
-                distX = 0; distY = 0;
+                distX = MathHelper.Distance(blt.m1.pos[i].X, _pos.X); distY = MathHelper.Distance(blt.m1.pos[i].Y, _pos.Y);
                 if (IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.m1.pos[i]);
