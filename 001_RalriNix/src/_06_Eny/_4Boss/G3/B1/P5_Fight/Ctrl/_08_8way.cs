@@ -85,8 +85,8 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                 for ( int j = 0; j < blt.RealPos1.GetLength( 1 ); j++ )
                 {
                     if ( blt.RealPos1[ i , j ].X == 9999 ) continue;
-                    distX = 0;
-                    distY = 0;
+                    distX = MathHelper.Distance(blt.RealPos1[ i , j ].X, _pos.X);
+                    distY = MathHelper.Distance(blt.RealPos1[ i , j ].Y, _pos.Y);
                     if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
                     {
                         _listP.Add( blt.RealPos1[ i , j ] );
@@ -100,8 +100,8 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                 for ( int j = 0; j < blt.RealPos2.GetLength( 1 ); j++ )
                 {
                     if ( blt.RealPos2[ i , j ].X == 9999 ) continue;
-                    distX = 0;
-                    distY = 0;
+                    distX = MathHelper.Distance(blt.RealPos2[ i , j ].X, _pos.X);
+                    distY = MathHelper.Distance(blt.RealPos2[ i , j ].Y, _pos.Y);
                     if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
                     {
                         _listP.Add( blt.RealPos2[ i , j ] );
@@ -113,8 +113,8 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
             for ( int i = 0; i < blt.APos.Length; i++ )
             {
                 if ( blt.APos[ i ].X == 9999 ) continue;
-                distX = 0;
-                distY = 0;
+                distX = MathHelper.Distance(blt.APos[ i ].X, _pos.X);
+                distY = MathHelper.Distance(blt.APos[ i ].Y, _pos.Y);
                 if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
                 {
                     _listP.Add( blt.APos[ i ] );
