@@ -109,9 +109,9 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
         }
         private void Draw_Hp0_StormColl_Sub(Blt.Blt2.Blt1 _blt, Vector2 _enyPos, int i, List<Vector2> _listP, float _dist)
         {
-            // distX and distY are zeroed before each IsInStorm check, so the three checks get the
-            // same inputs.
-            this.distX = 0; this.distY = 0;
+            // distX and distY are set to the distance from the storm centre to each bullet before
+            // each IsInStorm check.
+            this.distX = MathHelper.Distance(_blt.RealPos1[i].X, _enyPos.X); this.distY = MathHelper.Distance(_blt.RealPos1[i].Y, _enyPos.Y);
             if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 // Each caught bullet's position goes into the storm list and its storm flag is set
@@ -119,13 +119,13 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
                 _listP.Add(_blt.RealPos1[i]);
                 _blt.IsStorm1[i] = true;
             }
-            this.distX = 0; this.distY = 0;
+            this.distX = MathHelper.Distance(_blt.RealPos2[i].X, _enyPos.X); this.distY = MathHelper.Distance(_blt.RealPos2[i].Y, _enyPos.Y);
             if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos2[i]);
                 _blt.IsStorm2[i] = true;
             }
-            this.distX = 0; this.distY = 0;
+            this.distX = MathHelper.Distance(_blt.RealPos3[i].X, _enyPos.X); this.distY = MathHelper.Distance(_blt.RealPos3[i].Y, _enyPos.Y);
             if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos3[i]);
