@@ -77,7 +77,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
                 //--1
                 if (blt.Pos1[j].X != 9999)
                 {
-                    distX = 0; distY = 0;
+                    distX = MathHelper.Distance(blt.Pos1[j].X, _pos.X); distY = MathHelper.Distance(blt.Pos1[j].Y, _pos.Y);
                     if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                        _listP.Add(blt.Pos1[j]);
@@ -87,7 +87,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
                 //--2
                 if (blt.Pos2[j].X != 9999)
                 {
-                    distX = 0; distY = 0;
+                    distX = MathHelper.Distance(blt.Pos2[j].X, _pos.X); distY = MathHelper.Distance(blt.Pos2[j].Y, _pos.Y);
                     if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2[j]);
@@ -97,7 +97,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
                 //--3
                 if (blt.Pos3[j].X != 9999)
                 {
-                    distX = 0; distY = 0;
+                    distX = MathHelper.Distance(blt.Pos3[j].X, _pos.X); distY = MathHelper.Distance(blt.Pos3[j].Y, _pos.Y);
                     if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos3[j]);
