@@ -156,10 +156,9 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
             Vector2 _pos, bool[] _IsStorm, int i, List<Vector2> _listP, float _dist)
         {
             if (_model.Pos[i].X == 9999f) return;
-            // The distance is fixed at zero here, so with a non-negative radius every slot that is
-            // not skipped is taken, wherever it lies.
-            this.distX = 0f;
-            this.distY = 0f;
+            // The distance from _pos is checked, so only slots within the radius are taken.
+            this.distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
+            this.distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
             if (IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_model.Pos[i]);
@@ -174,8 +173,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
             Vector2 _pos, bool[] _IsStorm, int i, List<Vector2> _listP, float _dist)
         {
             if (_model.Pos[i].X == 9999f) return;
-            this.distX = 0f;
-            this.distY = 0f;
+            this.distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
+            this.distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
             if (IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_model.Pos[i]);
