@@ -136,8 +136,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
             }
         }
         /// <summary>
-        /// Slots marked 9999 on X are skipped. Every other slot is added, because the zeroed
-        /// distance always falls within a non-negative radius.
+        /// Slots marked 9999 on X are skipped. Every other slot is added when its distance from
+        /// _pos falls within the radius.
         /// </summary>
         void Draw_Hp0_StormColl_Sub(RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt3.G1_BossBlt_5_L _blt,
             RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt3.G1_BossBlt_4_L_BltModel _model, Vector2 _pos,
@@ -145,8 +145,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
         {
             // A slot value of 9999 on X marks a bullet that is not in play.
             if (_model.Pos[i].X == 9999f) return;
-            this.distX = 0f;
-            this.distY = 0f;
+            this.distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
+            this.distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
             if (IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_model.Pos[i]);
