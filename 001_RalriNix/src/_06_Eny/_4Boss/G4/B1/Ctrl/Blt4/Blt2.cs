@@ -261,8 +261,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
             // same index in the IsStorm array that was passed in.
             if (_model.v2Pos[i].X != 9999)
             {
-                distX = 0;
-                distY = 0;
+                distX = MathHelper.Distance(_model.v2Pos[i].X, _pos.X);
+                distY = MathHelper.Distance(_model.v2Pos[i].Y, _pos.Y);
                 if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     // リストに座標を追加する
@@ -289,8 +289,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
         {
             if (_model.v2Pos[i].X != 9999)
             {
-                distX = 0;
-                distY = 0;
+                distX = MathHelper.Distance(_model.v2Pos[i].X, _pos.X);
+                distY = MathHelper.Distance(_model.v2Pos[i].Y, _pos.Y);
                 if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     // リストに座標を追加する
@@ -306,7 +306,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
         void Draw_NoHp0_IsLastOutScreen()
         {
             V2Temp =
-                blt3.model01.v2Pos[blt1.model01.v2Pos.Length - 1];
+                blt3.model01.v2Pos[blt3.model01.v2Pos.Length - 1];
             // This instance ends when that position passes the Chk200 check. Unlike the other
             // patterns, it sets IsOver directly and does not go through IsLastChk.
             IsOver =
