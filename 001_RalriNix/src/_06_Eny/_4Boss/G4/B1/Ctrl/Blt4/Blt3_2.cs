@@ -133,10 +133,10 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
             Vector2 _pos, bool[] _IsStorm, int i, List<Vector2> _listP, float _dist)
         {
             // An X of 9999 marks an inactive bullet slot, which is skipped. distX and distY are
-            // always zero here, so the in-storm test depends only on _dist.
+            // the bullet's distance from the storm centre, tested against _dist.
             if (_model.v2Pos[i].X != 9999)
             {
-                distX = 0; distY = 0;
+                distX = MathHelper.Distance(_model.v2Pos[i].X, _pos.X); distY = MathHelper.Distance(_model.v2Pos[i].Y, _pos.Y);
                 if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.v2Pos[i]);
