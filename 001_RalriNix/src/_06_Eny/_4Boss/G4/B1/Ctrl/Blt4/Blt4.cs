@@ -129,8 +129,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
                     if (blt.V2Pos != null)
                         if (blt.V2Pos[i, j].X != 9999)
                         {
-                            distX = 0;
-                            distY = 0;
+                            distX = MathHelper.Distance(blt.V2Pos[i, j].X, _pos.X);
+                            distY = MathHelper.Distance(blt.V2Pos[i, j].Y, _pos.Y);
                             if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 // リストに座標を追加する
@@ -274,8 +274,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
             {
                 if (blt.Pos1[i].X != 9999)
                 {
-                    distX = 0;
-                    distY = 0;
+                    distX = MathHelper.Distance(blt.Pos1[i].X, _pos.X);
+                    distY = MathHelper.Distance(blt.Pos1[i].Y, _pos.Y);
                     if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         // リストに座標を追加する
@@ -286,8 +286,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
                 }
                 if (blt.Pos2[i].X != 9999)
                 {
-                    distX = 0;
-                    distY = 0;
+                    distX = MathHelper.Distance(blt.Pos2[i].X, _pos.X);
+                    distY = MathHelper.Distance(blt.Pos2[i].Y, _pos.Y);
                     if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         // リストに座標を追加する
@@ -298,8 +298,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
                 }
                 if (blt.Pos3[i].X != 9999)
                 {
-                    distX = 0;
-                    distY = 0;
+                    distX = MathHelper.Distance(blt.Pos3[i].X, _pos.X);
+                    distY = MathHelper.Distance(blt.Pos3[i].Y, _pos.Y);
                     if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         // リストに座標を追加する
