@@ -230,6 +230,14 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Blt.P1_Blt1
                 {
                     this.IsLastSend = true;
 
+                    // Once hidden or shot, the last slot is no longer moved by MovBlt0, so keep
+                    // advancing it here until it reaches the wide margin.
+                    if (!isNeedDraw0[BNum - 1] || IsStorm0[BNum - 1])
+                    {
+                        this.v2Pos0[BNum - 1].X += AldeRen.Cir.c3600.x[this.intRo0[BNum - 1]] * Cfg.ItvPlus * spd;
+                        this.v2Pos0[BNum - 1].Y += AldeRen.Cir.c3600.y[this.intRo0[BNum - 1]] * Cfg.ItvPlus * spd;
+                    }
+
                     if (AldeRen.IsOutScr.Chk500(v2Pos0[BNum - 1])) this.IsOver = true;
                 }
         }
