@@ -156,6 +156,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt4
                                 _pos.Y
                             );
 
+                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.Pos2_L[c, d, e]);
                                 blt.IsStormL[c, d, e] = true;
@@ -175,6 +176,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt4
                                 _pos.Y
                             );
 
+                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.Pos2_R[c, d, e]);
                                 blt.IsStormR[c, d, e] = true;
