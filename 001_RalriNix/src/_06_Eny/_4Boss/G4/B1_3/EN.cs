@@ -272,6 +272,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3 {
                     break;
                 }
             }
+            IsOverChk(1);
         }
         public void Draw_Sub(Vector2 _p, float _scale) {
             Game1.Ctt.c.DrawDarkPtc(Game1.sbBltA, _p, _scale, c1);
