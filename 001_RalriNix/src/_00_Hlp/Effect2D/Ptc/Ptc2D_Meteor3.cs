@@ -42,9 +42,9 @@ namespace RalriNix._00_Hlp.Effect2D.Ptc
         float fTimePrm;
         float fTimePrmItv;
         /// <summary>
-        /// Static, so every instance shares this value. Draw recomputes it just before using it.
+        /// Each instance keeps its own value. Draw recomputes it just before using it.
         /// </summary>
-        static int intBPCountLmt = 0;
+        int intBPCountLmt = 0;
         public int IntSPCount
         {
             get { return intSPCount; }
