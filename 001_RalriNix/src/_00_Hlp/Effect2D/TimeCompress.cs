@@ -100,13 +100,13 @@ namespace RalriNix._00_Hlp.Effect2D
         }
 
         /// <summary>
-        /// Ring i starts once ring i-1 is inside the 0.6 to 0.8 band. A frame step large enough to
-        /// jump ring i-1 over that whole band would leave ring i and every later ring unstarted.
+        /// Ring i starts once ring i-1 has shrunk to 0.8 or below, so a frame step that jumps ring
+        /// i-1 over the 0.6 to 0.8 band still starts ring i.
         /// </summary>
         void Update_IsStartCheck()
         {
             for (int i = 1; i < num; i++)
-                if (!listIsStart[i]) if (scaleLmt3 < listScale[i - 1] && listScale[i - 1] <= scaleLmt2) listIsStart[i] = true;
+                if (!listIsStart[i]) if (listScale[i - 1] <= scaleLmt2) listIsStart[i] = true;
         }
 
         private float Update_ScaleUpdate(float _scale)
