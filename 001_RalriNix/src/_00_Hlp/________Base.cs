@@ -58,10 +58,10 @@ namespace RalriNix._00_Hlp
                 isOver = true;
             }
 
-            c.R = (byte)cAPrm;
-            c.G = (byte)cAPrm;
-            c.B = (byte)cAPrm;
-            c.A = (byte)cAPrm;
+            c.R = (byte)MathHelper.Max(cAPrm, 0);
+            c.G = (byte)MathHelper.Max(cAPrm, 0);
+            c.B = (byte)MathHelper.Max(cAPrm, 0);
+            c.A = (byte)MathHelper.Max(cAPrm, 0);
 
             Game1.Ctt.c.Draw_White(_sb, scale);
         }
