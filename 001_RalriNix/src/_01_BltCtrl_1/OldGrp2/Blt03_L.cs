@@ -36,7 +36,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             fRoTimes[0, 1] = 350 + c2;
             fRoTimes[0, 2] = 350 + c4;
             fRoTimes[0, 3] = 350 + c6;
-            fRoTimes[0, 4] = 350 - c8;
+            fRoTimes[0, 4] = 350 + c8;
             fRoTimes[0, 5] = 350 - c2;
             fRoTimes[0, 6] = 350 - c4;
             fRoTimes[0, 7] = 350 - c6;
@@ -48,7 +48,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             fRoTimes[1, 1] = 350 + c2 + 450;
             fRoTimes[1, 2] = 350 + c4 + 450;
             fRoTimes[1, 3] = 350 + c6 + 450;
-            fRoTimes[1, 4] = 350 - c8 + 450;
+            fRoTimes[1, 4] = 350 + c8 + 450;
             fRoTimes[1, 5] = 350 - c2 + 450;
             fRoTimes[1, 6] = 350 - c4 + 450;
             fRoTimes[1, 7] = 350 - c6 + 450;
@@ -57,7 +57,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             fRoTimes[2, 1] = 350 + c2 + 450;
             fRoTimes[2, 2] = 350 + c4 + 450;
             fRoTimes[2, 3] = 350 + c6 + 450;
-            fRoTimes[2, 4] = 350 - c8 + 450;
+            fRoTimes[2, 4] = 350 + c8 + 450;
             fRoTimes[2, 5] = 350 - c2 + 450;
             fRoTimes[2, 6] = 350 - c4 + 450;
             fRoTimes[2, 7] = 350 - c6 + 450;
@@ -66,7 +66,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             fRoTimes[3, 1] = 350 + c2 + 450;
             fRoTimes[3, 2] = 350 + c4 + 450;
             fRoTimes[3, 3] = 350 + c6 + 450;
-            fRoTimes[3, 4] = 350 - c8 + 450;
+            fRoTimes[3, 4] = 350 + c8 + 450;
             fRoTimes[3, 5] = 350 - c2 + 450;
             fRoTimes[3, 6] = 350 - c4 + 450;
             fRoTimes[3, 7] = 350 - c6 + 450;
