@@ -137,6 +137,7 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov016
             // The release timer stops once _isHp0 is true, so no further slots start; shots
             // already released keep moving.
             if (!_isHp0) fTimes += Cfg.ItvPlus / AldeRen.Res.W *10;
+            if (fTimes > (BNum - 1) * itv) isLastSend = true;
             fRoTimes0 += AldeRen.MovTimeHlp.TElps * roSpd;
             // Wrapping at 3599 keeps the counter inside the 3600-entry tables; the overshoot is
             // dropped, not carried into the next turn.
