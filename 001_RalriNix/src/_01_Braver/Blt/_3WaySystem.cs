@@ -39,11 +39,15 @@ namespace RalriNix._01_Braver.Blt
                 for (int i = 0; i < oneWay.Pos.Length; i++)
                     if (!_isDecrease)
                         if (!oneWay.IsColl[i])
+                        {
                             Draw_Sub_Normal_Sub(oneWay.Pos[i], oneWay.IsColl[i], _enyPos, _enyRec, _enyCenterX, _enyCenterY, out _pBltPos, out _isDecrease);
+                            if (_isDecrease)
+                                oneWay.IsColl[i] = true;
+                        }
         }
         /// <summary>
-        /// _listBool is a copy of the flag, so setting it here leaves the bullet's IsColl unchanged
-        /// and the same bullet can hit again.
+        /// _listBool is a copy of the flag, so setting it here leaves the bullet's IsColl unchanged;
+        /// the caller marks the bullet on a hit.
         /// </summary>
         private void Draw_Sub_Normal_Sub(Vector2 _listV2, bool _listBool, Vector2 _enyPos, Rectangle _enyRec, int _enyCenterX, int _enyCenterY, out Vector2 _pBltPos, out bool _isDecrease)
         {
