@@ -274,9 +274,9 @@ namespace RalriNix._06_Eny._1B._Circle._02_跟踪_左右同时
                     this.ListPosOther [ i ] = _p;
             }
 
-            for ( int i = this.ListPosOther.Count - 1; i >= 1; i-- )
-                this.ListPosOther [ i ] = this.ListPosOther [ i - 1 ];
+            for ( int i = this.ListPosOther.Count - 1; i >= 1; i-- ) { this.ListPosOther [ i ] = this.ListPosOther [ i - 1 ]; this.IsStorm2 [ i ] = this.IsStorm2 [ i - 1 ]; }
             this.ListPosOther [ 0 ] = _p;
+            this.IsStorm2 [ 0 ] = false;
         }
     }
 }
