@@ -130,9 +130,8 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             Decrease = EnyHPChk.Decrease;
             IsHp0 = EnyHPChk.IsHp0;
             IsOver = EnyHPChk.IsOver_EnyBreakFlame;
-            // This overwrites the previous IsOver, so the timer alone decides whether the enemy
-            // ends.
-            IsOver=ottOverDelay.Update(Cfg.ItvPlus);
+            // The timer can also end the enemy, without clearing the break-flame state.
+            IsOver |= ottOverDelay.Update(Cfg.ItvPlus);
         }
         /// <summary>
         /// Dimmed draw, which uses the Inv body and the darkened colour c through the given
@@ -161,8 +160,8 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             // The end of the path is the last point of the last canvas array.
             listV2Temp2 = bezierCtrl.ctrl.ListCanvas[bezierCtrl.ctrl.ListCanvas.Count - 1];
             IsOver = listV2Temp[listV2Temp.Count - 1] == listV2Temp2[listV2Temp2.Length - 1];
-            // The timer result replaces the end-of-path comparison just above.
-            IsOver = ottOverDelay.Update(Cfg.ItvPlus);
+            // The timer can also end the enemy, without clearing the end-of-path result above.
+            IsOver |= ottOverDelay.Update(Cfg.ItvPlus);
             EnyHPChk.HPCheck3(
                 eny3Inv,
             listV2Temp,

@@ -128,8 +128,8 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             Decrease = EnyHPChk.Decrease;
             IsHp0 = EnyHPChk.IsHp0;
             IsOver = EnyHPChk.IsOver_EnyBreakFlame;
-            // The break-flame value above is replaced by the timer's result.
-            IsOver=ottOverDelay.Update(Cfg.ItvPlus);
+            // The timer can also end the enemy, without clearing the break-flame state.
+            IsOver |= ottOverDelay.Update(Cfg.ItvPlus);
         }
         /// <summary>
         /// Dimmed draw, passing the SpriteBatch and colour c to the Inv body's check.
@@ -156,8 +156,8 @@ namespace RalriNix._06_Eny._2Path._06贝塞尔._1
             listV2Temp2 = bezierCtrl.ctrl.ListCanvas[bezierCtrl.ctrl.ListCanvas.Count - 1];
             if (listV2Temp[listV2Temp.Count - 1] == listV2Temp2[listV2Temp2.Length - 1])
                 IsOver = true;
-            // The timer overrides the end-of-path flag set just above.
-            IsOver = ottOverDelay.Update(Cfg.ItvPlus);
+            // The timer can also end the enemy, without clearing the end-of-path result above.
+            IsOver |= ottOverDelay.Update(Cfg.ItvPlus);
             EnyHPChk.HPCheck3(
                 eny3Inv,
             listV2Temp,
