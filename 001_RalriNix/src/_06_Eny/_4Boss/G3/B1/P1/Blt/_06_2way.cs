@@ -358,9 +358,9 @@ public class _06_2way
     {
         if (!IsOver) {
             // The last bullet of the last emitter is the final one fired. The pattern ends once
-            // its launch point is judged off screen.
+            // its current position is judged off screen.
             if (BPos1[1, BCount - 1].X == 9999) ;
-            else if (AldeRen.IsOutScr.Chk300(BPos1[1, BCount - 1])) IsOver = true; // 以最后一个子弹的位置为参考
+            else if (AldeRen.IsOutScr.Chk300(RealPos1[1, BCount - 1])) IsOver = true; // 以最后一个子弹的位置为参考
         }
     }
 

@@ -389,10 +389,10 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt
         {
             if (!IsOver)
             {
-                // The pattern ends when the last emitter's final bullet origin, which is where it
-                // was launched, is found off-screen.
+                // The pattern ends when the last emitter's final bullet has been launched and its
+                // current position is found off-screen.
                 if (BPos1[ACount - 1, BCount - 1].X != 9999)
-                    if (IsOutScr.Chk300(BPos1[ACount - 1, BCount - 1]))
+                    if (IsOutScr.Chk300(RealPos1[ACount - 1, BCount - 1]))
                         IsOver = true;
             }
 

@@ -341,7 +341,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt
         {
             if (!IsOver)
                 if (BPos1[7, BCount - 1].X != 9999)
-                    if (AldeRen.IsOutScr.Chk300(BPos1[7, BCount - 1]))
+                    if (AldeRen.IsOutScr.Chk300(RealPos1[7, BCount - 1]))
                         IsOver = true;
         }
     }
