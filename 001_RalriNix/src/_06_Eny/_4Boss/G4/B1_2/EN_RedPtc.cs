@@ -99,6 +99,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2
                 }
                 else return;
             }
+            IsOverChk(1);
         }
 
         public void Draw_Sub(Vector2 _p, float _scale)

@@ -301,6 +301,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_4
                     return;
                 }
             }
+            IsOverChk(1);
         }
 
         public void Draw_Sub(Vector2 _p, float _scale)

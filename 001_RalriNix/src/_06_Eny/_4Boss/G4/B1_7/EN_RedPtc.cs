@@ -92,6 +92,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7
                 }
                 else break;
             }
+            IsOverChk(1);
         }
 
         public void Draw_Sub(Vector2 _p, float _scale)

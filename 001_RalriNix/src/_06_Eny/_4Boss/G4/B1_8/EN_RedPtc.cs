@@ -96,6 +96,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8
                 }
                 else return;
             }
+            IsOverChk(1);
         }
 
         public void Draw_Sub(Vector2 _p, float _scale)
@@ -103,9 +104,6 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8
             Game1.Ctt.c.DrawDarkPtc(Game1.sbBltA, _p, _scale, c1);
         }
 
-        /// <summary>
-        /// Not called in this file.
-        /// </summary>
         private void IsOverChk(float _hp)
         {
             if (_hp <= 0)
