@@ -39,16 +39,16 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Blt.P2_Blt2
         public System.Collections.Generic.List<Blt2备份Blt2备份_Model> list5 = new System.Collections.Generic.List<Blt2备份Blt2备份_Model>();
         public Blt1()
         {
-            // The 18 shots start 45 degrees apart, 450 units each. Init does not reset P_num, so a
-            // later run starts from the angles where the last one stopped.
+            // The 18 shots start evenly spread over the 3600-step circle. Init does not reset
+            // P_num, so a later run starts from the angles where the last one stopped.
             for (int i = 0; i < BNum; i++)
             {
-                list0.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list1.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list2.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list3.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list4.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list5.Add(new Blt2备份Blt2备份_Model(450 * i));
+                list0.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list1.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list2.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list3.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list4.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list5.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
             }
         }
         public void Init()

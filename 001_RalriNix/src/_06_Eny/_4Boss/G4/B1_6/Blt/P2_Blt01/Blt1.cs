@@ -36,14 +36,14 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Blt.P2_Blt01
         {
             for (int i = 0; i < BNum; i++)
             {
-                // Starting phases 450 apart cover 18 * 450 = 8100 steps, so they run past the 3600
-                // table; P_num is only wrapped after its first increment.
-                list0.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list1.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list2.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list3.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list4.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list5.Add(new Blt2备份Blt2备份_Model(450 * i));
+                // Start phases are spread evenly over the 3600-step circle, so each shot has its
+                // own direction.
+                list0.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list1.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list2.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list3.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list4.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list5.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
             }
         }
         public void Init()

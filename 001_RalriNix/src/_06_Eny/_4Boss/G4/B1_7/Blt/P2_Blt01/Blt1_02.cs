@@ -12,8 +12,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Blt.P2_Blt01
         #region ★成员
 
         /// <summary>
-        /// 18 bullets with phases 450 apart span 8100 of 3600, wrapping the table more than twice,
-        /// so rings overlap.
+        /// 18 bullets with phases spread evenly over the 3600-step table.
         /// </summary>
         const int BNum = 18;
         const float fTimeSubLmt = 1;
@@ -48,12 +47,12 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Blt.P2_Blt01
         {
             for (int i = 0; i < BNum; i++)
             {
-                list0.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list1.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list2.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list3.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list4.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list5.Add(new Blt2备份Blt2备份_Model(450 * i));
+                list0.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list1.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list2.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list3.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list4.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list5.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
             }
         }
 

@@ -53,14 +53,14 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Blt.P2_Blt01
         {
             for (var i = 0; i < BNum; i++)
             {
-                // Starting headings are spaced 450 steps apart, so 18 shots cover 8100 steps, a
-                // little over two full turns, and some shots share directions.
-                list0.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list1.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list2.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list3.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list4.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list5.Add(new Blt2备份Blt2备份_Model(450 * i));
+                // Starting headings are spread evenly over the 3600-step circle, so each shot has
+                // its own direction.
+                list0.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list1.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list2.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list3.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list4.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list5.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
             }
         }
 

@@ -54,13 +54,13 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P2_Blt01
         {
             for (int i = 0; i < BNum; i++)
             {
-                // Phases 0, 450, 900 and so on for 18 shots: the offsets run past 3600 for i ≥ 8.
-                list0.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list1.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list2.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list3.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list4.Add(new Blt2备份Blt2备份_Model(450 * i));
-                list5.Add(new Blt2备份Blt2备份_Model(450 * i));
+                // Phases are spread evenly over the 3600-step circle, one per shot.
+                list0.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list1.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list2.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list3.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list4.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
+                list5.Add(new Blt2备份Blt2备份_Model(3600 / BNum * i));
             }
         }
         #endregion
@@ -160,8 +160,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P2_Blt01
                 {
                     #region 回转速度.
                     _list[i].P_num += Cfg.ItvPlus / Res.W * spd_Ro;
-                    // Shots that start with a phase of 3600 or more reset to 0 on their first
-                    // update instead of wrapping around. For example, 4050 becomes 0, not 450.
+                    // A phase that reaches 3600 resets to 0 instead of wrapping around.
                     if (_list[i].P_num >= 3600) _list[i].P_num = 0;
                     _list[i].P_num_int = Convert.ToInt32(_list[i].P_num);
                     if (_list[i].P_num_int >= 3600) _list[i].P_num_int = 3599;
