@@ -267,6 +267,14 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Blt.P1_Blt1
                 {
                     if (IsOver == false) IsLastSend = true;
 
+                    // Once hidden or shot, the last bullet is no longer moved by MovBlt0, so it is
+                    // advanced here until it passes the Chk500 bound.
+                    if (!isNeedDraw0[BNum - 1] || IsStorm0[BNum - 1])
+                    {
+                        v2Pos0[BNum - 1].X += Cir.c3600.x[intRo0[BNum - 1]] * Cfg.ItvPlus * spd;
+                        v2Pos0[BNum - 1].Y += Cir.c3600.y[intRo0[BNum - 1]] * Cfg.ItvPlus * spd;
+                    }
+
                     // Off-screen here is judged by Chk500, a different test from the Chk100 used
                     // to stop drawing bullets.
                     if (IsOutScr.Chk500(v2Pos0[BNum - 1])) //最後一顆子彈超出螢幕以外

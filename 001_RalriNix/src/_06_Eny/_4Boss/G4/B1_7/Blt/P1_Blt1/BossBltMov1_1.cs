@@ -416,6 +416,14 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Blt.P1_Blt1
                 {
                     IsLastSend = true;
 
+                    // Once hidden or shot, the last bullet is no longer moved by MovBlt0, so it is
+                    // advanced here until it passes the Chk500 bound.
+                    if (!isNeedDraw0[BNum-1] || IsStorm0[BNum-1])
+                    {
+                        v2Pos0[BNum-1].X += AldeRen.Cir.c3600.x[intRo0[BNum-1]] * Cfg.ItvPlus * spd;
+                        v2Pos0[BNum-1].Y += AldeRen.Cir.c3600.y[intRo0[BNum-1]] * Cfg.ItvPlus * spd;
+                    }
+
                     // A broader off-screen test is used here than the per-bullet culling, so the
                     // pattern ends only once the last bullet is well clear.
                     if (AldeRen.IsOutScr.Chk500(v2Pos0[BNum-1]))

@@ -237,6 +237,13 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Blt.P1_Blt1
                 if (v2Pos0[BNum - 1].X != 9999f)
                 {
                     IsLastSend = true;
+                    // Once hidden or shot, the last bullet is no longer moved by MovBlt0, so it is
+                    // advanced here until it passes the Chk500 bound.
+                    if (!isNeedDraw0[BNum - 1] || IsStorm0[BNum - 1])
+                    {
+                        v2Pos0[BNum - 1].X += Cir.c3600.x[intRo0[BNum - 1]] * Cfg.ItvPlus * spd;
+                        v2Pos0[BNum - 1].Y += Cir.c3600.y[intRo0[BNum - 1]] * Cfg.ItvPlus * spd;
+                    }
                     if (IsOutScr.Chk500(v2Pos0[BNum - 1]))
                     {
                         IsOver = true;

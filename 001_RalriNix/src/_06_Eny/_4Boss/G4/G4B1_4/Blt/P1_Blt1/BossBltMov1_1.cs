@@ -279,6 +279,13 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P1_Blt1
             if ((v2Pos0 != null) && (v2Pos0[49] != null) && (v2Pos0[49].X != 9999))
             {
                 IsLastSend = true;
+                // Once hidden or shot, slot 49 is no longer moved by MovBlt0, so it is advanced
+                // here until it passes the Chk500 bound.
+                if (!isNeedDraw0[49] || IsStorm0[49])
+                {
+                    v2Pos0[49].X = v2Pos0[49].X + Cir.c3600.x[intRo0[49]] * Cfg.ItvPlus * spd;
+                    v2Pos0[49].Y = v2Pos0[49].Y + Cir.c3600.y[intRo0[49]] * Cfg.ItvPlus * spd;
+                }
                 if (IsOutScr.Chk500(v2Pos0[49]) == true)
                 {
                     IsOver = true;
