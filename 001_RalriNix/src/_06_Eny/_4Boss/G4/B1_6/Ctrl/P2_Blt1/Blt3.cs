@@ -118,12 +118,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt1
             for (int p = 0; p < blt.Pos2_L.GetLength(1); p++)
             for (int q = 0; q < blt.Pos2_L.GetLength(2); q++)
             {
-                // Here a bullet needs only an X other than 9999 to be added; the distances are
-                // computed but not compared with _dist.
                 if (blt.Pos2_L[m, p, q].X != 9999)
                 {
                     float distX = MathHelper.Distance(blt.Pos2_L[m, p, q].X, _pos.X);
                     float distY = MathHelper.Distance(blt.Pos2_L[m, p, q].Y, _pos.Y);
+                    if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2_L[m, p, q]);
                         blt.IsStormL[m, p, q] = true;
@@ -134,6 +133,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt1
                 {
                     float distX = MathHelper.Distance(blt.Pos2_R[m, p, q].X, _pos.X);
                     float distY = MathHelper.Distance(blt.Pos2_R[m, p, q].Y, _pos.Y);
+                    if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2_R[m, p, q]);
                         blt.IsStormR[m, p, q] = true;

@@ -58,8 +58,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P2_Blt1
         }
 
         /// <summary>
-        /// Pos1 is checked against the radius, but Pos2_L and Pos2_R bullets are added whenever
-        /// their X is not 9999, even though distX and distY are computed for them.
+        /// Pos1, Pos2_L and Pos2_R bullets whose X is not 9999 are each checked against the
+        /// radius.
         /// </summary>
         void Draw_Hp0_StormColl(Vector2 _pos, float _dist, System.Collections.Generic.List<Vector2> _listP)
         {
@@ -102,6 +102,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P2_Blt1
                         {
                             distX = MathHelper.Distance(blt.Pos2_L[c, d, e].X, _pos.X);
                             distY = MathHelper.Distance(blt.Pos2_L[c, d, e].Y, _pos.Y);
+                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.Pos2_L[c, d, e]);
                                 blt.IsStormL[c, d, e] = true;
@@ -113,6 +114,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P2_Blt1
                         {
                             distX = MathHelper.Distance(blt.Pos2_R[c, d, e].X, _pos.X);
                             distY = MathHelper.Distance(blt.Pos2_R[c, d, e].Y, _pos.Y);
+                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.Pos2_R[c, d, e]);
                                 blt.IsStormR[c, d, e] = true;

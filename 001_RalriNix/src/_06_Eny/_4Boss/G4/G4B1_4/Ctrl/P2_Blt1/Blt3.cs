@@ -124,15 +124,16 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt1
                     {
                         if ( blt.Pos2_L[i, j, k] == null) continue;
 
-                        // The computed distances are not used to filter, so every active left and
-                        // right bullet in the side arrays is gathered regardless of _dist.
                         if (blt.Pos2_L[i, j, k].X != 9999)
                         {
                             distX = MathHelper.Distance(blt.Pos2_L[i, j, k].X, _pos.X);
                             distY = MathHelper.Distance(blt.Pos2_L[i, j, k].Y, _pos.Y);
 
-                            _listP.Add(blt.Pos2_L[i, j, k]);
-                            blt.IsStormL[i, j, k] = true;
+                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            {
+                                _listP.Add(blt.Pos2_L[i, j, k]);
+                                blt.IsStormL[i, j, k] = true;
+                            }
                         }
 
                         if (blt.Pos2_R[i, j, k].X != 9999)
@@ -140,8 +141,11 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt1
                             distX = MathHelper.Distance(blt.Pos2_R[i, j, k].X, _pos.X);
                             distY = MathHelper.Distance(blt.Pos2_R[i, j, k].Y, _pos.Y);
 
-                            _listP.Add(blt.Pos2_R[i, j, k]);
-                            blt.IsStormR[i, j, k] = true;
+                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            {
+                                _listP.Add(blt.Pos2_R[i, j, k]);
+                                blt.IsStormR[i, j, k] = true;
+                            }
                         }
                     }
                 }
