@@ -127,16 +127,16 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
             }
         }
         /// <summary>
-        /// This is the same filter as the other controllers. With distX and distY at zero, every
-        /// slot not at 9999 is added and flagged.
+        /// This is the same filter as the other controllers. Every slot not at 9999 whose distance
+        /// from _pos falls within the radius is added and flagged.
         /// </summary>
         void Draw_Hp0_StormColl_Sub(RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt3.G1_BossBlt_5_R _blt,
             RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt3.G1_BossBlt_4_L_BltModel _model, Vector2 _pos,
             bool[] _IsStorm, int i, List<Vector2> _listP, float _dist)
         {
             if (_model.Pos[i].X == 9999f) return;
-            this.distX = 0f;
-            this.distY = 0f;
+            this.distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
+            this.distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
             if (IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_model.Pos[i]);

@@ -121,10 +121,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._0_甩
                
                 if (_m.p[p].X != 9999)
                 {
-                    // Both distances are reset to zero before each test, so IsInStorm gets the
-                    // same inputs for every bullet.
-                    distX = 0;
-                    distY = 0;
+                    distX = MathHelper.Distance(_m.p[p].X, _p.X);
+                    distY = MathHelper.Distance(_m.p[p].Y, _p.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(_m.p[p]);

@@ -201,10 +201,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._0_扭曲散弹
             // X of 9999 marks a shot not yet fired, so it is never swept or paid for.
             if (_pos.X == 9999) return;
 
-            // Both distances are set to zero here rather than taken from the two positions, so the
-            // test depends only on _dist.
-            distX = 0;
-            distY = 0;
+            distX = MathHelper.Distance(_pos.X, _enyPos.X);
+            distY = MathHelper.Distance(_pos.Y, _enyPos.Y);
             if (IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_pos);

@@ -119,8 +119,8 @@ namespace  RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._2_光弹
         {
             if (_pos.X != 9999)
             {
-                distX = 0;
-                distY = 0;
+                distX = MathHelper.Distance(_pos.X, _enyPos.X);
+                distY = MathHelper.Distance(_pos.Y, _enyPos.Y);
                 if (IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_pos);

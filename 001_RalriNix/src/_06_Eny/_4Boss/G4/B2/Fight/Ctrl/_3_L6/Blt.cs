@@ -92,10 +92,9 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._3_L6
                
                 if (blt.listBltU[y].X != 9999)
                 {
-                    // The distances are reset before each direction's test, so every direction is
-                    // tested the same way.
-                    distX = 0;
-                    distY = 0;
+                    // Each direction's bullet is tested by its own distance from _p.
+                    distX = MathHelper.Distance(blt.listBltU[y].X, _p.X);
+                    distY = MathHelper.Distance(blt.listBltU[y].Y, _p.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.listBltU[y]);
@@ -104,24 +103,24 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._3_L6
                         blt.IsStormU[y] = true;
                         Game1.score.AddGem(1);
                     }
-                    distX = 0;
-                    distY = 0;
+                    distX = MathHelper.Distance(blt.listBltD[y].X, _p.X);
+                    distY = MathHelper.Distance(blt.listBltD[y].Y, _p.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.listBltD[y]);
                         blt.IsStormD[y] = true;
                         Game1.score.AddGem(1);
                     }
-                    distX = 0;
-                    distY = 0;
+                    distX = MathHelper.Distance(blt.listBltL[y].X, _p.X);
+                    distY = MathHelper.Distance(blt.listBltL[y].Y, _p.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.listBltL[y]);
                         blt.IsStormL[y] = true;
                         Game1.score.AddGem(1);
                     }
-                    distX = 0;
-                    distY = 0;
+                    distX = MathHelper.Distance(blt.listBltR[y].X, _p.X);
+                    distY = MathHelper.Distance(blt.listBltR[y].Y, _p.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.listBltR[y]);
