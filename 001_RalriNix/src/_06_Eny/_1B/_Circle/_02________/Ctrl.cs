@@ -81,13 +81,12 @@ namespace RalriNix._06_Eny._1B._Circle._02_跟踪_左右同时
 
         /// <summary>
         /// Marks the head and each trail point within _dist of _pos as swept and awards one gem for
-        /// each. The check does not skip points already marked, so a point can be counted again on
-        /// later bomb frames.
+        /// each. Points already marked are skipped, so a point is counted once.
         /// </summary>
         private void Draw_Hp0_StormColl_L(Vector2 _pos, float _dist, System.Collections.Generic.List<Vector2> _listP, ref BltL _b)
         {
             //有中心點
-            if (_b.Pos.X != 9999)
+            if (_b.Pos.X != 9999 && !_b.IsStorm)
             {
                 distX = MathHelper.Distance(_b.Pos.X, _pos.X);
                 distY = MathHelper.Distance(_b.Pos.Y, _pos.Y);
@@ -103,7 +102,7 @@ namespace RalriNix._06_Eny._1B._Circle._02_跟踪_左右同时
             if (_b.ListPosOther != null)
             {
                 for (int i = 0; i < _b.ListPosOther.Count; i++)
-                    if (_b.ListPosOther[i].X != 9999)
+                    if (_b.ListPosOther[i].X != 9999 && !_b.IsStorm2[i])
                     {
                         distX = MathHelper.Distance(_b.ListPosOther[i].X, _pos.X);
                         distY = MathHelper.Distance(_b.ListPosOther[i].Y, _pos.Y);
@@ -122,7 +121,7 @@ namespace RalriNix._06_Eny._1B._Circle._02_跟踪_左右同时
         private void Draw_Hp0_StormColl_R(Vector2 _pos, float _dist, System.Collections.Generic.List<Vector2> _listP, ref BltR _b)
         {
             //有中心點
-            if (_b.Pos.X != 9999)
+            if (_b.Pos.X != 9999 && !_b.IsStorm)
             {
                 distX = MathHelper.Distance(_b.Pos.X, _pos.X);
                 distY = MathHelper.Distance(_b.Pos.Y, _pos.Y);
@@ -138,7 +137,7 @@ namespace RalriNix._06_Eny._1B._Circle._02_跟踪_左右同时
             if (_b.ListPosOther != null)
             {
                 for (int i = 0; i < _b.ListPosOther.Count; i++)
-                    if (_b.ListPosOther[i].X != 9999)
+                    if (_b.ListPosOther[i].X != 9999 && !_b.IsStorm2[i])
                     {
                         distX = MathHelper.Distance(_b.ListPosOther[i].X, _pos.X);
                         distY = MathHelper.Distance(_b.ListPosOther[i].Y, _pos.Y);

@@ -109,7 +109,7 @@ namespace RalriNix._06_Eny._1B._Circle._05_随机椭圆发散
                 for (int j = 0; j < blt.Pos.GetLength(1); j++)
                 {
                     // A value of 9999 marks an unspawned bullet, which is skipped.
-                    if (blt.Pos[i, j].X != 9999f)
+                    if (blt.Pos[i, j].X != 9999f && !blt.IsStorm[i, j])
                     {
                         distX = MathHelper.Distance(blt.Pos[i, j].X, _pos.X);
                         distY = MathHelper.Distance(blt.Pos[i, j].Y, _pos.Y);

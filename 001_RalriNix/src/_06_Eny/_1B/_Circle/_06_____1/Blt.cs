@@ -271,7 +271,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
                 for(int jj=0;jj<blt1.Pos1.Length;jj++)
                 {
                     // A slot still at 9999 was never spawned and has no position to test.
-                    if (blt1.Pos1[jj].X != 9999f)
+                    if (blt1.Pos1[jj].X != 9999f && !blt1.IsStorm1[jj])
                     {
                         distX = MathHelper.Distance(blt1.Pos1[jj].X, _pos.X);
                         distY = MathHelper.Distance(blt1.Pos1[jj].Y, _pos.Y);
@@ -287,7 +287,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
             if (blt1.Pos2 != null)
                 for (int jj = 0; jj < blt1.Pos2.Length; jj++)
                 {
-                    if (blt1.Pos2[jj].X != 9999f)
+                    if (blt1.Pos2[jj].X != 9999f && !blt1.IsStorm2[jj])
                     {
                         distX = MathHelper.Distance(blt1.Pos2[jj].X, _pos.X);
                         distY = MathHelper.Distance(blt1.Pos2[jj].Y, _pos.Y);
@@ -303,7 +303,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
             if (blt1.Pos3 != null)
                 for (int jj = 0; jj < blt1.Pos3.Length; jj++)
                 {
-                    if (blt1.Pos3[jj].X != 9999f)
+                    if (blt1.Pos3[jj].X != 9999f && !blt1.IsStorm3[jj])
                     {
                         distX = MathHelper.Distance(blt1.Pos3[jj].X, _pos.X);
                         distY = MathHelper.Distance(blt1.Pos3[jj].Y, _pos.Y);

@@ -101,8 +101,8 @@ namespace RalriNix._06_Eny._1B._Circle._11_椭圆32
 
 
         /// <summary>
-        /// Converts placed bullets within range into gems. Frozen bullets are not skipped, so they
-        /// may be added again on later calls.
+        /// Converts placed bullets within range into gems. Frozen bullets are skipped, so each is
+        /// added once.
         /// </summary>
         private void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
         {
@@ -116,7 +116,7 @@ namespace RalriNix._06_Eny._1B._Circle._11_椭圆32
             for (int i = 0; i < blt.P.GetLength(0); i++)
                 for (int j = 0; j < blt.P.GetLength(1); j++)
                 {
-                    if (blt.P[i, j].X != 9999)
+                    if (blt.P[i, j].X != 9999 && !blt.IsStorm[i, j])
                     {
                         distX = MathHelper.Distance(blt.P[i, j].X, _pos.X);
                         distY = MathHelper.Distance(blt.P[i, j].Y, _pos.Y);

@@ -109,8 +109,7 @@ namespace RalriNix._06_Eny._1B._Circle._11_椭圆64
 
         /// <summary>
         /// Turns every placed bullet within _dist of _pos into a gem: records its position, freezes
-        /// it and adds one gem each. A bullet already frozen is still at its last position, so
-        /// repeated calls can count it again.
+        /// it and adds one gem each. A bullet already frozen is skipped, so it is counted once.
         /// </summary>
         private void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
         {
@@ -124,7 +123,7 @@ namespace RalriNix._06_Eny._1B._Circle._11_椭圆64
             for (int i = 0; i < blt.P.GetLength(0); i++)
                 for (int j = 0; j < blt.P.GetLength(1); j++)
                 {
-                    if (blt.P[i, j].X != 9999)
+                    if (blt.P[i, j].X != 9999 && !blt.IsStorm[i, j])
                     {
                         distX = MathHelper.Distance(blt.P[i, j].X, _pos.X);
                         distY = MathHelper.Distance(blt.P[i, j].Y, _pos.Y);

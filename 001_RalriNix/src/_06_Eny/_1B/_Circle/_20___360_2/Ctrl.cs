@@ -74,8 +74,8 @@ namespace RalriNix._06_Eny._1B._Circle._20_奇偶360_2
         }
 
         /// <summary>
-        /// Scans every slot, including the unused half of each ring once it has been placed. Each
-        /// hit gives a gem and sets its storm flag.
+        /// Scans the placed slots of the used half of each ring that are not yet cleared. Each hit
+        /// gives a gem and sets its storm flag.
         /// </summary>
         private void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
         {
@@ -85,7 +85,8 @@ namespace RalriNix._06_Eny._1B._Circle._20_奇偶360_2
             {
                 for (int j = 0; j < blt.Pos.GetLength(1); j++)
                 {
-                    if (blt.Pos[i, j].X == 9999) continue;
+                    if (blt.Pos[i, j].X == 9999 || blt.IsStorm[i, j]) continue;
+                    if (i % 2 != j % 2) continue;
                     distX = MathHelper.Distance(blt.Pos[i, j].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos[i, j].Y, _pos.Y);
                     if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos[i, j]); blt.IsStorm[i, j] = true; Game1.score.AddGem(1); }

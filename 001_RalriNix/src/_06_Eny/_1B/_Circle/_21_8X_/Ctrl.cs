@@ -101,35 +101,35 @@ namespace RalriNix._06_Eny._1B._Circle._21_8X星
                 if (blt.Pos1[i].X == 9999) continue;
                 distX = MathHelper.Distance(blt.Pos1[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.Pos1[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos1[i]); blt.IsStorm1[i] = true; Game1.score.AddGem(1); }
+                if (!blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos1[i]); blt.IsStorm1[i] = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(blt.Pos2[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.Pos2[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos2[i]); blt.IsStorm2[i] = true; Game1.score.AddGem(1); }
+                if (!blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos2[i]); blt.IsStorm2[i] = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(blt.Pos3[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.Pos3[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos3[i]); blt.IsStorm3[i] = true; Game1.score.AddGem(1); }
+                if (!blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos3[i]); blt.IsStorm3[i] = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(blt.Pos4[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.Pos4[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos4[i]); blt.IsStorm4[i] = true; Game1.score.AddGem(1); }
+                if (!blt.IsStorm4[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos4[i]); blt.IsStorm4[i] = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(blt.Pos5[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.Pos5[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos5[i]); blt.IsStorm5[i] = true; Game1.score.AddGem(1); }
+                if (!blt.IsStorm5[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos5[i]); blt.IsStorm5[i] = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(blt.Pos6[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.Pos6[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos6[i]); blt.IsStorm6[i] = true; Game1.score.AddGem(1); }
+                if (!blt.IsStorm6[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos6[i]); blt.IsStorm6[i] = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(blt.Pos7[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.Pos7[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos7[i]); blt.IsStorm7[i] = true; Game1.score.AddGem(1); }
+                if (!blt.IsStorm7[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos7[i]); blt.IsStorm7[i] = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(blt.Pos8[i].X, _pos.X);
                 distY = MathHelper.Distance(blt.Pos8[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos8[i]); blt.IsStorm8[i] = true; Game1.score.AddGem(1); }
+                if (!blt.IsStorm8[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos8[i]); blt.IsStorm8[i] = true; Game1.score.AddGem(1); }
             }
         }
 

@@ -127,7 +127,7 @@ namespace RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不�
                         distX = MathHelper.Distance(blt.listBltMov[i].RealPos.X, _pos.X);
                         distY = MathHelper.Distance(blt.listBltMov[i].RealPos.Y, _pos.Y);
 
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.listBltMov[i].RealPos);
                             //防止重复收集

@@ -169,7 +169,7 @@ namespace RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不�
                         distY = MathHelper.Distance(blt1.listBltMov[i].RealPos.Y, _pos.Y);
 
                         // Only bullets inside the burst range around the given point become gems.
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1.IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1.listBltMov[i].RealPos);
                             //防止重复收集
@@ -194,7 +194,7 @@ namespace RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不�
                         distX = MathHelper.Distance(blt2.listBltMov[i].RealPos.X, _pos.X);
                         distY = MathHelper.Distance(blt2.listBltMov[i].RealPos.Y, _pos.Y);
 
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt2.IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt2.listBltMov[i].RealPos);
                             //防止重复收集
@@ -219,7 +219,7 @@ namespace RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不�
                         distX = MathHelper.Distance(blt3.listBltMov[i].RealPos.X, _pos.X);
                         distY = MathHelper.Distance(blt3.listBltMov[i].RealPos.Y, _pos.Y);
 
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt3.IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt3.listBltMov[i].RealPos);
                             //防止重复收集
@@ -244,7 +244,7 @@ namespace RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随第一颗不�
                         distX = MathHelper.Distance(blt4.listBltMov[i].RealPos.X, _pos.X);
                         distY = MathHelper.Distance(blt4.listBltMov[i].RealPos.Y, _pos.Y);
 
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt4.IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt4.listBltMov[i].RealPos);
                             //防止重复收集

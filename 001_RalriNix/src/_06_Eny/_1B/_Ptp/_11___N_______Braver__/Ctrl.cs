@@ -108,7 +108,7 @@ namespace RalriNix._06_Eny._1B._Ptp._11_直线N排子弹目标不随Braver变化
                 if(blt1.listBltMov[i].RealPos.X == 9999f)continue;
                 this.distX = MathHelper.Distance(blt1.listBltMov[i].RealPos.X,_pos.X);
                 this.distY = MathHelper.Distance(blt1.listBltMov[i].RealPos.Y,_pos.Y);
-                if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                if(!blt1.IsStorm[i] && IsOutScr.IsInStorm(distX,distY,_dist)){
                     _listP.Add(blt1.listBltMov[i].RealPos);
                     // Each caught bullet is flagged in its own row and adds one gem.
                     blt1.IsStorm[i] = true;
@@ -117,7 +117,7 @@ namespace RalriNix._06_Eny._1B._Ptp._11_直线N排子弹目标不随Braver变化
 
                 distX = MathHelper.Distance(blt2.listBltMov[i].RealPos.X,_pos.X);
                 distY = MathHelper.Distance(blt2.listBltMov[i].RealPos.Y,_pos.Y);
-                if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                if(!blt2.IsStorm[i] && IsOutScr.IsInStorm(distX,distY,_dist)){
                     _listP.Add(blt2.listBltMov[i].RealPos);
                     blt2.IsStorm[i] = true;
                     Game1.score.AddGem(1);
@@ -125,7 +125,7 @@ namespace RalriNix._06_Eny._1B._Ptp._11_直线N排子弹目标不随Braver变化
 
                 distX = MathHelper.Distance(blt3.listBltMov[i].RealPos.X,_pos.X);
                 distY = MathHelper.Distance(blt3.listBltMov[i].RealPos.Y,_pos.Y);
-                if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                if(!blt3.IsStorm[i] && IsOutScr.IsInStorm(distX,distY,_dist)){
                     _listP.Add(blt3.listBltMov[i].RealPos);
                     blt3.IsStorm[i] = true;
                     Game1.score.AddGem(1);
@@ -133,7 +133,7 @@ namespace RalriNix._06_Eny._1B._Ptp._11_直线N排子弹目标不随Braver变化
 
                 distX = MathHelper.Distance(blt4.listBltMov[i].RealPos.X,_pos.X);
                 distY = MathHelper.Distance(blt4.listBltMov[i].RealPos.Y,_pos.Y);
-                if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                if(!blt4.IsStorm[i] && IsOutScr.IsInStorm(distX,distY,_dist)){
                     _listP.Add(blt4.listBltMov[i].RealPos);
                     blt4.IsStorm[i] = true;
                     Game1.score.AddGem(1);
@@ -141,7 +141,7 @@ namespace RalriNix._06_Eny._1B._Ptp._11_直线N排子弹目标不随Braver变化
 
                 distX = MathHelper.Distance(blt5.listBltMov[i].RealPos.X,_pos.X);
                 distY = MathHelper.Distance(blt5.listBltMov[i].RealPos.Y,_pos.Y);
-                if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                if(!blt5.IsStorm[i] && IsOutScr.IsInStorm(distX,distY,_dist)){
                     _listP.Add(blt5.listBltMov[i].RealPos);
                     blt5.IsStorm[i] = true;
                     Game1.score.AddGem(1);

@@ -137,7 +137,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排2
 
                     // Every array is tested on its own, so one index can award up to 6 gems in a
                     // single call.
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.IsStorm_L1[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.listPos_L1[i]);
                         blt.IsStorm_L1[i] = true;
                         Game1.score.AddGem(1);
@@ -147,7 +147,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排2
                     distX = MathHelper.Distance(blt.listPos_L2[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.listPos_L2[i].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.IsStorm_L2[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.listPos_L2[i]);
                         blt.IsStorm_L2[i] = true;
                         Game1.score.AddGem(1);
@@ -157,7 +157,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排2
                     distX = MathHelper.Distance(blt.listPos_R1[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.listPos_R1[i].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.IsStorm_R1[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.listPos_R1[i]);
                         blt.IsStorm_R1[i] = true;
                         Game1.score.AddGem(1);
@@ -167,7 +167,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排2
                     distX = MathHelper.Distance(blt.listPos_R2[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.listPos_R2[i].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.IsStorm_R2[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.listPos_R2[i]);
                         blt.IsStorm_R2[i] = true;
                         Game1.score.AddGem(1);
@@ -179,7 +179,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排2
                     distX = MathHelper.Distance(blt.listPos_M1[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.listPos_M1[i].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.IsStorm_M1[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.listPos_M1[i]);
                         blt.IsStorm_M1[i] = true;
                         Game1.score.AddGem(1);
@@ -190,7 +190,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左2排右2排中2排2
                     distX = MathHelper.Distance(blt.listPos_M2[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.listPos_M2[i].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.IsStorm_M2[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.listPos_M2[i]);
                         blt.IsStorm_M2[i] = true;
                         Game1.score.AddGem(1);

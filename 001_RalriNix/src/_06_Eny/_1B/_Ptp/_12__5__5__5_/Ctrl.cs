@@ -91,9 +91,9 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
         {
             distX = MathHelper.Distance(blt.listPos_L1[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_L1[i].Y, _pos.Y);
-            // A bullet already flagged is tested again on a later sweep, so the bomb sweep can add
-            // it and pay a gem once more.
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            // A bullet already flagged is skipped, so a later bomb sweep does not add it or pay a
+            // gem again.
+            if (!blt.IsStorm_L1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_L1[i]);
                 blt.IsStorm_L1[i] = true;
@@ -101,7 +101,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_L2[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_L2[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_L2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_L2[i]);
                 blt.IsStorm_L2[i] = true;
@@ -109,7 +109,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_L3[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_L3[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_L3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_L3[i]);
                 blt.IsStorm_L3[i] = true;
@@ -117,7 +117,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_L4[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_L4[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_L4[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_L4[i]);
                 blt.IsStorm_L4[i] = true;
@@ -125,7 +125,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_L5[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_L5[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_L5[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_L5[i]);
                 blt.IsStorm_L5[i] = true;
@@ -137,7 +137,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
         {
             distX = MathHelper.Distance(blt.listPos_R1[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_R1[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_R1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_R1[i]);
                 blt.IsStorm_R1[i] = true;
@@ -145,7 +145,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_R2[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_R2[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_R2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_R2[i]);
                 blt.IsStorm_R2[i] = true;
@@ -153,7 +153,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_R3[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_R3[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_R3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_R3[i]);
                 blt.IsStorm_R3[i] = true;
@@ -161,7 +161,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_R4[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_R4[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_R4[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_R4[i]);
                 blt.IsStorm_R4[i] = true;
@@ -169,7 +169,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_R5[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_R5[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_R5[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_R5[i]);
                 blt.IsStorm_R5[i] = true;
@@ -180,7 +180,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
         {
             distX = MathHelper.Distance(blt.listPos_M1[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_M1[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_M1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_M1[i]);
                 blt.IsStorm_M1[i] = true;
@@ -188,7 +188,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_M2[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_M2[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_M2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_M2[i]);
                 blt.IsStorm_M2[i] = true;
@@ -196,7 +196,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_M3[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_M3[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_M3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_M3[i]);
                 blt.IsStorm_M3[i] = true;
@@ -204,7 +204,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_M4[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_M4[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_M4[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_M4[i]);
                 blt.IsStorm_M4[i] = true;
@@ -212,7 +212,7 @@ namespace RalriNix._06_Eny._1B._Ptp._12_左5排右5排中5排
             }
             distX = MathHelper.Distance(blt.listPos_M5[i].X, _pos.X);
             distY = MathHelper.Distance(blt.listPos_M5[i].Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm_M5[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.listPos_M5[i]);
                 blt.IsStorm_M5[i] = true;

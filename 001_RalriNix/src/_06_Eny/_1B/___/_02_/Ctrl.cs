@@ -137,7 +137,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt1.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt1.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt1.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt1.baseClass.hlp[c].Pos);
                     blt1.baseClass.hlp[c].IsStorm = true;
@@ -146,7 +146,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt1_1.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt1_1.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt1_1.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt1_1.baseClass.hlp[c].Pos);
                     blt1_1.baseClass.hlp[c].IsStorm = true;
@@ -157,7 +157,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt2.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt2.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt2.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt2.baseClass.hlp[c].Pos);
                     blt2.baseClass.hlp[c].IsStorm = true;
@@ -166,7 +166,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt2_1.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt2_1.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt2_1.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt2_1.baseClass.hlp[c].Pos);
                     blt2_1.baseClass.hlp[c].IsStorm = true;
@@ -179,7 +179,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt3.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt3.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt3.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt3.baseClass.hlp[c].Pos);
                     blt3.baseClass.hlp[c].IsStorm = true;
@@ -188,7 +188,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt3_1.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt3_1.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt3_1.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt3_1.baseClass.hlp[c].Pos);
                     blt3_1.baseClass.hlp[c].IsStorm = true;
@@ -201,7 +201,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt4.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt4.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt4.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt4.baseClass.hlp[c].Pos);
                     blt4.baseClass.hlp[c].IsStorm = true;
@@ -210,7 +210,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt4_1.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt4_1.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt4_1.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt4_1.baseClass.hlp[c].Pos);
                     blt4_1.baseClass.hlp[c].IsStorm = true;
@@ -221,7 +221,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt5.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt5.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt5.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt5.baseClass.hlp[c].Pos);
                     blt5.baseClass.hlp[c].IsStorm = true;
@@ -230,7 +230,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt6.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt6.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt6.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt6.baseClass.hlp[c].Pos);
                     blt6.baseClass.hlp[c].IsStorm = true;
@@ -341,7 +341,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
             {
                 distX = MathHelper.Distance(blt1.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt1.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt1.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt1.baseClass.hlp[c].Pos);
                     blt1.baseClass.hlp[c].IsStorm = true;
@@ -350,7 +350,7 @@ namespace RalriNix._06_Eny._1B._组合._02_
 
                 distX = MathHelper.Distance(blt2.baseClass.hlp[c].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(blt2.baseClass.hlp[c].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt2.baseClass.hlp[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt2.baseClass.hlp[c].Pos);
                     blt2.baseClass.hlp[c].IsStorm = true;

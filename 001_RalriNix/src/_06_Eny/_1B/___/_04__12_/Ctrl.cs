@@ -105,75 +105,75 @@ namespace RalriNix._06_Eny._1B._组合._04_甩12束
                 // the shape of the area.
                 distX = MathHelper.Distance(blt0.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt0.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt0.baseClass.hlp[i].Pos);
-                    // A bullet hit on both the death pass and a bomb pass is counted in each list
-                    // and scores twice.
+                if (!blt0.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt0.baseClass.hlp[i].Pos);
+                    // A bullet already hit on the death pass or a bomb pass is skipped, so it scores
+                    // once.
                     blt0.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt2.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt2.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt2.baseClass.hlp[i].Pos);
+                if (!blt2.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt2.baseClass.hlp[i].Pos);
                     blt2.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt4.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt4.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt4.baseClass.hlp[i].Pos);
+                if (!blt4.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt4.baseClass.hlp[i].Pos);
                     blt4.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt6.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt6.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt6.baseClass.hlp[i].Pos);
+                if (!blt6.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt6.baseClass.hlp[i].Pos);
                     blt6.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt8.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt8.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt8.baseClass.hlp[i].Pos);
+                if (!blt8.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt8.baseClass.hlp[i].Pos);
                     blt8.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt10.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt10.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt10.baseClass.hlp[i].Pos);
+                if (!blt10.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt10.baseClass.hlp[i].Pos);
                     blt10.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt12.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt12.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt12.baseClass.hlp[i].Pos);
+                if (!blt12.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt12.baseClass.hlp[i].Pos);
                     blt12.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt14.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt14.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt14.baseClass.hlp[i].Pos);
+                if (!blt14.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt14.baseClass.hlp[i].Pos);
                     blt14.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt16.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt16.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt16.baseClass.hlp[i].Pos);
+                if (!blt16.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt16.baseClass.hlp[i].Pos);
                     blt16.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt18.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt18.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt18.baseClass.hlp[i].Pos);
+                if (!blt18.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt18.baseClass.hlp[i].Pos);
                     blt18.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt20.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt20.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt20.baseClass.hlp[i].Pos);
+                if (!blt20.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt20.baseClass.hlp[i].Pos);
                     blt20.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt22.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt22.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt22.baseClass.hlp[i].Pos);
+                if (!blt22.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt22.baseClass.hlp[i].Pos);
                     blt22.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
             }

@@ -89,56 +89,56 @@ namespace RalriNix._06_Eny._1B._组合._04_甩8束
             {
                 distX = MathHelper.Distance(blt0.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt0.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                // A bullet caught by both the death pass and a bomb pass scores in each.
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt0.baseClass.hlp[i].Pos);
+                // A bullet already caught by the death pass or a bomb pass is skipped, so it scores once.
+                if (!blt0.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt0.baseClass.hlp[i].Pos);
                     blt0.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt3.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt3.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt3.baseClass.hlp[i].Pos);
+                if (!blt3.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt3.baseClass.hlp[i].Pos);
                     blt3.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt6.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt6.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt6.baseClass.hlp[i].Pos);
+                if (!blt6.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt6.baseClass.hlp[i].Pos);
                     blt6.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt9.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt9.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt9.baseClass.hlp[i].Pos);
+                if (!blt9.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt9.baseClass.hlp[i].Pos);
                     blt9.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt12.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt12.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt12.baseClass.hlp[i].Pos);
+                if (!blt12.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt12.baseClass.hlp[i].Pos);
                     blt12.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt15.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt15.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt15.baseClass.hlp[i].Pos);
+                if (!blt15.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt15.baseClass.hlp[i].Pos);
                     blt15.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt18.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt18.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt18.baseClass.hlp[i].Pos);
+                if (!blt18.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt18.baseClass.hlp[i].Pos);
                     blt18.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt21.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt21.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt21.baseClass.hlp[i].Pos);
+                if (!blt21.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt21.baseClass.hlp[i].Pos);
                     blt21.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
                 //---------------
                 distX = MathHelper.Distance(blt24.baseClass.hlp[i].Pos.X, _enyPos.X);//取得道距出砲台的X绝对值;
                 distY = MathHelper.Distance(blt24.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt24.baseClass.hlp[i].Pos);
+                if (!blt24.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt24.baseClass.hlp[i].Pos);
                     blt24.baseClass.hlp[i].IsStorm = true; Game1.score.AddGem(1);
                 }
             }
