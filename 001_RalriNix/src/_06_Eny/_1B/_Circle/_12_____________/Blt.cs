@@ -92,7 +92,7 @@ namespace RalriNix._06_Eny._1B._Circle._12_发散圆形弹幕发散停止发散
                 fBGTimesDelay[i] += AldeRen.MovTimeHlp.TElps * 1.5f;
                 if (fBGTimesDelay[i] < fBGTimesDelayLmt[i]) {
                     for (int j = 0; j < BNum; j++) Draw_Sub1_MovBlt(i, j, intSpdMin);
-                } else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < BgTimesLmt2) {
+                } else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < fBGTimesDelayLmt[i] + BgTimesLmt2) {
                     for (int j = 0; j < BNum; j++) Draw_Sub1_MovBlt(i, j, spd2);
                 } else if (BgTimes[i] >= BgTimesLmt2) {
                     for (int j = 0; j < BNum; j++) Draw_Sub1_MovBlt(i, j, spd3);

@@ -136,7 +136,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Blt.P1_Blt3
                         Draw_Sub1_MovBlt(i, j, 10);                                                     // 初始位置在螢幕的slip speed
                     }
                 }
-                else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < BgTimesLmt2)
+                else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < fBGTimesDelayLmt[i] + BgTimesLmt2)
                 {
                     for (int j = 0; j < BNum; j++)
                     {

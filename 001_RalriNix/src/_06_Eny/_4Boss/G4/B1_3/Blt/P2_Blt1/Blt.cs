@@ -128,7 +128,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Blt.P2_Blt1
                         Draw_Sub1_MovBlt(i, j, 10);                                                     // 初始位置在螢幕的slip speed
                     }
                 }
-                else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < 0.1f)
+                else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < fBGTimesDelayLmt[i] + 0.1f)
                 {
                     for (int j = 0; j < BNum; j++)
                     {

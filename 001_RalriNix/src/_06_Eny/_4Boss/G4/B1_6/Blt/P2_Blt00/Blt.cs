@@ -128,7 +128,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Blt.P2_Blt00
                     }
                 }
                 else if (BgTimes[i] >= BgTimesLmt1
-                        && fBGTimesDelay[i] < BgTimesLmt2)
+                        && fBGTimesDelay[i] < fBGTimesDelayLmt[i] + BgTimesLmt2)
                 {
                     for (Int32 j = 0; j < BNum; j++)
                     {

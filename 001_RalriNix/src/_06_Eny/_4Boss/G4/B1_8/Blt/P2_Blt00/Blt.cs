@@ -107,7 +107,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Blt.P2_Blt00 {
      for (Int32 j = 0; j < BNum; j++) {
       Draw_Sub1_MovBlt(i, j, spdMin);
      }
-    } else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < BgTimesLmt2) {
+    } else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < fBGTimesDelayLmt[i] + BgTimesLmt2) {
      for (Int32 j = 0; j < BNum; j++) {
       Draw_Sub1_MovBlt(i, j, spd2);
      }

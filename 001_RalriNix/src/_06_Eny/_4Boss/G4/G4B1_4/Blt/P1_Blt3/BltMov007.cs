@@ -31,8 +31,8 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P1_Blt3
         
         private const float BgTimesLmt1 = 0.35f;
         /// <summary>
-        /// BgTimesLmt2 (0.1) is below Lmt1 (0.35), so once the pause ends the last branch is always
-        /// taken and the ring moves at spd3.
+        /// Once the pause ends the ring moves at spd2 until the delay clock is BgTimesLmt2 (0.1)
+        /// past the pause, then at spd3.
         /// </summary>
         private const float BgTimesLmt2 = 0.1f;
       
@@ -148,7 +148,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P1_Blt3
                         Draw_Sub1_MovBlt(i, j, spdMin);
                     }
                 }
-                else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < BgTimesLmt2)
+                else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < fBGTimesDelayLmt[i] + BgTimesLmt2)
                 {
                     for (int j = 0; j < BNum; j++)
                     {

@@ -30,9 +30,9 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P2_Blt00
         private float[,] bltRoPrm;
 
         /// <summary>
-        /// Groups are drawn for 0.35 of BgTimes before they slow down; BgTimesLmt2 is smaller than
-        /// Lmt1, so after that point the final branch tests BgTimes against 0.1, which is always
-        /// true.
+        /// Groups are drawn for 0.35 of BgTimes before they slow down; after the pause they move at
+        /// spd2 until the delay clock is BgTimesLmt2 (0.1) past it, then the final branch, whose
+        /// test of BgTimes against 0.1 is always true by then.
         /// </summary>
         private const float BgTimesLmt1 = 0.35f;
         private const float BgTimesLmt2 = 0.1f;
@@ -141,7 +141,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P2_Blt00
                         Draw_Sub1_MovBlt(i, j, spdMin);
                     }
                 }
-                else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < BgTimesLmt2)
+                else if (BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < fBGTimesDelayLmt[i] + BgTimesLmt2)
                 {
                     for (int j = 0; j < BNum; j++)
                     {

@@ -129,7 +129,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt.Blt3
                         // stopping.
                         Draw_Sub1_MovBlt(i, j, spdMin);
                     }
-                }else if(BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < BgTimesLmt2)
+                }else if(BgTimes[i] >= BgTimesLmt1 && fBGTimesDelay[i] < fBGTimesDelayLmt[i] + BgTimesLmt2)
                 {
                     for (int j = 0; j < BNum; j++)
                     {
