@@ -24,7 +24,7 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
                     fRo[i, j] = 9999;
 
                     // Each bullet gets its own speed in the range 2.7 to 3.2 times Res.W. Small
-                    // bullets scale it again by 0.8 * Res.W when they move.
+                    // bullets move at 0.8 of it.
                     fRanSpdPrm[i, j] = RanHlp.Flt(2.7f, 3.2f) * Res.W;
                     isNeedDraw1[i, j] = true;
                 }
@@ -91,8 +91,8 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
                 if (IsOutScr.Chk030(Pos[i, j]))
                     isNeedDraw1[i, j] = false;
 
-                Pos[i, j].X += Cir.c0360.x[RanRo[i, j]] * fRanSpdPrm[i, j] * 0.8f * Res.W;
-                Pos[i, j].Y += Cir.c0360.y[RanRo[i, j]] * fRanSpdPrm[i, j] * 0.8f * Res.W;
+                Pos[i, j].X += Cir.c0360.x[RanRo[i, j]] * fRanSpdPrm[i, j] * 0.8f;
+                Pos[i, j].Y += Cir.c0360.y[RanRo[i, j]] * fRanSpdPrm[i, j] * 0.8f;
 
                 if (fRo[i, j] == 9999)
                     fRo[i, j] = -(Cir.c0360.ro[RanRo[i, j]] + Cir.c0360.ro[90]);
