@@ -76,13 +76,13 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋发散停止发散
                 if (v2Temp.X != 9999.0f)
                 {
                     distX = MathHelper.Distance(blt.Pos1[i].X, _pos.X); distY = MathHelper.Distance(blt.Pos1[i].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos1[i]); blt.IsStorm1[i] = true; Game1.score.AddGem(1); }
+                    if (!blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos1[i]); blt.IsStorm1[i] = true; Game1.score.AddGem(1); }
 
                     distX = MathHelper.Distance(blt.Pos2[i].X, _pos.X); distY = MathHelper.Distance(blt.Pos2[i].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos2[i]); blt.IsStorm2[i] = true; Game1.score.AddGem(1); }
+                    if (!blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos2[i]); blt.IsStorm2[i] = true; Game1.score.AddGem(1); }
 
                     distX = MathHelper.Distance(blt.Pos3[i].X, _pos.X); distY = MathHelper.Distance(blt.Pos3[i].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos3[i]); blt.IsStorm3[i] = true; Game1.score.AddGem(1); }
+                    if (!blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(blt.Pos3[i]); blt.IsStorm3[i] = true; Game1.score.AddGem(1); }
                 }
             }
         }

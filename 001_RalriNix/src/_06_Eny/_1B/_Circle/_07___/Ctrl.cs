@@ -114,7 +114,7 @@ namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶
                             distX = MathHelper.Distance(blt.RealPos[i, j, k].X, _pos.X);
                             distY = MathHelper.Distance(blt.RealPos[i, j, k].Y, _pos.Y);
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm[i, j, k] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.RealPos[i, j, k]);
                                 blt.IsStorm[i, j, k] = true;

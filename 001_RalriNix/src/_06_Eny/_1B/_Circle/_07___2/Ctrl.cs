@@ -116,7 +116,7 @@ namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶2
                         distX = MathHelper.Distance(blt.Pos[i, j].X, _pos.X);
                         distY = MathHelper.Distance(blt.Pos[i, j].Y, _pos.Y);
 
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm[i, j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.Pos[i, j]);
                             blt.IsStorm[i, j] = true;

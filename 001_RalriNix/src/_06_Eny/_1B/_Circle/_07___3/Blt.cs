@@ -202,7 +202,7 @@ namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶3
                     {
                         distX = MathHelper.Distance(blt.Pos1[c, r].X, _pos.X);
                         distY = MathHelper.Distance(blt.Pos1[c, r].Y, _pos.Y);
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm1[c, r] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.Pos1[c, r]);
                             blt.IsStorm1[c, r] = true;

@@ -91,7 +91,7 @@ namespace RalriNix._06_Eny._1B._Circle._08_蝴蝶圆球随机散射
                     {
                         distX = MathHelper.Distance(blt.BPos[i, j].X, _pos.X);
                         distY = MathHelper.Distance(blt.BPos[i, j].Y, _pos.Y);
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.BPos[i, j]);
                             blt.IsStorm[i, j] = true;

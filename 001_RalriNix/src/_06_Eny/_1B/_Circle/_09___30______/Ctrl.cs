@@ -131,9 +131,9 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt01[i].v2RealPosL[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    // A bullet already captured is still tested, so it adds another gem and
-                    // another position in each call where it is within range.
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    // A bullet already captured is skipped, so it adds its gem and position
+                    // only once.
+                    if (!blt01[i].IsStorm1[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt01[i].IsStorm1[j, jj] = true;
@@ -144,7 +144,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt01[i].v2RealPosR[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt01[i].IsStorm2[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt01[i].IsStorm2[j, jj] = true;
@@ -166,7 +166,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt02_1[i].v2BPos1[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt02_1[i].IsStorm1[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt02_1[i].IsStorm1[j, jj] = true;
@@ -177,7 +177,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt02_1[i].v2BPos2[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt02_1[i].IsStorm2[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt02_1[i].IsStorm2[j, jj] = true;
@@ -190,7 +190,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt02_2[i].v2BPos1[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt02_2[i].IsStorm1[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt02_2[i].IsStorm1[j, jj] = true;
@@ -201,7 +201,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt02_2[i].v2BPos2[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt02_2[i].IsStorm2[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt02_2[i].IsStorm2[j, jj] = true;
@@ -212,7 +212,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt02_3[i].v2BPos1[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt02_3[i].IsStorm1[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt02_3[i].IsStorm1[j, jj] = true;
@@ -223,7 +223,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt02_3[i].v2BPos2[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt02_3[i].IsStorm2[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt02_3[i].IsStorm2[j, jj] = true;
@@ -234,7 +234,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt02_4[i].v2BPos1[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt02_4[i].IsStorm1[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt02_4[i].IsStorm1[j, jj] = true;
@@ -245,7 +245,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt02_4[i].v2BPos2[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt02_4[i].IsStorm2[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt02_4[i].IsStorm2[j, jj] = true;
@@ -268,7 +268,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt03_1[i].v2RealPos[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt03_1[i].IsStorm[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt03_1[i].IsStorm[j, jj] = true;
@@ -279,7 +279,7 @@ namespace RalriNix._06_Eny._1B._Circle._09_左右30间隔圆弧弹幕
                     V2Temp = blt03_2[i].v2RealPos[j, jj];
                     distX = MathHelper.Distance(V2Temp.X, _pos.X);
                     distY = MathHelper.Distance(V2Temp.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt03_2[i].IsStorm[j, jj] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(V2Temp);
                         blt03_2[i].IsStorm[j, jj] = true;

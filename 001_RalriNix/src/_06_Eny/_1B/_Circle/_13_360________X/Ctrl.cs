@@ -67,7 +67,7 @@ namespace RalriNix._06_Eny._1B._Circle._13_360度圈弹每两束围成X
                         if (blt.ListPtpHlp1[j, i].RealPos.X != 9999.0f)
                         {
                             distX = MathHelper.Distance(blt.ListPtpHlp1[j, i].RealPos.X, _pos.X); distY = MathHelper.Distance(blt.ListPtpHlp1[j, i].RealPos.Y, _pos.Y);
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm1[j, i] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.ListPtpHlp1[j, i].RealPos);
                                 blt.IsStorm1[j, i] = true;

@@ -95,7 +95,7 @@ namespace RalriNix._06_Eny._1B._Circle._18_4串不旋转LR
         {
             distX = MathHelper.Distance(_blt.listPos0[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos0[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm0[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos0[i]);
                 _blt.IsStorm0[i] = true;
@@ -104,7 +104,7 @@ namespace RalriNix._06_Eny._1B._Circle._18_4串不旋转LR
 
             distX = MathHelper.Distance(_blt.listPos1[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos1[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos1[i]);
                 _blt.IsStorm1[i] = true;
@@ -113,7 +113,7 @@ namespace RalriNix._06_Eny._1B._Circle._18_4串不旋转LR
 
             distX = MathHelper.Distance(_blt.listPos2[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos2[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos2[i]);
                 _blt.IsStorm2[i] = true;
@@ -122,7 +122,7 @@ namespace RalriNix._06_Eny._1B._Circle._18_4串不旋转LR
 
             distX = MathHelper.Distance(_blt.listPos3[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos3[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos3[i]);
                 _blt.IsStorm3[i] = true;
@@ -136,7 +136,7 @@ namespace RalriNix._06_Eny._1B._Circle._18_4串不旋转LR
         {
             distX = MathHelper.Distance(_blt.listPos0[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos0[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm0[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos0[i]);
                 _blt.IsStorm0[i] = true;
@@ -145,7 +145,7 @@ namespace RalriNix._06_Eny._1B._Circle._18_4串不旋转LR
 
             distX = MathHelper.Distance(_blt.listPos1[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos1[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos1[i]);
                 _blt.IsStorm1[i] = true;
@@ -154,7 +154,7 @@ namespace RalriNix._06_Eny._1B._Circle._18_4串不旋转LR
 
             distX = MathHelper.Distance(_blt.listPos2[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos2[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos2[i]);
                 _blt.IsStorm2[i] = true;
@@ -163,7 +163,7 @@ namespace RalriNix._06_Eny._1B._Circle._18_4串不旋转LR
 
             distX = MathHelper.Distance(_blt.listPos3[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos3[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos3[i]);
                 _blt.IsStorm3[i] = true;

@@ -144,7 +144,7 @@ namespace RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随Braver变化/
           {
             distX = MathHelper.Distance(listBltMov[c].RealPos.X, _pos.X);
             distY = MathHelper.Distance(listBltMov[c].RealPos.Y, _pos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!listBltMov[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
             { // 满足条件则开始并持续粉碎子弹
               _listP.Add(listBltMov[c].RealPos);
               listBltMov[c].IsStorm = true;

@@ -91,7 +91,7 @@ namespace RalriNix._06_Eny._1B._Ptp._03_11发散弹连续10组
                         this.distX = MathHelper.Distance(blt.listBltMov[i].RealPos[j].X, _pos.X);
                         this.distY = MathHelper.Distance(blt.listBltMov[i].RealPos[j].Y, _pos.Y);
 
-                        if (AldeRen.IsOutScr.IsInStorm(this.distX, this.distY, _dist))
+                        if (!blt.listBltMov[i].IsStorm[j] && AldeRen.IsOutScr.IsInStorm(this.distX, this.distY, _dist))
                         {
                             _listP.Add(blt.listBltMov[i].RealPos[j]);
                             // IsStorm marks a single bullet by its index in the volley, matching

@@ -70,7 +70,7 @@ namespace RalriNix._06_Eny._1B._Ptp._03_5发散弹连续10组
               {
                 distX = MathHelper.Distance(blt.listBltMov[i].RealPos[j].X, _pos.X);
                 distY = MathHelper.Distance(blt.listBltMov[i].RealPos[j].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt.listBltMov[i].IsStorm[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                   _listP.Add(blt.listBltMov[i].RealPos[j]);
                   // Flags the bullet inside its volley object and adds one gem per bullet swept.

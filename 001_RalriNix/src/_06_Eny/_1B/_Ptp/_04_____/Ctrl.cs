@@ -65,7 +65,7 @@ namespace RalriNix._06_Eny._1B._Ptp._04_发散旋转
             // Unplaced bullets sit at X 9999 and are normally far outside any sweep radius.
             distX = MathHelper.Distance(blt.Pos[i, j, k].X, _pos.X);
             distY = MathHelper.Distance(blt.Pos[i, j, k].Y, _pos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.IsStorm[i, j, k] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
               _listP.Add(blt.Pos[i, j, k]);
               // Flags the bullet so Blt.MovBullet stops moving and drawing it.

@@ -106,10 +106,10 @@ namespace RalriNix._06_Eny._1B._Ptp._05_
         {
           distX = MathHelper.Distance(_blt[j].RealPos.X, _pos.X);
           distY = MathHelper.Distance(_blt[j].RealPos.Y, _pos.Y);
-          if (IsOutScr.IsInStorm(distX, distY, _dist))
+          if (!_IsStorm[j] && IsOutScr.IsInStorm(distX, distY, _dist))
           {
             // Each swept bullet adds its position for the break effect and one gem; a bullet
-            // already flagged can be counted again by a later sweep.
+            // already flagged is skipped by a later sweep.
             _listP.Add(_blt[j].RealPos);
             _IsStorm[j] = true;
             Game1.score.AddGem(1);

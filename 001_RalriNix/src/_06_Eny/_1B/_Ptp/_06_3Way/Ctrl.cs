@@ -67,7 +67,7 @@ namespace RalriNix._06_Eny._1B._Ptp._06_3Way {
                 if(blt.listBltMov[i].RealPos[0].X == 9999f)continue;
                 this.distX = MathHelper.Distance(blt.listBltMov[i].RealPos[0].X,_pos.X);
                 this.distY = MathHelper.Distance(blt.listBltMov[i].RealPos[0].Y,_pos.Y);
-                if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                if(!blt.listBltMov[i].IsStorm[0] && IsOutScr.IsInStorm(distX,distY,_dist)){
                     for(int j=0;j<blt.listBltMov[i].RealPos.Count;j++){
                         _listP.Add(blt.listBltMov[i].RealPos[j]);
                         blt.listBltMov[i].IsStorm[j] = true;

@@ -200,7 +200,7 @@ namespace RalriNix._06_Eny._1B._Ptp._06_3Way2
                 distX = MathHelper.Distance(listBltMov[i].RealPos[0].X, _pos.X);
                 distY = MathHelper.Distance(listBltMov[i].RealPos[0].Y, _pos.Y);
 
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                if (!listBltMov[i].IsStorm[0] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                     for (int ii = 0; ii < listBltMov[i].RealPos.Count; ii++) {
                         _listP.Add(listBltMov[i].RealPos[ii]);
                         listBltMov[i].IsStorm[ii] = true;

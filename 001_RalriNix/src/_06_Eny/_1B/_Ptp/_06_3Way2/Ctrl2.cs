@@ -242,7 +242,7 @@ namespace RalriNix._06_Eny._1B._Ptp._06_3Way2
                 distX = MathHelper.Distance(listBltMov[i].RealPos[0].X, _pos.X);
                 distY = MathHelper.Distance(listBltMov[i].RealPos[0].Y, _pos.Y);
 
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                if (!listBltMov[i].IsStorm[0] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                     // A hit on the lead bullet cancels every bullet in the volley, yet the volley
                     // earns only one gem.
                     for (int ii = 0; ii < listBltMov[i].RealPos.Count; ii++) {

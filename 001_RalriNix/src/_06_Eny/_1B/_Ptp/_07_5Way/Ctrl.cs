@@ -74,7 +74,7 @@ namespace RalriNix._06_Eny._1B._Ptp._07_5Way
 				//座標保存
 				distX = MathHelper.Distance(blt.listBltMov[i].RealPos[0].X, _pos.X);
 				distY = MathHelper.Distance(blt.listBltMov[i].RealPos[0].Y, _pos.Y);
-				if(AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+				if(!blt.listBltMov[i].IsStorm[0] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
 				{
 					// Every tracked position of the bullet is added to the list, and each one
 					// gives one gem.

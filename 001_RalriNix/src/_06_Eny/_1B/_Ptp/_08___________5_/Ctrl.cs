@@ -133,7 +133,7 @@ namespace RalriNix._06_Eny._1B._Ptp._08_自机狙一颗一颗连续共5颗
                         this.distX = MathHelper.Distance(listBltMov[i].RealPos.X, _pos.X);
                         this.distY = MathHelper.Distance(listBltMov[i].RealPos.Y, _pos.Y);
 
-                        if (AldeRen.IsOutScr.IsInStorm(this.distX, this.distY, _dist))
+                        if (!listBltMov[i].IsStorm && AldeRen.IsOutScr.IsInStorm(this.distX, this.distY, _dist))
                         {
                             _listP.Add(listBltMov[i].RealPos);
                             listBltMov[i].IsStorm = true;
@@ -298,7 +298,7 @@ namespace RalriNix._06_Eny._1B._Ptp._08_自机狙一颗一颗连续共5颗
                         this.distX = MathHelper.Distance(listBltMov[i].RealPos.X, _pos.X);
                         this.distY = MathHelper.Distance(listBltMov[i].RealPos.Y, _pos.Y);
 
-                        if (AldeRen.IsOutScr.IsInStorm(this.distX, this.distY, _dist))
+                        if (!listBltMov[i].IsStorm && AldeRen.IsOutScr.IsInStorm(this.distX, this.distY, _dist))
                         {
                             _listP.Add(listBltMov[i].RealPos);
                             listBltMov[i].IsStorm = true;

@@ -106,8 +106,8 @@ namespace RalriNix._06_Eny._1B._Ptp._09_Bc多叉弹幕
 
                                 // Each bullet inside the field is recorded at its current
                                 // position, flagged as caught and scored as one gem. A bullet
-                                // still inside on a later call is added and scored again.
-                                if (AldeRen.IsOutScr.IsInStorm(this.distX, this.distY, _dist))
+                                // already caught is skipped on later calls.
+                                if (!blt.blt2[i].IsStorm[j, k] && AldeRen.IsOutScr.IsInStorm(this.distX, this.distY, _dist))
                                 {
                                     _listP.Add(blt.blt2[i].Pos[j, k]);
                                     blt.blt2[i].IsStorm[j, k] = true;

@@ -70,7 +70,7 @@ namespace RalriNix._06_Eny._1B._Ptp._09_两颗分叉 {
                     if(blt.listBltMov[i].RealPos[j].X == 9999f)continue;
                     this.distX = MathHelper.Distance(blt.listBltMov[i].RealPos[j].X,_pos.X);
                     this.distY = MathHelper.Distance(blt.listBltMov[i].RealPos[j].Y,_pos.Y);
-                    if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                    if(!blt.listBltMov[i].IsStorm[j] && IsOutScr.IsInStorm(distX,distY,_dist)){
                         _listP.Add(blt.listBltMov[i].RealPos[j]);
                         blt.listBltMov[i].IsStorm[j] = true;
                         Game1.score.AddGem(1);

@@ -65,7 +65,7 @@ namespace RalriNix._06_Eny._1B._Ptp._13_点对点1 {
                 if(blt.listBlt[i].RealPos.X == 9999f)continue;
                 this.distX = MathHelper.Distance(blt.listBlt[i].RealPos.X,_pos.X);
                 this.distY = MathHelper.Distance(blt.listBlt[i].RealPos.Y,_pos.Y);
-                if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                if(!blt.listBlt[i].IsStorm && IsOutScr.IsInStorm(distX,distY,_dist)){
                     _listP.Add(blt.listBlt[i].RealPos);
                     // A caught bullet is flagged and counted for one gem.
                     blt.listBlt[i].IsStorm = true;

@@ -244,7 +244,7 @@ namespace RalriNix._06_Eny._1B._Ptp._13_点对点2
 
                     distX = MathHelper.Distance(blt.listBlt[c].RealPos.X, _pos.X);
                     distY = MathHelper.Distance(blt.listBlt[c].RealPos.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.listBlt[c].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.listBlt[c].RealPos);
                         blt.listBlt[c].IsStorm = true;

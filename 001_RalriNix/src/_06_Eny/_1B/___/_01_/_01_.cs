@@ -407,7 +407,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
                             if (blt.listBltMov[i].RealPos[j].X == 9999) continue;
                             distX = MathHelper.Distance(blt.listBltMov[i].RealPos[j].X, _pos.X);
                             distY = MathHelper.Distance(blt.listBltMov[i].RealPos[j].Y, _pos.Y);
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.listBltMov[i].IsStorm[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.listBltMov[i].RealPos[j]);
                                 blt.listBltMov[i].IsStorm[j] = true;
@@ -422,7 +422,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
         {
             distX = MathHelper.Distance(_blt.listPos0[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos0[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm0[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos0[i]);
                 _blt.IsStorm0[i] = true;
@@ -430,7 +430,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
             }
             distX = MathHelper.Distance(_blt.listPos1[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos1[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos1[i]);
                 _blt.IsStorm1[i] = true;
@@ -438,7 +438,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
             }
             distX = MathHelper.Distance(_blt.listPos2[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos2[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos2[i]);
                 _blt.IsStorm2[i] = true;
@@ -446,7 +446,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
             }
             distX = MathHelper.Distance(_blt.listPos3[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos3[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos3[i]);
                 _blt.IsStorm3[i] = true;
@@ -454,7 +454,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
             }
             distX = MathHelper.Distance(_blt.listPos4[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos4[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm4[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos4[i]);
                 _blt.IsStorm4[i] = true;
@@ -465,7 +465,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
         {
             distX = MathHelper.Distance(_blt.listPos0[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos0[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm0[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos0[i]);
                 _blt.IsStorm0[i] = true;
@@ -473,7 +473,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
             }
             distX = MathHelper.Distance(_blt.listPos1[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos1[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos1[i]);
                 _blt.IsStorm1[i] = true;
@@ -481,7 +481,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
             }
             distX = MathHelper.Distance(_blt.listPos2[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos2[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos2[i]);
                 _blt.IsStorm2[i] = true;
@@ -489,7 +489,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
             }
             distX = MathHelper.Distance(_blt.listPos3[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos3[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos3[i]);
                 _blt.IsStorm3[i] = true;
@@ -497,7 +497,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
             }
             distX = MathHelper.Distance(_blt.listPos4[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.listPos4[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm4[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.listPos4[i]);
                 _blt.IsStorm4[i] = true;
@@ -595,7 +595,7 @@ namespace RalriNix._06_Eny._1B._组合._01_
                             if (blt.listBltMov[i].RealPos[j].X == 9999) continue;
                             distX = MathHelper.Distance(blt.listBltMov[i].RealPos[j].X, _pos.X);
                             distY = MathHelper.Distance(blt.listBltMov[i].RealPos[j].Y, _pos.Y);
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.listBltMov[i].IsStorm[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.listBltMov[i].RealPos[j]);
                                 blt.listBltMov[i].IsStorm[j] = true;

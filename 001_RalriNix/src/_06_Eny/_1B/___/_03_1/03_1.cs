@@ -316,23 +316,23 @@ namespace RalriNix._06_Eny._1B._组合._03_1
             for (int d = 0; d < bltR_1.baseClass.hlp.Length; d++)
             {
                 distX = MathHelper.Distance(bltR_1.baseClass.hlp[d].Pos.X, _enyPos.X); distY = MathHelper.Distance(bltR_1.baseClass.hlp[d].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltR_1.baseClass.hlp[d].Pos); bltR_1.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
+                if (!bltR_1.baseClass.hlp[d].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltR_1.baseClass.hlp[d].Pos); bltR_1.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(bltR_2.baseClass.hlp[d].Pos.X, _enyPos.X); distY = MathHelper.Distance(bltR_2.baseClass.hlp[d].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltR_2.baseClass.hlp[d].Pos); bltR_2.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
+                if (!bltR_2.baseClass.hlp[d].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltR_2.baseClass.hlp[d].Pos); bltR_2.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(bltR_3.baseClass.hlp[d].Pos.X, _enyPos.X); distY = MathHelper.Distance(bltR_3.baseClass.hlp[d].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltR_3.baseClass.hlp[d].Pos); bltR_3.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
+                if (!bltR_3.baseClass.hlp[d].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltR_3.baseClass.hlp[d].Pos); bltR_3.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
 
 
                 distX = MathHelper.Distance(bltL_1.baseClass.hlp[d].Pos.X, _enyPos.X); distY = MathHelper.Distance(bltL_1.baseClass.hlp[d].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltL_1.baseClass.hlp[d].Pos); bltL_1.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
+                if (!bltL_1.baseClass.hlp[d].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltL_1.baseClass.hlp[d].Pos); bltL_1.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(bltL_2.baseClass.hlp[d].Pos.X, _enyPos.X); distY = MathHelper.Distance(bltL_2.baseClass.hlp[d].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltL_2.baseClass.hlp[d].Pos); bltL_2.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
+                if (!bltL_2.baseClass.hlp[d].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltL_2.baseClass.hlp[d].Pos); bltL_2.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
 
                 distX = MathHelper.Distance(bltL_3.baseClass.hlp[d].Pos.X, _enyPos.X); distY = MathHelper.Distance(bltL_3.baseClass.hlp[d].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltL_3.baseClass.hlp[d].Pos); bltL_3.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
+                if (!bltL_3.baseClass.hlp[d].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist)) { _listP.Add(bltL_3.baseClass.hlp[d].Pos); bltL_3.baseClass.hlp[d].IsStorm = true; Game1.score.AddGem(1); }
             }
 
         }
