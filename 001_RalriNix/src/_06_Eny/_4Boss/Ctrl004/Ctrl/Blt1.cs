@@ -141,7 +141,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl004.Ctrl
                     V2Temp = this.blt01[i].v2RealPosL[gCount,bCount];
                     distX = MathHelper.Distance(V2Temp.X,_pos.X);
                     distY = MathHelper.Distance(V2Temp.Y,_pos.Y);
-                    if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                    if(!this.blt01[i].IsStorm1[gCount,bCount] && IsOutScr.IsInStorm(distX,distY,_dist)){
                         _listP.Add(V2Temp);
                         // IsStorm1 pairs with the L array here, matching drawL, which reads
                         // IsStorm1.
@@ -150,7 +150,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl004.Ctrl
                     V2Temp = this.blt01[i].v2RealPosR[gCount,bCount];
                     distX = MathHelper.Distance(V2Temp.X,_pos.X);
                     distY = MathHelper.Distance(V2Temp.Y,_pos.Y);
-                    if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                    if(!this.blt01[i].IsStorm2[gCount,bCount] && IsOutScr.IsInStorm(distX,distY,_dist)){
                         _listP.Add(V2Temp);
                         this.blt01[i].IsStorm2[gCount,bCount] = true;
                     }
@@ -168,14 +168,14 @@ namespace RalriNix._06_Eny._4Boss.Ctrl004.Ctrl
                     V2Temp = this.blt02_1[i].v2BPos1[gCount,bCount];
                     distX = MathHelper.Distance(V2Temp.X,_pos.X);
                     distY = MathHelper.Distance(V2Temp.Y,_pos.Y);
-                    if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                    if(!this.blt02_1[i].IsStorm1[gCount,bCount] && IsOutScr.IsInStorm(distX,distY,_dist)){
                         _listP.Add(V2Temp);
                         this.blt02_1[i].IsStorm1[gCount,bCount] = true;
                     }
                     V2Temp = this.blt02_1[i].v2BPos2[gCount,bCount];
                     distX = MathHelper.Distance(V2Temp.X,_pos.X);
                     distY = MathHelper.Distance(V2Temp.Y,_pos.Y);
-                    if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                    if(!this.blt02_1[i].IsStorm2[gCount,bCount] && IsOutScr.IsInStorm(distX,distY,_dist)){
                         _listP.Add(V2Temp);
                         this.blt02_1[i].IsStorm2[gCount,bCount] = true;
                     }
@@ -193,7 +193,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl004.Ctrl
                     V2Temp = this.blt03_1[i].v2RealPos[gCount,bCount];
                     distX = MathHelper.Distance(V2Temp.X,_pos.X);
                     distY = MathHelper.Distance(V2Temp.Y,_pos.Y);
-                    if(IsOutScr.IsInStorm(distX,distY,_dist)){
+                    if(!this.blt03_1[i].IsStorm[gCount,bCount] && IsOutScr.IsInStorm(distX,distY,_dist)){
                         _listP.Add(V2Temp);
                         this.blt03_1[i].IsStorm[gCount,bCount] = true;
                     }

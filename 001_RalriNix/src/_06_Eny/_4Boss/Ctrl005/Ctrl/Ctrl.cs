@@ -188,7 +188,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl005.Ctrl
                 {
                     if (blt01[i].V2PosL[j, k].X != 9999)
                     {
-                        if (!IsOutScr.Chk050(blt01[i].V2PosL[j, k]))
+                        if (!blt01[i].IsStormL[j, k] && !IsOutScr.Chk050(blt01[i].V2PosL[j, k]))
                         {
                             _listP.Add(blt01[i].V2PosL[j, k]);
                             blt01[i].IsStormL[j, k] = true;
@@ -196,7 +196,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl005.Ctrl
                     }
                     if (blt01[i].V2PosR[j, k].X != 9999)
                     {
-                        if (!IsOutScr.Chk050(blt01[i].V2PosR[j, k]))
+                        if (!blt01[i].IsStormR[j, k] && !IsOutScr.Chk050(blt01[i].V2PosR[j, k]))
                         {
                             _listP.Add(blt01[i].V2PosR[j, k]);
                             blt01[i].IsStormR[j, k] = true;
@@ -239,7 +239,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl005.Ctrl
             {
                 distX = MathHelper.Distance(blt.v2BPos1[j, k].X, _pos.X);
                 distY = MathHelper.Distance(blt.v2BPos1[j, k].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt.IsStorm1[j, k] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.v2BPos1[j, k]);
                     blt.IsStorm1[j, k] = true;

@@ -145,7 +145,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
                         distX = MathHelper.Distance(up[i].Pos[j, k].X, _pos.X);
                         distY = MathHelper.Distance(up[i].Pos[j, k].Y, _pos.Y);
 
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!up[i].IsStorm[j, k] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(up[i].Pos[j, k]);
 
@@ -169,7 +169,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
                 {
                     distX = MathHelper.Distance(left[i].class1.v2Pos[j].X, _pos.X);
                     distY = MathHelper.Distance(left[i].class1.v2Pos[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!left[i].class1.IsStorm[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(left[i].class1.v2Pos[j]);
 
@@ -179,7 +179,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
                     //右BOSS攻击
                     distX = MathHelper.Distance(right[i].class1.v2Pos[j].X, _pos.X);
                     distY = MathHelper.Distance(right[i].class1.v2Pos[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!right[i].class1.IsStorm[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(right[i].class1.v2Pos[j]);
 
@@ -191,7 +191,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
 
                     distX = MathHelper.Distance(left[i].class2.v2Pos[j].X, _pos.X);
                     distY = MathHelper.Distance(left[i].class2.v2Pos[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!left[i].class2.IsStorm[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(left[i].class2.v2Pos[j]);
 
@@ -201,7 +201,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
                     //右BOSS攻击
                     distX = MathHelper.Distance(right[i].class2.v2Pos[j].X, _pos.X);
                     distY = MathHelper.Distance(right[i].class2.v2Pos[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!right[i].class2.IsStorm[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(right[i].class2.v2Pos[j]);
 
@@ -210,7 +210,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
 
                     distX = MathHelper.Distance(left[i].class3.v2Pos[j].X, _pos.X);
                     distY = MathHelper.Distance(left[i].class3.v2Pos[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!left[i].class3.IsStorm[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(left[i].class3.v2Pos[j]);
 
@@ -220,7 +220,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
                     //右BOSS攻击
                     distX = MathHelper.Distance(right[i].class3.v2Pos[j].X, _pos.X);
                     distY = MathHelper.Distance(right[i].class3.v2Pos[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!right[i].class3.IsStorm[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(right[i].class3.v2Pos[j]);
 
@@ -232,7 +232,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
 
                     distX = MathHelper.Distance(left[i].class4.v2Pos[j].X, _pos.X);
                     distY = MathHelper.Distance(left[i].class4.v2Pos[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!left[i].class4.IsStorm[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(left[i].class4.v2Pos[j]);
 
@@ -242,7 +242,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
                     //右BOSS攻击
                     distX = MathHelper.Distance(right[i].class4.v2Pos[j].X, _pos.X);
                     distY = MathHelper.Distance(right[i].class4.v2Pos[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!right[i].class4.IsStorm[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(right[i].class4.v2Pos[j]);
 
@@ -254,7 +254,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
 
                     distX = MathHelper.Distance(left[i].class5.v2Pos[j].X, _pos.X);
                     distY = MathHelper.Distance(left[i].class5.v2Pos[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!left[i].class5.IsStorm[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(left[i].class5.v2Pos[j]);
 
@@ -264,7 +264,7 @@ namespace RalriNix._06_Eny._4Boss.Ctrl007.Ctrl
                     //右BOSS攻击
                     distX = MathHelper.Distance(right[i].class5.v2Pos[j].X, _pos.X);
                     distY = MathHelper.Distance(right[i].class5.v2Pos[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!right[i].class5.IsStorm[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(right[i].class5.v2Pos[j]);
 

@@ -261,8 +261,8 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
 
         /// <summary>
         /// Adds the position of every live bullet within _dist of _pos to _listP and flags it in
-        /// IsStorm. The same bullet can be added again on later frames, since IsStorm is not
-        /// checked here.
+        /// IsStorm. A bullet already flagged in IsStorm is skipped, so the same bullet is not
+        /// added again on later frames.
         /// </summary>
         private void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
         {
@@ -323,7 +323,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
                     {
                         distX = MathHelper.Distance(p.X, _pos.X);
                         distY = MathHelper.Distance(p.Y, _pos.Y);
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!_blt.IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(_blt.Pos[i]);
                             _blt.IsStorm[i] = true;

@@ -98,7 +98,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
                 {
                     distX = MathHelper.Distance(p.X, _pos.X);
                     distY = MathHelper.Distance(p.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos1[i]);
                         blt.IsStorm1[i] = true;
@@ -112,7 +112,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
                 {
                     distX = MathHelper.Distance(p.X, _pos.X);
                     distY = MathHelper.Distance(p.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2[i]);
                         blt.IsStorm2[i] = true;
@@ -126,7 +126,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
                 {
                     distX = MathHelper.Distance(p.X, _pos.X);
                     distY = MathHelper.Distance(p.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos3[i]);
                         blt.IsStorm3[i] = true;

@@ -120,7 +120,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
                 {
                     distX = MathHelper.Distance(p.X, _pos.X);
                     distY = MathHelper.Distance(p.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!_blt.IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(_blt.Pos[i]);
                         _blt.IsStorm[i] = true;

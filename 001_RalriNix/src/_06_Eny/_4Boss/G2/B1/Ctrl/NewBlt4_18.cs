@@ -373,11 +373,11 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
       {
         distX = MathHelper.Distance(_m.P[_i].X, _pos.X);
         distY = MathHelper.Distance(_m.P[_i].Y, _pos.Y);
-        if (IsOutScr.IsInStorm(distX, distY, _dist))
+        if (!_m.IsStorm_P[_i] && IsOutScr.IsInStorm(distX, distY, _dist))
         {
           _listP.Add(_m.P[_i]);
-          // A flagged slot is not cleared here. If this runs on a later frame, the same bullet can
-          // be added to the list again.
+          // A flagged slot is skipped by the test above, so a later frame does not add the same
+          // bullet to the list again.
           _m.IsStorm_P[_i] = true;
         }//IsInStorm
       }
@@ -394,7 +394,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
       {
         distX = MathHelper.Distance(_m.PL[_i].X, _pos.X);
         distY = MathHelper.Distance(_m.PL[_i].Y, _pos.Y);
-        if (IsOutScr.IsInStorm(distX, distY, _dist))
+        if (!_m.IsStorm_PL[_i] && IsOutScr.IsInStorm(distX, distY, _dist))
         {
           _listP.Add(_m.PL[_i]);
           _m.IsStorm_PL[_i] = true;
@@ -413,7 +413,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
       {
         distX = MathHelper.Distance(_m.PR[_i].X, _pos.X);
         distY = MathHelper.Distance(_m.PR[_i].Y, _pos.Y);
-        if (IsOutScr.IsInStorm(distX, distY, _dist))
+        if (!_m.IsStorm_PR[_i] && IsOutScr.IsInStorm(distX, distY, _dist))
         {
           _listP.Add(_m.PR[_i]);
           _m.IsStorm_PR[_i] = true;

@@ -388,10 +388,10 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
                 distY = Math.Abs(_m.P[_i].Y - _pos.Y);
                 // The test receives distX and distY, which are both set just above, together with
                 // the radius _dist. The result decides whether this segment is added to the list.
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_m.IsStorm_P[_i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
-                    // The list is appended to, never cleared here, so a point can be added again
-                    // whenever this pass runs another time with the same list.
+                    // The list is appended to, never cleared here. A point already flagged is
+                    // skipped by the test above, so it is added only once.
                     _listP.Add(_m.P[_i]);
                     // The module is passed by ref, so this flag is written to the module field of
                     // blt1 itself, even if Module is a struct.
@@ -406,7 +406,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
             {   
                 distX = Math.Abs(_m.PL[_i].X - _pos.X);
                 distY = Math.Abs(_m.PL[_i].Y - _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_m.IsStorm_PL[_i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_m.PL[_i]);
                     _m.IsStorm_PL[_i] = true;
@@ -420,7 +420,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Ctrl
             {
                 distX = Math.Abs(_m.PR[_i].X - _pos.X);
                 distY = Math.Abs(_m.PR[_i].Y - _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_m.IsStorm_PR[_i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_m.PR[_i]);
                     _m.IsStorm_PR[_i] = true;

@@ -109,7 +109,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Ctrl
                         distX = MathHelper.Distance(blt.P1[i].X, _p.X);
                         distY = MathHelper.Distance(blt.P1[i].Y, _p.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.P1[i]);
                             blt.IsStorm1[i] = true;
@@ -127,7 +127,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Ctrl
                         distX = MathHelper.Distance(blt.P2[i].X, _p.X);
                         distY = MathHelper.Distance(blt.P2[i].Y, _p.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.P2[i]);
                             blt.IsStorm2[i] = true;
@@ -263,7 +263,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Ctrl
                 distX = MathHelper.Distance(_m.P[i].X, _pos.X);
                 distY = MathHelper.Distance(_m.P[i].Y, _pos.Y);
 
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_m.IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_m.P[i]);
                     _m.IsStorm[i] = true;
@@ -383,7 +383,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Ctrl
                 distX = MathHelper.Distance(_m.P[i].X, _pos.X);
                 distY = MathHelper.Distance(_m.P[i].Y, _pos.Y);
 
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_m.IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_m.P[i]);
                     _m.IsStorm[i] = true;

@@ -162,61 +162,61 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
                         if (this.blt1_1[i].v2Pos0[j].X != 9999)
                         {
                             this.distX = MathHelper.Distance(this.blt1_1[i].v2Pos0[j].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_1[i].v2Pos0[j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!this.blt1_1[i].IsStorm0[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(this.blt1_1[i].v2Pos0[j]);
                                 this.blt1_1[i].IsStorm0[j] = true;
                             }
                             this.distX = MathHelper.Distance(this.blt1_1[i].v2Pos1[j].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_1[i].v2Pos1[j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!this.blt1_1[i].IsStorm1[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(this.blt1_1[i].v2Pos1[j]);
                                 this.blt1_1[i].IsStorm1[j] = true;
                             }
                             this.distX = MathHelper.Distance(this.blt1_1[i].v2Pos2[j].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_1[i].v2Pos2[j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!this.blt1_1[i].IsStorm2[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(this.blt1_1[i].v2Pos2[j]);
                                 this.blt1_1[i].IsStorm2[j] = true;
                             }
                             this.distX = MathHelper.Distance(this.blt1_1[i].v2Pos3[j].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_1[i].v2Pos3[j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!this.blt1_1[i].IsStorm3[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(this.blt1_1[i].v2Pos3[j]);
                                 this.blt1_1[i].IsStorm3[j] = true;
                             }
                             this.distX = MathHelper.Distance(this.blt1_1[i].v2Pos4[j].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_1[i].v2Pos4[j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!this.blt1_1[i].IsStorm4[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(this.blt1_1[i].v2Pos4[j]);
                                 this.blt1_1[i].IsStorm4[j] = true;
                             }
                             this.distX = MathHelper.Distance(this.blt1_1[i].v2Pos5[j].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_1[i].v2Pos5[j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!this.blt1_1[i].IsStorm5[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(this.blt1_1[i].v2Pos5[j]);
                                 this.blt1_1[i].IsStorm5[j] = true;
                             }
                             this.distX = MathHelper.Distance(this.blt1_1[i].v2Pos6[j].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_1[i].v2Pos6[j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!this.blt1_1[i].IsStorm6[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(this.blt1_1[i].v2Pos6[j]);
                                 this.blt1_1[i].IsStorm6[j] = true;
                             }
                             this.distX = MathHelper.Distance(this.blt1_1[i].v2Pos7[j].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_1[i].v2Pos7[j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!this.blt1_1[i].IsStorm7[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(this.blt1_1[i].v2Pos7[j]);
                                 this.blt1_1[i].IsStorm7[j] = true;
                             }
                             this.distX = MathHelper.Distance(this.blt1_1[i].v2Pos8[j].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_1[i].v2Pos8[j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!this.blt1_1[i].IsStorm8[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(this.blt1_1[i].v2Pos8[j]);
                                 this.blt1_1[i].IsStorm8[j] = true;
                             }
                             this.distX = MathHelper.Distance(this.blt1_1[i].v2Pos9[j].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_1[i].v2Pos9[j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!this.blt1_1[i].IsStorm9[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(this.blt1_1[i].v2Pos9[j]);
                                 this.blt1_1[i].IsStorm9[j] = true;
@@ -239,7 +239,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
                     if (this.blt1_2[i].Pos2[j, k].X != 9999)
                     {
                         this.distX = MathHelper.Distance(this.blt1_2[i].Pos2[j, k].X, _pos.X); this.distY = MathHelper.Distance(this.blt1_2[i].Pos2[j, k].Y, _pos.Y);
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!this.blt1_2[i].IsStorm[j, k] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(this.blt1_2[i].Pos2[j, k]);
                             this.blt1_2[i].IsStorm[j, k] = true;

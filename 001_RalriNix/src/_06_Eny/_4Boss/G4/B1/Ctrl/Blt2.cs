@@ -112,7 +112,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
             // distX and distY are set to the distance from the storm centre to each bullet before
             // each IsInStorm check.
             this.distX = MathHelper.Distance(_blt.RealPos1[i].X, _enyPos.X); this.distY = MathHelper.Distance(_blt.RealPos1[i].Y, _enyPos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 // Each caught bullet's position goes into the storm list and its storm flag is set
                 // for that slot.
@@ -120,13 +120,13 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl
                 _blt.IsStorm1[i] = true;
             }
             this.distX = MathHelper.Distance(_blt.RealPos2[i].X, _enyPos.X); this.distY = MathHelper.Distance(_blt.RealPos2[i].Y, _enyPos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos2[i]);
                 _blt.IsStorm2[i] = true;
             }
             this.distX = MathHelper.Distance(_blt.RealPos3[i].X, _enyPos.X); this.distY = MathHelper.Distance(_blt.RealPos3[i].Y, _enyPos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos3[i]);
                 _blt.IsStorm3[i] = true;

@@ -126,7 +126,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                     distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos0[c].X, _pos.X);
                     distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos0[c].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_1[i].IsStorm0[c] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_1[i].v2Pos0[c]);
                         blt1_1[i].IsStorm0[c] = true;
@@ -135,7 +135,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                     distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos1[c].X, _pos.X);
                     distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos1[c].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_1[i].IsStorm1[c] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_1[i].v2Pos1[c]);
                         blt1_1[i].IsStorm1[c] = true;
@@ -144,7 +144,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                     distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos2[c].X, _pos.X);
                     distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos2[c].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_1[i].IsStorm2[c] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_1[i].v2Pos2[c]);
                         blt1_1[i].IsStorm2[c] = true;
@@ -153,7 +153,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                     distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos3[c].X, _pos.X);
                     distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos3[c].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_1[i].IsStorm3[c] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_1[i].v2Pos3[c]);
                         blt1_1[i].IsStorm3[c] = true;
@@ -162,7 +162,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                     distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos4[c].X, _pos.X);
                     distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos4[c].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_1[i].IsStorm4[c] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_1[i].v2Pos4[c]);
                         blt1_1[i].IsStorm4[c] = true;
@@ -171,7 +171,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                     distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos5[c].X, _pos.X);
                     distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos5[c].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_1[i].IsStorm5[c] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_1[i].v2Pos5[c]);
                         blt1_1[i].IsStorm5[c] = true;
@@ -180,7 +180,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                     distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos6[c].X, _pos.X);
                     distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos6[c].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_1[i].IsStorm6[c] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_1[i].v2Pos6[c]);
                         blt1_1[i].IsStorm6[c] = true;
@@ -189,7 +189,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                     distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos7[c].X, _pos.X);
                     distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos7[c].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_1[i].IsStorm7[c] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_1[i].v2Pos7[c]);
                         blt1_1[i].IsStorm7[c] = true;
@@ -198,7 +198,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                     distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos8[c].X, _pos.X);
                     distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos8[c].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_1[i].IsStorm8[c] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_1[i].v2Pos8[c]);
                         blt1_1[i].IsStorm8[c] = true;
@@ -207,7 +207,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                     distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos9[c].X, _pos.X);
                     distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_1[i].v2Pos9[c].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_1[i].IsStorm9[c] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_1[i].v2Pos9[c]);
                         blt1_1[i].IsStorm9[c] = true;
@@ -234,7 +234,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
                         distX = Microsoft.Xna.Framework.MathHelper.Distance(blt1_2[i].Pos2[c, c2].X, _pos.X);
                         distY = Microsoft.Xna.Framework.MathHelper.Distance(blt1_2[i].Pos2[c, c2].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_2[i].IsStorm[c, c2] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_2[i].Pos2[c, c2]);
                             blt1_2[i].IsStorm[c, c2] = true;

@@ -128,7 +128,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
             distX = Microsoft.Xna.Framework.MathHelper.Distance(_blt.RealPos1[i].X, _enyPos.X);
             distY = Microsoft.Xna.Framework.MathHelper.Distance(_blt.RealPos1[i].Y, _enyPos.Y);
 
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos1[i]);
                 _blt.IsStorm1[i] = true;
@@ -137,7 +137,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
             distX = Microsoft.Xna.Framework.MathHelper.Distance(_blt.RealPos2[i].X, _enyPos.X);
             distY = Microsoft.Xna.Framework.MathHelper.Distance(_blt.RealPos2[i].Y, _enyPos.Y);
 
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos2[i]);
                 _blt.IsStorm2[i] = true;
@@ -146,7 +146,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl
             distX = Microsoft.Xna.Framework.MathHelper.Distance(_blt.RealPos3[i].X, _enyPos.X);
             distY = Microsoft.Xna.Framework.MathHelper.Distance(_blt.RealPos3[i].Y, _enyPos.Y);
 
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos3[i]);
                 _blt.IsStorm3[i] = true;

@@ -199,7 +199,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
 
                             // Distances are passed per axis. IsInStorm decides the shape from the
                             // X and Y gaps and the radius.
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm0[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos0[c]);
                                 blt1_1[i].IsStorm0[c] = true;
@@ -216,7 +216,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm1[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos1[c]);
                                 blt1_1[i].IsStorm1[c] = true;
@@ -233,7 +233,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm2[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos2[c]);
                                 blt1_1[i].IsStorm2[c] = true;
@@ -250,7 +250,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm3[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos3[c]);
                                 blt1_1[i].IsStorm3[c] = true;
@@ -267,7 +267,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm4[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos4[c]);
                                 blt1_1[i].IsStorm4[c] = true;
@@ -284,7 +284,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm5[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos5[c]);
                                 blt1_1[i].IsStorm5[c] = true;
@@ -301,7 +301,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm6[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos6[c]);
                                 blt1_1[i].IsStorm6[c] = true;
@@ -318,7 +318,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm7[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos7[c]);
                                 blt1_1[i].IsStorm7[c] = true;
@@ -335,7 +335,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm8[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos8[c]);
                                 blt1_1[i].IsStorm8[c] = true;
@@ -352,7 +352,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm9[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos9[c]);
                                 blt1_1[i].IsStorm9[c] = true;
@@ -387,7 +387,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                             _pos.Y
                         );
 
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_2[i].IsStorm[c, j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_2[i].Pos2[c, j]);
                             blt1_2[i].IsStorm[c, j] = true;

@@ -159,7 +159,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                 _enyPos.Y
             );
 
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos1[i]);
                 _blt.IsStorm1[i] = true;
@@ -176,7 +176,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                 _enyPos.Y
             );
 
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos2[i]);
                 _blt.IsStorm2[i] = true;
@@ -193,7 +193,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl
                 _enyPos.Y
             );
 
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos3[i]);
                 _blt.IsStorm3[i] = true;

@@ -223,7 +223,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
             // without that check.
             distX = MathHelper.Distance( blt1_1[ i ].v2Pos0[ j ].X, _pos.X );
             distY = MathHelper.Distance( blt1_1[ i ].v2Pos0[ j ].Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt1_1[ i ].IsStorm0[ j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt1_1[ i ].v2Pos0[ j ] );
               // Marking the bullet lets the bullet class handle it as turned into storm; the same
@@ -233,7 +233,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
             distX = MathHelper.Distance( blt1_1[ i ].v2Pos1[ j ].X, _pos.X );
             distY = MathHelper.Distance( blt1_1[ i ].v2Pos1[ j ].Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt1_1[ i ].IsStorm1[ j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt1_1[ i ].v2Pos1[ j ] );
               blt1_1[ i ].IsStorm1[ j ] = true;
@@ -241,7 +241,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
             distX = MathHelper.Distance( blt1_1[ i ].v2Pos2[ j ].X, _pos.X );
             distY = MathHelper.Distance( blt1_1[ i ].v2Pos2[ j ].Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt1_1[ i ].IsStorm2[ j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt1_1[ i ].v2Pos2[ j ] );
               blt1_1[ i ].IsStorm2[ j ] = true;
@@ -249,7 +249,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
             distX = MathHelper.Distance( blt1_1[ i ].v2Pos3[ j ].X, _pos.X );
             distY = MathHelper.Distance( blt1_1[ i ].v2Pos3[ j ].Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt1_1[ i ].IsStorm3[ j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt1_1[ i ].v2Pos3[ j ] );
               blt1_1[ i ].IsStorm3[ j ] = true;
@@ -257,7 +257,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
             distX = MathHelper.Distance( blt1_1[ i ].v2Pos4[ j ].X, _pos.X );
             distY = MathHelper.Distance( blt1_1[ i ].v2Pos4[ j ].Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt1_1[ i ].IsStorm4[ j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt1_1[ i ].v2Pos4[ j ] );
               blt1_1[ i ].IsStorm4[ j ] = true;
@@ -265,7 +265,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
             distX = MathHelper.Distance( blt1_1[ i ].v2Pos5[ j ].X, _pos.X );
             distY = MathHelper.Distance( blt1_1[ i ].v2Pos5[ j ].Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt1_1[ i ].IsStorm5[ j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt1_1[ i ].v2Pos5[ j ] );
               blt1_1[ i ].IsStorm5[ j ] = true;
@@ -273,7 +273,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
             distX = MathHelper.Distance( blt1_1[ i ].v2Pos6[ j ].X, _pos.X );
             distY = MathHelper.Distance( blt1_1[ i ].v2Pos6[ j ].Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt1_1[ i ].IsStorm6[ j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt1_1[ i ].v2Pos6[ j ] );
               blt1_1[ i ].IsStorm6[ j ] = true;
@@ -281,7 +281,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
             distX = MathHelper.Distance( blt1_1[ i ].v2Pos7[ j ].X, _pos.X );
             distY = MathHelper.Distance( blt1_1[ i ].v2Pos7[ j ].Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt1_1[ i ].IsStorm7[ j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt1_1[ i ].v2Pos7[ j ] );
               blt1_1[ i ].IsStorm7[ j ] = true;
@@ -289,7 +289,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
             distX = MathHelper.Distance( blt1_1[ i ].v2Pos8[ j ].X, _pos.X );
             distY = MathHelper.Distance( blt1_1[ i ].v2Pos8[ j ].Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt1_1[ i ].IsStorm8[ j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt1_1[ i ].v2Pos8[ j ] );
               blt1_1[ i ].IsStorm8[ j ] = true;
@@ -297,7 +297,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
             distX = MathHelper.Distance( blt1_1[ i ].v2Pos9[ j ].X, _pos.X );
             distY = MathHelper.Distance( blt1_1[ i ].v2Pos9[ j ].Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt1_1[ i ].IsStorm9[ j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt1_1[ i ].v2Pos9[ j ] );
               blt1_1[ i ].IsStorm9[ j ] = true;
@@ -329,7 +329,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
           distX = MathHelper.Distance( blt1_2[ i ].Pos2[ j, k ].X, _pos.X );
           distY = MathHelper.Distance( blt1_2[ i ].Pos2[ j, k ].Y, _pos.Y );
-          if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+          if( !blt1_2[ i ].IsStorm[ j, k ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
           {
             _listP.Add( blt1_2[ i ].Pos2[ j, k ] );
             blt1_2[ i ].IsStorm[ j, k ] = true;

@@ -191,7 +191,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
     {
       distX = MathHelper.Distance( _blt.RealPos1[ i ].X, _enyPos.X );
       distY = MathHelper.Distance( _blt.RealPos1[ i ].Y, _enyPos.Y );
-      if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+      if( !_blt.IsStorm1[ i ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
       {
         _listP.Add( _blt.RealPos1[ i ] );
         _blt.IsStorm1[ i ] = true;
@@ -199,7 +199,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
       distX = MathHelper.Distance( _blt.RealPos2[ i ].X, _enyPos.X );
       distY = MathHelper.Distance( _blt.RealPos2[ i ].Y, _enyPos.Y );
-      if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+      if( !_blt.IsStorm2[ i ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
       {
         _listP.Add( _blt.RealPos2[ i ] );
         _blt.IsStorm2[ i ] = true;
@@ -207,7 +207,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl
 
       distX = MathHelper.Distance( _blt.RealPos3[ i ].X, _enyPos.X );
       distY = MathHelper.Distance( _blt.RealPos3[ i ].Y, _enyPos.Y );
-      if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+      if( !_blt.IsStorm3[ i ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
       {
         _listP.Add( _blt.RealPos3[ i ] );
         _blt.IsStorm3[ i ] = true;

@@ -156,7 +156,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
         /// <summary>
         /// Adds to _listP every live bullet within _dist of _pos and flags it so its owner turns it
-        /// into a burst. A bullet caught twice is added to the list twice.
+        /// into a burst. A bullet already flagged is skipped, so it is added to the list only once.
         /// </summary>
         private void Draw_Hp0_StormColl(Vector2 _pos, float _dist, System.Collections.Generic.List<Vector2> _listP)
         {
@@ -190,7 +190,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
                             {
                                 distX = MathHelper.Distance(blt1_1[i].v2Pos0[j].X, _pos.X);
                                 distY = MathHelper.Distance(blt1_1[i].v2Pos0[j].Y, _pos.Y);
-                                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                if (!blt1_1[i].IsStorm0[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                                 {
                                     _listP.Add(blt1_1[i].v2Pos0[j]);
                                     blt1_1[i].IsStorm0[j] = true;
@@ -198,7 +198,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
                                 distX = MathHelper.Distance(blt1_1[i].v2Pos1[j].X, _pos.X);
                                 distY = MathHelper.Distance(blt1_1[i].v2Pos1[j].Y, _pos.Y);
-                                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                if (!blt1_1[i].IsStorm1[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                                 {
                                     _listP.Add(blt1_1[i].v2Pos1[j]);
                                     blt1_1[i].IsStorm1[j] = true;
@@ -206,7 +206,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
                                 distX = MathHelper.Distance(blt1_1[i].v2Pos2[j].X, _pos.X);
                                 distY = MathHelper.Distance(blt1_1[i].v2Pos2[j].Y, _pos.Y);
-                                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                if (!blt1_1[i].IsStorm2[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                                 {
                                     _listP.Add(blt1_1[i].v2Pos2[j]);
                                     blt1_1[i].IsStorm2[j] = true;
@@ -214,7 +214,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
                                 distX = MathHelper.Distance(blt1_1[i].v2Pos3[j].X, _pos.X);
                                 distY = MathHelper.Distance(blt1_1[i].v2Pos3[j].Y, _pos.Y);
-                                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                if (!blt1_1[i].IsStorm3[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                                 {
                                     _listP.Add(blt1_1[i].v2Pos3[j]);
                                     blt1_1[i].IsStorm3[j] = true;
@@ -222,7 +222,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
                                 distX = MathHelper.Distance(blt1_1[i].v2Pos4[j].X, _pos.X);
                                 distY = MathHelper.Distance(blt1_1[i].v2Pos4[j].Y, _pos.Y);
-                                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                if (!blt1_1[i].IsStorm4[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                                 {
                                     _listP.Add(blt1_1[i].v2Pos4[j]);
                                     blt1_1[i].IsStorm4[j] = true;
@@ -230,7 +230,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
                                 distX = MathHelper.Distance(blt1_1[i].v2Pos5[j].X, _pos.X);
                                 distY = MathHelper.Distance(blt1_1[i].v2Pos5[j].Y, _pos.Y);
-                                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                if (!blt1_1[i].IsStorm5[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                                 {
                                     _listP.Add(blt1_1[i].v2Pos5[j]);
                                     blt1_1[i].IsStorm5[j] = true;
@@ -238,7 +238,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
                                 distX = MathHelper.Distance(blt1_1[i].v2Pos6[j].X, _pos.X);
                                 distY = MathHelper.Distance(blt1_1[i].v2Pos6[j].Y, _pos.Y);
-                                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                if (!blt1_1[i].IsStorm6[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                                 {
                                     _listP.Add(blt1_1[i].v2Pos6[j]);
                                     blt1_1[i].IsStorm6[j] = true;
@@ -246,7 +246,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
                                 distX = MathHelper.Distance(blt1_1[i].v2Pos7[j].X, _pos.X);
                                 distY = MathHelper.Distance(blt1_1[i].v2Pos7[j].Y, _pos.Y);
-                                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                if (!blt1_1[i].IsStorm7[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                                 {
                                     _listP.Add(blt1_1[i].v2Pos7[j]);
                                     blt1_1[i].IsStorm7[j] = true;
@@ -254,7 +254,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
                                 distX = MathHelper.Distance(blt1_1[i].v2Pos8[j].X, _pos.X);
                                 distY = MathHelper.Distance(blt1_1[i].v2Pos8[j].Y, _pos.Y);
-                                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                if (!blt1_1[i].IsStorm8[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                                 {
                                     _listP.Add(blt1_1[i].v2Pos8[j]);
                                     blt1_1[i].IsStorm8[j] = true;
@@ -262,7 +262,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
                                 distX = MathHelper.Distance(blt1_1[i].v2Pos9[j].X, _pos.X);
                                 distY = MathHelper.Distance(blt1_1[i].v2Pos9[j].Y, _pos.Y);
-                                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                                if (!blt1_1[i].IsStorm9[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                                 {
                                     _listP.Add(blt1_1[i].v2Pos9[j]);
                                     blt1_1[i].IsStorm9[j] = true;
@@ -288,7 +288,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
                 {
                     float distX = MathHelper.Distance(blt1_2[i].Pos2[m, p].X, _pos.X);
                     float distY = MathHelper.Distance(blt1_2[i].Pos2[m, p].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_2[i].IsStorm[m, p] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_2[i].Pos2[m, p]);
                         blt1_2[i].IsStorm[m, p] = true;

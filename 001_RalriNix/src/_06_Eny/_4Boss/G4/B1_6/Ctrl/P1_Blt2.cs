@@ -143,7 +143,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
         {
             float distX = MathHelper.Distance(_blt.RealPos1[i].X, _enyPos.X);
             float distY = MathHelper.Distance(_blt.RealPos1[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos1[i]);
                 _blt.IsStorm1[i] = true;
@@ -151,7 +151,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
             distX = MathHelper.Distance(_blt.RealPos2[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.RealPos2[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos2[i]);
                 _blt.IsStorm2[i] = true;
@@ -159,7 +159,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl
 
             distX = MathHelper.Distance(_blt.RealPos3[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.RealPos3[i].Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos3[i]);
                 _blt.IsStorm3[i] = true;

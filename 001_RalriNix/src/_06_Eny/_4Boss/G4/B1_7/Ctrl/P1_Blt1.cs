@@ -167,7 +167,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                             // actual shape of the radius test.
                             distX = MathHelper.Distance(blt1_1[i].v2Pos0[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos0[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm0[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos0[c]);
                                 blt1_1[i].IsStorm0[c] = true;
@@ -176,7 +176,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                             #region _1用
                             distX = MathHelper.Distance(blt1_1[i].v2Pos1[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos1[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm1[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos1[c]);
                                 blt1_1[i].IsStorm1[c] = true;
@@ -185,7 +185,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                             #region _2用
                             distX = MathHelper.Distance(blt1_1[i].v2Pos2[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos2[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm2[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos2[c]);
                                 blt1_1[i].IsStorm2[c] = true;
@@ -194,7 +194,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                             #region _3用
                             distX = MathHelper.Distance(blt1_1[i].v2Pos3[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos3[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm3[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos3[c]);
                                 blt1_1[i].IsStorm3[c] = true;
@@ -203,7 +203,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                             #region _4用
                             distX = MathHelper.Distance(blt1_1[i].v2Pos4[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos4[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm4[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos4[c]);
                                 blt1_1[i].IsStorm4[c] = true;
@@ -212,7 +212,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                             #region _5用
                             distX = MathHelper.Distance(blt1_1[i].v2Pos5[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos5[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm5[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos5[c]);
                                 blt1_1[i].IsStorm5[c] = true;
@@ -221,7 +221,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                             #region _6用
                             distX = MathHelper.Distance(blt1_1[i].v2Pos6[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos6[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm6[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos6[c]);
                                 blt1_1[i].IsStorm6[c] = true;
@@ -230,7 +230,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                             #region _7用
                             distX = MathHelper.Distance(blt1_1[i].v2Pos7[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos7[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm7[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos7[c]);
                                 blt1_1[i].IsStorm7[c] = true;
@@ -239,7 +239,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                             #region _8用
                             distX = MathHelper.Distance(blt1_1[i].v2Pos8[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos8[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm8[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos8[c]);
                                 blt1_1[i].IsStorm8[c] = true;
@@ -248,7 +248,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                             #region _9用
                             distX = MathHelper.Distance(blt1_1[i].v2Pos9[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos9[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm9[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos9[c]);
                                 blt1_1[i].IsStorm9[c] = true;
@@ -273,7 +273,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
                 {
                     distX = MathHelper.Distance(blt1_2[i].Pos2[c, d].X, _pos.X);
                     distY = MathHelper.Distance(blt1_2[i].Pos2[c, d].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt1_2[i].IsStorm[c,d] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt1_2[i].Pos2[c, d]);
                         blt1_2[i].IsStorm[c,d] = true;

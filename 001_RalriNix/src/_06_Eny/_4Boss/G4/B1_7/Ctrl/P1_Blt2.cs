@@ -119,7 +119,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
         {
             distX = MathHelper.Distance(_blt.RealPos1[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.RealPos1[i].Y, _enyPos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos1[i]);
                 _blt.IsStorm1[i] = true;
@@ -127,7 +127,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
 
             distX = MathHelper.Distance(_blt.RealPos2[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.RealPos2[i].Y, _enyPos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos2[i]);
                 _blt.IsStorm2[i] = true;
@@ -135,7 +135,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl
 
             distX = MathHelper.Distance(_blt.RealPos3[i].X, _enyPos.X);
             distY = MathHelper.Distance(_blt.RealPos3[i].Y, _enyPos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_blt.IsStorm3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_blt.RealPos3[i]);
                 _blt.IsStorm3[i] = true;

@@ -149,70 +149,70 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl
                         {
                             distX = MathHelper.Distance(blt1_1[i].v2Pos0[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos0[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm0[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos0[c]);
                                 blt1_1[i].IsStorm0[c] = true;
                             }
                             distX = MathHelper.Distance(blt1_1[i].v2Pos1[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos1[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm1[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos1[c]);
                                 blt1_1[i].IsStorm1[c] = true;
                             }
                             distX = MathHelper.Distance(blt1_1[i].v2Pos2[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos2[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm2[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos2[c]);
                                 blt1_1[i].IsStorm2[c] = true;
                             }
                             distX = MathHelper.Distance(blt1_1[i].v2Pos3[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos3[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm3[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos3[c]);
                                 blt1_1[i].IsStorm3[c] = true;
                             }
                             distX = MathHelper.Distance(blt1_1[i].v2Pos4[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos4[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm4[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos4[c]);
                                 blt1_1[i].IsStorm4[c] = true;
                             }
                             distX = MathHelper.Distance(blt1_1[i].v2Pos5[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos5[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm5[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos5[c]);
                                 blt1_1[i].IsStorm5[c] = true;
                             }
                             distX = MathHelper.Distance(blt1_1[i].v2Pos6[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos6[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm6[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos6[c]);
                                 blt1_1[i].IsStorm6[c] = true;
                             }
                             distX = MathHelper.Distance(blt1_1[i].v2Pos7[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos7[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm7[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos7[c]);
                                 blt1_1[i].IsStorm7[c] = true;
                             }
                             distX = MathHelper.Distance(blt1_1[i].v2Pos8[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos8[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm8[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos8[c]);
                                 blt1_1[i].IsStorm8[c] = true;
                             }
                             distX = MathHelper.Distance(blt1_1[i].v2Pos9[c].X, _pos.X);
                             distY = MathHelper.Distance(blt1_1[i].v2Pos9[c].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt1_1[i].IsStorm9[c] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt1_1[i].v2Pos9[c]);
                                 blt1_1[i].IsStorm9[c] = true;
@@ -236,7 +236,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl
                     {
                         distX = MathHelper.Distance(blt1_2[i].Pos2[c, d].X, _pos.X);
                         distY = MathHelper.Distance(blt1_2[i].Pos2[c, d].Y, _pos.Y);
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_2[i].IsStorm[c,d] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_2[i].Pos2[c, d]);
                             blt1_2[i].IsStorm[c,d] = true;
@@ -354,21 +354,21 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl
         {
                 distX = MathHelper.Distance(_blt.RealPos1[i].X, _enyPos.X);
                 distY = MathHelper.Distance(_blt.RealPos1[i].Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_blt.IsStorm1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_blt.RealPos1[i]);
                     _blt.IsStorm1[i] = true;
                 }
                 distX = MathHelper.Distance(_blt.RealPos2[i].X, _enyPos.X);
                 distY = MathHelper.Distance(_blt.RealPos2[i].Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_blt.IsStorm2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_blt.RealPos2[i]);
                     _blt.IsStorm2[i] = true;
                 }
                 distX = MathHelper.Distance(_blt.RealPos3[i].X, _enyPos.X);
                 distY = MathHelper.Distance(_blt.RealPos3[i].Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_blt.IsStorm3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_blt.RealPos3[i]);
                     _blt.IsStorm3[i] = true;

@@ -170,7 +170,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_1[i].v2Pos0[j].X, _pos.X);
                         distY = MathHelper.Distance(blt1_1[i].v2Pos0[j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_1[i].IsStorm0[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_1[i].v2Pos0[j]);
                             blt1_1[i].IsStorm0[j] = true;
@@ -180,7 +180,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_1[i].v2Pos1[j].X, _pos.X);
                         distY = MathHelper.Distance(blt1_1[i].v2Pos1[j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_1[i].IsStorm1[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_1[i].v2Pos1[j]);
                             blt1_1[i].IsStorm1[j] = true;
@@ -190,7 +190,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_1[i].v2Pos2[j].X, _pos.X);
                         distY = MathHelper.Distance(blt1_1[i].v2Pos2[j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_1[i].IsStorm2[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_1[i].v2Pos2[j]);
                             blt1_1[i].IsStorm2[j] = true;
@@ -200,7 +200,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_1[i].v2Pos3[j].X, _pos.X);
                         distY = MathHelper.Distance(blt1_1[i].v2Pos3[j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_1[i].IsStorm3[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_1[i].v2Pos3[j]);
                             blt1_1[i].IsStorm3[j] = true;
@@ -210,7 +210,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_1[i].v2Pos4[j].X, _pos.X);
                         distY = MathHelper.Distance(blt1_1[i].v2Pos4[j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_1[i].IsStorm4[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_1[i].v2Pos4[j]);
                             blt1_1[i].IsStorm4[j] = true;
@@ -219,7 +219,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_1[i].v2Pos5[j].X, _pos.X);
                         distY = MathHelper.Distance(blt1_1[i].v2Pos5[j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_1[i].IsStorm5[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_1[i].v2Pos5[j]);
                             blt1_1[i].IsStorm5[j] = true;
@@ -228,7 +228,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_1[i].v2Pos6[j].X, _pos.X);
                         distY = MathHelper.Distance(blt1_1[i].v2Pos6[j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_1[i].IsStorm6[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_1[i].v2Pos6[j]);
                             blt1_1[i].IsStorm6[j] = true;
@@ -237,7 +237,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_1[i].v2Pos7[j].X, _pos.X);
                         distY = MathHelper.Distance(blt1_1[i].v2Pos7[j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_1[i].IsStorm7[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_1[i].v2Pos7[j]);
                             blt1_1[i].IsStorm7[j] = true;
@@ -246,7 +246,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_1[i].v2Pos8[j].X, _pos.X);
                         distY = MathHelper.Distance(blt1_1[i].v2Pos8[j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_1[i].IsStorm8[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_1[i].v2Pos8[j]);
                             blt1_1[i].IsStorm8[j] = true;
@@ -255,7 +255,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_1[i].v2Pos9[j].X, _pos.X);
                         distY = MathHelper.Distance(blt1_1[i].v2Pos9[j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_1[i].IsStorm9[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_1[i].v2Pos9[j]);
                             blt1_1[i].IsStorm9[j] = true;
@@ -282,7 +282,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl
                         distX = MathHelper.Distance(blt1_2[i].Pos2[j, m].X, _pos.X);
                         distY = MathHelper.Distance(blt1_2[i].Pos2[j, m].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt1_2[i].IsStorm[j, m] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt1_2[i].Pos2[j, m]);
                             blt1_2[i].IsStorm[j, m] = true;

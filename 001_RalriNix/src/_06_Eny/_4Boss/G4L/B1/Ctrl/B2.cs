@@ -82,9 +82,9 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                 if (blt.p1[i].X != 9999) {
                     distX = MathHelper.Distance(blt.p1[i].X, _p.X);
                     distY = MathHelper.Distance(blt.p1[i].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
-                        // The shot is not skipped later if already marked, so a shot caught again
-                        // on a later frame adds another position and gem.
+                    if (!blt.p1_Storm[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
+                        // A shot already marked is skipped by the test above, so it adds its
+                        // position and gem only once.
                         _listP.Add(blt.p1[i]);
                         blt.p1_Storm[i] = true;
                         Game1.score.AddGem(1);
@@ -95,7 +95,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                 if (blt.p2[i].X != 9999) {
                     distX = MathHelper.Distance(blt.p2[i].X, _p.X);
                     distY = MathHelper.Distance(blt.p2[i].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.p2_Storm[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.p2[i]);
                         blt.p2_Storm[i] = true;
                         Game1.score.AddGem(1);
@@ -112,7 +112,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                 if (!blt.listPtp1[i].IsOver) {
                     distX = MathHelper.Distance(blt.listPtp1[i].RealPos.X, _p.X);
                     distY = MathHelper.Distance(blt.listPtp1[i].RealPos.Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.listPtp1_Storm[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.listPtp1[i].RealPos);
                         blt.listPtp1_Storm[i] = true;
                         Game1.score.AddGem(1);
@@ -125,7 +125,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                     distX = MathHelper.Distance(blt.listPtp2[i].RealPos.X, _p.X);
                     distY = MathHelper.Distance(blt.listPtp2[i].RealPos.Y, _p.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.listPtp2_Storm[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.listPtp2[i].RealPos);
                         blt.listPtp2_Storm[i] = true;
                         Game1.score.AddGem(1);

@@ -98,7 +98,7 @@ RalriNix._06_Eny._4Boss.G4L.B1.Blt.B4_3 blt;
                     distY=  MathHelper.Distance(  blt.P[i].Y,  _p.Y );
 
 
-                    if( AldeRen.IsOutScr.IsInStorm(  distX,  distY,   _dist ) ) {
+                    if( !blt.P_Storm[i]  &&  AldeRen.IsOutScr.IsInStorm(  distX,  distY,   _dist ) ) {
 
                         _listP.Add(   blt.P[i]  );
                         blt.P_Storm[i]=  true;

@@ -71,7 +71,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                 if (blt.P[i].X == 9999f) continue;
                 distX = MathHelper.Distance(blt.P[i].X, _p.X);
                 distY = MathHelper.Distance(blt.P[i].Y, _p.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                if (!blt.P_Storm[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                     _listP.Add(blt.P[i]);
                     blt.P_Storm[i] = true;
                     Game1.score.AddGem(1);
@@ -182,7 +182,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                 if (blt.P[i].X == 9999f) continue;
                 distX = MathHelper.Distance(blt.P[i].X, _p.X);
                 distY = MathHelper.Distance(blt.P[i].Y, _p.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                if (!blt.P_Storm[i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                     _listP.Add(blt.P[i]);
                     blt.P_Storm[i] = true;
                     Game1.score.AddGem(1);

@@ -77,7 +77,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                         #region substance
                         distX = MathHelper.Distance(blt.RealPos[i, j].X, _p.X);
                         distY = MathHelper.Distance(blt.RealPos[i, j].Y, _p.Y);
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm[i, j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.RealPos[i, j]);
                             blt.IsStorm[i, j] = true;

@@ -172,7 +172,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                 #region Up1
                 distX = MathHelper.Distance(bltR_1.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltR_1.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltR_1.baseClass.hlp[i].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltR_1.baseClass.hlp[i].Pos);
                     bltR_1.baseClass.hlp[i].IsStorm = true;
@@ -182,7 +182,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                 #region Up2
                 distX = MathHelper.Distance(bltR_2.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltR_2.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltR_2.baseClass.hlp[i].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltR_2.baseClass.hlp[i].Pos);
                     bltR_2.baseClass.hlp[i].IsStorm = true;
@@ -192,7 +192,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                 #region Up3
                 distX = MathHelper.Distance(bltR_3.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltR_3.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltR_3.baseClass.hlp[i].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltR_3.baseClass.hlp[i].Pos);
                     bltR_3.baseClass.hlp[i].IsStorm = true;
@@ -202,7 +202,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                 #region Left1
                 distX = MathHelper.Distance(bltL_1.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltL_1.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltL_1.baseClass.hlp[i].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltL_1.baseClass.hlp[i].Pos);
                     bltL_1.baseClass.hlp[i].IsStorm = true;
@@ -212,7 +212,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                 #region Left2
                 distX = MathHelper.Distance(bltL_2.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltL_2.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltL_2.baseClass.hlp[i].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltL_2.baseClass.hlp[i].Pos);
                     bltL_2.baseClass.hlp[i].IsStorm = true;
@@ -222,7 +222,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                 #region Left3
                 distX = MathHelper.Distance(bltL_3.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltL_3.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltL_3.baseClass.hlp[i].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltL_3.baseClass.hlp[i].Pos);
                     bltL_3.baseClass.hlp[i].IsStorm = true;

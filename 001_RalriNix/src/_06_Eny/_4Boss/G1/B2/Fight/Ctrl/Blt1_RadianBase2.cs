@@ -160,7 +160,7 @@ AldeRen.MovTimeHlp.IsBeginDefenseField( Game1.Braver.Bomb.IsBegin, Cfg.eBombType
                 #region substance
                 distX = MathHelper.Distance(bltR_1.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltR_1.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltR_1.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltR_1.baseClass.hlp[i].Pos);
                     bltR_1.baseClass.hlp[i].IsStorm = true;
@@ -169,7 +169,7 @@ AldeRen.MovTimeHlp.IsBeginDefenseField( Game1.Braver.Bomb.IsBegin, Cfg.eBombType
 
                 distX = MathHelper.Distance(bltR_2.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltR_2.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltR_2.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltR_2.baseClass.hlp[i].Pos);
                     bltR_2.baseClass.hlp[i].IsStorm = true;
@@ -178,7 +178,7 @@ AldeRen.MovTimeHlp.IsBeginDefenseField( Game1.Braver.Bomb.IsBegin, Cfg.eBombType
 
                 distX = MathHelper.Distance(bltR_3.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltR_3.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltR_3.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltR_3.baseClass.hlp[i].Pos);
                     bltR_3.baseClass.hlp[i].IsStorm = true;
@@ -189,7 +189,7 @@ AldeRen.MovTimeHlp.IsBeginDefenseField( Game1.Braver.Bomb.IsBegin, Cfg.eBombType
                 #region substance
                 distX = MathHelper.Distance(bltL_1.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltL_1.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltL_1.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltL_1.baseClass.hlp[i].Pos);
                     bltL_1.baseClass.hlp[i].IsStorm = true;
@@ -198,7 +198,7 @@ AldeRen.MovTimeHlp.IsBeginDefenseField( Game1.Braver.Bomb.IsBegin, Cfg.eBombType
 
                 distX = MathHelper.Distance(bltL_2.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltL_2.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltL_2.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltL_2.baseClass.hlp[i].Pos);
                     bltL_2.baseClass.hlp[i].IsStorm = true;
@@ -207,7 +207,7 @@ AldeRen.MovTimeHlp.IsBeginDefenseField( Game1.Braver.Bomb.IsBegin, Cfg.eBombType
 
                 distX = MathHelper.Distance(bltL_3.baseClass.hlp[i].Pos.X, _enyPos.X);
                 distY = MathHelper.Distance(bltL_3.baseClass.hlp[i].Pos.Y, _enyPos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!bltL_3.baseClass.hlp[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(bltL_3.baseClass.hlp[i].Pos);
                     bltL_3.baseClass.hlp[i].IsStorm = true;

@@ -94,7 +94,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                             distX = MathHelper.Distance(blt.RealPos[a, b, c].X, _pos.X);
                             distY = MathHelper.Distance(blt.RealPos[a, b, c].Y, _pos.Y);
 
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm[a, b, c] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.RealPos[a, b, c]);
                                 blt.IsStorm[a, b, c] = true;

@@ -79,7 +79,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                             #region substance
                             distX = MathHelper.Distance(blt.V2Pos[i, j].X, _pos.X);
                             distY = MathHelper.Distance(blt.V2Pos[i, j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm[i, j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.V2Pos[i, j]);
                                 // The IsStorm grid is indexed the same way as V2Pos, so both must

@@ -81,7 +81,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                 {
                     distX = MathHelper.Distance(blt.Pos1[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos1[i].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos1[i]);
                         // The storm flag for each array is set at the same index as its position,
@@ -95,7 +95,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                 {
                     distX = MathHelper.Distance(blt.Pos2[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos2[i].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2[i]);
                         blt.IsStorm2[i] = true;
@@ -107,7 +107,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                 {
                     distX = MathHelper.Distance(blt.Pos3[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos3[i].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos3[i]);
                         blt.IsStorm3[i] = true;

@@ -79,7 +79,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                         #region substance
                         distX = MathHelper.Distance(blt.listBltMov[i].RealPos.X, _pos.X);
                         distY = MathHelper.Distance(blt.listBltMov[i].RealPos.Y, _pos.Y);
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.listBltMov[i].RealPos);
                             blt.IsStorm[i] = true;

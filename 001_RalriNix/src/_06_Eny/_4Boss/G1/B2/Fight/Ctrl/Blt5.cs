@@ -77,7 +77,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                         #region substance
                         distX = MathHelper.Distance(blt.listPtp1[i].RealPos.X, _pos.X);
                         distY = MathHelper.Distance(blt.listPtp1[i].RealPos.Y, _pos.Y);
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.listPtp1[i].RealPos);
                             blt.IsStorm1[i] = true;
@@ -99,7 +99,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                             #region substance
                             distX = MathHelper.Distance(blt.listPtp2[i, j].RealPos.X, _pos.X);
                             distY = MathHelper.Distance(blt.listPtp2[i, j].RealPos.Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm2[i, j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.listPtp2[i, j].RealPos);
                                 blt.IsStorm2[i, j] = true;

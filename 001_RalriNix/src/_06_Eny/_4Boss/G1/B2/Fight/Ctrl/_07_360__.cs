@@ -93,8 +93,8 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
         }
         /// <summary>
         /// Adds every live bullet within _dist of _p to _listP, flags it as caught, and awards one
-        /// gem per bullet. The method runs again on every bomb frame, so a bullet still in range
-        /// can be counted again.
+        /// gem per bullet. The method runs again on every bomb frame, but a bullet already flagged
+        /// is skipped, so it is counted only once.
         /// </summary>
         private void Draw_Hp0_StormColl(Vector2 _p, float _dist, System.Collections.Generic.List<Vector2> _listP)
         {
@@ -113,7 +113,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                     distX = MathHelper.Distance(blt.pReal1[i, j].X, _p.X);
                     distY = MathHelper.Distance(blt.pReal1[i, j].Y, _p.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) 
+                    if (!blt.IsStorm1[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) 
                     {
                         _listP.Add(blt.pReal1[i, j]);
                         blt.IsStorm1[i, j] = true;
@@ -131,7 +131,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                     distX = MathHelper.Distance(blt.pReal2[i, j].X, _p.X);
                     distY = MathHelper.Distance(blt.pReal2[i, j].Y, _p.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm2[i, j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.pReal2[i, j]);
                         blt.IsStorm2[i, j] = true;
@@ -147,7 +147,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                 distX = MathHelper.Distance(blt.pA[i].X, _p.X);
                 distY = MathHelper.Distance(blt.pA[i].Y, _p.Y);
 
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.pA[i]);
                     blt.IsStorm3[i] = true;

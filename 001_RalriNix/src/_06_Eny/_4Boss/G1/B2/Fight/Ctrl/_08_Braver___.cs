@@ -106,7 +106,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                         distX = MathHelper.Distance(blt.pBL[i, j].X, _pos.X);
                         distY = MathHelper.Distance(blt.pBL[i, j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStormL[i, j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.pBL[i, j]);
                             blt.IsStormL[i, j] = true;
@@ -119,7 +119,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Ctrl
                     distX = MathHelper.Distance(blt.pBR[i, j].X, _pos.X);
                     distY = MathHelper.Distance(blt.pBR[i, j].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStormR[i, j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.pBR[i, j]);
                         blt.IsStormR[i, j] = true;

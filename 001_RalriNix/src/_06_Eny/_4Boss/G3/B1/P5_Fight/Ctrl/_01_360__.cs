@@ -90,7 +90,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
 
                     //同时，还要判断是否碰撞Storm
                     distX = MathHelper.Distance(blt.RealPos[xi, yi].X, _pos.X); distY = MathHelper.Distance(blt.RealPos[xi, yi].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm[xi, yi] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.RealPos[xi, yi]);
                         // IsStorm must have the same shape as RealPos, because the same indices

@@ -88,7 +88,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
 
                     //同时，还要判断是否碰撞Storm
                     distX = MathHelper.Distance(blt.RealPos1[xi, yi].X, _pos.X); distY = MathHelper.Distance(blt.RealPos1[xi, yi].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[xi, yi] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.RealPos1[xi, yi]);
                         blt.IsStorm1[xi, yi] = true;
@@ -123,7 +123,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
 
                 //同时，还要判断是否碰撞Storm
                 distX = MathHelper.Distance(blt.APos[xi].X, _pos.X); distY = MathHelper.Distance(blt.APos[xi].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!blt.IsStorm3[xi] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(blt.APos[xi]);
                     blt.IsStorm3[xi] = true;

@@ -81,7 +81,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                         if ( blt.Pos[ i , j ].X == 9999 ) continue;
                         distX = MathHelper.Distance(blt.Pos[ i , j ].X, _pos.X);
                         distY = MathHelper.Distance(blt.Pos[ i , j ].Y, _pos.Y);
-                        if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
+                        if ( !blt.IsStorm[ i , j ] && IsOutScr.IsInStorm( distX , distY , _dist ) )
                         {
                             _listP.Add( blt.Pos[ i , j ] );
                             blt.IsStorm[ i , j ] = true;

@@ -72,8 +72,8 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
         }
 
         /// <summary>
-        /// Each hit appends to _listP and adds one gem. A slot caught again on a later call would
-        /// pay again.
+        /// Each hit appends to _listP and adds one gem. A slot already caught is skipped on a later
+        /// call, so it pays only once.
         /// </summary>
         private void Draw_Hp0_StormColl( Vector2 _pos , float _dist , List<Vector2> _listP )
         {
@@ -87,7 +87,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                     if ( blt.RealPos1[ i , j ].X == 9999 ) continue;
                     distX = MathHelper.Distance(blt.RealPos1[ i , j ].X, _pos.X);
                     distY = MathHelper.Distance(blt.RealPos1[ i , j ].Y, _pos.Y);
-                    if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
+                    if ( !blt.IsStorm1[ i , j ] && IsOutScr.IsInStorm( distX , distY , _dist ) )
                     {
                         _listP.Add( blt.RealPos1[ i , j ] );
                         blt.IsStorm1[ i , j ] = true;
@@ -102,7 +102,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                     if ( blt.RealPos2[ i , j ].X == 9999 ) continue;
                     distX = MathHelper.Distance(blt.RealPos2[ i , j ].X, _pos.X);
                     distY = MathHelper.Distance(blt.RealPos2[ i , j ].Y, _pos.Y);
-                    if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
+                    if ( !blt.IsStorm2[ i , j ] && IsOutScr.IsInStorm( distX , distY , _dist ) )
                     {
                         _listP.Add( blt.RealPos2[ i , j ] );
                         blt.IsStorm2[ i , j ] = true;
@@ -115,7 +115,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
                 if ( blt.APos[ i ].X == 9999 ) continue;
                 distX = MathHelper.Distance(blt.APos[ i ].X, _pos.X);
                 distY = MathHelper.Distance(blt.APos[ i ].Y, _pos.Y);
-                if ( IsOutScr.IsInStorm( distX , distY , _dist ) )
+                if ( !blt.IsStorm3[ i ] && IsOutScr.IsInStorm( distX , distY , _dist ) )
                 {
                     _listP.Add( blt.APos[ i ] );
                     blt.IsStorm3[ i ] = true;

@@ -77,7 +77,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
                     if (blt.V2Pos[j, i].X != 9999)
                     {
                         distX = MathHelper.Distance(blt.V2Pos[j, i].X, _pos.X); distY = MathHelper.Distance(blt.V2Pos[j, i].Y, _pos.Y);
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm[j, i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.V2Pos[j, i]);
                             blt.IsStorm[j, i] = true;

@@ -78,7 +78,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
                 if (blt.Pos1[j].X != 9999)
                 {
                     distX = MathHelper.Distance(blt.Pos1[j].X, _pos.X); distY = MathHelper.Distance(blt.Pos1[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                        _listP.Add(blt.Pos1[j]);
                        blt.IsStorm1[j] = true;
@@ -88,7 +88,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
                 if (blt.Pos2[j].X != 9999)
                 {
                     distX = MathHelper.Distance(blt.Pos2[j].X, _pos.X); distY = MathHelper.Distance(blt.Pos2[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm2[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2[j]);
                         blt.IsStorm2[j] = true;
@@ -98,7 +98,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
                 if (blt.Pos3[j].X != 9999)
                 {
                     distX = MathHelper.Distance(blt.Pos3[j].X, _pos.X); distY = MathHelper.Distance(blt.Pos3[j].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm3[j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos3[j]);
                         blt.IsStorm3[j] = true;

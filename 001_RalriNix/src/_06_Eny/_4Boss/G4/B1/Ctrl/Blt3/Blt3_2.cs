@@ -137,7 +137,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt3
             if (_model.Pos[i].X == 9999f) return;
             this.distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
             this.distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_model.Pos[i]);
                 _IsStorm[i] = true;

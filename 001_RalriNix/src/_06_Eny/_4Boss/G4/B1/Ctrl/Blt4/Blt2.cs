@@ -263,7 +263,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
             {
                 distX = MathHelper.Distance(_model.v2Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.v2Pos[i].Y, _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     // リストに座標を追加する
                     _listP.Add(_model.v2Pos[i]);
@@ -291,7 +291,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
             {
                 distX = MathHelper.Distance(_model.v2Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.v2Pos[i].Y, _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     // リストに座標を追加する
                     _listP.Add(_model.v2Pos[i]);

@@ -137,7 +137,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
             if (_model.v2Pos[i].X != 9999)
             {
                 distX = MathHelper.Distance(_model.v2Pos[i].X, _pos.X); distY = MathHelper.Distance(_model.v2Pos[i].Y, _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.v2Pos[i]);
                     _IsStorm[i] = true;

@@ -131,7 +131,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
                         {
                             distX = MathHelper.Distance(blt.V2Pos[i, j].X, _pos.X);
                             distY = MathHelper.Distance(blt.V2Pos[i, j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm[i, j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 // リストに座標を追加する
                                 _listP.Add(blt.V2Pos[i, j]);
@@ -276,7 +276,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
                 {
                     distX = MathHelper.Distance(blt.Pos1[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos1[i].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         // リストに座標を追加する
                         _listP.Add(blt.Pos1[i]);
@@ -288,7 +288,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
                 {
                     distX = MathHelper.Distance(blt.Pos2[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos2[i].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         // リストに座標を追加する
                         _listP.Add(blt.Pos2[i]);
@@ -300,7 +300,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Ctrl.Blt4
                 {
                     distX = MathHelper.Distance(blt.Pos3[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos3[i].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         // リストに座標を追加する
                         _listP.Add(blt.Pos3[i]);

@@ -101,7 +101,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl.P1_Blt3
                         distX = MathHelper.Distance(blt.V2Pos[j, i].X, _p.X);
                         distY = MathHelper.Distance(blt.V2Pos[j, i].Y, _p.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm[j, i] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.V2Pos[j, i]);
                             blt.IsStorm[j, i] = true;
@@ -214,7 +214,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl.P1_Blt3
                     distX = MathHelper.Distance(blt.Pos1[j].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos1[j].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos1[j]);
                         blt.IsStorm1[j] = true;
@@ -226,7 +226,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl.P1_Blt3
                     distX = MathHelper.Distance(blt.Pos2[j].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos2[j].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm2[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2[j]);
                         blt.IsStorm2[j] = true;
@@ -238,7 +238,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl.P1_Blt3
                     distX = MathHelper.Distance(blt.Pos3[j].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos3[j].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm3[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos3[j]);
                         blt.IsStorm3[j] = true;

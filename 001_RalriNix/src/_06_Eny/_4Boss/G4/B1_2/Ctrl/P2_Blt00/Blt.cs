@@ -102,7 +102,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl.P2_Blt00
                             distX = MathHelper.Distance(blt.V2Pos[j, i].X, _pos.X);
                             distY = MathHelper.Distance(blt.V2Pos[j, i].Y, _pos.Y);
 
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm[j, i] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.V2Pos[j, i]);
                                 blt.IsStorm[j, i] = true;

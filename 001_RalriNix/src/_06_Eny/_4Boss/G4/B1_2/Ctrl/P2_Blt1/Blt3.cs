@@ -92,7 +92,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl.P2_Blt1
                         distY = Microsoft.Xna.Framework.MathHelper.Distance(blt.Pos1[c, c2].Y, _pos.Y);
 
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm1[c, c2] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.Pos1[c, c2]);
                             blt.IsStorm1[c, c2] = true;
@@ -132,7 +132,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl.P2_Blt1
                             distX = Microsoft.Xna.Framework.MathHelper.Distance(blt.Pos2_R[c, c2, c3].X, _pos.X);
                             distY = Microsoft.Xna.Framework.MathHelper.Distance(blt.Pos2_R[c, c2, c3].Y, _pos.Y);
 
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStormR[c, c2, c3] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.Pos2_R[c, c2, c3]);
                                 blt.IsStormR[c, c2, c3] = true;

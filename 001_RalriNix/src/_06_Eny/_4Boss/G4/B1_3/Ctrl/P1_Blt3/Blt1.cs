@@ -115,12 +115,12 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P1_Blt3
                         distY = MathHelper.Distance(blt.V2Pos[st, i].Y, _pos.Y);
                         // X and Y distances are passed separately, so the range test is left to
                         // IsInStorm.
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm[st, i] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             // 指定した距離に入っていた場合はリストに記憶
                             _listP.Add(blt.V2Pos[st, i]);
-                            // The same slot can be added again on a later call, because IsStorm is
-                            // not checked before adding.
+                            // A slot already flagged in IsStorm is skipped by the test above, so it
+                            // is added only once.
                             blt.IsStorm[st, i] = true;
                         }
                     }
@@ -230,7 +230,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P1_Blt3
                     // 距離を記憶
                     distX = MathHelper.Distance(blt.Pos1[no].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos1[no].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[no] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         // 指定した距離に入っていた場合はリストに記憶
                         _listP.Add(blt.Pos1[no]);
@@ -246,7 +246,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P1_Blt3
                     // 距離を記憶
                     distX = MathHelper.Distance(blt.Pos2[no].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos2[no].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm2[no] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         // 指定した距離に入っていた場合はリストに記憶
                         _listP.Add(blt.Pos2[no]);
@@ -262,7 +262,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P1_Blt3
                     // 距離を記憶
                     distX = MathHelper.Distance(blt.Pos3[no].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos3[no].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm3[no] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         // 指定した距離に入っていた場合はリストに記憶
                         _listP.Add(blt.Pos3[no]);

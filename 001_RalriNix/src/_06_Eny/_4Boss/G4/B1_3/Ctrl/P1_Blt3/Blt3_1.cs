@@ -159,7 +159,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P1_Blt3
                 // 距離を記憶
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     // 指定した距離に入っていた場合はリストに記憶
                     _listP.Add(_model.Pos[i]);

@@ -134,7 +134,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P1_Blt3
         /// <summary>
         /// A slot whose X is 9999 has not been fired yet and is skipped. A shot that is caught is
         /// flagged in _IsStorm so its model stops moving and drawing it. A shot already flagged is
-        /// still inside the radius, so a second pass adds it to the list again.
+        /// skipped, so a second pass does not add it to the list again.
         /// </summary>
         private void Draw_Hp0_StormColl_Sub(G1_BossBlt_5_R _blt, G1_BossBlt_4_L_BltModel _model, Vector2 _pos, bool[] _IsStorm, int i, List<Vector2> _listP, float _dist)
         {
@@ -143,7 +143,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P1_Blt3
             {
                 distX = MathHelper.Distance(model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(model.Pos[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(model.Pos[i]);
                     _IsStorm[i] = true;

@@ -118,7 +118,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt1
                         {
                             distX = MathHelper.Distance(blt.V2Pos[i, j].X, _pos.X);
                             distY = MathHelper.Distance(blt.V2Pos[i, j].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm[i, j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(
                                     blt.V2Pos[i, j]

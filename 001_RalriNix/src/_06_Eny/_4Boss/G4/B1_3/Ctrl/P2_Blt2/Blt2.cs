@@ -128,7 +128,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt2
                     {
                         distX = MathHelper.Distance(_list[i].P.X, _pos.X);
                         distY = MathHelper.Distance(_list[i].P.Y, _pos.Y);
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!_list[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(
                                  new Vector2(_list[i].P.X, _list[i].P.Y)

@@ -108,7 +108,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt3
                 _pos.Y
             );
 
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.m[0].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.m[0].p);
                 blt.m[0].IsStorm = true;

@@ -103,7 +103,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt3
                             _pos.Y
                         );
 
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.list[c].m[d].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.list[c].m[d].p);
                             blt.list[c].m[d].IsStorm = true;

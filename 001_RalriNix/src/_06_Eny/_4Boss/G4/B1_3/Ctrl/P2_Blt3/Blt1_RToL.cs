@@ -105,7 +105,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt3
 
         /// <summary>
         /// Adds the bullet's position to _listP and marks it IsStorm when it lies within _dist of
-        /// _pos. The list may get the same bullet again on later frames.
+        /// _pos. A bullet already marked is skipped, so the list gets it only once.
         /// </summary>
         void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
         {
@@ -132,7 +132,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt3
             //--------
             distX = MathHelper.Distance(blt.m[0].p.X, _pos.X);
             distY = MathHelper.Distance(blt.m[0].p.Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.m[0].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(
                      new Vector2(blt.m[0].p.X, blt.m[0].p.Y)

@@ -122,7 +122,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt3
                     //--------
                     distX = MathHelper.Distance(blt.list[j].m[i].p.X, _pos.X);
                     distY = MathHelper.Distance(blt.list[j].m[i].p.Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.list[j].m[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(
                              new Vector2(blt.list[j].m[i].p.X, blt.list[j].m[i].p.Y)

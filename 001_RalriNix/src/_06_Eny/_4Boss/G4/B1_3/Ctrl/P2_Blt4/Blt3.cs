@@ -117,7 +117,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt4
                             _pos.Y
                         );
 
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm1[c, d] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.Pos1[c, d]);
                             blt.IsStorm1[c, d] = true;
@@ -176,7 +176,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt4
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStormR[c, d, e] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.Pos2_R[c, d, e]);
                                 blt.IsStormR[c, d, e] = true;

@@ -137,7 +137,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P1_Blt3
                         distX = MathHelper.Distance(this.blt.V2Pos[i, k].X, _pos.X);
                         distY = MathHelper.Distance(this.blt.V2Pos[i, k].Y, _pos.Y);
 
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!this.blt.IsStorm[i, k] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(this.blt.V2Pos[i, k]);
 

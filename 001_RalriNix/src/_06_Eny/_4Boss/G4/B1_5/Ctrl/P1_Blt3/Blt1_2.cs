@@ -130,7 +130,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P1_Blt3
                 {
                     distX = MathHelper.Distance(this.blt.Pos1[i].X, _pos.X);
                     distY = MathHelper.Distance(this.blt.Pos1[i].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!this.blt.IsStorm1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(this.blt.Pos1[i]);
                         this.blt.IsStorm1[i] = true;
@@ -144,7 +144,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P1_Blt3
                 {
                     distX = MathHelper.Distance(this.blt.Pos2[i].X, _pos.X);
                     distY = MathHelper.Distance(this.blt.Pos2[i].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!this.blt.IsStorm2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(this.blt.Pos2[i]);
                         this.blt.IsStorm2[i] = true;
@@ -158,7 +158,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P1_Blt3
                 {
                     distX = MathHelper.Distance(this.blt.Pos3[i].X, _pos.X);
                     distY = MathHelper.Distance(this.blt.Pos3[i].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!this.blt.IsStorm3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(this.blt.Pos3[i]);
                         this.blt.IsStorm3[i] = true;

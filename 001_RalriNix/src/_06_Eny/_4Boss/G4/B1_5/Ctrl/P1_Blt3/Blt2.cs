@@ -189,7 +189,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P1_Blt3
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
 
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;
@@ -212,7 +212,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P1_Blt3
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
 
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;

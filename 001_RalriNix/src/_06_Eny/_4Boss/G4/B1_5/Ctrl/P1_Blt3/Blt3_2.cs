@@ -145,10 +145,9 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P1_Blt3
             distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
             distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
 
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
-                // A shot can be added again on later frames, because its IsStorm flag is set here
-                // but never checked before the add.
+                // A shot already flagged in IsStorm is skipped above, so it is added only once.
                 _listP.Add(_model.Pos[i]);
                 _IsStorm[i] = true;
             }

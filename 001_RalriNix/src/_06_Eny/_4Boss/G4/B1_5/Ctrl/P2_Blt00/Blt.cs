@@ -111,7 +111,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt00
                         {
                             distX = MathHelper.Distance(blt.V2Pos[i, i2].X, _pos.X); //求得两点之间的距离
                             distY = MathHelper.Distance(blt.V2Pos[i, i2].Y, _pos.Y); //求得两点之间的距离
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm[i, i2] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.V2Pos[i, i2]);
                                 // The hit is recorded in the parallel IsStorm grid at the same

@@ -123,7 +123,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt01
                     {
                         distX = MathHelper.Distance(_list[i].P.X, _pos.X); //求得两点之间的距离
                         distY = MathHelper.Distance(_list[i].P.Y, _pos.Y); //求得两点之间的距离
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!_list[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(_list[i].P);
                             // The bullet is flagged as caught and its position is queued for the

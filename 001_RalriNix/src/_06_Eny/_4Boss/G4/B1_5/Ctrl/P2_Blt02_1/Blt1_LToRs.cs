@@ -127,7 +127,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt02_1
           {
             distX = MathHelper.Distance( blt.list[ i ].m[ j ].p.X, _pos.X );
             distY = MathHelper.Distance( blt.list[ i ].m[ j ].p.Y, _pos.Y );
-            if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+            if( !blt.list[ i ].m[ j ].IsStorm && IsOutScr.IsInStorm( distX, distY, _dist ) )
             {
               _listP.Add( blt.list[ i ].m[ j ].p );
               blt.list[ i ].m[ j ].IsStorm = true;

@@ -107,7 +107,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt02_1
             distX = MathHelper.Distance(blt.m[0].p.X, _pos.X); //求得两点之间的距离
             distY = MathHelper.Distance(blt.m[0].p.Y, _pos.Y); //求得两点之间的距离
             // The distance is checked per axis against the storm radius passed in by the caller.
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.m[0].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.m[0].p);
                 blt.m[0].IsStorm = true;

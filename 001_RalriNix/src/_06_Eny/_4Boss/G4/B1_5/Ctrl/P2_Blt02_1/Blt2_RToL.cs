@@ -107,7 +107,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt02_1
             distY = MathHelper.Distance(blt.m[0].p.Y, _pos.Y); //求得两点之间的距离
             // The distance is tested per axis against the radius passed in, which differs for boss
             // death and for the bomb field.
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.m[0].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.m[0].p);
                 blt.m[0].IsStorm = true;

@@ -113,7 +113,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt02_1
                     {
                         distX = MathHelper.Distance(blt.list[i].m[i2].p.X, _pos.X); //求得两点之间的距离
                         distY = MathHelper.Distance(blt.list[i].m[i2].p.Y, _pos.Y); //求得两点之间的距离
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.list[i].m[i2].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.list[i].m[i2].p);
                             // Caught bullets are flagged and their positions are queued for the

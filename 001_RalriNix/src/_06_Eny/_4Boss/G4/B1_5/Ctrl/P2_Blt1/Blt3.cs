@@ -128,8 +128,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt1
       if( blt == null ) return;
       if( blt.Pos1 == null ) return;
 
-      // Each live cell within range is added to the storm list once per call and flagged so the
-      // bullet class can handle it.
+      // Each live cell within range and not yet flagged is added to the storm list and flagged so
+      // the bullet class can handle it.
       for( int i = 0; i < blt.Pos1.GetLength( 0 ); i++ )
         for( int j = 0; j < blt.Pos1.GetLength( 1 ); j++ )
         {
@@ -138,7 +138,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt1
 
           distX = MathHelper.Distance( blt.Pos1[ i, j ].X, _pos.X );
           distY = MathHelper.Distance( blt.Pos1[ i, j ].Y, _pos.Y );
-          if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+          if( !blt.IsStorm1[ i, j ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
           {
             _listP.Add( blt.Pos1[ i, j ] );
             blt.IsStorm1[ i, j ] = true;
@@ -181,7 +181,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt1
             {
               distX = MathHelper.Distance( blt.Pos2_R[ i, j, k ].X, _pos.X );
               distY = MathHelper.Distance( blt.Pos2_R[ i, j, k ].Y, _pos.Y );
-              if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+              if( !blt.IsStormR[ i, j, k ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
               {
                 _listP.Add( blt.Pos2_R[ i, j, k ] );
                 blt.IsStormR[ i, j, k ] = true;

@@ -124,7 +124,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
                             distY = MathHelper.Distance(blt.V2Pos[i, j].Y, _pos.Y);
                             // Matching positions are appended to the given list and flagged, so
                             // the same list can collect both boss-death and bomb hits.
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm[i, j] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.V2Pos[i, j]);
                                 blt.IsStorm[i, j] = true;

@@ -121,7 +121,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
                         distY = MathHelper.Distance(blt.Pos1[i].Y, _pos.Y);
                         // A hit is added to the list and flagged in the IsStorm array matching its
                         // position array.
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm1[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.Pos1[i]);
                             blt.IsStorm1[i] = true;
@@ -137,7 +137,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
                         distY = MathHelper.Distance(blt.Pos2[i].Y, _pos.Y);
                         // Same test for the second array; one bullet index can yield up to three
                         // hits per call.
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm2[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.Pos2[i]);
                             blt.IsStorm2[i] = true;
@@ -153,7 +153,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
                         distY = MathHelper.Distance(blt.Pos3[i].Y, _pos.Y);
                         // Third array; the list gets one entry per hit, so a call can add up to 3
                         // × BNum positions.
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm3[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.Pos3[i]);
                             blt.IsStorm3[i] = true;

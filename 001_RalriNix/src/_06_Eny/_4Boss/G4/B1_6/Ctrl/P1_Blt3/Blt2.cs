@@ -201,7 +201,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
                 // A hit is added to the list and flagged through the IsStorm array passed in for
                 // this group.
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;
@@ -220,7 +220,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
                 //有技能才呼叫
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;

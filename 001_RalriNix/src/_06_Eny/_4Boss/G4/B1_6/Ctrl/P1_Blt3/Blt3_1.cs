@@ -212,7 +212,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
                 // A hit is recorded both in the list and in the IsStorm array passed in for this
                 // group.
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;

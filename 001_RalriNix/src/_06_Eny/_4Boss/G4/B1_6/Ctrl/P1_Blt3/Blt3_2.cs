@@ -119,9 +119,9 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P1_Blt3
             {
                 distX = Microsoft.Xna.Framework.MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = Microsoft.Xna.Framework.MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
-                // Shots already flagged are flagged and added again on later passes, so a bomb
-                // held over several frames can add the same position more than once.
-                if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                // Shots already flagged are skipped, so a bomb held over several frames adds each
+                // position only once.
+                if (!_IsStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;

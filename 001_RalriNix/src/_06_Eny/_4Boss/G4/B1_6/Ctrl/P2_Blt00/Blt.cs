@@ -81,7 +81,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt00
                         {
                             distX = MathHelper.Distance(blt.V2Pos[e, i].X, _pos.X);
                             distY = MathHelper.Distance(blt.V2Pos[e, i].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStorm[e, i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.V2Pos[e, i]);
                                 blt.IsStorm[e, i] = true;

@@ -97,7 +97,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt01
                     {
                         distX = MathHelper.Distance(_list[i].P.X, _pos.X);
                         distY = MathHelper.Distance(_list[i].P.Y, _pos.Y);
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!_list[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(_list[i].P);
                             _list[i].IsStorm = true;

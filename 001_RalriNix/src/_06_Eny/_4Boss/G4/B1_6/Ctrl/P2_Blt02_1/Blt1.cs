@@ -97,7 +97,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt02_1
 
             distX = MathHelper.Distance(blt.m[0].p.X, _pos.X);
             distY = MathHelper.Distance(blt.m[0].p.Y, _pos.Y);
-            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.m[0].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.m[0].p);
                 blt.m[0].IsStorm = true;
@@ -196,7 +196,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt02_1
                     {
                         distX = MathHelper.Distance(blt.list[e].m[i].p.X, _pos.X);
                         distY = MathHelper.Distance(blt.list[e].m[i].p.Y, _pos.Y);
-                        if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.list[e].m[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.list[e].m[i].p);
                             blt.list[e].m[i].IsStorm = true;

@@ -92,7 +92,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt02_1
 
             float distX = MathHelper.Distance(blt.m[0].p.X, _pos.X);
             float distY = MathHelper.Distance(blt.m[0].p.Y, _pos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.m[0].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(blt.m[0].p);
                 blt.m[0].IsStorm = true;

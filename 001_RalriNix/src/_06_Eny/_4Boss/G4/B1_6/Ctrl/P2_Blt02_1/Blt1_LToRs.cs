@@ -95,7 +95,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt02_1
                 {
                     float distX = MathHelper.Distance(blt.list[c].m[b].p.X, _pos.X);
                     float distY = MathHelper.Distance(blt.list[c].m[b].p.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.list[c].m[b].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.list[c].m[b].p);
                         blt.list[c].m[b].IsStorm = true;

@@ -99,7 +99,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt1
                 {
                     float distX = MathHelper.Distance(blt.Pos1[m, p].X, _pos.X);
                     float distY = MathHelper.Distance(blt.Pos1[m, p].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[m, p] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos1[m, p]);
                         blt.IsStorm1[m, p] = true;
@@ -133,7 +133,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt1
                 {
                     float distX = MathHelper.Distance(blt.Pos2_R[m, p, q].X, _pos.X);
                     float distY = MathHelper.Distance(blt.Pos2_R[m, p, q].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStormR[m, p, q] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2_R[m, p, q]);
                         blt.IsStormR[m, p, q] = true;

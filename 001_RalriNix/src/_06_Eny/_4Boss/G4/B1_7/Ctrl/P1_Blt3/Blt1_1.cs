@@ -132,7 +132,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P1_Blt3
                     distX = MathHelper.Distance(blt.Pos[j, i].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos[j, i].Y, _pos.Y);
 
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm[j, i] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos[j, i]);
                         blt.IsStorm[j, i] = true;

@@ -115,7 +115,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P1_Blt3
                 {
                     distX = MathHelper.Distance(blt.Pos1[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos1[i].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos1[i]);
                         blt.IsStorm1[i] = true;
@@ -125,7 +125,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P1_Blt3
                 {
                     distX = MathHelper.Distance(blt.Pos2[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos2[i].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm2[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2[i]);
                         blt.IsStorm2[i] = true;
@@ -135,7 +135,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P1_Blt3
                 {
                     distX = MathHelper.Distance(blt.Pos3[i].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos3[i].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm3[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos3[i]);
                         blt.IsStorm3[i] = true;

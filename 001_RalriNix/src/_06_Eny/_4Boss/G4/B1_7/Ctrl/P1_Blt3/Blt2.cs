@@ -165,7 +165,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P1_Blt3
             {
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;
@@ -182,7 +182,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P1_Blt3
             {
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;

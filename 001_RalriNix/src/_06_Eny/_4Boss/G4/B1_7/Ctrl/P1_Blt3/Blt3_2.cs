@@ -161,9 +161,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P1_Blt3
             distX = Math.Abs(_model.Pos[i].X - _pos.X);
             distY = Math.Abs(_model.Pos[i].Y - _pos.Y);
 
-            // A bullet already flagged is still tested and can be appended to _listP a second
-            // time.
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            // A bullet already flagged is skipped, so it is appended to _listP only once.
+            if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_model.Pos[i]);
                 _IsStorm[i] = true;

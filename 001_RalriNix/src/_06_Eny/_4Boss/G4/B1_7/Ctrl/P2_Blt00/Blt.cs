@@ -111,7 +111,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P2_Blt00
 
                     distX = MathHelper.Distance(blt.V2Pos[i0, i1].X, _pos.X);
                     distY = MathHelper.Distance(blt.V2Pos[i0, i1].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm[i0, i1] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         // IsStorm is indexed like V2Pos, so both grids must share the same
                         // dimensions.

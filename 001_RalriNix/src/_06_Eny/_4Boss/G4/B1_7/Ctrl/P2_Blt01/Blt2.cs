@@ -125,10 +125,10 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P2_Blt01
 
                     distX = MathHelper.Distance(_list[i1].P.X, _pos.X);
                     distY = MathHelper.Distance(_list[i1].P.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!_list[i1].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
-                        // The position is appended each time, so repeated bomb checks can add the
-                        // same bullet again.
+                        // A bullet already flagged is skipped, so repeated bomb checks add it only
+                        // once.
                         _listP.Add(_list[i1].P);
                         _list[i1].IsStorm = true;
                     }

@@ -87,7 +87,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P2_Blt02_1
                 {
                     distX = MathHelper.Distance(blt.list[c].m[d].p.X, _pos.X);
                     distY = MathHelper.Distance(blt.list[c].m[d].p.Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.list[c].m[d].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.list[c].m[d].p);
                         blt.list[c].m[d].IsStorm = true;

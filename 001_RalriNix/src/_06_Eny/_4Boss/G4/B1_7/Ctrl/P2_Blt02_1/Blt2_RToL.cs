@@ -104,10 +104,10 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P2_Blt02_1
 
             distX = MathHelper.Distance(blt.m[0].p.X, _pos.X);
             distY = MathHelper.Distance(blt.m[0].p.Y, _pos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!blt.m[0].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
             {
-                // Each call appends again, so bomb checks on several frames can add the same
-                // bullet more than once.
+                // A bullet already flagged is skipped, so bomb checks on several frames add it
+                // only once.
                 _listP.Add(blt.m[0].p);
                 blt.m[0].IsStorm = true;
             }

@@ -107,10 +107,10 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P2_Blt02_1
                     if (blt.list[i0].m[i1].p.X == 9999f) continue;//データ無し
                     distX = MathHelper.Distance(blt.list[i0].m[i1].p.X, _pos.X);
                     distY = MathHelper.Distance(blt.list[i0].m[i1].p.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.list[i0].m[i1].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
-                        // The position is appended each time this runs, so the bomb check can
-                        // record the same bullet repeatedly.
+                        // A bullet already flagged is skipped, so the bomb check records it only
+                        // once.
                         _listP.Add(blt.list[i0].m[i1].p);
                         blt.list[i0].m[i1].IsStorm = true;
                     }

@@ -89,7 +89,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P2_Blt1
                 {
                     distX = MathHelper.Distance(blt.Pos1[c, d].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos1[c, d].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[c, d] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos1[c, d]);
                         blt.IsStorm1[c, d] = true;
@@ -123,7 +123,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Ctrl.P2_Blt1
                 {
                     distX = MathHelper.Distance(blt.Pos2_R[c, d, e].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos2_R[c, d, e].Y, _pos.Y);
-                    if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStormR[c, d, e] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2_R[c, d, e]);
                         blt.IsStormR[c, d, e] = true;

@@ -170,10 +170,10 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P1_Blt3
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
 
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
-                    // A slot already marked can be added again on a later sweep, so _listP may
-                    // hold the same position twice.
+                    // A slot already marked is skipped on a later sweep, so _listP holds each
+                    // position only once.
                     _listP.Add(_model.Pos[i]);
                     // Setting the flag stops the shot from moving, drawing and colliding in the
                     // bullet's own update.

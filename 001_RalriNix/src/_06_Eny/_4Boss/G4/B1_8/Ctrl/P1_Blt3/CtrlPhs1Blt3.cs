@@ -92,7 +92,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P1_Blt3
 
         /// <summary>
         /// Appends every bullet within _dist of _p to _listP and flags it in IsStorm. The list is
-        /// never cleared here, so repeated calls keep adding entries. IsStorm must have the same
+        /// never cleared here; a later call adds only bullets not yet flagged. IsStorm must have the same
         /// dimensions as Pos.
         /// </summary>
         private void Draw_Hp0_StormColl(Vector2 _p, float _dist, System.Collections.Generic.List<Vector2> _listP)
@@ -111,10 +111,10 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P1_Blt3
                         distY = MathHelper.Distance(this.blt.Pos[i, j].Y, _p.Y);
 
                         // 接触チェック
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!this.blt.IsStorm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
-                            // The same bullet may be appended again on a later call if it is still
-                            // in range.
+                            // A bullet already flagged is skipped, so a later call does not append
+                            // it again.
                             _listP.Add(this.blt.Pos[i, j]);
 
                             this.blt.IsStorm[i, j] = true;
@@ -237,7 +237,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P1_Blt3
                     distY = MathHelper.Distance(this.blt.P1[j].Y, _p.Y);
 
                     // 接触チェック
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!this.blt.IsStorm1[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(this.blt.P1[j]);
 
@@ -253,7 +253,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P1_Blt3
                     distY = MathHelper.Distance(this.blt.P2[j].Y, _p.Y);
 
                     // 接触チェック
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!this.blt.IsStorm2[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(this.blt.P2[j]);
 
@@ -269,7 +269,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P1_Blt3
                     distY = MathHelper.Distance(this.blt.P3[j].Y, _p.Y);
 
                     // 接触チェック
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!this.blt.IsStorm3[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(this.blt.P3[j]);
 
@@ -435,7 +435,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P1_Blt3
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
 
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;
@@ -454,7 +454,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P1_Blt3
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
 
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;
@@ -619,7 +619,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P1_Blt3
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
 
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);
                     _IsStorm[i] = true;

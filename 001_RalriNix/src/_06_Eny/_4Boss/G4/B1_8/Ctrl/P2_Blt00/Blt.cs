@@ -66,7 +66,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P2_Blt00 {
                         if (blt.V2Pos[e, i].X != 9999f) {
                             distX = MathHelper.Distance(blt.V2Pos[e, i].X, _pos.X);
                             distY = MathHelper.Distance(blt.V2Pos[e, i].Y, _pos.Y);
-                            if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                            if (!blt.IsStorm[e, i] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                                 _listP.Add(blt.V2Pos[e, i]);
                                 blt.IsStorm[e, i] = true;
                             }

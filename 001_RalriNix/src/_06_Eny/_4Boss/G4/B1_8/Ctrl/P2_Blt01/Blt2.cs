@@ -73,7 +73,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P2_Blt01 {
                     if (_list[i].P.X != 9999f) {
                         distX = MathHelper.Distance(_list[i].P.X, _pos.X);
                         distY = MathHelper.Distance(_list[i].P.Y, _pos.Y);
-                        if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                        if (!_list[i].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist)) {
                             _listP.Add(_list[i].P);
                             _list[i].IsStorm = true;
                         }

@@ -61,7 +61,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P2_Blt02_1 {
                     if (blt.list[e].m[i].p.X != 9999f) {
                         distX = MathHelper.Distance(blt.list[e].m[i].p.X, _pos.X);
                         distY = MathHelper.Distance(blt.list[e].m[i].p.Y, _pos.Y);
-                        if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                        if (!blt.list[e].m[i].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist)) {
                             _listP.Add(blt.list[e].m[i].p);
                             blt.list[e].m[i].IsStorm = true;
                         }

@@ -87,7 +87,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P1_Blt3
                     }
                     distX = MathHelper.Distance(blt.V2Pos[j, i].X, _pos.X);
                     distY = MathHelper.Distance(blt.V2Pos[j, i].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm[j, i] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.V2Pos[j, i]);
                         blt.IsStorm[j, i] = true;

@@ -82,7 +82,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P1_Blt3
                 {
                     distX = MathHelper.Distance(blt.Pos1[j].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos1[j].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm1[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos1[j]);
                         blt.IsStorm1[j] = true;
@@ -92,7 +92,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P1_Blt3
                 {
                     distX = MathHelper.Distance(blt.Pos2[j].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos2[j].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm2[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2[j]);
                         blt.IsStorm2[j] = true;
@@ -102,7 +102,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P1_Blt3
                 {
                     distX = MathHelper.Distance(blt.Pos3[j].X, _pos.X);
                     distY = MathHelper.Distance(blt.Pos3[j].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStorm3[j] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos3[j]);
                         blt.IsStorm3[j] = true;

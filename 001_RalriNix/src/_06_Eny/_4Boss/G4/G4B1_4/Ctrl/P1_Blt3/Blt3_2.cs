@@ -160,8 +160,8 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P1_Blt3
             }
         }
         /// <summary>
-        /// A bullet can be added to _listP again on later calls, because an already-flagged slot is
-        /// not skipped here.
+        /// A bullet is added to _listP only once, because an already-flagged slot is skipped on
+        /// later calls.
         /// </summary>
         private void Draw_Hp0_StormColl_Sub(Blt.P1_Blt3.G1_BossBlt_5_R _blt, Blt.P1_Blt3.G1_BossBlt_4_L_BltModel _model, Vector2 _pos, bool[] _IsStorm, int i, List<Vector2> _listP, float _dist)
         {
@@ -171,7 +171,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P1_Blt3
             {
                 distX = MathHelper.Distance(_model.Pos[i].X, _pos.X);
                 distY = MathHelper.Distance(_model.Pos[i].Y, _pos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm[i] && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_model.Pos[i]);//撞击点坐标.
                     _IsStorm[i] = true;       //子弹撞击了爆炸屏障.

@@ -109,7 +109,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt00
 
                         distX = MathHelper.Distance(this.blt.V2Pos[i, j].X, _pos.X);
                         distY = MathHelper.Distance(this.blt.V2Pos[i, j].Y, _pos.Y);
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!this.blt.IsStorm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(this.blt.V2Pos[i, j]);  //ac收集Pos
                             // IsStorm must have the same dimensions as V2Pos, or this index can go

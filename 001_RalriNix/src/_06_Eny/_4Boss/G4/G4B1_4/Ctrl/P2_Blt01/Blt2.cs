@@ -127,9 +127,9 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt01
 
                     distX = MathHelper.Distance(_list[j].P.X, _pos.X);
                     distY = MathHelper.Distance(_list[j].P.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!_list[j].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
-                        // The bomb path runs this every frame, so BombPos can hold duplicates.
+                        // A flagged item is skipped, so BombPos gets each bullet only once.
                         _listP.Add(_list[j].P);  //ac收集Pos
                         _list[j].IsStorm = true; //ad渲染后IsStorm设置true后收集618后会以爆
                     }

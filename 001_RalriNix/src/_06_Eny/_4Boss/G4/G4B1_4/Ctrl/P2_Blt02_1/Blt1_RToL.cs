@@ -117,7 +117,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt02_1
             //以炸弹为中心炸弹内
             distX = MathHelper.Distance(this.blt.m[0].p.X, _pos.X);
             distY = MathHelper.Distance(this.blt.m[0].p.Y, _pos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!this.blt.m[0].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 // Only m[0] is tested, so this pattern treats its single first entry as the whole
                 // volley.

@@ -121,10 +121,10 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt02_1
 
                     distX = MathHelper.Distance(this.blt.list[i].m[j].p.X, _pos.X);
                     distY = MathHelper.Distance(this.blt.list[i].m[j].p.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!this.blt.list[i].m[j].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
-                        // The bomb path calls this every frame while the bomb is active, so the
-                        // same position can be added to BombPos more than once.
+                        // The bomb path calls this every frame while the bomb is active, but an
+                        // entry already flagged is skipped, so BombPos gets each position once.
                         _listP.Add(this.blt.list[i].m[j].p);  //ac收集Pos
                         this.blt.list[i].m[j].IsStorm = true; //ad渲染后IsStorm设置true后收集618后会以爆
                     }

@@ -117,10 +117,10 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt02_1
 
                     distX = MathHelper.Distance(this.blt.list[i].m[j].p.X, _pos.X);
                     distY = MathHelper.Distance(this.blt.list[i].m[j].p.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!this.blt.list[i].m[j].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
-                        // While a bomb is active this runs every frame, so BombPos can hold the
-                        // same position more than once.
+                        // While a bomb is active this runs every frame, but an entry already
+                        // flagged is skipped, so BombPos holds each position once.
                         _listP.Add(this.blt.list[i].m[j].p);  //ac收集Pos
                         this.blt.list[i].m[j].IsStorm = true; //ad渲染后IsStorm设置true后收集618后会以爆
                     }

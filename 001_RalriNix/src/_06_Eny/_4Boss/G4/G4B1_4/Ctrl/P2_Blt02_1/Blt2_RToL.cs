@@ -113,7 +113,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt02_1
             //以炸弹为中心炸弹内
             distX = MathHelper.Distance(this.blt.m[0].p.X, _pos.X);
             distY = MathHelper.Distance(this.blt.m[0].p.Y, _pos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!this.blt.m[0].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(this.blt.m[0].p);  //ac收集Pos
                 // The IsStorm flag on the bullet marks it as caught by the blast.

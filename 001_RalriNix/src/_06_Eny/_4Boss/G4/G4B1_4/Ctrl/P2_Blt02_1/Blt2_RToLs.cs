@@ -121,10 +121,10 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt02_1
 
                     distX = MathHelper.Distance(this.blt.list[i].m[j].p.X, _pos.X);
                     distY = MathHelper.Distance(this.blt.list[i].m[j].p.Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!this.blt.list[i].m[j].IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
-                        // On the bomb path this can run on many frames, so duplicates can collect
-                        // in BombPos.
+                        // On the bomb path this can run on many frames, but a flagged entry is
+                        // skipped, so no duplicates collect in BombPos.
                         _listP.Add(this.blt.list[i].m[j].p);  //ac收集Pos
                         this.blt.list[i].m[j].IsStorm = true; //ad渲染后IsStorm设置true后收集618后会以爆
                     }

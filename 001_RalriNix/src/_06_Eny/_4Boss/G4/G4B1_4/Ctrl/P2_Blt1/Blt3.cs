@@ -101,7 +101,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt1
                         distX = MathHelper.Distance(blt.Pos1[i, j].X, _pos.X);
                         distY = MathHelper.Distance(blt.Pos1[i, j].Y, _pos.Y);
 
-                        if (IsOutScr.IsInStorm(distX, distY, _dist))
+                        if (!blt.IsStorm1[i, j] && IsOutScr.IsInStorm(distX, distY, _dist))
                         {
                             _listP.Add(blt.Pos1[i, j]);
                             blt.IsStorm1[i, j] = true;
@@ -141,7 +141,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Ctrl.P2_Blt1
                             distX = MathHelper.Distance(blt.Pos2_R[i, j, k].X, _pos.X);
                             distY = MathHelper.Distance(blt.Pos2_R[i, j, k].Y, _pos.Y);
 
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStormR[i, j, k] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.Pos2_R[i, j, k]);
                                 blt.IsStormR[i, j, k] = true;

@@ -94,7 +94,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType2 {
 					if ( _m.Blts[i,j].X != 9999 ){
 						distX = MathHelper.Distance(_m.Blts[i,j].X, _pos.X);
 						distY = MathHelper.Distance(_m.Blts[i,j].Y, _pos.Y);
-						if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
+						if ( !_m.IsStorm[i,j] && AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
 							_listP.Add( _m.Blts[i,j] );
 							_m.IsStorm[i,j] = true;
 							Game1.score.AddGem(1);

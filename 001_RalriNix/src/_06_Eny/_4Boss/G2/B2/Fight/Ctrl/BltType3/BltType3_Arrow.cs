@@ -65,7 +65,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType3 {
 			distY = System.Math.Abs( _pos.Y - blt.m1.APos.Y );
 			// A single test decides for all four arrows, so one gem is given for the whole set
 			// rather than one per arrow.
-			if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
+			if ( !blt.m1.IsStorm && AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
 				_listP.Add( blt.m1.APos );
 				blt.m1.IsStorm = true;
 				_listP.Add( blt.m2.APos );

@@ -116,7 +116,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType5
 
             distX = MathHelper.Distance(_m.listP[_i].X, _pos.X);
             distY = MathHelper.Distance(_m.listP[_i].Y, _pos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_m.IsStorm[_i] && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 // Each bullet pulled in is stored for the effect, flagged, and scores one gem.
                 _listP.Add(_m.listP[_i]);

@@ -90,7 +90,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType5 {
 				// The distances on each axis from the storm centre to the bullet feed the range test.
 				distX = MathHelper.Distance(p.X, _pos.X);
 				distY = MathHelper.Distance(p.Y, _pos.Y);
-				if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
+				if ( !_m.IsStorm[_i] && AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
 					_listP.Add( _m.listP[_i] );
 					_m.IsStorm[_i] = true;
 					// One gem is awarded for each captured bullet.

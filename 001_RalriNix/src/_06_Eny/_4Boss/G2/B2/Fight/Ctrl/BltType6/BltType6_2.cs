@@ -144,7 +144,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType6
             distX = MathHelper.Distance(_m.Pos[i].X, _pos.X);
             distY = MathHelper.Distance(_m.Pos[i].Y, _pos.Y);
 
-            if (IsOutScr.IsInStorm(distX,
+            if (!_m.IsStorm[i] && IsOutScr.IsInStorm(distX,
                 distY, _dist))
             {
                 //add這個Pos;

@@ -110,7 +110,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._0_甩
         }
         /// <summary>
         /// A bullet whose X is 9999 is skipped. Every other bullet that passes IsInStorm is added
-        /// to _listP, marked in _isStorm at the same index, and adds one gem.
+        /// to _listP unless already marked in _isStorm; it is then marked there and adds one gem.
         /// </summary>
         void Draw_Hp0_StormColl1(Model _m
             , Vector2 _p, float _dist, List<Vector2> _listP
@@ -123,7 +123,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._0_甩
                 {
                     distX = MathHelper.Distance(_m.p[p].X, _p.X);
                     distY = MathHelper.Distance(_m.p[p].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!_isStorm[p] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(_m.p[p]);
                         _isStorm[p] = true;

@@ -122,7 +122,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._0_扭曲自机狙
       for (int i2 = 0; i2 < blt.list.Length; i2++) for (int i = 0; i < blt.list[i2].m.Length; i++) if (blt.list[i2].m[i].p.X != 9999f)
               {
               distX = MathHelper.Distance(blt.list[i2].m[i].p.X, _p.X); distY = MathHelper.Distance(blt.list[i2].m[i].p.Y, _p.Y);
-              if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+              if (!blt.list[i2].m[i].IsStorm && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                 _listP.Add(blt.list[i2].m[i].p); blt.list[i2].m[i].IsStorm = true;
                 Game1.score.AddGem(1);

@@ -95,7 +95,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._3_L6
                     // Each direction's bullet is tested by its own distance from _p.
                     distX = MathHelper.Distance(blt.listBltU[y].X, _p.X);
                     distY = MathHelper.Distance(blt.listBltU[y].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStormU[y] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.listBltU[y]);
                         // The flag index matches the list index, so the pattern can tell which up
@@ -105,7 +105,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._3_L6
                     }
                     distX = MathHelper.Distance(blt.listBltD[y].X, _p.X);
                     distY = MathHelper.Distance(blt.listBltD[y].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStormD[y] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.listBltD[y]);
                         blt.IsStormD[y] = true;
@@ -113,7 +113,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._3_L6
                     }
                     distX = MathHelper.Distance(blt.listBltL[y].X, _p.X);
                     distY = MathHelper.Distance(blt.listBltL[y].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStormL[y] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.listBltL[y]);
                         blt.IsStormL[y] = true;
@@ -121,7 +121,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._3_L6
                     }
                     distX = MathHelper.Distance(blt.listBltR[y].X, _p.X);
                     distY = MathHelper.Distance(blt.listBltR[y].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStormR[y] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.listBltR[y]);
                         blt.IsStormR[y] = true;
