@@ -44,6 +44,29 @@ namespace RalriNix.Tests
 			finally { Cfg.IsEn_Braver无敌 = false; }
 		}
 
+		[Fact]
+		public void Score_AStagesHitsCountOnce_WhenItIsTotalled()
+		{
+			// The stage's result screen totals it (hits plus bonuses). The running score, which the
+			// right menu shows and the extra lives are checked against, then counts that total alone.
+			var score = Game1.score;
+			ELv lv = Cfg.eLv;
+			try
+			{
+				score.Init();
+				Cfg.eLv = ELv.G1;
+				score.AddHit(100);
+				score.CalLvTotal();
+				Assert.Equal("100", score.GetTotalStr);
+				Assert.Equal(100, score.GetInt);
+
+				Cfg.eLv = ELv.G2;
+				score.AddHit(50);
+				Assert.Equal("150", score.GetStr);
+			}
+			finally { Cfg.eLv = lv; score.Init(); }
+		}
+
 		/// <summary>
 		/// Picks the cursor's item with Enter once the screen takes keys, and waits for the screen it
 		/// leads to.

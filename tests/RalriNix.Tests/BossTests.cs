@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Reflection;
+using Microsoft.Xna.Framework;
+using Xunit;
+using BltType6_1 = RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType6.BltType6_1;
+
+namespace RalriNix.Tests
+{
+	[Collection("Game")]
+	public class BossTests
+	{
+		readonly GameFixture f;
+		public BossTests(GameFixture fixture) { f = fixture; }
+
+		[Fact]
+		public void G2Boss2_ABombCatchesOnlyTheBulletsInItsReach_EachOnce()
+		{
+			// Stage 2's boss, first phase. The defence field's sweep runs on every frame of the bomb,
+			// centred on the player, with Storm_Small as its reach; a caught bullet becomes a gem.
+			f.RunFrames(1);
+			var wave = new BltType6_1();
+			wave.Init();
+			var m = wave.blt.m1;
+			var player = new Vector2(500, 400);
+			m.Pos[0] = player + new Vector2(20, -30);
+			m.Pos[1] = player - new Vector2(300, 300);
+			m.Pos[2] = player + new Vector2(300, 300);
+
+			var sweep = typeof(BltType6_1).GetMethod("Draw_Hp0_StormColl", BindingFlags.Instance | BindingFlags.NonPublic);
+			var caught = new List<Vector2>();
+			for (int frame = 0; frame < 2; frame++) sweep.Invoke(wave, new object[] { player, Game1.Storm_Small, caught });
+
+			Assert.Equal(new[] { true, false, false }, new[] { m.IsStorm[0], m.IsStorm[1], m.IsStorm[2] });
+			Assert.Single(caught);
+		}
+
+		[Fact]
+		public void G3Boss1_Phase3_ItsRowsOfBulletsStartOnTheFirstFrame()
+		{
+			f.RunFrames(1);
+			var rows = new RalriNix._06_Eny._4Boss.G3.B1.P4.Blt.Blt_2_360度成排();
+			rows.Init();
+
+			Game1.sbBltA.Begin();
+			rows.Draw(new Vector2(500, 200), false);
+			Game1.sbBltA.End();
+
+			Assert.NotEqual(9999, rows.Pos0[0].X);	// the first row is out
+		}
+	}
+}
