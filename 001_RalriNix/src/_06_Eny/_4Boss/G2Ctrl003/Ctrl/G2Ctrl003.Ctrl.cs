@@ -83,16 +83,16 @@ namespace RalriNix._06_Eny._4Boss.G2Ctrl003.Ctrl
                 Vector2 temp = blt1.RealPos1[j];
                 // An X of 9999 marks a bullet that has not been spawned yet; those slots are
                 // skipped.
-                if (blt1.RealPos1[j].X != 9999) Draw_Hp0_StormColl_Sub(blt1, _pos, j, _listP, _dist);
+                if (blt1.RealPos1[j].X != 9999 && !blt1.IsStorm[j]) Draw_Hp0_StormColl_Sub(blt1, _pos, j, _listP, _dist);
 
                 temp = blt2.RealPos1[j];
-                if (blt2.RealPos1[j].X != 9999) Draw_Hp0_StormColl_Sub(blt2, _pos, j, _listP, _dist);
+                if (blt2.RealPos1[j].X != 9999 && !blt2.IsStorm[j]) Draw_Hp0_StormColl_Sub(blt2, _pos, j, _listP, _dist);
 
                 temp = blt3.RealPos1[j];
-                if (blt3.RealPos1[j].X != 9999) Draw_Hp0_StormColl_Sub(blt3, _pos, j, _listP, _dist);
+                if (blt3.RealPos1[j].X != 9999 && !blt3.IsStorm[j]) Draw_Hp0_StormColl_Sub(blt3, _pos, j, _listP, _dist);
 
                 temp = blt4.RealPos1[j];
-                if (blt4.RealPos1[j].X != 9999) Draw_Hp0_StormColl_Sub(blt4, _pos, j, _listP, _dist);
+                if (blt4.RealPos1[j].X != 9999 && !blt4.IsStorm[j]) Draw_Hp0_StormColl_Sub(blt4, _pos, j, _listP, _dist);
 
             }
         }

@@ -86,8 +86,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
         }
         /// <summary>
         /// Adds every bullet within _dist of _p to _listP, marks it in P_IsStorm and awards one gem
-        /// for each. A bullet already marked is still counted again if it is in range on a later
-        /// call.
+        /// for each. A bullet already marked is skipped on later calls.
         /// </summary>
         void Draw_Hp0_StormColl(Vector2 _p, float _dist, List<Vector2> _listP) {
             if (blt.P == null) return;
@@ -100,7 +99,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                     // _dist.
                     distX = MathHelper.Distance(blt.P[i, j].X, _p.X);
                     distY = MathHelper.Distance(blt.P[i, j].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.P_IsStorm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.P[i, j]);
                         blt.P_IsStorm[i, j] = true;
                         Game1.score.AddGem(1);
@@ -191,7 +190,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                     if (blt.P[i, j].X == 9999f) continue;
                     distX = MathHelper.Distance(blt.P[i, j].X, _p.X);
                     distY = MathHelper.Distance(blt.P[i, j].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.P_IsStorm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.P[i, j]);
                         blt.P_IsStorm[i, j] = true;
                         Game1.score.AddGem(1);
@@ -277,7 +276,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                     if (blt.P[i, j].X == 9999f) continue;
                     distX = MathHelper.Distance(blt.P[i, j].X, _p.X);
                     distY = MathHelper.Distance(blt.P[i, j].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.P_IsStorm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.P[i, j]);
                         blt.P_IsStorm[i, j] = true;
                         Game1.score.AddGem(1);
@@ -364,7 +363,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                     if (blt.P[i, j].X == 9999f) continue;
                     distX = MathHelper.Distance(blt.P[i, j].X, _p.X);
                     distY = MathHelper.Distance(blt.P[i, j].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.P_IsStorm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.P[i, j]);
                         blt.P_IsStorm[i, j] = true;
                         Game1.score.AddGem(1);
@@ -451,7 +450,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                     if (blt.P[i, j].X == 9999f) continue;
                     distX = MathHelper.Distance(blt.P[i, j].X, _p.X);
                     distY = MathHelper.Distance(blt.P[i, j].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.P_IsStorm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.P[i, j]);
                         blt.P_IsStorm[i, j] = true;
                         Game1.score.AddGem(1);
@@ -538,7 +537,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                     if (blt.P[i, j].X == 9999f) continue;
                     distX = MathHelper.Distance(blt.P[i, j].X, _p.X);
                     distY = MathHelper.Distance(blt.P[i, j].Y, _p.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist)) {
+                    if (!blt.P_IsStorm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) {
                         _listP.Add(blt.P[i, j]);
                         blt.P_IsStorm[i, j] = true;
                         Game1.score.AddGem(1);

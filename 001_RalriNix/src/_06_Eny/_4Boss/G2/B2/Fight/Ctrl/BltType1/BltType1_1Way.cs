@@ -88,7 +88,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType1 {
 			if ( _pos.X != 9999 ){
 				distX = MathHelper.Distance(_pos.X, stormCentre.X);
 				distY = MathHelper.Distance(_pos.Y, stormCentre.Y);
-				if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
+				if ( ! _IsStorm && AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
 					_listP.Add( _pos );
 					_IsStorm = true;
 					Game1.score.AddGem(1);

@@ -78,7 +78,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType4 {
 			if ( _p.X != 9999 ){
 				distX = MathHelper.Distance(_p.X, _pos.X);
 				distY = MathHelper.Distance(_p.Y, _pos.Y);
-				if ( AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
+				if ( ! _IsStorm && AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
 					_listP.Add( _p );
 					_IsStorm = true;
 					Game1.score.AddGem(1);

@@ -127,7 +127,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._0_甩
       for (int i = 0; i < _m.p.Length; i++) if (_m.p[i].X != 9999f)
           {
           distX = MathHelper.Distance(_m.p[i].X, _p.X); distY = MathHelper.Distance(_m.p[i].Y, _p.Y);
-          if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+          if (!_isStorm[i] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
             {
             _listP.Add(_m.p[i]); _isStorm[i] = true;
             Game1.score.AddGem(1);

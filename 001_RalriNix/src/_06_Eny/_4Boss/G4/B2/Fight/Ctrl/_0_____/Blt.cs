@@ -203,7 +203,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._0_扭曲散弹
 
             distX = MathHelper.Distance(_pos.X, _enyPos.X);
             distY = MathHelper.Distance(_pos.Y, _enyPos.Y);
-            if (IsOutScr.IsInStorm(distX, distY, _dist))
+            if (!_IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
             {
                 _listP.Add(_pos);
                 // The flag is passed by ref, so this writes straight into the group's array, and

@@ -152,7 +152,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl._2_光弹
             {
                 distX = MathHelper.Distance(_pos.X, _enyPos.X);
                 distY = MathHelper.Distance(_pos.Y, _enyPos.Y);
-                if (IsOutScr.IsInStorm(distX, distY, _dist))
+                if (!_IsStorm && IsOutScr.IsInStorm(distX, distY, _dist))
                 {
                     _listP.Add(_pos);
                     _IsStorm = true;
