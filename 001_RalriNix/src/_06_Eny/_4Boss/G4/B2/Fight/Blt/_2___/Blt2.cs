@@ -34,6 +34,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Blt._2_光弹
         public void Init()
         {
             IsOver = false;
+            fTime = 0;
             for (int i = 0; i < listM.Length; i++) listM[i].Init();
         }
 
@@ -41,7 +42,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Blt._2_光弹
         {
             if (IsOver) return;
 
-            // fTime is not reset in Init, so a reused wave keeps its timing from before.
+            // fTime is reset in Init, so a reused wave starts its timing again.
             if (_isHp0 == false) fTime += Cfg.ItvPlus / Res.W;
 
             for (int i = 0; i < listM.Length; i++)
