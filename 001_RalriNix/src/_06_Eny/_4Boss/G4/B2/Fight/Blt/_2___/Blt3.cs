@@ -41,6 +41,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Blt._2_光弹
         public void Init()
         {
             IsOver = false;
+            fTime = 0;
             for (int i = 0; i < listM.Length; i++) listM[i].Init();
         }
 
