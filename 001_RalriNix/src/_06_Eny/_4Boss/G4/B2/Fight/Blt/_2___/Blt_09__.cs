@@ -102,6 +102,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Blt._2_光弹
         public void Init()
         {
             IsOver = false;
+            fTime = 0;
 
             ms0.Init();
             ms1.Init();
