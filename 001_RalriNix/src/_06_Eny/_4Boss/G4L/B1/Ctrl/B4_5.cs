@@ -121,9 +121,11 @@ RalriNix._06_Eny._4Boss.G4L.B1.Blt.B4_5 blt;
                     distY=  MathHelper.Distance(   blt.P_Small1[i,j].Y,  _p.Y  );
 
 
+                    if( !blt.p_Small1_Storm[i,j]  &&  AldeRen.IsOutScr.IsInStorm(  distX,  distY,   _dist ) ) {
                     _listP.Add(   blt.P_Small1[i,j]  );
                     blt.p_Small1_Storm[i,j]=  true;
                     Game1.score.AddGem( 1 );
+                    }
 
                     }
 
@@ -135,6 +137,7 @@ RalriNix._06_Eny._4Boss.G4L.B1.Blt.B4_5 blt;
 
                     distX=  MathHelper.Distance(   blt.P_Small2[i,j].X,  _p.X );
                     distY=  MathHelper.Distance(   blt.P_Small2[i,j].Y,  _p.Y  );
+                    if( blt.p_Small2_Storm[i,j]  ||  !AldeRen.IsOutScr.IsInStorm(  distX,  distY,   _dist ) )  continue;
 
 
                     _listP.Add(   blt.P_Small2[i,j]  );
