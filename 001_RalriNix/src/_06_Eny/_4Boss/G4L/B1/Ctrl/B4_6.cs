@@ -121,9 +121,11 @@ RalriNix._06_Eny._4Boss.G4L.B1.Blt.B4_6 blt;
                     distY=  MathHelper.Distance(   blt.P_Small1[i,j].Y,  _p.Y  );
 
 
+                    if( !blt.p_Small1_Storm[i,j]  &&  AldeRen.IsOutScr.IsInStorm(  distX,  distY,   _dist ) ) {
                     _listP.Add(   blt.P_Small1[i,j]  );
                     blt.p_Small1_Storm[i,j]=  true;
                     Game1.score.AddGem( 1 );
+                    }
 
                     }
 
@@ -137,9 +139,11 @@ RalriNix._06_Eny._4Boss.G4L.B1.Blt.B4_6 blt;
                     distY=  MathHelper.Distance(   blt.P_Small2[i,j].Y,  _p.Y  );
 
 
+                    if( !blt.p_Small2_Storm[i,j]  &&  AldeRen.IsOutScr.IsInStorm(  distX,  distY,   _dist ) ) {
                     _listP.Add(   blt.P_Small2[i,j]  );
                     blt.p_Small2_Storm[i,j]=  true;
                     Game1.score.AddGem( 1 );
+                    }
 
                 }//for j
                 }//for i
