@@ -77,24 +77,27 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                     Game1.score.AddGem(1);
                 }
             }
-            // Every small bullet whose X is not 9999 is added and marked, with no IsInStorm check
-            // on the computed distances. With two small bullets live in each grid, that is four
-            // gems per call.
+            // Small bullets in both grids count only when IsInStorm accepts them against _dist.
+            // Each one in range adds one gem and is marked, so a later sweep skips it.
             for (int i = 0; i < blt.P_Small1.GetLength(0); i++) {
                 for (int j = 0; j < blt.P_Small1.GetLength(1); j++) {
                     if (blt.P_Small1[i, j].X != 9999f) {
                         distX = MathHelper.Distance(blt.P_Small1[i, j].X, _p.X);
                         distY = MathHelper.Distance(blt.P_Small1[i, j].Y, _p.Y);
-                        _listP.Add(blt.P_Small1[i, j]);
-                        blt.p_Small1_Storm[i, j] = true;
-                        Game1.score.AddGem(1);
+                        if (!blt.p_Small1_Storm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) {
+                            _listP.Add(blt.P_Small1[i, j]);
+                            blt.p_Small1_Storm[i, j] = true;
+                            Game1.score.AddGem(1);
+                        }
                     }
                     if (blt.P_Small2[i, j].X != 9999f) {
                         distX = MathHelper.Distance(blt.P_Small2[i, j].X, _p.X);
                         distY = MathHelper.Distance(blt.P_Small2[i, j].Y, _p.Y);
-                        _listP.Add(blt.P_Small2[i, j]);
-                        blt.p_Small2_Storm[i, j] = true;
-                        Game1.score.AddGem(1);
+                        if (!blt.p_Small2_Storm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) {
+                            _listP.Add(blt.P_Small2[i, j]);
+                            blt.p_Small2_Storm[i, j] = true;
+                            Game1.score.AddGem(1);
+                        }
                     }
                 }
             }
@@ -171,8 +174,8 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
             if (isHp0_StormDeadCount >= BltBase.IsHp0_StormDeadCount_Lmt) IsOver = true;
         }
         /// <summary>
-        /// Main bullets are range-checked; small bullets in both grids are collected whenever their
-        /// X is not 9999.
+        /// Main bullets and small bullets in both grids are range-checked against _dist; a marked
+        /// bullet is skipped.
         /// </summary>
         void Draw_Hp0_StormColl(Vector2 _p, float _dist, List<Vector2> _listP) {
             if (blt.P == null) return;
@@ -193,16 +196,20 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl {
                     if (blt.P_Small1[i, j].X != 9999f) {
                         distX = MathHelper.Distance(blt.P_Small1[i, j].X, _p.X);
                         distY = MathHelper.Distance(blt.P_Small1[i, j].Y, _p.Y);
-                        _listP.Add(blt.P_Small1[i, j]);
-                        blt.p_Small1_Storm[i, j] = true;
-                        Game1.score.AddGem(1);
+                        if (!blt.p_Small1_Storm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) {
+                            _listP.Add(blt.P_Small1[i, j]);
+                            blt.p_Small1_Storm[i, j] = true;
+                            Game1.score.AddGem(1);
+                        }
                     }
                     if (blt.P_Small2[i, j].X != 9999f) {
                         distX = MathHelper.Distance(blt.P_Small2[i, j].X, _p.X);
                         distY = MathHelper.Distance(blt.P_Small2[i, j].Y, _p.Y);
-                        _listP.Add(blt.P_Small2[i, j]);
-                        blt.p_Small2_Storm[i, j] = true;
-                        Game1.score.AddGem(1);
+                        if (!blt.p_Small2_Storm[i, j] && IsOutScr.IsInStorm(distX, distY, _dist)) {
+                            _listP.Add(blt.P_Small2[i, j]);
+                            blt.p_Small2_Storm[i, j] = true;
+                            Game1.score.AddGem(1);
+                        }
                     }
                 }
             }
