@@ -28,6 +28,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_3V2._01
         {
             BaseInit();
             IsOver = false;
+            init = new Init();
             init.InitPrm(_hp, _brk, _spd);
         }
 
