@@ -104,6 +104,12 @@ namespace RalriNix._07_Wave.G1_Laser
 
 			ottNext0.Init();
             ottNext1.Init();
+            ottNext2.Init();
+            ottNext3.Init();
+            ottNext4.Init();
+            ottNext5.Init();
+            ottNext6.Init();
+            ottNext7.Init();
 
             Vector2 st;
             Vector2 gl;
