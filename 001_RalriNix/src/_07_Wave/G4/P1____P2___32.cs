@@ -47,15 +47,15 @@ namespace RalriNix._07_Wave.G4
 
             var dg = -20 * Res.H; // 画面上边的外边为敌的生产地线
             var d1 = 110 * Res.H;
-            var pBg = new Vector2(Res.WMin + 100, dg);
-            // x is not scaled by Res.W here, while y is scaled by Res.H.
-            var pEd = new Vector2(Res.WMin + 100, d1);
+            var pBg = new Vector2((Res.WMin + 100) * Res.W, dg);
+            // x is scaled by Res.W here, as y is scaled by Res.H.
+            var pEd = new Vector2((Res.WMin + 100) * Res.W, d1);
             w0.Init(0.5f, pBg, pEd, Score.S00100);
 
             dg = -20 * Res.H; // 画面上边的外边为敌的生产地线
             d1 = 110 * Res.H;
-            pBg = new Vector2(Res.WMax - 100, dg);
-            pEd = new Vector2(Res.WMax - 100, d1);
+            pBg = new Vector2((Res.WMax - 100) * Res.W, dg);
+            pEd = new Vector2((Res.WMax - 100) * Res.W, d1);
             w1.Init(1.5f, pBg, pEd, Score.S00100);
         }
         public new void Draw(string _s)
