@@ -86,12 +86,13 @@ public class Laser02_3 : WaveBase
 	}
 
 	/// <summary>
-	/// Only the six right-side enemies count toward wave completion; the left-side ones are not
-	/// checked here.
+	/// All sixteen enemies, left and right side, count toward wave completion.
 	/// </summary>
 	public bool IsOver{
 		get{
-			return w20.IsOver && w21.IsOver && w22.IsOver && w23.IsOver && w24.IsOver && w25.IsOver;
+			return w00.IsOver && w01.IsOver && w02.IsOver && w03.IsOver && w04.IsOver && w05.IsOver
+				&& w06.IsOver && w07.IsOver && w08.IsOver && w09.IsOver
+				&& w20.IsOver && w21.IsOver && w22.IsOver && w23.IsOver && w24.IsOver && w25.IsOver;
 		}
 	}
 
