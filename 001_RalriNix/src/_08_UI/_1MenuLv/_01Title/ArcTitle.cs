@@ -118,6 +118,7 @@ namespace RalriNix._08_UI._1MenuLv._01Title
             fColorKeyboard2_b = 255;
             fColorKeyboard2_a = 255;
             ottKeyboard_Arc_Stp2.Init();
+            cKeyboard2 = new Color(255, 255, 255, 255);
 
             ottKeyboard_GameOver_Stp1.Init();
             ottKeyboard_GameComplete_Stp1.Init();
