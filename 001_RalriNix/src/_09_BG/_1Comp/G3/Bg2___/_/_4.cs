@@ -37,9 +37,9 @@ namespace RalriNix._09_BG._1Comp.G3.Bg2_河流.鱼
 
                 listPtp[i] = new Ptp.PtpOneTime(pBg, pEd);
                 //===============|
-                faTemp = new RalriNix._043_FA._1_Inv.FA1(Game1.Ctt.c鱼3.Pic._01Texture
-                     , Game1.Ctt.c鱼3.Pic._05Itv, Game1.Ctt.c鱼3.Pic._06FrmCount
-                     , Game1.Ctt.c鱼3.Pic._07X, Game1.Ctt.c鱼3.Pic._08Y, Game1.Ctt.c鱼3.Pic._09W, Game1.Ctt.c鱼3.Pic._10H);
+                faTemp = new RalriNix._043_FA._1_Inv.FA1(Game1.Ctt.c鱼4.Pic._01Texture
+                     , Game1.Ctt.c鱼4.Pic._05Itv, Game1.Ctt.c鱼4.Pic._06FrmCount
+                     , Game1.Ctt.c鱼4.Pic._07X, Game1.Ctt.c鱼4.Pic._08Y, Game1.Ctt.c鱼4.Pic._09W, Game1.Ctt.c鱼4.Pic._10H);
                 listFA.Add(faTemp);
                 listTimeLmt.Add(RanHlp.Flt(0f, 1.3f));
             }
