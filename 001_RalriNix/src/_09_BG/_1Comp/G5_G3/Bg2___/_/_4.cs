@@ -48,13 +48,13 @@ namespace RalriNix._09_BG._1Comp.G5_G3.Bg2_河流.鱼
                 listPtp[i] = new Ptp.PtpOneTime(p1, p2);
 
                 #region 图片的
-                faTemp = new FA1(Game1.Ctt.c鱼3.Pic._01Texture,
-                    Game1.Ctt.c鱼3.Pic._05Itv,
-                    Game1.Ctt.c鱼3.Pic._06FrmCount,
-                    Game1.Ctt.c鱼3.Pic._07X,
-                    Game1.Ctt.c鱼3.Pic._08Y,
-                    Game1.Ctt.c鱼3.Pic._09W,
-                    Game1.Ctt.c鱼3.Pic._10H);
+                faTemp = new FA1(Game1.Ctt.c鱼4.Pic._01Texture,
+                    Game1.Ctt.c鱼4.Pic._05Itv,
+                    Game1.Ctt.c鱼4.Pic._06FrmCount,
+                    Game1.Ctt.c鱼4.Pic._07X,
+                    Game1.Ctt.c鱼4.Pic._08Y,
+                    Game1.Ctt.c鱼4.Pic._09W,
+                    Game1.Ctt.c鱼4.Pic._10H);
                 listFA.Add(faTemp);
                 #endregion
 
