@@ -215,12 +215,15 @@ namespace RalriNix._10_Play.G1.Wave.Wave_1N._3BossEny1
             // isCplt2 comes from the IsOver flags listed. This line is reached only after w11 has
             // been drawn this frame.
             AldeRen.IsCplt.Chk(ref isCplt2,  
-                       w17.IsOver,
-
-                       w18.IsOver,
-                       w19.IsOver,
-                       w20.IsOver,
-                       w21.IsOver);
+                       w02.IsOver && w03.IsOver,
+                       w04.IsOver,
+                       w05.IsOver,
+                       w06.IsOver,
+                       w07.IsOver,
+                       w08.IsOver,
+                       w09.IsOver,
+                       w10.IsOver,
+                       w11.IsOver);
         }
 
     }
