@@ -68,8 +68,8 @@ namespace RalriNix._10_Play.G2.Wave.Wave_1N._2Eny2
             if (_timeChk == false) return;
 
             isCplt1 = Delay1.Update(Cfg.ItvPlus);
-            // Only w00 to w02 are passed to the completion check, and w03 is not included.
-            AldeRen.IsCplt.Chk(ref isCplt2, w00.IsOver, w01.IsOver, w02.IsOver);
+            // All of w00 to w03 are passed to the completion check.
+            AldeRen.IsCplt.Chk(ref isCplt2, w00.IsOver, w01.IsOver, w02.IsOver, w03.IsOver);
         }
 
         void _3_Draw()
