@@ -218,10 +218,10 @@ namespace RalriNix._10_Play.G2.WaveCtrl
         public bool isBegin_05_Boss2Fight = false;   // 整体是否开始 fight
         public void SetBegin_05_Boss2Fight() { isBegin_05_Boss2Fight = true; }
         /// <summary>
-        /// Sets the flag to true just as SetBegin does, so calling it leaves the fight drawing;
-        /// only Init() clears isBegin_05_Boss2Fight.
+        /// Clears the flag, so the fight stops drawing; Init() also clears
+        /// isBegin_05_Boss2Fight.
         /// </summary>
-        public void SetOver_05_Boss2Fight() { isBegin_05_Boss2Fight = true; }
+        public void SetOver_05_Boss2Fight() { isBegin_05_Boss2Fight = false; }
         public bool GetIsBegin_05_Boss2Fight { get { return isBegin_05_Boss2Fight; } }
 
         // P1可战斗的相关标志位（起始，结束）
