@@ -630,15 +630,15 @@ namespace RalriNix._10_Play.G3.Wave.Wave_1N._1Eny1
                 w0.w4.ctrl.init.path.Combo(ref cb0, i); i++;
                 w0.w5.ctrl.init.path.Combo(ref cb0, i);
 
-                // The index restarts at 0 for the second ring while still scoring into cb0; cb1 is
-                // initialised but not passed here.
+                // The index restarts at 0 for the second ring, which scores into its own counter
+                // cb1.
                 i = 0;
-                w1.w0.ctrl.init.path.Combo(ref cb0, i); i++;
-                w1.w1.ctrl.init.path.Combo(ref cb0, i); i++;
-                w1.w2.ctrl.init.path.Combo(ref cb0, i); i++;
-                w1.w3.ctrl.init.path.Combo(ref cb0, i); i++;
-                w1.w4.ctrl.init.path.Combo(ref cb0, i); i++;
-                w1.w5.ctrl.init.path.Combo(ref cb0, i);
+                w1.w0.ctrl.init.path.Combo(ref cb1, i); i++;
+                w1.w1.ctrl.init.path.Combo(ref cb1, i); i++;
+                w1.w2.ctrl.init.path.Combo(ref cb1, i); i++;
+                w1.w3.ctrl.init.path.Combo(ref cb1, i); i++;
+                w1.w4.ctrl.init.path.Combo(ref cb1, i); i++;
+                w1.w5.ctrl.init.path.Combo(ref cb1, i);
             }
             #endregion
         }
@@ -1108,9 +1108,8 @@ namespace RalriNix._10_Play.G3.Wave.Wave_1N._1Eny1
         {
             CName = "4.";
             w0 = new _04三向下直行(_hp, _spd, _prm, _score);
-            // The counter is sized with the constant 1 rather than w0.EnyCount, while three
-            // indices, 0 to 2, are passed to Combo below.
-            cb0 = new Combo_In_Wave(_score, EnyCount);
+            // The counter is sized for the three indices, 0 to 2, passed to Combo below.
+            cb0 = new Combo_In_Wave(_score, 3);
         }
 
         #endregion
