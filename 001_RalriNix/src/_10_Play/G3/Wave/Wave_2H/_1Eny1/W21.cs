@@ -54,7 +54,7 @@ namespace RalriNix._10_Play.G3.Wave.Wave_2H._1Eny1
         {
             get
             {
-                return w0.IsLastBegin;
+                return w4.IsLastBegin;
             }
         }
         //*****状态取得 属性
