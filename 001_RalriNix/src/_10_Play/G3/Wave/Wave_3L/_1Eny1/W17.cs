@@ -91,12 +91,12 @@ namespace RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1
             w0.w5.ctrl.init.path.Combo(ref cb0, base.tmpI);
 
             base.tmpI = 0;
-            w1.w0.ctrl.init.path.Combo(ref cb0, base.tmpI); base.tmpI++;
-            w1.w1.ctrl.init.path.Combo(ref cb0, base.tmpI); base.tmpI++;
-            w1.w2.ctrl.init.path.Combo(ref cb0, base.tmpI); base.tmpI++;
-            w1.w3.ctrl.init.path.Combo(ref cb0, base.tmpI); base.tmpI++;
-            w1.w4.ctrl.init.path.Combo(ref cb0, base.tmpI); base.tmpI++;
-            w1.w5.ctrl.init.path.Combo(ref cb0, base.tmpI);
+            w1.w0.ctrl.init.path.Combo(ref cb1, base.tmpI); base.tmpI++;
+            w1.w1.ctrl.init.path.Combo(ref cb1, base.tmpI); base.tmpI++;
+            w1.w2.ctrl.init.path.Combo(ref cb1, base.tmpI); base.tmpI++;
+            w1.w3.ctrl.init.path.Combo(ref cb1, base.tmpI); base.tmpI++;
+            w1.w4.ctrl.init.path.Combo(ref cb1, base.tmpI); base.tmpI++;
+            w1.w5.ctrl.init.path.Combo(ref cb1, base.tmpI);
         }
     }
 }
