@@ -13,8 +13,8 @@ namespace RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1
     public class W21 : WaveBase
     {
         /// <summary>
-        /// Counts groups, not enemies; it sizes IsNext, but the combo gets the same 6 while
-        /// _4_ScoreCombo uses slots 0 to 14.
+        /// Counts groups, not enemies; it sizes IsNext, while the combo is sized for the 15
+        /// slots 0 to 14 that _4_ScoreCombo uses.
         /// </summary>
         private const int EnyCount = 6;
 
@@ -38,7 +38,7 @@ namespace RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1
             w3 = new _04二向下直行(_hp, _spd, _prm, _score);
             w4 = new _04三向下直行(_hp, _spd, _prm, _score);
             w5 = new _04二向下直行(_hp, _spd, _prm, _score);
-            cb0 = new Combo_In_Wave(_score, EnyCount);
+            cb0 = new Combo_In_Wave(_score, 15);
         }
 
         public void Init()
