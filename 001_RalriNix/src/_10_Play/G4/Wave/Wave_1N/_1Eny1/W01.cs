@@ -79,9 +79,10 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1 {
             if (!IsNext[tmpI]) IsNext[tmpI] = true;
             ++tmpI;
             //
-            for (int e = 0; e < w0.listEN.Count - 1; ++e) 
+            for (int e = 0; e < w0.listEN.Count - 1; ++e) {
                 if (!_1_Chk1_Sub(tmpI, w0.listEN[e].TimeChk)) return;
-            ++tmpI;
+                ++tmpI;
+            }
             //
         }
         private void _2_LastChk(bool _timeChk) {
