@@ -179,8 +179,8 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._2BossEny1
             // this chain.
             if (w11.ElpsTime > w11.NextLmt * timePrm) isCplt1 = true; else return;
 
-            // isCplt2 is checked against w17 to w21, which this chain never draws.
-            IsCplt.Chk(ref isCplt2, w17.IsOver, w18.IsOver, w19.IsOver, w20.IsOver, w21.IsOver);
+            // isCplt2 is checked against w02 to w11, the enemies this chain draws.
+            IsCplt.Chk(ref isCplt2, w02.IsOver && w03.IsOver, w04.IsOver, w05.IsOver, w06.IsOver, w07.IsOver, w08.IsOver, w09.IsOver, w10.IsOver, w11.IsOver);
         }
     }
 }
