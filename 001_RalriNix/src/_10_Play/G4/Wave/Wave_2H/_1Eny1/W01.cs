@@ -69,9 +69,9 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._1Eny1 {
             tmpI = 0;
             if (!IsNext[tmpI]) IsNext[tmpI] = true;
             tmpI++;
-            // Every call uses slot 1, because tmpI does not advance inside the loop. The loop
+            // Each call uses the next slot, as tmpI advances inside the loop. The loop
             // stops at the first enemy, up to the second-to-last, whose time check fails.
-            for (int e = 0; e < w0.listEN.Count - 1; e++) if (!_1_Chk1_Sub(tmpI, w0.listEN[e].TimeChk)) return;
+            for (int e = 0; e < w0.listEN.Count - 1; e++) { if (!_1_Chk1_Sub(tmpI, w0.listEN[e].TimeChk)) return; tmpI++; }
             tmpI++;
         }
 
