@@ -158,11 +158,15 @@ namespace RalriNix._10_Play.G4.Wave.Wave_2H._2BossEny1
             if (w11.ElpsTime > w11.NextLmt * timePrm) isCplt1 = true;
 
             IsCplt.Chk(ref isCplt2,
-                w17.IsOver,
-                w18.IsOver,
-                w19.IsOver,
-                w20.IsOver,
-                w21.IsOver
+                w02.IsOver && w03.IsOver,
+                w04.IsOver,
+                w05.IsOver,
+                w06.IsOver,
+                w07.IsOver,
+                w08.IsOver,
+                w09.IsOver,
+                w10.IsOver,
+                w11.IsOver
                 );
         }
     }
