@@ -295,11 +295,11 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._1Eny1
             //1.1, 2, 3, 4...n-1;
             tmpI++;
             // Each of the first Count-1 enemies must pass its time check in list order. The first
-            // one that fails ends launching for this frame. All of these calls use slot tmpI,
-            // which stays 1 for the whole loop.
+            // one that fails ends launching for this frame. Enemy e gates slot e + 1, and tmpI
+            // stays 1 for the whole loop.
             for (int e = 0; e < w0.listEN.Count - 1; e++) //前EnyCount - 2个敌机的启动时间, 看的是前一个Eny走过指定时间
             {
-                if (!_1_Chk1_Sub(tmpI, w0.listEN[e].TimeChk)) { return; }
+                if (!_1_Chk1_Sub(e + 1, w0.listEN[e].TimeChk)) { return; }
             }
             // After the loop, tmpI is 2.
             tmpI++;
