@@ -161,11 +161,10 @@ namespace RalriNix._10_Play.G4.Wave.Wave_3L._2BossEny1 {
 			w08.Draw(CName + "08"); if (w08.ElpsTime <= w08.NextLmt * timePrm) return;
 			w09.Draw(CName + "09"); if (w09.ElpsTime <= w09.NextLmt * timePrm) return;
 			w10.Draw(CName + "10"); if (w10.ElpsTime <= w10.NextLmt * timePrm) return;
-			// isCplt1 is set only once w11 passes its threshold. Enemies w12 to w21 are not drawn
-			// in this chain.
+			// isCplt1 is set only once w11, the last enemy of this chain, passes its threshold.
 			w11.Draw(CName + "11"); if (w11.ElpsTime > w11.NextLmt * timePrm) isCplt1 = true;
-			// isCplt2 depends only on w17 to w21 being over, not on all of the enemies.
-			AldeRen.IsCplt.Chk(ref isCplt2, w17.IsOver, w18.IsOver, w19.IsOver, w20.IsOver, w21.IsOver);
+			// isCplt2 depends on w02 to w11, the enemies this chain draws, all being over.
+			AldeRen.IsCplt.Chk(ref isCplt2, w02.IsOver && w03.IsOver, w04.IsOver, w05.IsOver, w06.IsOver, w07.IsOver, w08.IsOver, w09.IsOver, w10.IsOver, w11.IsOver);
 		}
 	}
 }
