@@ -206,9 +206,9 @@ namespace ContentSys.ContentCtrl.Ctt.Bullet
             // The source rectangle is the top-left quarter of the second sheet. For a 64x64
             // texture, that is (0, 0, 32, 32).
             t5._02Rec = new Microsoft.Xna.Framework.Rectangle(0, 0, t2.Width / 2, t2.Height / 2);
-            // The centre is taken from the whole texture's size, not from the rectangle's. For a
-            // 64x64 texture, it is (32, 32).
-            t5._03Center = new Vector2(t2.Width / 2, t2.Height / 2);
+            // The centre is taken from the rectangle's size, not from the whole texture's. For a
+            // 64x64 texture, it is (16, 16).
+            t5._03Center = new Vector2(t5._02Rec.Width / 2, t5._02Rec.Height / 2);
             t5._04Scale = 1.0f * ResScale_V2;
         }
 
