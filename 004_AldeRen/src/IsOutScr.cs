@@ -82,8 +82,8 @@ namespace AldeRen
 
         #region Init
         /// <summary>
-        /// WMin and WMax come from Res.W when the type is initialized, not from _scr_W. _scr_W is
-        /// passed on but never read, while _scr_H does set the bottom edges. ResScale_V2 must be
+        /// WMin and WMax come from Res.W when the type is initialized, not from _scr_W. _scr_W only
+        /// sets the X50 upper bound, while _scr_H sets the bottom edges. ResScale_V2 must be
         /// assigned before the Init_ helpers, because each margin is scaled by it.
         /// </summary>
         public static void Init(float _scr_W, float _scr_H, Vector2 _ResScale_V2)
@@ -95,18 +95,16 @@ namespace AldeRen
             Init_上边界();
             Init_下边界(_scr_H);
 
-            // Every 50 margin, including the Y ones, is scaled by ResScale_V2.X. Because x50_min
-            // multiplies the scale in again, with a scale of 2 it becomes -200.
+            // The X 50 margins are scaled by ResScale_V2.X; the Y ones by ResScale_V2.Y.
             f50Reduce = -50f * ResScale_V2.X;
             f50 = 50f * ResScale_V2.X;
 
 
-            x50_min = f50Reduce * ResScale_V2.X;
-            // The upper bound starts from the scale factor itself, not from a screen width. With a
-            // scale of 1, x50_max is 51.
-            x50_max = ResScale_V2.X + f50 * ResScale_V2.X;
-            y50_min = f50Reduce * ResScale_V2.X;
-            y50_max = ResScale_V2.Y + f50 * ResScale_V2.X;
+            x50_min = f50Reduce;
+            // The upper bound is the screen width plus the margin.
+            x50_max = _scr_W + f50;
+            y50_min = -50f * ResScale_V2.Y;
+            y50_max = _scr_H + 50f * ResScale_V2.Y;
         }
         /// <summary>
         /// Left margins extend outward past WMin. With Res.W=1 and scale 1, f0100_WMin = 208-100 =
