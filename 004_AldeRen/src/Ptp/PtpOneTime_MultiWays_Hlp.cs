@@ -63,7 +63,11 @@ namespace AldeRen.Ptp
 
 				hypotenuseValue = hypotenuse(distance.X, distance.Y);
 
-				// When start and end are the same, these become NaN and Convert.ToInt32 throws.
+				// When start and end are the same, the angle is taken as 0.
+				if(hypotenuseValue == 0)
+				{
+					return 0;
+				}
 				dir.X = distance.X / hypotenuseValue;
 				dir.Y = distance.Y / hypotenuseValue;
 
@@ -83,11 +87,11 @@ namespace AldeRen.Ptp
 			if(_angleM == 0)
 			{
 				dirValue.X = -(float)Math.Sin(angle * fAngleToRadian360);
-				dirValue.Y = -(float)Math.Cos(angle * fAngleToRadian360);
+				dirValue.Y = (_phaseLine[2] || _phaseLine[3]) ? (float)Math.Cos(angle * fAngleToRadian360) : -(float)Math.Cos(angle * fAngleToRadian360);
 			}
 			else if(_angleM == 90)
 			{
-				dirValue.X = (float)Math.Sin(angle * fAngleToRadian360);
+				dirValue.X = -(float)Math.Sin(angle * fAngleToRadian360);
 				dirValue.Y = (float)Math.Cos(angle * fAngleToRadian360);
 			}
 			else if(_angleM == 180)
@@ -116,7 +120,7 @@ namespace AldeRen.Ptp
 				}
 				else
 				{
-					dirValue.X = (float)Math.Sin(angle * fAngleToRadian360);
+					dirValue.X = -(float)Math.Sin(angle * fAngleToRadian360);
 					dirValue.Y = (float)Math.Cos(angle * fAngleToRadian360);
 				}
 			}
