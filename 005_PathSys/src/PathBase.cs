@@ -100,6 +100,7 @@ namespace PathSys
 
 		public void BaseInit(Vector2 _pBg, Vector2 _p, Vector2 _spd, float _overDelay)
 		{
+			IsOverFA_time = 0f;
 			IsMiss = false;
 			isFirstRun = true;
 			IsOver = false;
@@ -117,6 +118,7 @@ namespace PathSys
 
 		public void BaseInit(Vector2 _spd, float _overDelay)
 		{
+			IsOverFA_time = 0f;
 			IsMiss = false;
 			isFirstRun = true;
 			IsOver = false;
