@@ -150,7 +150,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P3.Blt
                         MovBullet(i, j, spd2);
                     }
                 }
-                else if (fBGTimes[i] >= f慢速1 && fDelay[i] < f慢速2)
+                else if (fBGTimes[i] >= f慢速1 && fDelay[i] < fDelayLmt[i] + f慢速2)
                 {
                     for (int j = 0; j < BNum; j++)
                     {
