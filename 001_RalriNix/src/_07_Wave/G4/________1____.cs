@@ -46,18 +46,18 @@ namespace RalriNix._07_Wave.G4
 
             var dg = -20 * Res.H; // 画面上边的外边为敌的生产地线
             var d1 = 110 * Res.H;
-            // The x here is WMin+100 without the Res.W scaling, unlike the y values. The end point
-            // lies straight below the start.
-            var pBg = new Vector2(Res.WMin + 100, dg);
-            var pEd = new Vector2(Res.WMin + 100, d1);
+            // The x here is WMin+100 scaled by Res.W, like the y values. The end point lies
+            // straight below the start.
+            var pBg = new Vector2((Res.WMin + 100) * Res.W, dg);
+            var pEd = new Vector2((Res.WMin + 100) * Res.W, d1);
             // The constructor's hp and score are not used. 1.5f and Score.S00100 are passed
             // instead.
             w01.Init(1.5f, pBg, pEd, Score.S00100);
 
             dg = -20 * Res.H; // 画面上边的外边为敌的生产地线
             d1 = 110 * Res.H;
-            pBg = new Vector2(Res.WMax - 100, dg);
-            pEd = new Vector2(Res.WMax - 100, d1);
+            pBg = new Vector2((Res.WMax - 100) * Res.W, dg);
+            pEd = new Vector2((Res.WMax - 100) * Res.W, d1);
             w02.Init(1.5f, pBg, pEd, Score.S00100);
         }
         public new void Draw(string _s)

@@ -43,17 +43,17 @@ namespace RalriNix._07_Wave.G4
 
             var dg = -20 * Res.H; // 画面上边的外边为敌的生产地线
             var d1 = 110 * Res.H;
-            // The x uses WMin+100 and WMax-100 unscaled, while y is scaled by Res.H. The left
+            // The x uses WMin+100 and WMax-100 scaled by Res.W, as y is scaled by Res.H. The left
             // enemy is placed first, then the right.
-            var pBg = new Vector2(Res.WMin + 100, dg);
-            var pEd = new Vector2(Res.WMin + 100, d1);
+            var pBg = new Vector2((Res.WMin + 100) * Res.W, dg);
+            var pEd = new Vector2((Res.WMin + 100) * Res.W, d1);
             // The hard-coded 1.5f and Score.S00100 override the constructor values.
             w01.Init(1.5f, pBg, pEd, Score.S00100);
 
             dg = -20 * Res.H; // 画面上边的外边为敌的生产地线
             d1 = 110 * Res.H;
-            pBg = new Vector2(Res.WMax - 100, dg);
-            pEd = new Vector2(Res.WMax - 100, d1);
+            pBg = new Vector2((Res.WMax - 100) * Res.W, dg);
+            pEd = new Vector2((Res.WMax - 100) * Res.W, d1);
             w02.Init(1.5f, pBg, pEd, Score.S00100);
         }
         public new void Draw(string _s)
