@@ -23,6 +23,7 @@ namespace RalriNix._06_Eny._6BGEny.BG01_2V2._01
         {
             BaseInit();
             IsOver = false;
+            init = new Init();
             init.InitPrm(_hp, _brk, _spd, _amend);
         }
 
