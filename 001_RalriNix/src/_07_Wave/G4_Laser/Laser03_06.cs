@@ -55,12 +55,12 @@ public class Laser03_06同时 : WaveBase
 	}
 
 	/// <summary>
-	/// Completion checks the last four enemies only; needs at least four entries or the index goes
-	/// negative.
+	/// Completion checks every enemy in the list.
 	/// </summary>
 	public bool IsOver{
 		get{
-			return w0[w0.Count-1].IsOver && w0[w0.Count-2].IsOver && w0[w0.Count-3].IsOver && w0[w0.Count-4].IsOver;
+			for( int i = 0; i < w0.Count; i++ ) if( !w0[i].IsOver ) return false;
+			return true;
 		}
 	}
 

@@ -51,11 +51,12 @@ public class Laser03_16同时 : WaveBase
 	}
 
 	/// <summary>
-	/// Completion checks the last six of sixteen enemies; the others are not part of the test.
+	/// Completion checks every enemy in the list.
 	/// </summary>
 	public bool IsOver{
 		get{
-			return w0[w0.Count-1].IsOver && w0[w0.Count-2].IsOver && w0[w0.Count-3].IsOver && w0[w0.Count-4].IsOver && w0[w0.Count-5].IsOver && w0[w0.Count-6].IsOver;
+			for( int i = 0; i < w0.Count; i++ ) if( !w0[i].IsOver ) return false;
+			return true;
 		}
 	}
 

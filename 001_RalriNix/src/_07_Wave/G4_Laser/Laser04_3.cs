@@ -88,10 +88,10 @@ namespace RalriNix._07_Wave.G4_Laser
         const float fNextDelay15 = 1.1f;
 
         /// <summary>
-        /// The wave counts as finished once w10 to w15 are over; the state of w00 to w09 is not
-        /// checked here.
+        /// The wave counts as finished once all sixteen, w00 to w15, are over.
         /// </summary>
-        public bool IsOver { get { return w10.IsOver && w11.IsOver && w12.IsOver && w13.IsOver && w14.IsOver && w15.IsOver; } }
+        public bool IsOver { get { return w00.IsOver && w01.IsOver && w02.IsOver && w03.IsOver && w04.IsOver && w05.IsOver && w06.IsOver && w07.IsOver
+            && w08.IsOver && w09.IsOver && w10.IsOver && w11.IsOver && w12.IsOver && w13.IsOver && w14.IsOver && w15.IsOver; } }
 
         public Laser04_3(float _hp, Vector2 _spd, float _prm, int _score)
         {
