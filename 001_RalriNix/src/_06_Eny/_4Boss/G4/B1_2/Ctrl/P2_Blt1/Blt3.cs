@@ -120,7 +120,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_2.Ctrl.P2_Blt1
                             distX = Microsoft.Xna.Framework.MathHelper.Distance(blt.Pos2_L[c, c2, c3].X, _pos.X);
                             distY = Microsoft.Xna.Framework.MathHelper.Distance(blt.Pos2_L[c, c2, c3].Y, _pos.Y);
 
-                            if (IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStormL[c, c2, c3] && IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.Pos2_L[c, c2, c3]);
                                 blt.IsStormL[c, c2, c3] = true;

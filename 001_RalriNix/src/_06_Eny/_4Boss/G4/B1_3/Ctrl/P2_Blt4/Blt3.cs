@@ -156,7 +156,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Ctrl.P2_Blt4
                                 _pos.Y
                             );
 
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStormL[c, d, e] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.Pos2_L[c, d, e]);
                                 blt.IsStormL[c, d, e] = true;

@@ -170,7 +170,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Ctrl.P2_Blt1
             {
               distX = MathHelper.Distance( blt.Pos2_L[ i, j, k ].X, _pos.X );
               distY = MathHelper.Distance( blt.Pos2_L[ i, j, k ].Y, _pos.Y );
-              if( IsOutScr.IsInStorm( distX, distY, _dist ) )
+              if( !blt.IsStormL[ i, j, k ] && IsOutScr.IsInStorm( distX, distY, _dist ) )
               {
                 _listP.Add( blt.Pos2_L[ i, j, k ] );
                 blt.IsStormL[ i, j, k ] = true;

@@ -122,7 +122,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_6.Ctrl.P2_Blt1
                 {
                     float distX = MathHelper.Distance(blt.Pos2_L[m, p, q].X, _pos.X);
                     float distY = MathHelper.Distance(blt.Pos2_L[m, p, q].Y, _pos.Y);
-                    if (IsOutScr.IsInStorm(distX, distY, _dist))
+                    if (!blt.IsStormL[m, p, q] && IsOutScr.IsInStorm(distX, distY, _dist))
                     {
                         _listP.Add(blt.Pos2_L[m, p, q]);
                         blt.IsStormL[m, p, q] = true;

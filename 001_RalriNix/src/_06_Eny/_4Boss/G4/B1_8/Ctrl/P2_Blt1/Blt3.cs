@@ -102,7 +102,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_8.Ctrl.P2_Blt1
                         {
                             distX = MathHelper.Distance(blt.Pos2_L[c, d, e].X, _pos.X);
                             distY = MathHelper.Distance(blt.Pos2_L[c, d, e].Y, _pos.Y);
-                            if (AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
+                            if (!blt.IsStormL[c, d, e] && AldeRen.IsOutScr.IsInStorm(distX, distY, _dist))
                             {
                                 _listP.Add(blt.Pos2_L[c, d, e]);
                                 blt.IsStormL[c, d, e] = true;
