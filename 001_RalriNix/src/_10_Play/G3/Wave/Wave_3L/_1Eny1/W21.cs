@@ -91,8 +91,9 @@ namespace RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1
             tmpI = 0;
             if (!IsNext[tmpI]) { IsNext[tmpI] = true; }
 
-            // Each group is unlocked by the time check of its own first enemy, unlike W20, which
-            // chains on the previous enemy.
+            // Each group is unlocked by the time check of the first enemy of the group before it,
+            // unlike W20, which chains on the previous enemy.
+            tmpI++;
             if (!_1_Chk1_Sub(tmpI, w0.w0.TimeChk)) { return; }
 
             tmpI++;
