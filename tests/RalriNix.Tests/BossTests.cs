@@ -3,6 +3,8 @@ using System.Reflection;
 using Microsoft.Xna.Framework;
 using Xunit;
 using BltType6_1 = RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType6.BltType6_1;
+using G4LB4_3 = RalriNix._06_Eny._4Boss.G4L.B1.Ctrl.B4_3;
+using G4LB4_3Blt = RalriNix._06_Eny._4Boss.G4L.B1.Blt.B4_3;
 
 namespace RalriNix.Tests
 {
@@ -31,6 +33,26 @@ namespace RalriNix.Tests
 			for (int frame = 0; frame < 2; frame++) sweep.Invoke(wave, new object[] { player, Game1.Storm_Small, caught });
 
 			Assert.Equal(new[] { true, false, false }, new[] { m.IsStorm[0], m.IsStorm[1], m.IsStorm[2] });
+			Assert.Single(caught);
+		}
+
+		[Fact]
+		public void G4LBoss_ABombCatchesOnlyTheSmallBulletsInItsReach_EachOnce()
+		{
+			// The G4L boss's ring with its small bullets; the defence field's sweep as above.
+			f.RunFrames(1);
+			var wave = new G4LB4_3(1);
+			wave.Init();
+			var blt = (G4LB4_3Blt)typeof(G4LB4_3).GetField("blt", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wave);
+			var player = new Vector2(500, 400);
+			blt.P_Small1[0, 0] = player + new Vector2(20, -30);
+			blt.P_Small1[0, 1] = player + new Vector2(300, 300);
+
+			var sweep = typeof(G4LB4_3).GetMethod("Draw_Hp0_StormColl", BindingFlags.Instance | BindingFlags.NonPublic);
+			var caught = new List<Vector2>();
+			for (int frame = 0; frame < 2; frame++) sweep.Invoke(wave, new object[] { player, Game1.Storm_Small, caught });
+
+			Assert.Equal(new[] { true, false }, new[] { blt.p_Small1_Storm[0, 0], blt.p_Small1_Storm[0, 1] });
 			Assert.Single(caught);
 		}
 
