@@ -63,6 +63,7 @@ namespace RalriNix.Tests
 		{
 			// Stage 4's first wave of the boss 1 part, Normal: a ring of eight released one by one;
 			// stage 3's W21 of the third difficulty: six groups, each released after the one before.
+			f.RunFrames(1);
 			Assert.True(f.RunUntil(() => FPS_Static.Fps > 30, 120));	// the frame time, measured over the game's first second
 			var w = new RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1.W01(Hp.G4_031, Spd.E0270, 0.32f, Score.S00500);
 			var l = new RalriNix._10_Play.G3.Wave.Wave_3L._1Eny1.W21(Hp.G3_080, Spd.E0270, 0.22f, Score.S00500);
