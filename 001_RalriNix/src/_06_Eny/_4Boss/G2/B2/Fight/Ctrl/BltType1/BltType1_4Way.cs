@@ -53,10 +53,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType1 {
 			if  ( isHp0_StormDeadCount >= IsHp0_StormDeadCount_Lmt ) IsOver = true;
 		}
 
-		Vector2 stormCentre;
-
 		void Draw_Hp0_StormColl( Vector2 _pos , float _dist , List<Vector2> _listP ){
-			stormCentre = _pos;
 			if ( blt == null ) return;
 			// Only m1's arrays are checked, so m2 to m4 must be built with the same grid sizes and
 			// a ptp array.
@@ -69,36 +66,36 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType1 {
 			for ( int a = 0 ; a < blt.m1.Poss1.GetLength(0) ; a ++ ){
 				for ( int b = 0 ; b < blt.m1.Poss1.GetLength(1) ; b ++ ){
 					Vector2 p = blt.m1.Poss1[a,b];
-					Draw_Hp0_StormColl_Sub1( blt.m1.Poss1[a,b] , _dist , ref _listP , ref blt.m1.IsStorm1[a,b] );
-					Draw_Hp0_StormColl_Sub1( blt.m2.Poss1[a,b] , _dist , ref _listP , ref blt.m2.IsStorm1[a,b] );
-					Draw_Hp0_StormColl_Sub1( blt.m3.Poss1[a,b] , _dist , ref _listP , ref blt.m3.IsStorm1[a,b] );
-					Draw_Hp0_StormColl_Sub1( blt.m4.Poss1[a,b] , _dist , ref _listP , ref blt.m4.IsStorm1[a,b] );
+					Draw_Hp0_StormColl_Sub1( blt.m1.Poss1[a,b] , _pos , _dist , ref _listP , ref blt.m1.IsStorm1[a,b] );
+					Draw_Hp0_StormColl_Sub1( blt.m2.Poss1[a,b] , _pos , _dist , ref _listP , ref blt.m2.IsStorm1[a,b] );
+					Draw_Hp0_StormColl_Sub1( blt.m3.Poss1[a,b] , _pos , _dist , ref _listP , ref blt.m3.IsStorm1[a,b] );
+					Draw_Hp0_StormColl_Sub1( blt.m4.Poss1[a,b] , _pos , _dist , ref _listP , ref blt.m4.IsStorm1[a,b] );
 				}
 			}
 			for ( int a = 0 ; a < blt.m1.Poss2.GetLength(0) ; a ++ ){
 				for ( int b = 0 ; b < blt.m1.Poss2.GetLength(1) ; b ++ ){
 					Vector2 p = blt.m1.Poss2[a,b];
-					Draw_Hp0_StormColl_Sub1( blt.m1.Poss2[a,b] , _dist , ref _listP , ref blt.m1.IsStorm2[a,b] );
-					Draw_Hp0_StormColl_Sub1( blt.m2.Poss2[a,b] , _dist , ref _listP , ref blt.m2.IsStorm2[a,b] );
-					Draw_Hp0_StormColl_Sub1( blt.m3.Poss2[a,b] , _dist , ref _listP , ref blt.m3.IsStorm2[a,b] );
-					Draw_Hp0_StormColl_Sub1( blt.m4.Poss2[a,b] , _dist , ref _listP , ref blt.m4.IsStorm2[a,b] );
+					Draw_Hp0_StormColl_Sub1( blt.m1.Poss2[a,b] , _pos , _dist , ref _listP , ref blt.m1.IsStorm2[a,b] );
+					Draw_Hp0_StormColl_Sub1( blt.m2.Poss2[a,b] , _pos , _dist , ref _listP , ref blt.m2.IsStorm2[a,b] );
+					Draw_Hp0_StormColl_Sub1( blt.m3.Poss2[a,b] , _pos , _dist , ref _listP , ref blt.m3.IsStorm2[a,b] );
+					Draw_Hp0_StormColl_Sub1( blt.m4.Poss2[a,b] , _pos , _dist , ref _listP , ref blt.m4.IsStorm2[a,b] );
 					// The move test looks only at m1's follower, and m2 to m4 followers are swept
 					// on the same condition, so their ptp cells must not be null whenever m1's is
 					// set.
 					if ( blt.m1.ptp != null ) if ( blt.m1.ptp[a,b] != null ) if ( blt.m1.ptp[a,b].BgPos != blt.m1.ptp[a,b].RealPos ){
-						Draw_Hp0_StormColl_Sub1( blt.m1.ptp[a,b].RealPos , _dist , ref _listP , ref blt.m1.IsStorm3[a,b] );
-						Draw_Hp0_StormColl_Sub1( blt.m2.ptp[a,b].RealPos , _dist , ref _listP , ref blt.m2.IsStorm3[a,b] );
-						Draw_Hp0_StormColl_Sub1( blt.m3.ptp[a,b].RealPos , _dist , ref _listP , ref blt.m3.IsStorm3[a,b] );
-						Draw_Hp0_StormColl_Sub1( blt.m4.ptp[a,b].RealPos , _dist , ref _listP , ref blt.m4.IsStorm3[a,b] );
+						Draw_Hp0_StormColl_Sub1( blt.m1.ptp[a,b].RealPos , _pos , _dist , ref _listP , ref blt.m1.IsStorm3[a,b] );
+						Draw_Hp0_StormColl_Sub1( blt.m2.ptp[a,b].RealPos , _pos , _dist , ref _listP , ref blt.m2.IsStorm3[a,b] );
+						Draw_Hp0_StormColl_Sub1( blt.m3.ptp[a,b].RealPos , _pos , _dist , ref _listP , ref blt.m3.IsStorm3[a,b] );
+						Draw_Hp0_StormColl_Sub1( blt.m4.ptp[a,b].RealPos , _pos , _dist , ref _listP , ref blt.m4.IsStorm3[a,b] );
 					}
 				}
 			}
 		}
 
-		void Draw_Hp0_StormColl_Sub1( Vector2 _pos , float _dist , ref List<Vector2> _listP , ref bool _IsStorm ){
+		void Draw_Hp0_StormColl_Sub1( Vector2 _pos , Vector2 _centre , float _dist , ref List<Vector2> _listP , ref bool _IsStorm ){
 			if ( _pos.X != 9999 ){
-				distX = MathHelper.Distance(_pos.X, stormCentre.X);
-				distY = MathHelper.Distance(_pos.Y, stormCentre.Y);
+				distX = MathHelper.Distance(_pos.X, _centre.X);
+				distY = MathHelper.Distance(_pos.Y, _centre.Y);
 				if ( ! _IsStorm && AldeRen.IsOutScr.IsInStorm( distX , distY , _dist ) ){
 					_listP.Add( _pos );
 					_IsStorm = true;
