@@ -14,6 +14,18 @@ namespace RalriNix.Tests
 		readonly GameFixture f;
 		public BossTests(GameFixture fixture) { f = fixture; }
 
+		/// <summary>
+		/// Two frames of the defence field's sweep on the pattern, centred on the player with
+		/// Storm_Small as its reach; returns the bullets it caught.
+		/// </summary>
+		static List<Vector2> TwoBombFrames(object wave, Vector2 player)
+		{
+			var sweep = wave.GetType().GetMethod("Draw_Hp0_StormColl", BindingFlags.Instance | BindingFlags.NonPublic);
+			var caught = new List<Vector2>();
+			for (int frame = 0; frame < 2; frame++) sweep.Invoke(wave, new object[] { player, Game1.Storm_Small, caught });
+			return caught;
+		}
+
 		[Fact]
 		public void G2Boss2_ABombCatchesOnlyTheBulletsInItsReach_EachOnce()
 		{
@@ -28,9 +40,7 @@ namespace RalriNix.Tests
 			m.Pos[1] = player - new Vector2(300, 300);
 			m.Pos[2] = player + new Vector2(300, 300);
 
-			var sweep = typeof(BltType6_1).GetMethod("Draw_Hp0_StormColl", BindingFlags.Instance | BindingFlags.NonPublic);
-			var caught = new List<Vector2>();
-			for (int frame = 0; frame < 2; frame++) sweep.Invoke(wave, new object[] { player, Game1.Storm_Small, caught });
+			var caught = TwoBombFrames(wave, player);
 
 			Assert.Equal(new[] { true, false, false }, new[] { m.IsStorm[0], m.IsStorm[1], m.IsStorm[2] });
 			Assert.Single(caught);
@@ -48,9 +58,7 @@ namespace RalriNix.Tests
 			blt.P_Small1[0, 0] = player + new Vector2(20, -30);
 			blt.P_Small1[0, 1] = player + new Vector2(300, 300);
 
-			var sweep = typeof(G4LB4_3).GetMethod("Draw_Hp0_StormColl", BindingFlags.Instance | BindingFlags.NonPublic);
-			var caught = new List<Vector2>();
-			for (int frame = 0; frame < 2; frame++) sweep.Invoke(wave, new object[] { player, Game1.Storm_Small, caught });
+			var caught = TwoBombFrames(wave, player);
 
 			Assert.Equal(new[] { true, false }, new[] { blt.p_Small1_Storm[0, 0], blt.p_Small1_Storm[0, 1] });
 			Assert.Single(caught);
