@@ -145,11 +145,10 @@ namespace AldeRen
         {
             // Exact float equality means only these literal resolution values match; any other
             // width falls through to the 1.5 settings.
-            if (_resW == scrY06)
+            if (_resW == 0.6f)
             {
                 adj = adj_060;
-                // This branch uses scrY09 (0.9), which equals adj_060_CoverFire.
-                adj_CoverFire = scrY09;
+                adj_CoverFire = adj_060_CoverFire;
             }
             else if (_resW == 0.75f)
             {
