@@ -157,8 +157,8 @@ namespace AldeRen
             }
             else if (_resW == 1.00f)
             {
-                adj = 1.0f;
-                adj_CoverFire = 1.0f;
+                adj = adj_100;
+                adj_CoverFire = adj_100_CoverFire;
             }
             else if (_resW == 1.25f)
             {
