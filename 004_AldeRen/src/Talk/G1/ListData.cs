@@ -30,7 +30,7 @@ namespace AldeRen.Talk.G1
         {
             float d = _delay;
             // Each MTk is built with sn = 4, which matches the four columns of a dialogue row.
-            int sn = 4;
+            int sn = TKBase.c4;
             // One entry is added per language on every pass, so after the loop each Mx list has
             // TKBase.LanguageTypeCount items.
             for (int i = 0; i < TKBase.LanguageTypeCount; i++)

@@ -37,7 +37,7 @@ namespace AldeRen.Talk.G2
         {
             float delay = _delay;
             // Matches the four columns of each MLang row: speaker plus three text lines.
-            int line = 4;
+            int line = TKBase.c4;
 
             for (int i = 0; i < TKBase.LanguageTypeCount; i++)
             {
