@@ -275,7 +275,7 @@ namespace AldeRen.Ptp
 		{
 			return
 				Cir.c0360.ro
-				[	Math.Abs( Convert.ToInt32((System.Math.Atan2(_pBg.Y - _pEd.Y, _pBg.X - _pEd.X)) * 180.0 / 3.141592653589793238462643383279 )) ];
+				[	Math.Abs( Convert.ToInt32((System.Math.Atan2(_pBg.Y - _pEd.Y, _pBg.X - _pEd.X)) * 180.0 / Math.PI )) ];
 		}
     }
 }
