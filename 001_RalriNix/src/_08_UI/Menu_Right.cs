@@ -382,7 +382,7 @@ namespace RalriNix._08_UI
             {
                 v2Temp.X = (350 + i * 25) * AldeRen.Res.W;
                 v2Temp.Y = 22 * AldeRen.Res.H;
-                Game1.Ctt.bombOut.DrawBig(v2Temp, Game1.sbMenuR, (float)ro_BombOut);
+                Game1.Ctt.bombOut.DrawBig(v2Temp, Game1.sbMenuR, ro_BombOut);
                 bombPtc[i].Draw(v2Temp, Game1.sbMenuR, false);
             }
         }

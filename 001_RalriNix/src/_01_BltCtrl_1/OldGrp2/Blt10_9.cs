@@ -45,7 +45,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
                 this.v2Pos1[i] = v2APos;
                 // The heading is fixed at launch, so a bullet keeps the direction the spiral had
                 // when it left; later rotation only affects new bullets.
-                this.fRo1[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes1] + ((float) AldeRen.Cir.c0360.ro[90]));
+                this.fRo1[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes1] + AldeRen.Cir.c0360.ro[90]);
                 this.intRo1[i] = (int) this.fRoTimes1;
             }
             // This arm scales by Cfg.ItvPlus while the other two use TElps, so its speed can
@@ -59,7 +59,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         private void MovBullet2(int i, Vector2 v2APos) {
             if (this.v2Pos2[i].X == 9999f) {
                 this.v2Pos2[i] = v2APos;
-                this.fRo2[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes2] + ((float) AldeRen.Cir.c0360.ro[90]));
+                this.fRo2[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes2] + AldeRen.Cir.c0360.ro[90]);
                 this.intRo2[i] = (int) this.fRoTimes2;
             }
             this.v2Pos2[i].X += AldeRen.Cir.c3600.x[this.intRo2[i]] * AldeRen.MovTimeHlp.TElps * 220f;
@@ -71,7 +71,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         private void MovBullet3(int i, Vector2 v2APos) {
             if (this.v2Pos3[i].X == 9999f) {
                 this.v2Pos3[i] = v2APos;
-                this.fRo3[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes3] + ((float) AldeRen.Cir.c0360.ro[90]));
+                this.fRo3[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes3] + AldeRen.Cir.c0360.ro[90]);
                 this.intRo3[i] = (int) this.fRoTimes3;
             }
             this.v2Pos3[i].X += AldeRen.Cir.c3600.x[this.intRo3[i]] * AldeRen.MovTimeHlp.TElps * 220f;

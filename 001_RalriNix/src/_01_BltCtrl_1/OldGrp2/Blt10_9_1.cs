@@ -56,7 +56,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         private void MovBullet1(int i, Vector2 v2APos) {
             if (this.v2Pos1[i].X == 9999f) {
                 this.v2Pos1[i] = v2APos;
-                this.fRo1[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes1] + ((float) AldeRen.Cir.c0360.ro[90]));
+                this.fRo1[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes1] + AldeRen.Cir.c0360.ro[90]);
                 this.intRo1[i] = (int) this.fRoTimes1;
             }
             // The off-screen test runs before the move, so a bullet drawn at its last on-screen
@@ -74,7 +74,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         private void MovBullet2(int i, Vector2 v2APos) {
             if (this.v2Pos2[i].X == 9999f) {
                 this.v2Pos2[i] = v2APos;
-                this.fRo2[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes2] + ((float) AldeRen.Cir.c0360.ro[90]));
+                this.fRo2[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes2] + AldeRen.Cir.c0360.ro[90]);
                 this.intRo2[i] = (int) this.fRoTimes2;
             }
             if (AldeRen.IsOutScr.Chk100(this.v2Pos2[i])) {
@@ -90,7 +90,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         private void MovBullet3(int i, Vector2 v2APos) {
             if (this.v2Pos3[i].X == 9999f) {
                 this.v2Pos3[i] = v2APos;
-                this.fRo3[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes3] + ((float) AldeRen.Cir.c0360.ro[90]));
+                this.fRo3[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes3] + AldeRen.Cir.c0360.ro[90]);
                 this.intRo3[i] = (int) this.fRoTimes3;
             }
             if (AldeRen.IsOutScr.Chk100(this.v2Pos3[i])) {
@@ -106,7 +106,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         private void MovBullet4(int i, Vector2 v2APos) {
             if (this.v2Pos4[i].X == 9999f) {
                 this.v2Pos4[i] = v2APos;
-                this.fRo4[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes4] + ((float) AldeRen.Cir.c0360.ro[90]));
+                this.fRo4[i] = -(AldeRen.Cir.c3600.ro[(int) this.fRoTimes4] + AldeRen.Cir.c0360.ro[90]);
                 this.intRo4[i] = (int) this.fRoTimes4;
             }
             if (AldeRen.IsOutScr.Chk100(this.v2Pos4[i])) {

@@ -73,7 +73,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             for (int i = 0; i < this.particleArrow.Length; i++) {
                 // The aim is recomputed every frame, but DrawLaser uses it only when it first
                 // creates a laser, so a laser keeps its launch angle.
-                this.floatRotation = (float) Math.Atan((double) ((this.particleArrow[i].Pos.X - ((float) Game1.Braver.PReal.X)) / (this.particleArrow[i].Pos.Y - ((float) Game1.Braver.PReal.Y))));
+                this.floatRotation = (float) Math.Atan((double) ((this.particleArrow[i].Pos.X - Game1.Braver.PReal.X) / (this.particleArrow[i].Pos.Y - Game1.Braver.PReal.Y)));
                 // The player's side in Y picks the laser's move direction, because the atan angle
                 // alone cannot tell up from down.
                 if ((Game1.Braver.PReal.Y - this.particleArrow[i].Pos.Y) < 0f) {

@@ -50,7 +50,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
                     }
                     this.v2BPos[i, j].X += AldeRen.Cir.c3600.x[this.intRanRo[i, j]] * this.fSpdPrm[i, j];
                     this.v2BPos[i, j].Y += AldeRen.Cir.c3600.y[this.intRanRo[i, j]] * this.fSpdPrm[i, j];
-                    this.fTempRo = -(AldeRen.Cir.c3600.ro[this.intRanRo[i, j]] + ((float) AldeRen.Cir.c0360.ro[90]));
+                    this.fTempRo = -(AldeRen.Cir.c3600.ro[this.intRanRo[i, j]] + AldeRen.Cir.c0360.ro[90]);
                     this.DrawBullet(this.v2BPos[i, j], this.fTempRo);
                 }
             }

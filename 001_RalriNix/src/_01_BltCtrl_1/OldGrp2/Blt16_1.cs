@@ -67,7 +67,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             // they fly.
             this.Pos1[_BG, _B].X += (AldeRen.Cir.c3600.x[this.tempRo] * this.fTimes[_BG, _B]) * MovTimeHlp.TElps;
             this.Pos1[_BG, _B].Y += (AldeRen.Cir.c3600.y[this.tempRo] * this.fTimes[_BG, _B]) * MovTimeHlp.TElps;
-            this.fTempRo = -(AldeRen.Cir.c3600.ro[this.tempRo] + ((float) AldeRen.Cir.c0360.ro[90]));
+            this.fTempRo = -(AldeRen.Cir.c3600.ro[this.tempRo] + AldeRen.Cir.c0360.ro[90]);
             Game1.Ctt.c.draw菱形紫(this.Pos1[_BG, _B], this.fTempRo, Game1.sbBltA);
             Game1.coll._04x04_ForBraver(this.Pos1[_BG, _B]);
         }
@@ -89,7 +89,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             }
             this.Pos2[_BG, _B].X += (AldeRen.Cir.c3600.x[this.tempRo] * this.fTimes[_BG, _B]) * MovTimeHlp.TElps;
             this.Pos2[_BG, _B].Y += (AldeRen.Cir.c3600.y[this.tempRo] * this.fTimes[_BG, _B]) * MovTimeHlp.TElps;
-            this.fTempRo = -(AldeRen.Cir.c3600.ro[this.tempRo] + ((float) AldeRen.Cir.c0360.ro[90]));
+            this.fTempRo = -(AldeRen.Cir.c3600.ro[this.tempRo] + AldeRen.Cir.c0360.ro[90]);
             Game1.Ctt.c.draw菱形紫(this.Pos2[_BG, _B], this.fTempRo, Game1.sbBltA);
             Game1.coll._04x04_ForBraver(this.Pos2[_BG, _B]);
         }

@@ -54,8 +54,8 @@ namespace RalriNix._01_BltCtrl_1.OldGrp1.Grp02
         {
           v2Pos1[i, j].X = 9999F;
           isNeedDraw1[i, j] = true;
-          v2RanAmend[i, j].X = (float)AldeRen.RanHlp.Flt(-3F, 3F) * AldeRen.Res.W;
-          v2RanAmend[i, j].Y = (float)AldeRen.RanHlp.Flt(-3F, 3F) * AldeRen.Res.W;
+          v2RanAmend[i, j].X = AldeRen.RanHlp.Flt(-3F, 3F) * AldeRen.Res.W;
+          v2RanAmend[i, j].Y = AldeRen.RanHlp.Flt(-3F, 3F) * AldeRen.Res.W;
         }
       }
     }

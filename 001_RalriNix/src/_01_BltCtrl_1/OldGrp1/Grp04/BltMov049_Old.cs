@@ -49,7 +49,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp1.Grp04
           // 9999 marks a facing angle that has not been computed; it is set once on the first
           // move.
           fRo[i, j] = 9999F;
-          fRanSpdPrm[i, j] = (float)AldeRen.RanHlp.Flt(4.8F, 5.3F) * AldeRen.Res.W;
+          fRanSpdPrm[i, j] = AldeRen.RanHlp.Flt(4.8F, 5.3F) * AldeRen.Res.W;
           isNeedDraw1[i, j] = true;
         }
       }
