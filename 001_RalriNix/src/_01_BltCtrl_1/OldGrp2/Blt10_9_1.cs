@@ -14,22 +14,22 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         private float fRoTimes2;
         private float fRoTimes3;
         private float fRoTimes4;
-        private Vector2[] v2Pos1 = new Vector2[150];
-        private float[] fRo1 = new float[150];
-        private int[] intRo1 = new int[150];
-        private bool[] isNeedDraw1 = new bool[150];
-        private Vector2[] v2Pos2 = new Vector2[150];
-        private float[] fRo2 = new float[150];
-        private int[] intRo2 = new int[150];
-        private bool[] isNeedDraw2 = new bool[150];
-        private Vector2[] v2Pos3 = new Vector2[150];
-        private float[] fRo3 = new float[150];
-        private int[] intRo3 = new int[150];
-        private bool[] isNeedDraw3 = new bool[150];
-        private Vector2[] v2Pos4 = new Vector2[150];
-        private float[] fRo4 = new float[150];
-        private int[] intRo4 = new int[150];
-        private bool[] isNeedDraw4 = new bool[150];
+        private Vector2[] v2Pos1 = new Vector2[intBNum];
+        private float[] fRo1 = new float[intBNum];
+        private int[] intRo1 = new int[intBNum];
+        private bool[] isNeedDraw1 = new bool[intBNum];
+        private Vector2[] v2Pos2 = new Vector2[intBNum];
+        private float[] fRo2 = new float[intBNum];
+        private int[] intRo2 = new int[intBNum];
+        private bool[] isNeedDraw2 = new bool[intBNum];
+        private Vector2[] v2Pos3 = new Vector2[intBNum];
+        private float[] fRo3 = new float[intBNum];
+        private int[] intRo3 = new int[intBNum];
+        private bool[] isNeedDraw3 = new bool[intBNum];
+        private Vector2[] v2Pos4 = new Vector2[intBNum];
+        private float[] fRo4 = new float[intBNum];
+        private int[] intRo4 = new int[intBNum];
+        private bool[] isNeedDraw4 = new bool[intBNum];
 
         public void Init() {
             base.BaseInit();
@@ -39,7 +39,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             this.fRoTimes2 = 900f;
             this.fRoTimes3 = 1800f;
             this.fRoTimes4 = 2700f;
-            for (int i = 0; i < 150; i++) {
+            for (int i = 0; i < intBNum; i++) {
                 this.v2Pos1[i] = new Vector2(9999f, 9999f);
                 this.v2Pos2[i] = new Vector2(9999f, 9999f);
                 this.v2Pos3[i] = new Vector2(9999f, 9999f);
@@ -64,8 +64,8 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             if (AldeRen.IsOutScr.Chk100(this.v2Pos1[i])) {
                 this.isNeedDraw1[i] = false;
             } else {
-                this.v2Pos1[i].X += AldeRen.Cir.c3600.x[this.intRo1[i]] * AldeRen.MovTimeHlp.TElps * 210f;
-                this.v2Pos1[i].Y += AldeRen.Cir.c3600.y[this.intRo1[i]] * AldeRen.MovTimeHlp.TElps * 210f;
+                this.v2Pos1[i].X += AldeRen.Cir.c3600.x[this.intRo1[i]] * AldeRen.MovTimeHlp.TElps * intSpd;
+                this.v2Pos1[i].Y += AldeRen.Cir.c3600.y[this.intRo1[i]] * AldeRen.MovTimeHlp.TElps * intSpd;
                 Game1.Ctt.cShot.DrawBig红(this.v2Pos1[i], Game1.sbBltA);
                 Game1.coll._04x04_ForBraver(this.v2Pos1[i]);
             }
@@ -80,8 +80,8 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             if (AldeRen.IsOutScr.Chk100(this.v2Pos2[i])) {
                 this.isNeedDraw2[i] = false;
             } else {
-                this.v2Pos2[i].X += AldeRen.Cir.c3600.x[this.intRo2[i]] * AldeRen.MovTimeHlp.TElps * 210f;
-                this.v2Pos2[i].Y += AldeRen.Cir.c3600.y[this.intRo2[i]] * AldeRen.MovTimeHlp.TElps * 210f;
+                this.v2Pos2[i].X += AldeRen.Cir.c3600.x[this.intRo2[i]] * AldeRen.MovTimeHlp.TElps * intSpd;
+                this.v2Pos2[i].Y += AldeRen.Cir.c3600.y[this.intRo2[i]] * AldeRen.MovTimeHlp.TElps * intSpd;
                 Game1.Ctt.cShot.DrawBig红(this.v2Pos2[i], Game1.sbBltA);
                 Game1.coll._04x04_ForBraver(this.v2Pos2[i]);
             }
@@ -96,8 +96,8 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             if (AldeRen.IsOutScr.Chk100(this.v2Pos3[i])) {
                 this.isNeedDraw3[i] = false;
             } else {
-                this.v2Pos3[i].X += AldeRen.Cir.c3600.x[this.intRo3[i]] * AldeRen.MovTimeHlp.TElps * 210f;
-                this.v2Pos3[i].Y += AldeRen.Cir.c3600.y[this.intRo3[i]] * AldeRen.MovTimeHlp.TElps * 210f;
+                this.v2Pos3[i].X += AldeRen.Cir.c3600.x[this.intRo3[i]] * AldeRen.MovTimeHlp.TElps * intSpd;
+                this.v2Pos3[i].Y += AldeRen.Cir.c3600.y[this.intRo3[i]] * AldeRen.MovTimeHlp.TElps * intSpd;
                 Game1.Ctt.cShot.DrawBig红(this.v2Pos3[i], Game1.sbBltA);
                 Game1.coll._04x04_ForBraver(this.v2Pos3[i]);
             }
@@ -112,8 +112,8 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             if (AldeRen.IsOutScr.Chk100(this.v2Pos4[i])) {
                 this.isNeedDraw4[i] = false;
             } else {
-                this.v2Pos4[i].X += AldeRen.Cir.c3600.x[this.intRo4[i]] * AldeRen.MovTimeHlp.TElps * 210f;
-                this.v2Pos4[i].Y += AldeRen.Cir.c3600.y[this.intRo4[i]] * AldeRen.MovTimeHlp.TElps * 210f;
+                this.v2Pos4[i].X += AldeRen.Cir.c3600.x[this.intRo4[i]] * AldeRen.MovTimeHlp.TElps * intSpd;
+                this.v2Pos4[i].Y += AldeRen.Cir.c3600.y[this.intRo4[i]] * AldeRen.MovTimeHlp.TElps * intSpd;
                 Game1.Ctt.cShot.DrawBig红(this.v2Pos4[i], Game1.sbBltA);
                 Game1.coll._04x04_ForBraver(this.v2Pos4[i]);
             }
@@ -138,27 +138,27 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
                     base.fTimes += AldeRen.MovTimeHlp.TElps * 10f;
                     // Rotation here is scaled by ItvPlus / Res.W rather than TElps, unlike the
                     // launch clock just above.
-                    this.fRoTimes1 += (Cfg.ItvPlus / AldeRen.Res.W) * 500f;
+                    this.fRoTimes1 += (Cfg.ItvPlus / AldeRen.Res.W) * intRoSpd;
                     if (this.fRoTimes1 > 3599f) {
                         this.fRoTimes1 = 0f;
                     }
-                    this.fRoTimes2 += (Cfg.ItvPlus / AldeRen.Res.W) * 500f;
+                    this.fRoTimes2 += (Cfg.ItvPlus / AldeRen.Res.W) * intRoSpd;
                     if (this.fRoTimes2 > 3599f) {
                         this.fRoTimes2 = 0f;
                     }
-                    this.fRoTimes3 += (Cfg.ItvPlus / AldeRen.Res.W) * 500f;
+                    this.fRoTimes3 += (Cfg.ItvPlus / AldeRen.Res.W) * intRoSpd;
                     if (this.fRoTimes3 > 3599f) {
                         this.fRoTimes3 = 0f;
                     }
-                    this.fRoTimes4 += (Cfg.ItvPlus / AldeRen.Res.W) * 500f;
+                    this.fRoTimes4 += (Cfg.ItvPlus / AldeRen.Res.W) * intRoSpd;
                     if (this.fRoTimes4 > 3599f) {
                         this.fRoTimes4 = 0f;
                     }
                 }
-                for (int i = 0; i < 150; i++) {
+                for (int i = 0; i < intBNum; i++) {
                     // With a gap of 2.9 and fTimes growing 10 per second, one bullet per arm
                     // leaves about every 0.29 s, so the last slot starts near 43 s.
-                    if (base.fTimes > (i * 2.9f)) {
+                    if (base.fTimes > (i * itv)) {
                         if (this.isNeedDraw1[i]) {
                             this.MovBullet1(i, v2APos);
                         }

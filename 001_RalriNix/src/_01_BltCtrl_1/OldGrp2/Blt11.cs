@@ -29,7 +29,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         private float fLaserLengthPrm = 0.7f;
         private float fLaserMovSpdPrm = 60f;
         private float floatRotation = 0f;
-        private Color[] colorLaser = new Color[50];
+        private Color[] colorLaser = new Color[ptcCount];
         private Vector2 tempArrowPos = new Vector2();
         private Random ran = new Random();
 
@@ -43,7 +43,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             for (int i = 0; i < this.particleArrow.Length; i++) {
                 this.particleArrow[i] = new Ptc2D(new Vector2((float) (240 + this.intInitPos[i]), 90f), this.ran.Next(360) / fRadianToAngle);
             }
-            for (int j = 0; j < 50; j++) {
+            for (int j = 0; j < ptcCount; j++) {
                 // Brightness fades along the laser: dot 0 gets 255, dot 10 gets 255 / 8 = 31.
                 // Green is num * 3 cast to byte, so it wraps once num passes 85.
                 byte num = (byte) (255f / ((j * this.fLaserLengthPrm) + 1f));
@@ -133,9 +133,9 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
 
         private void DrawLaser(float floatRotation, int intParticle2DLaserGroup, int intDirection) {
             if (this.particle2DLaser[intParticle2DLaserGroup] == null) {
-                this.particle2DLaser[intParticle2DLaserGroup] = new Ptc2D_Laser(this.particleArrow[intParticle2DLaserGroup].Pos.X, this.particleArrow[intParticle2DLaserGroup].Pos.Y, floatRotation, 50);
+                this.particle2DLaser[intParticle2DLaserGroup] = new Ptc2D_Laser(this.particleArrow[intParticle2DLaserGroup].Pos.X, this.particleArrow[intParticle2DLaserGroup].Pos.Y, floatRotation, ptcCount);
             }
-            for (int i = 0; i < 50; i++) {
+            for (int i = 0; i < ptcCount; i++) {
                 Game1.Ctt.cShot.DrawBig紫(this.particle2DLaser[intParticle2DLaserGroup].Pos[i], Game1.sbBltA);
             }
             if (intDirection == 1) {

@@ -11,17 +11,17 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         private const int intInterval = 20;
         private const int intBGNum = 100;
         private const int intBNum = 10;
-        private float[] fTimes = new float[100];
-        private Vector2[,] v2RanPosAmend = new Vector2[100, 10];
-        private Vector2[,] v2BPos = new Vector2[100, 10];
-        private int[,] intRanRo = new int[100, 10];
-        private float[,] fSpdPrm = new float[100, 10];
+        private float[] fTimes = new float[intBGNum];
+        private Vector2[,] v2RanPosAmend = new Vector2[intBGNum, intBNum];
+        private Vector2[,] v2BPos = new Vector2[intBGNum, intBNum];
+        private int[,] intRanRo = new int[intBGNum, intBNum];
+        private float[,] fSpdPrm = new float[intBGNum, intBNum];
         private float fTempRo;
 
         public void Init() {
-            for (int i = 0; i < 100; i++) {
+            for (int i = 0; i < intBGNum; i++) {
                 this.fTimes[i] = 0f;
-                for (int j = 0; j < 10; j++) {
+                for (int j = 0; j < intBNum; j++) {
                     this.v2BPos[i, j].X = 9999f;
                     // Headings come from 0..30 or 3569..3599 on the 3600-step table, a spread of
                     // about 3 degrees either side of step 0.
@@ -43,7 +43,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             // Once the first bullet of a group passes y = 550 the whole group stops updating and
             // is no longer drawn.
             if (this.v2BPos[i, 0].Y <= 550f) {
-                for (int j = 0; j < 10; j++) {
+                for (int j = 0; j < intBNum; j++) {
                     if (this.v2BPos[i, j].X == 9999f) {
                         this.v2BPos[i, j].X = Game1.BossPtc.FBossPosX + this.v2RanPosAmend[i, j].X;
                         this.v2BPos[i, j].Y = Game1.BossPtc.FBossPosY + this.v2RanPosAmend[i, j].Y;
@@ -57,7 +57,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         }
 
         public void Draw() {
-            for (int i = 0; i < 100; i++) {
+            for (int i = 0; i < intBGNum; i++) {
                 // Only group 0's clock sets the timing: group i starts once fTimes[0] reaches 2i,
                 // which is one group per second.
                 if (this.fTimes[0] >= (i * 2)) {

@@ -19,13 +19,13 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         private const int BGNum = 60;
         private const int BNum = 50;
         private const int perRadius = 60;
-        private float[,] fTimes = new float[60, 50];
-        private float[,] fRo1 = new float[60, 50];
-        public Vector2[,] Pos1 = new Vector2[60, 50];
-        public bool[,] IsStorm1 = new bool[60, 50];
-        private float[,] fRo2 = new float[60, 50];
-        public Vector2[,] Pos2 = new Vector2[60, 50];
-        public bool[,] IsStorm2 = new bool[60, 50];
+        private float[,] fTimes = new float[BGNum, BNum];
+        private float[,] fRo1 = new float[BGNum, BNum];
+        public Vector2[,] Pos1 = new Vector2[BGNum, BNum];
+        public bool[,] IsStorm1 = new bool[BGNum, BNum];
+        private float[,] fRo2 = new float[BGNum, BNum];
+        public Vector2[,] Pos2 = new Vector2[BGNum, BNum];
+        public bool[,] IsStorm2 = new bool[BGNum, BNum];
         private int tempRo;
         private float fTempRo;
 
@@ -33,10 +33,10 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
             this.IsOver = false;
             this.IsNextWave = false;
             this.IsNextWave_Time = 0f;
-            this.IsStorm1 = new bool[60, 50];
-            this.IsStorm2 = new bool[60, 50];
-            for (int i = 0; i < 60; i++) {
-                for (int j = 0; j < 50; j++) {
+            this.IsStorm1 = new bool[BGNum, BNum];
+            this.IsStorm2 = new bool[BGNum, BNum];
+            for (int i = 0; i < BGNum; i++) {
+                for (int j = 0; j < BNum; j++) {
                     this.fTimes[i, j] = 0f;
                     // i * 60 spreads the 60 arms evenly over the 3600-step circle, one every 6
                     // degrees.
@@ -49,7 +49,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         }
 
         private void DrawBlt1(Vector2 _pos, int _BG, int _B) {
-            this.fRo1[_BG, _B] += MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * 300f;
+            this.fRo1[_BG, _B] += MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * spdRoPrm;
             if (this.fRo1[_BG, _B] >= 3600f) {
                 this.fRo1[_BG, _B] = 0f;
             }
@@ -73,7 +73,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
         }
 
         private void DrawBlt2(Vector2 _pos, int _BG, int _B) {
-            this.fRo2[_BG, _B] -= MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * 300f;
+            this.fRo2[_BG, _B] -= MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * spdRoPrm;
             if (this.fRo2[_BG, _B] <= 0f) {
                 // The counter-turning set wraps from zero or below back to 3600, which the next
                 // check then turns into index 0.
@@ -96,14 +96,14 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
 
         public void Draw(Vector2 _pos, bool _isHp0) {
             if (!this.IsOver) {
-                for (int i = 0; i < 60; i++) {
-                    for (int j = 0; j < 50; j++) {
+                for (int i = 0; i < BGNum; i++) {
+                    for (int j = 0; j < BNum; j++) {
                         // Only column 0 of each arm sets the timing: bullet j starts once it
                         // reaches 8j, about every 0.026 s at 310 per second if ItvPlus / Res.W
                         // tracks frame time.
-                        if (this.fTimes[i, 0] >= (j * 8f)) {
+                        if (this.fTimes[i, 0] >= (j * itv)) {
                             if (!_isHp0) {
-                                this.fTimes[i, j] += (Cfg.ItvPlus / Res.W) * 310f;
+                                this.fTimes[i, j] += (Cfg.ItvPlus / Res.W) * spdPrm;
                             }
                             if (!this.IsStorm1[i, j]) {
                                 this.DrawBlt1(_pos, i, j);
@@ -118,7 +118,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2 {
                 // first frame it is set, and IsOver does not wait for it.
                 if ((this.Pos1 != null) && (this.Pos1[0, 0].X != 9999f)) {
                     this.IsNextWave_Time += MovTimeHlp.TElps;
-                    if (this.IsNextWave_Time > 3f) {
+                    if (this.IsNextWave_Time > IsNextWave_TimeLmt) {
                         this.IsNextWave = true;
                     }
                 }

@@ -16,14 +16,14 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
         /// <summary>
         /// Arrays are sized [BGNum, BNum]; those constants must stay 60 and 100 to match them.
         /// </summary>
-        private float[,] fTimes1 = new float[60, 100];
-        private float[,] fRo1 = new float[60, 100];
-        public Vector2[,] Pos1 = new Vector2[60, 100];
-        private Vector2[,] v2PosAmend1 = new Vector2[60, 100];
-        private float[,] fTimes2 = new float[60, 100];
-        private float[,] fRo2 = new float[60, 100];
-        private Vector2[,] Pos2 = new Vector2[60, 100];
-        private Vector2[,] v2PosAmend2 = new Vector2[60, 100];
+        private float[,] fTimes1 = new float[BGNum, BNum];
+        private float[,] fRo1 = new float[BGNum, BNum];
+        public Vector2[,] Pos1 = new Vector2[BGNum, BNum];
+        private Vector2[,] v2PosAmend1 = new Vector2[BGNum, BNum];
+        private float[,] fTimes2 = new float[BGNum, BNum];
+        private float[,] fRo2 = new float[BGNum, BNum];
+        private Vector2[,] Pos2 = new Vector2[BGNum, BNum];
+        private Vector2[,] v2PosAmend2 = new Vector2[BGNum, BNum];
         
         private const float itv = 0.8f;
         private const float spdPrm = 37f; 
@@ -89,7 +89,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
 
         private void DrawBullets1(int _BG, int _B)
         {
-            fRo1[_BG, _B] += MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * 420; 
+            fRo1[_BG, _B] += MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * spdRoPrm; 
             // Keeps the angle in 0 to 3599; the rounding below can still give 3600, which is
             // folded back to 0 so the table index stays in range.
             if (fRo1[_BG, _B] >= 3600) fRo1[_BG, _B] = 0;
@@ -113,7 +113,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
 
         private void DrawBullets2(int _BG, int _B)
         {
-            fRo2[_BG, _B] -= MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * 420;
+            fRo2[_BG, _B] -= MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * spdRoPrm;
             // The reverse spin wraps at or below 0 to 3600, which the next check then maps to
             // index 0.
             if (fRo2[_BG, _B] <= 0)

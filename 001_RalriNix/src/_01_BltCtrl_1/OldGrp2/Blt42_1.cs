@@ -12,8 +12,8 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
         private const int intBNum = 5;
         private const float itv = 0.5f;
         private const int intSpd = 145;
-        private Vector2[,] v2BPosLeft = new Vector2[intBGNum, 5];
-        private Vector2[,] v2BPosRight = new Vector2[intBGNum, 5];
+        private Vector2[,] v2BPosLeft = new Vector2[intBGNum, intBNum];
+        private Vector2[,] v2BPosRight = new Vector2[intBGNum, intBNum];
         private bool[] isNeedDraw = new bool[intBGNum];
         public void Init()
         {
@@ -21,7 +21,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             for (int i = 0; i < intBGNum; i++)
             {
                 isNeedDraw[i] = true;
-                for (int j = 0; j < 5; j++)
+                for (int j = 0; j < intBNum; j++)
                 {
                     v2BPosLeft[i, j].X = 9999;
                     v2BPosRight[i, j].X = 9999;
@@ -46,7 +46,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
         }
         private void drawBullets(int i, Vector2 v2BossPos)
         {
-            for (int j = 0; j < 5; j++)
+            for (int j = 0; j < intBNum; j++)
             {
                 if (v2BPosLeft[i, j].X == 9999)
                 {

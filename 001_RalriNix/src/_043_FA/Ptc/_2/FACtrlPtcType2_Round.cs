@@ -36,7 +36,7 @@ namespace RalriNix._043_FA.Ptc._2
             {
                 for (int i = 0; i < this.pAmend.Length; i++)
                 {
-                    this.pAmend[i] = new Vector2((float) RanHlp.Int(-17, 0x11), (float) RanHlp.Int(-17, 0x11)) * Res.W;
+                    this.pAmend[i] = new Vector2((float) RanHlp.Int(-pAmendMax, pAmendMax), (float) RanHlp.Int(-pAmendMax, pAmendMax)) * Res.W;
                 }
             }
         }
@@ -92,9 +92,9 @@ namespace RalriNix._043_FA.Ptc._2
                 {
                     // Each particle is drawn twice before it moves, so the first frame shows the
                     // ring at its starting radius.
-                    Game1.Ctt.cPtc.DrawR(this.ptp[k].RealPos, 0.7f * Res.W, Game1.sbBltA);
-                    Game1.Ctt.cPtc.DrawR(this.ptp[k].RealPos, 0.7f * Res.W, Game1.sbBltA);
-                    this.ptp[k].Update_Q(2f);
+                    Game1.Ctt.cPtc.DrawR(this.ptp[k].RealPos, scale * Res.W, Game1.sbBltA);
+                    Game1.Ctt.cPtc.DrawR(this.ptp[k].RealPos, scale * Res.W, Game1.sbBltA);
+                    this.ptp[k].Update_Q(spd);
                 }
                 // Only the first particle is checked. The others are assumed to arrive at the same
                 // time, since they all move at the same speed over the same distance.

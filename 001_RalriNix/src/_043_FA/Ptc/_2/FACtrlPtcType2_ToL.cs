@@ -103,7 +103,7 @@ namespace RalriNix._043_FA.Ptc._2
                 // The timer counts only from the frame after spawning. After 0.05 seconds of
                 // MovTimeHlp.TElps it opens the next slot, and the next slot stays open even after
                 // this particle respawns.
-                if (this.time1 < 0.05f)
+                if (this.time1 < timeLmt)
                 {
                     this.time1 += MovTimeHlp.TElps;
                 }
@@ -113,7 +113,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp1.IsOver)
                 {
-                    this.ptp1.Update_Q(1f);
+                    this.ptp1.Update_Q(spd);
                 }
                 else
                 {
@@ -125,7 +125,7 @@ namespace RalriNix._043_FA.Ptc._2
                 // same frame.
                 if (this.ptp1 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp1.RealPos, 0.4f * Res.W, Game1.sbBltA);
+                    Game1.Ctt.cPtc.DrawR(this.ptp1.RealPos, scalePrm * Res.W, Game1.sbBltA);
                 }
             }
         }
@@ -143,7 +143,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time1 < 0.05f)
+                if (this.time1 < timeLmt)
                 {
                     this.time1 += MovTimeHlp.TElps;
                 }
@@ -153,7 +153,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp1.IsOver)
                 {
-                    this.ptp1.Update_Q(1f);
+                    this.ptp1.Update_Q(spd);
                 }
                 else
                 {
@@ -161,7 +161,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp1 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp1.RealPos, 0.4f * Res.W, _sb);
+                    Game1.Ctt.cPtc.DrawR(this.ptp1.RealPos, scalePrm * Res.W, _sb);
                 }
             }
         }
@@ -180,7 +180,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time2 < 0.05f)
+                if (this.time2 < timeLmt)
                 {
                     this.time2 += MovTimeHlp.TElps;
                 }
@@ -190,7 +190,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp2.IsOver)
                 {
-                    this.ptp2.Update_Q(1f);
+                    this.ptp2.Update_Q(spd);
                 }
                 else
                 {
@@ -198,7 +198,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp2 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp2.RealPos, 0.4f * Res.W, Game1.sbBltA);
+                    Game1.Ctt.cPtc.DrawR(this.ptp2.RealPos, scalePrm * Res.W, Game1.sbBltA);
                 }
             }
         }
@@ -216,7 +216,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time2 < 0.05f)
+                if (this.time2 < timeLmt)
                 {
                     this.time2 += MovTimeHlp.TElps;
                 }
@@ -226,7 +226,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp2.IsOver)
                 {
-                    this.ptp2.Update_Q(1f);
+                    this.ptp2.Update_Q(spd);
                 }
                 else
                 {
@@ -234,7 +234,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp2 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp2.RealPos, 0.4f * Res.W, _sb);
+                    Game1.Ctt.cPtc.DrawR(this.ptp2.RealPos, scalePrm * Res.W, _sb);
                 }
             }
         }
@@ -252,7 +252,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time3 < 0.05f)
+                if (this.time3 < timeLmt)
                 {
                     this.time3 += MovTimeHlp.TElps;
                 }
@@ -262,7 +262,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp3.IsOver)
                 {
-                    this.ptp3.Update_Q(1f);
+                    this.ptp3.Update_Q(spd);
                 }
                 else
                 {
@@ -270,7 +270,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp3 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp3.RealPos, 0.4f * Res.W, Game1.sbBltA);
+                    Game1.Ctt.cPtc.DrawR(this.ptp3.RealPos, scalePrm * Res.W, Game1.sbBltA);
                 }
             }
         }
@@ -288,7 +288,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time3 < 0.05f)
+                if (this.time3 < timeLmt)
                 {
                     this.time3 += MovTimeHlp.TElps;
                 }
@@ -298,7 +298,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp3.IsOver)
                 {
-                    this.ptp3.Update_Q(1f);
+                    this.ptp3.Update_Q(spd);
                 }
                 else
                 {
@@ -306,7 +306,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp3 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp3.RealPos, 0.4f * Res.W, _sb);
+                    Game1.Ctt.cPtc.DrawR(this.ptp3.RealPos, scalePrm * Res.W, _sb);
                 }
             }
         }
@@ -324,7 +324,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time4 < 0.05f)
+                if (this.time4 < timeLmt)
                 {
                     this.time4 += MovTimeHlp.TElps;
                 }
@@ -334,7 +334,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp4.IsOver)
                 {
-                    this.ptp4.Update_Q(1f);
+                    this.ptp4.Update_Q(spd);
                 }
                 else
                 {
@@ -342,7 +342,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp4 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp4.RealPos, 0.4f * Res.W, Game1.sbBltA);
+                    Game1.Ctt.cPtc.DrawR(this.ptp4.RealPos, scalePrm * Res.W, Game1.sbBltA);
                 }
             }
         }
@@ -360,7 +360,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time4 < 0.05f)
+                if (this.time4 < timeLmt)
                 {
                     this.time4 += MovTimeHlp.TElps;
                 }
@@ -370,7 +370,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp4.IsOver)
                 {
-                    this.ptp4.Update_Q(1f);
+                    this.ptp4.Update_Q(spd);
                 }
                 else
                 {
@@ -378,7 +378,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp4 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp4.RealPos, 0.4f * Res.W, _sb);
+                    Game1.Ctt.cPtc.DrawR(this.ptp4.RealPos, scalePrm * Res.W, _sb);
                 }
             }
         }
@@ -396,7 +396,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time5 < 0.05f)
+                if (this.time5 < timeLmt)
                 {
                     this.time5 += MovTimeHlp.TElps;
                 }
@@ -406,7 +406,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp5.IsOver)
                 {
-                    this.ptp5.Update_Q(1f);
+                    this.ptp5.Update_Q(spd);
                 }
                 else
                 {
@@ -414,7 +414,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp5 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp5.RealPos, 0.4f * Res.W, Game1.sbBltA);
+                    Game1.Ctt.cPtc.DrawR(this.ptp5.RealPos, scalePrm * Res.W, Game1.sbBltA);
                 }
             }
         }
@@ -432,7 +432,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time5 < 0.05f)
+                if (this.time5 < timeLmt)
                 {
                     this.time5 += MovTimeHlp.TElps;
                 }
@@ -442,7 +442,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp5.IsOver)
                 {
-                    this.ptp5.Update_Q(1f);
+                    this.ptp5.Update_Q(spd);
                 }
                 else
                 {
@@ -450,7 +450,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp5 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp5.RealPos, 0.4f * Res.W, _sb);
+                    Game1.Ctt.cPtc.DrawR(this.ptp5.RealPos, scalePrm * Res.W, _sb);
                 }
             }
         }
@@ -468,7 +468,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time6 < 0.05f)
+                if (this.time6 < timeLmt)
                 {
                     this.time6 += MovTimeHlp.TElps;
                 }
@@ -478,7 +478,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp6.IsOver)
                 {
-                    this.ptp6.Update_Q(1f);
+                    this.ptp6.Update_Q(spd);
                 }
                 else
                 {
@@ -486,7 +486,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp6 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp6.RealPos, 0.4f * Res.W, Game1.sbBltA);
+                    Game1.Ctt.cPtc.DrawR(this.ptp6.RealPos, scalePrm * Res.W, Game1.sbBltA);
                 }
             }
         }
@@ -504,7 +504,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time6 < 0.05f)
+                if (this.time6 < timeLmt)
                 {
                     this.time6 += MovTimeHlp.TElps;
                 }
@@ -514,7 +514,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp6.IsOver)
                 {
-                    this.ptp6.Update_Q(1f);
+                    this.ptp6.Update_Q(spd);
                 }
                 else
                 {
@@ -522,7 +522,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp6 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp6.RealPos, 0.4f * Res.W, _sb);
+                    Game1.Ctt.cPtc.DrawR(this.ptp6.RealPos, scalePrm * Res.W, _sb);
                 }
             }
         }
@@ -540,7 +540,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time7 < 0.05f)
+                if (this.time7 < timeLmt)
                 {
                     this.time7 += MovTimeHlp.TElps;
                 }
@@ -550,7 +550,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp7.IsOver)
                 {
-                    this.ptp7.Update_Q(1f);
+                    this.ptp7.Update_Q(spd);
                 }
                 else
                 {
@@ -558,7 +558,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp7 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp7.RealPos, 0.4f * Res.W, Game1.sbBltA);
+                    Game1.Ctt.cPtc.DrawR(this.ptp7.RealPos, scalePrm * Res.W, Game1.sbBltA);
                 }
             }
         }
@@ -576,7 +576,7 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time7 < 0.05f)
+                if (this.time7 < timeLmt)
                 {
                     this.time7 += MovTimeHlp.TElps;
                 }
@@ -586,7 +586,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (!this.ptp7.IsOver)
                 {
-                    this.ptp7.Update_Q(1f);
+                    this.ptp7.Update_Q(spd);
                 }
                 else
                 {
@@ -594,7 +594,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp7 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp7.RealPos, 0.4f * Res.W, _sb);
+                    Game1.Ctt.cPtc.DrawR(this.ptp7.RealPos, scalePrm * Res.W, _sb);
                 }
             }
         }
@@ -612,13 +612,13 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time8 < 0.05f)
+                if (this.time8 < timeLmt)
                 {
                     this.time8 += MovTimeHlp.TElps;
                 }
                 if (!this.ptp8.IsOver)
                 {
-                    this.ptp8.Update_Q(1f);
+                    this.ptp8.Update_Q(spd);
                 }
                 else
                 {
@@ -626,7 +626,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp8 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp8.RealPos, 0.4f * Res.W, Game1.sbBltA);
+                    Game1.Ctt.cPtc.DrawR(this.ptp8.RealPos, scalePrm * Res.W, Game1.sbBltA);
                 }
             }
         }
@@ -644,13 +644,13 @@ namespace RalriNix._043_FA.Ptc._2
             }
             else
             {
-                if (this.time8 < 0.05f)
+                if (this.time8 < timeLmt)
                 {
                     this.time8 += MovTimeHlp.TElps;
                 }
                 if (!this.ptp8.IsOver)
                 {
-                    this.ptp8.Update_Q(1f);
+                    this.ptp8.Update_Q(spd);
                 }
                 else
                 {
@@ -658,7 +658,7 @@ namespace RalriNix._043_FA.Ptc._2
                 }
                 if (this.ptp8 != null)
                 {
-                    Game1.Ctt.cPtc.DrawR(this.ptp8.RealPos, 0.4f * Res.W, _sb);
+                    Game1.Ctt.cPtc.DrawR(this.ptp8.RealPos, scalePrm * Res.W, _sb);
                 }
             }
         }

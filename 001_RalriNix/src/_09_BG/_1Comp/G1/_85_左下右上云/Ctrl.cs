@@ -286,8 +286,8 @@ namespace RalriNix._09_BG._1Comp.G1._85_左下右上云
         /// </summary>
         public void DecreaseColor()
         {
-            // The check uses a literal 5 rather than fDecreaseColorTimeLmt. Init resets the timer.
-            if (fDecreaseColorTime < 5f) fDecreaseColorTime += MovTimeHlp.TElps; else return;
+            // Init resets the timer.
+            if (fDecreaseColorTime < fDecreaseColorTimeLmt) fDecreaseColorTime += MovTimeHlp.TElps; else return;
 
             for (int i = 0; i < list1_6f.Count; i++)
             {
@@ -359,7 +359,7 @@ namespace RalriNix._09_BG._1Comp.G1._85_左下右上云
         /// </summary>
         public void IncreaseColor()
         {
-            if (fIncreaseColorTime < 5f) fIncreaseColorTime += MovTimeHlp.TElps; else return;
+            if (fIncreaseColorTime < fIncreaseColorTimeLmt) fIncreaseColorTime += MovTimeHlp.TElps; else return;
 
             for (int i = 0; i < list1_6f.Count; i++)
             {
