@@ -223,8 +223,7 @@ namespace RalriNix._08_UI._1MenuLv._05Options
                 {
                     // Only row 7, the close item, reacts to the confirm key; every other row is
                     // adjusted with left and right instead.
-                    int i = key.SelNum;
-                    switch (i)
+                    switch (key.SelNum)
                     {
                         case 1:
                             break;
