@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using AldeRen;
 using RalriNix;
-using Game = RalriNix.Game1;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
@@ -190,10 +189,10 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
             v2Pos1[i].X += Cir.c3600.x[intRo1[i]] * MovTimeHlp.TElps * spd;
             v2Pos1[i].Y += Cir.c3600.y[intRo1[i]] * MovTimeHlp.TElps * spd;
 
-            Game.Ctt.c.draw菱形红(v2Pos1[i], fRo1[i], Game.sbBltA);
+            Game1.Ctt.c.draw菱形红(v2Pos1[i], fRo1[i], Game1.sbBltA);
 
             // Every drawn bullet is also checked for hits against the player on the same frame.
-            Game.coll._04x04_ForBraver(v2Pos1[i]);
+            Game1.coll._04x04_ForBraver(v2Pos1[i]);
         }
 
         void MovBlt2(int i, Vector2 v2APos)
@@ -209,9 +208,9 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
             v2Pos2[i].X += Cir.c3600.x[intRo2[i]] * MovTimeHlp.TElps * spd;
             v2Pos2[i].Y += Cir.c3600.y[intRo2[i]] * MovTimeHlp.TElps * spd;
 
-            Game.Ctt.c.draw菱形红(v2Pos2[i], fRo2[i], Game.sbBltA);
+            Game1.Ctt.c.draw菱形红(v2Pos2[i], fRo2[i], Game1.sbBltA);
 
-            Game.coll._04x04_ForBraver(v2Pos2[i]);
+            Game1.coll._04x04_ForBraver(v2Pos2[i]);
         }
 
         void MovBlt3(int i, Vector2 v2APos)
@@ -227,9 +226,9 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
             v2Pos3[i].X += Cir.c3600.x[intRo3[i]] * MovTimeHlp.TElps * spd;
             v2Pos3[i].Y += Cir.c3600.y[intRo3[i]] * MovTimeHlp.TElps * spd;
 
-            Game.Ctt.c.draw菱形红(v2Pos3[i], fRo3[i], Game.sbNM);
+            Game1.Ctt.c.draw菱形红(v2Pos3[i], fRo3[i], Game1.sbNM);
 
-            Game.coll._04x04_ForBraver(v2Pos3[i]);
+            Game1.coll._04x04_ForBraver(v2Pos3[i]);
         }
 
         void MovBlt4(int i, Vector2 v2APos)
@@ -245,9 +244,9 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
             v2Pos4[i].X += Cir.c3600.x[intRo4[i]] * MovTimeHlp.TElps * spd;
             v2Pos4[i].Y += Cir.c3600.y[intRo4[i]] * MovTimeHlp.TElps * spd;
 
-            Game.Ctt.c.draw菱形红(v2Pos4[i], fRo4[i], Game.sbNM);
+            Game1.Ctt.c.draw菱形红(v2Pos4[i], fRo4[i], Game1.sbNM);
 
-            Game.coll._04x04_ForBraver(v2Pos4[i]);
+            Game1.coll._04x04_ForBraver(v2Pos4[i]);
         }
 
         void MovBlt5(int i, Vector2 v2APos)
@@ -263,9 +262,9 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
             v2Pos5[i].X += Cir.c3600.x[intRo5[i]] * MovTimeHlp.TElps * spd;
             v2Pos5[i].Y += Cir.c3600.y[intRo5[i]] * MovTimeHlp.TElps * spd;
 
-            Game.Ctt.c.draw菱形红(v2Pos5[i], fRo5[i], Game.sbNM);
+            Game1.Ctt.c.draw菱形红(v2Pos5[i], fRo5[i], Game1.sbNM);
 
-            Game.coll._04x04_ForBraver(v2Pos5[i]);
+            Game1.coll._04x04_ForBraver(v2Pos5[i]);
         }
 
         void MovBlt6(int i, Vector2 v2APos)
@@ -281,9 +280,9 @@ namespace RalriNix._01_BltCtrl_2._1Boss.BltMov017
             v2Pos6[i].X += Cir.c3600.x[intRo6[i]] * MovTimeHlp.TElps * spd;
             v2Pos6[i].Y += Cir.c3600.y[intRo6[i]] * MovTimeHlp.TElps * spd;
 
-            Game.Ctt.c.draw菱形红(v2Pos6[i], fRo6[i], Game.sbNM);
+            Game1.Ctt.c.draw菱形红(v2Pos6[i], fRo6[i], Game1.sbNM);
 
-            Game.coll._04x04_ForBraver(v2Pos6[i]);
+            Game1.coll._04x04_ForBraver(v2Pos6[i]);
         }
     }
 }
