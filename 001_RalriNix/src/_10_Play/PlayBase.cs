@@ -104,8 +104,8 @@ namespace RalriNix._10_Play
 			} 
 			else
 			{
-				pTouch.X = (float)InputChk.MouseX;
-				pTouch.Y = (float)InputChk.MouseY;
+				pTouch.X = InputChk.MouseX;
+				pTouch.Y = InputChk.MouseY;
 			}
 		}
 		void Update_PlayerPos_Sub3_Sub( float _spd )
