@@ -39,7 +39,7 @@ namespace RalriNix._07_Wave.G4
             // scaled through Res.V2, and the start y of -15 lies above the screen.
             pBg = new Vector2(374, -15) * Res.V2;
             pEd = new Vector2(334, 100) * Res.V2;
-            // Fixed values (50, 0.52f, Brk15, E0270) are passed, and only score comes from the
+            // Fixed values (50, 0.52f, s1, E0270) are passed, and only score comes from the
             // constructor.
             w0.Init(50, pBg, pEd, 0.52f, EBrkType.s1, Spd.E0270, score);
         }

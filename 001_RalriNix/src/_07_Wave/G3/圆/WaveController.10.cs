@@ -63,12 +63,12 @@ namespace RalriNix._07_Wave.G3.圆
             hp = _hp;
             spd = _spd / Res.W;  // 变更为系数值.
 
-            w0 = new EN(center, r0, "0", hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score);
-            w1 = new EN(center, r1, "1", hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score);
-            w2 = new EN(center, r2, "2", hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score);
-            w3 = new EN(center, r3, "3", hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score);
-            w4 = new EN(center, r4, "4", hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score);
-            w5 = new EN(center, r5, "5", hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score);
+            w0 = new EN(center, r0, "0", hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score);
+            w1 = new EN(center, r1, "1", hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score);
+            w2 = new EN(center, r2, "2", hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score);
+            w3 = new EN(center, r3, "3", hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score);
+            w4 = new EN(center, r4, "4", hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score);
+            w5 = new EN(center, r5, "5", hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score);
         }
 
 

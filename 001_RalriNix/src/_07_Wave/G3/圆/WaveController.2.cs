@@ -43,7 +43,7 @@ namespace RalriNix._07_Wave.G3.圆
             spd = _spd / Res.W;  // 变更为系数值.
 
             list.Clear();
-            for (int i = 0; i < _count; i++) list.Add(new EN(center, r, i.ToString(), hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score));
+            for (int i = 0; i < _count; i++) list.Add(new EN(center, r, i.ToString(), hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score));
         }
 
 

@@ -67,9 +67,9 @@ namespace RalriNix._07_Wave.G3.圆
 
             // The three chains get identical hp, speed, timer and score, and differ only in centre
             // and radius.
-            for (int i = 0; i < _count; i++) list1.Add(new EN(center1, r1, i.ToString(), hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score));
-            for (int i = 0; i < _count; i++) list2.Add(new EN(center2, r2, i.ToString(), hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score));
-            for (int i = 0; i < _count; i++) list3.Add(new EN(center3, r3, i.ToString(), hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score));
+            for (int i = 0; i < _count; i++) list1.Add(new EN(center1, r1, i.ToString(), hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score));
+            for (int i = 0; i < _count; i++) list2.Add(new EN(center2, r2, i.ToString(), hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score));
+            for (int i = 0; i < _count; i++) list3.Add(new EN(center3, r3, i.ToString(), hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score));
         }
 
 

@@ -53,7 +53,7 @@ namespace RalriNix._07_Wave.G3.圆
             list.Clear();
             // Every enemy gets the same centre, radius and timer; only the name (its index as
             // text) differs.
-            for (int i = 0; i < _count; i++) list.Add(new EN(center, r, i.ToString(), hp, _prm * nextPrm, (EBrkType)15, spd, Vector2.Zero, cirTime, _score));
+            for (int i = 0; i < _count; i++) list.Add(new EN(center, r, i.ToString(), hp, _prm * nextPrm, EBrkType.s1, spd, Vector2.Zero, cirTime, _score));
         }
 
 

@@ -72,13 +72,13 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny2
             // decreasing heights 260, 180, 100.
             one = new Vector2((AldeRen.Res.WMax + 50) - 100, 260f);
             this.edPos = one * AldeRen.Res.V2;
-            this.w00.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm1 * nextPrm, (AldeRen.EBrkType)15, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+            this.w00.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
             one = new Vector2(280f, -50f);
             this.pBg = one * AldeRen.Res.V2;
             one = new Vector2((AldeRen.Res.WMax + 50) - 100, 180f);
             this.edPos = one * AldeRen.Res.V2;
-            this.w01.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm1 * nextPrm, (AldeRen.EBrkType)15, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+            this.w01.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
             one = new Vector2(210f, -50f);
             this.pBg = one * AldeRen.Res.V2;
@@ -86,27 +86,27 @@ namespace RalriNix._10_Play.G4.Wave.Wave_1N._1Eny2
             this.edPos = one * AldeRen.Res.V2;
             // Only this enemy uses prm2, which the constructor sets from prm06F; the others use
             // prm1 = 0.025.
-            this.w02.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm2 * nextPrm, (AldeRen.EBrkType)15, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+            this.w02.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm2 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
             one = new Vector2(550f, -50f);
             this.pBg = one * AldeRen.Res.V2;
             // The last three end 50 beyond WMin, at heights 300, 220, 140.
             one = new Vector2(AldeRen.Res.WMin - 50, 300f);
             this.edPos = one * AldeRen.Res.V2;
-            this.w03.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm1 * nextPrm, (AldeRen.EBrkType)15, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+            this.w03.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
             one = new Vector2(620f, -50f);
             this.pBg = one * AldeRen.Res.V2;
             one = new Vector2(AldeRen.Res.WMin - 50, 220f);
             this.edPos = one * AldeRen.Res.V2;
-            this.w04.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm1 * nextPrm, (AldeRen.EBrkType)15, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+            this.w04.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
 
             // w04 and w05 share the same start point and differ only in where they end.
             one = new Vector2(620f, -50f);
             this.pBg = one * AldeRen.Res.V2;
             one = new Vector2(AldeRen.Res.WMin - 50, 140f);
             this.edPos = one * AldeRen.Res.V2;
-            this.w05.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm1 * nextPrm, (AldeRen.EBrkType)15, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
+            this.w05.Init(AldeRen.Hp.G4_050, this.pBg, this.edPos, this.prm1 * nextPrm, AldeRen.EBrkType.s1, AldeRen.Spd.E0270, 2.8f, AldeRen.Score.S00500);
         }
 
         private void _0_ChkIsMiss()
