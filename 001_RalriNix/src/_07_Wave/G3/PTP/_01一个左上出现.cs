@@ -1,5 +1,5 @@
 using AldeRen;
-using V2 = Microsoft.Xna.Framework.Vector2;
+using Microsoft.Xna.Framework;
 using EXS = RalriNix._06_Eny._3C;
 
 namespace RalriNix._07_Wave.G3.PTP
@@ -60,7 +60,7 @@ namespace RalriNix._07_Wave.G3.PTP
         public EXS.G3.左上出现.EN w0;
 
         #region 构造函数
-        public _01一个左上出现(float _hp, V2 _spd, float _prm, int _score)
+        public _01一个左上出现(float _hp, Vector2 _spd, float _prm, int _score)
         {
             hp = _hp;
             spd = _spd;
@@ -68,7 +68,7 @@ namespace RalriNix._07_Wave.G3.PTP
             // The 0 before the pause time matches the top-middle enemy's argument order.
             w0 = new EXS.G3.左上出现.EN("0",
                                               hp, _prm * nextPrm, EBrkType.s1,
-                                              spd, V2.Zero, 0, 停顿时间, bnum, bItv, _score);
+                                              spd, Vector2.Zero, 0, 停顿时间, bnum, bItv, _score);
         }
         #endregion
 

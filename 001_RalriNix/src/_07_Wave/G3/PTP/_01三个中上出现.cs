@@ -1,5 +1,5 @@
 using AldeRen;
-using V2 = Microsoft.Xna.Framework.Vector2;
+using Microsoft.Xna.Framework;
 using EXS = RalriNix._06_Eny._3C;
 
 namespace RalriNix._07_Wave.G3.PTP
@@ -68,19 +68,19 @@ namespace RalriNix._07_Wave.G3.PTP
         public EXS.G3.中上出现.EN w0, w1, w2;
 
         #region 构造函数
-        public _01三个中上出现(float _hp, V2 _spd, float _prm, int _score)
+        public _01三个中上出现(float _hp, Vector2 _spd, float _prm, int _score)
         {
             hp = _hp;
             spd = _spd;
             w0 = new EXS.G3.中上出现.EN("0",
                                               hp, _prm * nextPrm, EBrkType.s1,
-                                              spd, V2.Zero, 0, 停顿时间, bnum, bItv, _score);
+                                              spd, Vector2.Zero, 0, 停顿时间, bnum, bItv, _score);
             w1 = new EXS.G3.中上出现.EN("1",
                                               hp, _prm * nextPrm, EBrkType.s1,
-                                              spd, new V2(-25f, -25f) * Res.V2, 0, 停顿时间, bnum, bItv, _score);
+                                              spd, new Vector2(-25f, -25f) * Res.V2, 0, 停顿时间, bnum, bItv, _score);
             w2 = new EXS.G3.中上出现.EN("2",
                                               hp, _prm * nextPrm, EBrkType.s1,
-                                              spd, new V2(25f, -25f) * Res.V2, 0, 停顿时间, bnum, bItv, _score);
+                                              spd, new Vector2(25f, -25f) * Res.V2, 0, 停顿时间, bnum, bItv, _score);
         }
         #endregion
 

@@ -1,6 +1,5 @@
 using AldeRen;
-using V2 = Microsoft.Xna.Framework.Vector2;
-using V2S = Microsoft.Xna.Framework.Vector2;
+using Microsoft.Xna.Framework;
 using EXS = RalriNix._06_Eny._3C;
 
 namespace RalriNix._07_Wave.G3.圆
@@ -39,7 +38,7 @@ namespace RalriNix._07_Wave.G3.圆
         /// <summary>
         /// 圆心
         /// </summary>
-        public static V2S center = new V2S(Res.ScrCenter.X, 40 * Res.H);
+        public static Vector2 center = new Vector2(Res.ScrCenter.X, 40 * Res.H);
         #endregion
 
         /// <summary>
@@ -97,7 +96,7 @@ namespace RalriNix._07_Wave.G3.圆
         #endregion
 
         #region 构造函数
-        public _06_2顺(float _hp, V2 _spd, float _prm, float _r, V2S _center, int _score)
+        public _06_2顺(float _hp, Vector2 _spd, float _prm, float _r, Vector2 _center, int _score)
         {
             // Radii are static, so building a second wave changes them for every instance. Each
             // ring is 10 units wider than the last; with _r = 160 they run 160 to 210, times
@@ -114,22 +113,22 @@ namespace RalriNix._07_Wave.G3.圆
             spd = _spd / Res.W;
             w0 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r0, "0",
                                               hp, _prm * nextPrm, EBrkType.s1,
-                                              spd, V2.Zero, cirTime, _score);
+                                              spd, Vector2.Zero, cirTime, _score);
             w1 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r1, "1",
                                               hp, _prm * nextPrm, EBrkType.s1,
-                                              spd, V2.Zero, cirTime, _score);
+                                              spd, Vector2.Zero, cirTime, _score);
             w2 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r2, "2",
                                               hp, _prm * nextPrm, EBrkType.s1,
-                                              spd, V2.Zero, cirTime, _score);
+                                              spd, Vector2.Zero, cirTime, _score);
             w3 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r3, "3",
                                               hp, _prm * nextPrm, EBrkType.s1,
-                                              spd, V2.Zero, cirTime, _score);
+                                              spd, Vector2.Zero, cirTime, _score);
             w4 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r4, "4",
                                               hp, _prm * nextPrm, EBrkType.s1,
-                                              spd, V2.Zero, cirTime, _score);
+                                              spd, Vector2.Zero, cirTime, _score);
             w5 = new EXS.G3.圆.圈半最后直行_顺.EN(center, r5, "5",
                                               hp, _prm * nextPrm, EBrkType.s1,
-                                              spd, V2.Zero, cirTime, _score);
+                                              spd, Vector2.Zero, cirTime, _score);
         }
         #endregion
 

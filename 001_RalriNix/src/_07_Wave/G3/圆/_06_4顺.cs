@@ -1,6 +1,5 @@
 using AldeRen;
-using V2 = Microsoft.Xna.Framework.Vector2;
-using V2S = Microsoft.Xna.Framework.Vector2;
+using Microsoft.Xna.Framework;
 using EXS = RalriNix._06_Eny._3C;
 using System.Collections.Generic;
 
@@ -32,9 +31,9 @@ namespace RalriNix._07_Wave.G3.圆
         /// Same layout as the counter-clockwise wave: radius 120/140/160 at heights 40/60/80,
         /// scaled by Res.W and Res.H.
         /// </summary>
-        private static V2S center1 = new V2S(Res.ScrCenter.X, 40 * Res.H);
-        private static V2S center2 = new V2S(Res.ScrCenter.X, 60 * Res.H);
-        private static V2S center3 = new V2S(Res.ScrCenter.X, 80 * Res.H);
+        private static Vector2 center1 = new Vector2(Res.ScrCenter.X, 40 * Res.H);
+        private static Vector2 center2 = new Vector2(Res.ScrCenter.X, 60 * Res.H);
+        private static Vector2 center3 = new Vector2(Res.ScrCenter.X, 80 * Res.H);
         #endregion
 
         #region 关键判断
@@ -89,7 +88,7 @@ namespace RalriNix._07_Wave.G3.圆
                                                             list2 = new List<EXS.G3.圆.圈半最后直行_顺.EN>(),
                                                             list3 = new List<EXS.G3.圆.圈半最后直行_顺.EN>();
 
-        public _06_4顺(float _hp, V2 _spd, float _prm, int _count, int _score)
+        public _06_4顺(float _hp, Vector2 _spd, float _prm, int _count, int _score)
         {
             hp = _hp;
             spd = _spd / Res.W;
@@ -100,17 +99,17 @@ namespace RalriNix._07_Wave.G3.圆
             for (int s = 0; s < _count; ++s)
                 list1.Add(new EXS.G3.圆.圈半最后直行_顺.EN(center1, r1, s.ToString(),
                                                     hp, _prm * nextPrm, EBrkType.s1,
-                                                    spd, V2.Zero, cirTime, _score));
+                                                    spd, Vector2.Zero, cirTime, _score));
 
             for (int s = 0; s < _count; ++s)
                 list2.Add(new EXS.G3.圆.圈半最后直行_顺.EN(center2, r2, s.ToString(),
                                                     hp, _prm * nextPrm, EBrkType.s1,
-                                                    spd, V2.Zero, cirTime, _score));
+                                                    spd, Vector2.Zero, cirTime, _score));
 
             for (int s = 0; s < _count; ++s)
                 list3.Add(new EXS.G3.圆.圈半最后直行_顺.EN(center3, r3, s.ToString(),
                                                     hp, _prm * nextPrm, EBrkType.s1,
-                                                    spd, V2.Zero, cirTime, _score));
+                                                    spd, Vector2.Zero, cirTime, _score));
         }
 
         #region 方法
