@@ -82,7 +82,7 @@ namespace RalriNix.Tests
 		static readonly FieldInfo[] hp = typeof(Hp).GetFields(BindingFlags.Public | BindingFlags.Static);
 
 		/// <summary>
-		/// The first commit's debug switches that make a stage 1 clear short: the stage starts at
+		/// The game's own debug switches that make a stage 1 clear short: the stage starts at
 		/// its boss, the player can't be hit and the boss has a 30th of its HP. IsEn_DemoBossLowHp
 		/// only takes effect in Game1's constructor (Hp.SetBossLowHp), so that call is made here
 		/// and Hp's values are put back from a copy. The test plays as f.Playing runs it (the clear
