@@ -101,7 +101,7 @@ namespace RalriNix._06_Eny._1B._Laser
                 isBeginDrawLaserFA[j] = false;
 
                 // The random turn direction is stored here, but none of the methods shown read it.
-                if ((int)AldeRen.RanHlp.Int(0, 100) < 50) isTurnLOrR[j] = true;
+                if (AldeRen.RanHlp.Int(0, 100) < 50) isTurnLOrR[j] = true;
                 else isTurnLOrR[j] = false;
             }
         }

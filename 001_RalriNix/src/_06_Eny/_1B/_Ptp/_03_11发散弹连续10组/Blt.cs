@@ -60,7 +60,7 @@ namespace RalriNix._06_Eny._1B._Ptp._03_11发散弹连续10组
             // The clock is frozen after death, so no new volleys start, but those already out keep
             // moving.
             if (_isHp0 == false)
-                fTimes += Cfg.ItvPlus / (float)AldeRen.Res.W;
+                fTimes += Cfg.ItvPlus / AldeRen.Res.W;
 
             for (int i = 0; i < listBltMov.Length; i++)
             {

@@ -102,7 +102,7 @@ namespace RalriNix._06_Eny._1B._Ptp._08_自机狙一颗一颗连续共5颗
         {
             // The clock stops after death, so no shot spawns after the enemy is gone.
             if (_isHp0 == false)
-                fTimes += (Cfg.ItvPlus )/ (float)AldeRen.Res.W;
+                fTimes += (Cfg.ItvPlus )/ AldeRen.Res.W;
 
             // There is no early return, so every slot is checked each frame. Shots are spaced Itv
             // apart, for example the third fires after 0.6.
@@ -271,7 +271,7 @@ namespace RalriNix._06_Eny._1B._Ptp._08_自机狙一颗一颗连续共5颗
         void Draw_Blt(Vector2 _enyPos, bool _isHp0)
         {
             if (_isHp0 == false)
-                fTimes += (Cfg.ItvPlus ) / (float)AldeRen.Res.W;
+                fTimes += (Cfg.ItvPlus ) / AldeRen.Res.W;
 
             for (int i = 0; i < listBltMov.Length; i++)
                 if (fTimes > i * 0.5f)

@@ -68,7 +68,7 @@ namespace RalriNix._06_Eny._1B._Ptp._11_直线N排子弹目标随Braver变化
                 return;
 
             if (_isHp0 == false)
-                fTimes += Cfg.ItvPlus / (float)AldeRen.Res.W;
+                fTimes += Cfg.ItvPlus / AldeRen.Res.W;
 
             // An X of 9999 means the last bullet has no live position yet. IsLastShot latches once
             // it is live and stays set until Init is called again.
