@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using AldeRen;
-using MGPos = Microsoft.Xna.Framework.Vector2;
 //*******************************************************
 #endregion
 namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
@@ -37,20 +36,20 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
         /// Angle counters step 3700 units per second of elapsed time through a 3600-entry table.
         /// </summary>
         const int RoSpdPrm = 3700;
-        public MGPos[] Pos1;
+        public Vector2[] Pos1;
         public bool[] IsStorm1;
         private float[] Ro1;
         private int[] intRo1;
 
         private float RoTimes1;
 
-        public MGPos[] Pos2;
+        public Vector2[] Pos2;
         public bool[] IsStorm2;
         private float[] Ro2;
         private int[] intRo2;
         private float RoTimes2;
         
-        public MGPos[] Pos3;
+        public Vector2[] Pos3;
         public bool[] IsStorm3;
         private float[] Ro3;
         private int[] intRo3;
@@ -67,17 +66,17 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
             RoTimes2 = 1200;
             RoTimes3 = 2400;
             
-            Pos1=new MGPos[BNum];
+            Pos1=new Vector2[BNum];
             IsStorm1 = new bool[BNum];
             Ro1= new float[BNum];
             intRo1 = new int[BNum];
 
-            Pos2 = new MGPos[BNum];
+            Pos2 = new Vector2[BNum];
             IsStorm2 = new bool[BNum];
             Ro2 = new float[BNum];
             intRo2 = new int[BNum];
 
-            Pos3 = new MGPos[BNum];
+            Pos3 = new Vector2[BNum];
             IsStorm3 = new bool[BNum];
             Ro3 = new float[BNum];
             intRo3 = new int[BNum];
@@ -92,7 +91,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
         }
 
         //------------------------------------------------------
-        public void Draw(MGPos _pos,bool _isHp0)
+        public void Draw(Vector2 _pos,bool _isHp0)
         {
             // While the gate is closed, no bullet moves, draws or is hit-tested, and fTimes and
             // the spin both stay put.
@@ -129,7 +128,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
             if (RoTimes3 > 3599) RoTimes3 = 0;
         }
 
-        private void MovBlt1(int i, MGPos _pos)
+        private void MovBlt1(int i, Vector2 _pos)
         {
             if (!IsStorm1[i])
             {
@@ -152,7 +151,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
             }
         }
 
-        private void MovBlt2(int i, MGPos _pos)
+        private void MovBlt2(int i, Vector2 _pos)
         {
             if (!IsStorm2[i])
             {
@@ -169,7 +168,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
             }
         }
 
-        private void MovBlt3(int i, MGPos _pos)
+        private void MovBlt3(int i, Vector2 _pos)
         {
             if (!IsStorm3[i])
             {
@@ -203,7 +202,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
         }
 
         //------------------------------------------------------
-        public void Draw(MGPos _enyPos, bool _isHp0)
+        public void Draw(Vector2 _enyPos, bool _isHp0)
         {
             if (IsOver) return;
             //------------------------------
@@ -263,7 +262,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋1
         /// Each arm is checked separately and skipped if it has no array yet. Every spawned bullet
         /// within _dist is listed, stops moving and drawing, and adds one gem.
         /// </summary>
-        void Draw_Hp0_StormColl(MGPos _pos, float _dist, List<MGPos> _listP)
+        void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
         {
             if (blt1 == null) return;
 

@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using AldeRen;
-using MGPos = Microsoft.Xna.Framework.Vector2;
 //*******************************************************
 #endregion
 namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
@@ -28,20 +27,20 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
         /// table.
         /// </summary>
         const int RoSpdPrm = 3700;
-        internal MGPos[] Pos1;
+        internal Vector2[] Pos1;
         internal bool[] IsStorm1;
         private float[] Ro1;
         private int[] intRo1;
 
         private float RoTimes1;
 
-        internal MGPos[] Pos2;
+        internal Vector2[] Pos2;
         internal bool[] IsStorm2;
         private float[] Ro2;
         private int[] intRo2;
         private float RoTimes2;
         
-        internal MGPos[] Pos3;
+        internal Vector2[] Pos3;
         internal bool[] IsStorm3;
         private float[] Ro3;
         private int[] intRo3;
@@ -57,17 +56,17 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
             RoTimes2 = 1200;
             RoTimes3 = 2400;
             
-            Pos1=new MGPos[BNum];
+            Pos1=new Vector2[BNum];
             IsStorm1 = new bool[BNum];
             Ro1= new float[BNum];
             intRo1 = new int[BNum];
 
-            Pos2 = new MGPos[BNum];
+            Pos2 = new Vector2[BNum];
             IsStorm2 = new bool[BNum];
             Ro2 = new float[BNum];
             intRo2 = new int[BNum];
 
-            Pos3 = new MGPos[BNum];
+            Pos3 = new Vector2[BNum];
             IsStorm3 = new bool[BNum];
             Ro3 = new float[BNum];
             intRo3 = new int[BNum];
@@ -82,7 +81,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
         }
 
         //------------------------------------------------------
-        public void Draw(MGPos _pos,bool _isHp0)
+        public void Draw(Vector2 _pos,bool _isHp0)
         {
             // fTimes stops growing after death, so no further bullets are released; released ones
             // keep flying.
@@ -117,7 +116,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
             if (RoTimes3 > 3599) RoTimes3 = 0;
         }
 
-        private void MovBlt1(int i, MGPos _pos)
+        private void MovBlt1(int i, Vector2 _pos)
         {
             if (!IsStorm1[i])
             {
@@ -140,7 +139,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
             }
         }
 
-        private void MovBlt2(int i, MGPos _pos)
+        private void MovBlt2(int i, Vector2 _pos)
         {
             if (!IsStorm2[i])
             {
@@ -157,7 +156,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
             }
         }
 
-        private void MovBlt3(int i, MGPos _pos)
+        private void MovBlt3(int i, Vector2 _pos)
         {
             if (!IsStorm3[i])
             {
@@ -191,7 +190,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
         }
 
         //------------------------------------------------------
-        public void Draw(MGPos _enyPos, bool _isHp0)
+        public void Draw(Vector2 _enyPos, bool _isHp0)
         {
             if (IsOver) return;
             //------------------------------
@@ -248,7 +247,7 @@ namespace RalriNix._06_Eny._1B._Circle._06_三向螺旋2
         /// Tests every spawned bullet of all three arms against _pos. Those within _dist are
         /// listed, stop moving and drawing, and score one gem each.
         /// </summary>
-        void Draw_Hp0_StormColl(MGPos _pos, float _dist, List<MGPos> _listP)
+        void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
         {
             // Before Init the arrays are null; there is nothing to collect.
             if (blt == null) return;

@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using AldeRen;
-using MGPos = Microsoft.Xna.Framework.Vector2;
 //*******************************************************
 #endregion
 namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶3
@@ -40,9 +39,9 @@ namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶3
         /// </summary>
         int[] spd = new int[BC360];
 
-        private MGPos[] Pos1_Amend = new MGPos[BC360];
+        private Vector2[] Pos1_Amend = new Vector2[BC360];
 
-        public MGPos[,] Pos1 = new MGPos[BGC, BC360];
+        public Vector2[,] Pos1 = new Vector2[BGC, BC360];
 
         public bool[,] IsStorm1 = new bool[BGC, BC360];
 
@@ -53,7 +52,7 @@ namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶3
             // repeats the same spread.
             for (int i = 0; i < BC360; i++)
              {
-                    Pos1_Amend[i] = new MGPos(RanHlp.Flt(Pos1_Amend_Min, Pos1_Amend_Max),
+                    Pos1_Amend[i] = new Vector2(RanHlp.Flt(Pos1_Amend_Min, Pos1_Amend_Max),
                         RanHlp.Flt(Pos1_Amend_Min, Pos1_Amend_Max)) * Res.V2;
                     spd[i] = RanHlp.Int(spd_Min, spd_Max);
             }
@@ -69,12 +68,12 @@ namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶3
             {
                 // 9999 marks each slot as not yet spawned; Draw places it at the enemy on first
                 // use.
-                for (int j = 0; j < BC360; j++) Pos1[i, j] = new MGPos(9999f, 9999f);
+                for (int j = 0; j < BC360; j++) Pos1[i, j] = new Vector2(9999f, 9999f);
             }
         }
 
         //------------------------------------------------------
-        public void Draw(MGPos _enyPos,bool _isHp0)
+        public void Draw(Vector2 _enyPos,bool _isHp0)
         {
             // Freezing fTimes after death stops new waves from being released; bullets already out
             // keep moving.
@@ -127,7 +126,7 @@ namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶3
         }
 
         //------------------------------------------------------
-        public void Draw(MGPos _enyPos, bool _isHp0)
+        public void Draw(Vector2 _enyPos, bool _isHp0)
         {
             if (IsOver) return;
             //------------------------------
@@ -186,7 +185,7 @@ namespace RalriNix._06_Eny._1B._Circle._07_蝴蝶3
         /// Every spawned bullet within _dist of _pos is listed, flagged so it stops moving and
         /// drawing, and counted as one gem. The loop covers all 10 × 89 slots.
         /// </summary>
-        void Draw_Hp0_StormColl(MGPos _pos, float _dist, List<MGPos> _listP)
+        void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
         {
             if (blt == null) return;
             if (blt.Pos1 == null)return;

@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using AldeRen;
-using MGPos = Microsoft.Xna.Framework.Vector2;
 //*******************************************************
 #endregion
 namespace RalriNix._06_Eny._1B._Circle._10_子弹束Blt32_B
@@ -26,7 +25,7 @@ namespace RalriNix._06_Eny._1B._Circle._10_子弹束Blt32_B
         }
 
         //------------------------------------------------------
-        public void Draw(MGPos _enyPos, bool _isHp0)
+        public void Draw(Vector2 _enyPos, bool _isHp0)
         {
             // Once over, nothing is moved, drawn or collision-tested until Init runs again.
             if (IsOver) return;
@@ -90,7 +89,7 @@ namespace RalriNix._06_Eny._1B._Circle._10_子弹束Blt32_B
         /// flagged so it stops moving and drawing, and scores one gem. A bullet already collected is
         /// skipped on later calls.
         /// </summary>
-        void Draw_Hp0_StormColl(MGPos _pos, float _dist, List<MGPos> _listP)
+        void Draw_Hp0_StormColl(Vector2 _pos, float _dist, List<Vector2> _listP)
         {
             if (blt == null) return;
             if (blt.bltB == null)return;
