@@ -9,9 +9,9 @@ namespace RalriNix._06_Eny._1B._Circle._10_子弹束Blt32_B
     public class Blt
     {
         public const int BGC = 4;
-        int[] angleA = new int[4];
-        int[] angleB = new int[4];
-        public Blt32_B[] bltB = new Blt32_B[4];
+        int[] angleA = new int[BGC];
+        int[] angleB = new int[BGC];
+        public Blt32_B[] bltB = new Blt32_B[BGC];
 
         public Blt()
         {
@@ -32,7 +32,7 @@ namespace RalriNix._06_Eny._1B._Circle._10_子弹束Blt32_B
             angleB[3] = angleA[3] + 45;
 
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < BGC; i++)
             {
                 // Init builds new streams, so it discards every bullet of the previous run.
                 bltB[i] = new Blt32_B(angleB[i]);

@@ -226,8 +226,8 @@ namespace RalriNix._06_Eny._1B._Circle._15_360两组错位45
     public class Ctrl : BltBase, IBlt
     {
         BltMov010_180_RToL bltMov009_2;
-        BltMov010_180_LToR[] listBlt1 = new BltMov010_180_LToR[4];
-        BltMov010_180_RToL[] listBlt2 = new BltMov010_180_RToL[4];
+        BltMov010_180_LToR[] listBlt1 = new BltMov010_180_LToR[GrpNum];
+        BltMov010_180_RToL[] listBlt2 = new BltMov010_180_RToL[GrpNum];
         private const int GrpNum = 4;
 
         public Ctrl()

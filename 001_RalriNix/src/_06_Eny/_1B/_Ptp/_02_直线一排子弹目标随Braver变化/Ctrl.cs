@@ -68,7 +68,7 @@ namespace RalriNix._06_Eny._1B._Ptp._02_直线一排子弹目标随Braver变化/
       fTimes = 0;
       listBltMov = new BltMov002_001Way[BNum];
       // Clears the spin angles so a reused instance starts unrotated.
-      for (int c = 0; c < 4; c++) bltRo[c] = 0;
+      for (int c = 0; c < BNum; c++) bltRo[c] = 0;
     }
     public void Draw(Vector2 _enyPos, bool _isHp0) //0330 V
     {

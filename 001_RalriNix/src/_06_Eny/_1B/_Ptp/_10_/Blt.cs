@@ -87,7 +87,7 @@ namespace RalriNix._06_Eny._1B._Ptp._10_
 				Game1.coll._04x04_ForBraver(BPos[_grpNum, i]);
 			}
 		}
-		private bool[] isPlaySE = new bool[7];
+		private bool[] isPlaySE = new bool[GrpNum];
 		/// <summary>
 		/// Each ring plays the shot sound once, when it is first released.
 		/// </summary>
