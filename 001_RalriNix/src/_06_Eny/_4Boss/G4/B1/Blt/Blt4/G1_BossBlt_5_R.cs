@@ -326,7 +326,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4
 		 * ---------------------------------------------*/
 		public void Draw_Boss(Vector2 _p, bool _isHp0)
 		{
-			if (_isHp0 == true) { } else { this.fTimes += Cfg.ItvPlus / (float)AldeRen.Res.W * 10; }
+			if (_isHp0 == true) { } else { this.fTimes += Cfg.ItvPlus / AldeRen.Res.W * 10; }
 			for (int i = 0; i < BNum; i++)
 			{
 				if ((this.fTimes > i * itv))

@@ -219,7 +219,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_5.Blt.P1_Blt3
                 // The sprite rotation is the negated table angle plus the 90-step entry of the 360
                 // table, while the 3600 table is indexed by fRoTimes, so with this table one step
                 // is a tenth of a degree.
-                _m.fRo[i] = -(AldeRen.Cir.c3600.ro[(int)_m.fRoTimes] + AldeRen.Cir.c0360.ro[(int)(90)]);
+                _m.fRo[i] = -(AldeRen.Cir.c3600.ro[(int)_m.fRoTimes] + AldeRen.Cir.c0360.ro[90]);
                 // The heading is taken from the stream's sweep counter at launch and stays fixed
                 // afterwards, so each bullet flies straight while later bullets in the stream
                 // leave at new angles.

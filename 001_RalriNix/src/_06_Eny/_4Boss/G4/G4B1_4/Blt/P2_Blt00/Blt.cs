@@ -68,8 +68,8 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P2_Blt00
                 // The pause grows with the index: group 0 waits 0.25, group 47 waits 0.25 + 0.02 *
                 // 47 = 1.19.
                 fBGTimesDelayLmt[i] = 0.25f + 0.02f * i; //快要開時間離隔
-                RanPosAmend[i].X = (float)RanHlp.Flt(-RanPosAmendMax, RanPosAmendMax) * Res.W;
-                RanPosAmend[i].Y = (float)RanHlp.Flt(-RanPosAmendMax, RanPosAmendMax) * Res.H;
+                RanPosAmend[i].X = RanHlp.Flt(-RanPosAmendMax, RanPosAmendMax) * Res.W;
+                RanPosAmend[i].Y = RanHlp.Flt(-RanPosAmendMax, RanPosAmendMax) * Res.H;
 
 
                 for (int j = 0; j < BNum; j++)

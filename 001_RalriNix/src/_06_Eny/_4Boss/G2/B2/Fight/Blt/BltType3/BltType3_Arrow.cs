@@ -30,7 +30,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType3
         /// </summary>
         const float fATimeLmt1 = 0.15f;
         const float fATimeLmt2 = 0.30f;
-        const float fATimeLmt3 = (float)0.15f * 3;
+        const float fATimeLmt3 = 0.15f * 3;
         const float fATimeLmt4 = 0.60f;
         public FACtrlPtcType2 ptc1; public FACtrlPtcType2 ptc2; public FACtrlPtcType2 ptc3; public FACtrlPtcType2 ptc4;
 

@@ -140,7 +140,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType5
         {
             // Counts elapsed time directly, so the release rate here does not depend on the screen
             // width.
-            if (!_isHp0) fTimes += (float)AldeRen.MovTimeHlp.TElps * 10.0f;
+            if (!_isHp0) fTimes += AldeRen.MovTimeHlp.TElps * 10.0f;
             
             #region --Blt--
             for (int c = 0; c < BCount; c++)

@@ -79,7 +79,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType6
 
         private void UpdateBlt(Module _m)
         {
-            _m.RoTimes += (float)AldeRen.MovTimeHlp.TElps * RoSpdPrm;
+            _m.RoTimes += AldeRen.MovTimeHlp.TElps * RoSpdPrm;
             // Any value above 3599 resets to 0, which keeps (int)RoTimes within 0..3599.
             if (_m.RoTimes > 3599) _m.RoTimes = 0;
         }
@@ -172,7 +172,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType6
 
         private void UpdateBlt(Module _m)
         {
-            _m.RoTimes -= (float)AldeRen.MovTimeHlp.TElps * RoSpdPrm;
+            _m.RoTimes -= AldeRen.MovTimeHlp.TElps * RoSpdPrm;
             // Resets to 3599 once the angle drops below zero, so a negative index never reaches
             // the tables.
             if (_m.RoTimes < 0) _m.RoTimes = 3599;

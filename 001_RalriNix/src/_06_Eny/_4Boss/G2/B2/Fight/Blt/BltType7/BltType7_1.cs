@@ -96,7 +96,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType7
         {
             // At 2200 steps per second, a 1/60 s frame turns the spawn angle by about 36.7 steps,
             // roughly 3.7 degrees.
-            _m.RoTimes += (float)AldeRen.MovTimeHlp.TElps * RoSpdPrm;
+            _m.RoTimes += AldeRen.MovTimeHlp.TElps * RoSpdPrm;
             // Resets to 0 rather than subtracting 3600, so whatever overshoot past 3599 remains is
             // discarded.
             if (_m.RoTimes > 3599) _m.RoTimes = 0;
@@ -208,7 +208,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B2.Fight.Blt.BltType7
         private void UpdateBlt(Module _m)
         {
             // Turns backward at the same rate, making this pattern the opposite-direction spiral.
-            _m.RoTimes -= (float)AldeRen.MovTimeHlp.TElps * RoSpdPrm;
+            _m.RoTimes -= AldeRen.MovTimeHlp.TElps * RoSpdPrm;
             // Wraps to 3599, not 3600, which would fall past the end of the tables.
             if (_m.RoTimes < 0) _m.RoTimes = 3599;
         }

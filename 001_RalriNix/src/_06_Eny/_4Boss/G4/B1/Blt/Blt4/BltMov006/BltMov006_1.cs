@@ -52,7 +52,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4.BltMov006
 		}
 		public void Draw(Vector2 _enyPos, bool _isHp0)
 		{
-			if (_isHp0 == true) { } else { this.fTimes += Cfg.ItvPlus / (float)AldeRen.Res.W; }
+			if (_isHp0 == true) { } else { this.fTimes += Cfg.ItvPlus / AldeRen.Res.W; }
 			for (int i = 0; i < listBltMov.Length; i++)
 			{
 				// Group i is created once fTimes passes i * 0.025, so group 4 starts after 0.1.
