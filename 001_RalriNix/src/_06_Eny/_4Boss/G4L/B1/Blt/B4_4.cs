@@ -41,9 +41,9 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Blt
 			this.fTimes = 0f;
 			this.fTimes_Small = 0f;
 			this.IsBigBltRectToEny = false;
-			this.P = new Vector2[64];
-			this.P_Storm = new bool[64];
-			this.P_Start = new Vector2[64];
+			this.P = new Vector2[count_Cir];
+			this.P_Storm = new bool[count_Cir];
+			this.P_Start = new Vector2[count_Cir];
 			for (int i = 0; i < this.P.Length; i++)
 			{
 				// 9999 marks a slot that has not spawned yet.
@@ -51,14 +51,14 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Blt
 				this.P_Storm[i] = false;
 				this.P_Start[i] = new Vector2(9999f, 9999f);
 			}
-			this.P_Small1 = new Vector2[this.count, 64];
-			this.P_Small2 = new Vector2[this.count, 64];
-			this.ottSmall = new OTT[this.count, 64];
-			this.p_Small1_Storm = new bool[this.count, 64];
-			this.p_Small2_Storm = new bool[this.count, 64];
+			this.P_Small1 = new Vector2[this.count, count_Cir];
+			this.P_Small2 = new Vector2[this.count, count_Cir];
+			this.ottSmall = new OTT[this.count, count_Cir];
+			this.p_Small1_Storm = new bool[this.count, count_Cir];
+			this.p_Small2_Storm = new bool[this.count, count_Cir];
 			for (int j = 0; j < this.count; j++)
 			{
-				for (int k = 0; k < 64; k++)
+				for (int k = 0; k < count_Cir; k++)
 				{
 					this.P_Small1[j, k] = new Vector2(9999f, 9999f);
 					this.P_Small2[j, k] = new Vector2(9999f, 9999f);
@@ -89,7 +89,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Blt
 					{
 						// Each bullet spawns once, at spd_Start per frame step out from _p along
 						// its ring direction, then closes in at spd1 per frame.
-						this.P[i] = _p + Cir.c0064.cir[i] * Cfg.ItvPlus * 43600f;
+						this.P[i] = _p + Cir.c0064.cir[i] * Cfg.ItvPlus * spd_Start;
 						this.P_Start[i] = this.P[i];
 					}
 					if (!this.IsBigBltRectToEny)
@@ -98,7 +98,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Blt
 						// Only bullet 0 is tested, so the whole ring of 64 stops together once
 						// bullet 0 comes within 5 units of _p on both axes.
 						this.IsBigBltRectToEny = this.Chk_Rect(this.P[0], _p, 5f);
-						this.P[i] -= Cir.c0064.cir[i] * Cfg.ItvPlus * 100f;
+						this.P[i] -= Cir.c0064.cir[i] * Cfg.ItvPlus * spd1;
 					}
 				}
 			}
@@ -115,7 +115,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Blt
 			{
 				// Row j starts after j * 0.25 on the clock. Rows start in order, so the first row
 				// not yet due ends the loop.
-				if (this.fTimes_Small > (float)j * 0.25f)
+				if (this.fTimes_Small > (float)j * itv_Small)
 				{
 					for (int k = 0; k < this.P_Small1.GetLength(1); k++)
 					{
@@ -151,14 +151,14 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Blt
 						{
 							// Once its timer is done, arm 1 moves at spd2 along the ring direction
 							// turned +90 degrees and arm 2 the opposite way.
-							this.P_Small1[j, k].X = this.P_Small1[j, k].X - Cfg.ItvPlus * 50f * Cir.c0064.cir[k].Y;
-							this.P_Small1[j, k].Y = this.P_Small1[j, k].Y + Cfg.ItvPlus * 50f * Cir.c0064.cir[k].X;
+							this.P_Small1[j, k].X = this.P_Small1[j, k].X - Cfg.ItvPlus * spd2 * Cir.c0064.cir[k].Y;
+							this.P_Small1[j, k].Y = this.P_Small1[j, k].Y + Cfg.ItvPlus * spd2 * Cir.c0064.cir[k].X;
 							this.绿色小圆(this.P_Small1[j, k]);
 						}
 						if (!this.p_Small2_Storm[j, k])
 						{
-							this.P_Small2[j, k].X = this.P_Small2[j, k].X + Cfg.ItvPlus * 50f * Cir.c0064.cir[k].Y;
-							this.P_Small2[j, k].Y = this.P_Small2[j, k].Y - Cfg.ItvPlus * 50f * Cir.c0064.cir[k].X;
+							this.P_Small2[j, k].X = this.P_Small2[j, k].X + Cfg.ItvPlus * spd2 * Cir.c0064.cir[k].Y;
+							this.P_Small2[j, k].Y = this.P_Small2[j, k].Y - Cfg.ItvPlus * spd2 * Cir.c0064.cir[k].X;
 							this.绿色小圆(this.P_Small2[j, k]);
 						}
 					}
