@@ -122,23 +122,23 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Blt
     /// </summary>
     public class NewBlt2
     {
-        public Vector2[] Pos1 = new Vector2[400];
-        public bool[] IsStorm1 = new bool[400];
-        float[] fRo1 = new float[400];
-        int[] intRo1 = new int[400];
-        bool[] isNeedDraw1 = new bool[400];
+        public Vector2[] Pos1 = new Vector2[BNum];
+        public bool[] IsStorm1 = new bool[BNum];
+        float[] fRo1 = new float[BNum];
+        int[] intRo1 = new int[BNum];
+        bool[] isNeedDraw1 = new bool[BNum];
 
-        public Vector2[] Pos2 = new Vector2[400];
-        public bool[] IsStorm2 = new bool[400];
-        float[] fRo2 = new float[400];
-        int[] intRo2 = new int[400];
-        bool[] isNeedDraw2 = new bool[400];
+        public Vector2[] Pos2 = new Vector2[BNum];
+        public bool[] IsStorm2 = new bool[BNum];
+        float[] fRo2 = new float[BNum];
+        int[] intRo2 = new int[BNum];
+        bool[] isNeedDraw2 = new bool[BNum];
 
-        public Vector2[] Pos3 = new Vector2[400];
-        public bool[] IsStorm3 = new bool[400];
-        float[] fRo3 = new float[400];
-        int[] intRo3 = new int[400];
-        bool[] isNeedDraw3 = new bool[400];
+        public Vector2[] Pos3 = new Vector2[BNum];
+        public bool[] IsStorm3 = new bool[BNum];
+        float[] fRo3 = new float[BNum];
+        int[] intRo3 = new int[BNum];
+        bool[] isNeedDraw3 = new bool[BNum];
 
         float fTimes;//子弹循环时间
         const float itv = 0.017f;//子弹之间相差时间
@@ -220,7 +220,7 @@ namespace RalriNix._06_Eny._4Boss.G2.B1.Blt
                     {
                         // Only stream 1 plays the firing sound, so three streams do not play it
                         // three times per shot.
-                        Game1.SE.ChkSE(i, 41, ref isPlaySE);
+                        Game1.SE.ChkSE(i, isPlaySEPrm, ref isPlaySE);
                         MovBlt1(i, _enyPos);
                     }
 

@@ -115,7 +115,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt
             if (fBltDelay < fBltDelayLmt) fBltDelay += Cfg.ItvPlus / AldeRen.Res.W;
             // The firing gate reads fBltTimes[i, 0], which only slot 0 advances, so slot 0 paces
             // how many later slots have fired.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < ACount; i++)
             {
                 DrawA(i, _isHp0);
                 if (isBeginDrawBlt[i])

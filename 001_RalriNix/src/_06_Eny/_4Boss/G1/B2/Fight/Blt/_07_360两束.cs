@@ -73,23 +73,23 @@ int ABaseX = Convert.ToInt32(AldeRen.Res.ScrCenter.X);
 
         public _07_360两束()
         {
-            BCount_AfterBossOver = new int[8];
-            fAArray = new float[8];
-            pA = new Vector2[8];
-            APosTemp = new Vector2[8];
+            BCount_AfterBossOver = new int[ACount];
+            fAArray = new float[ACount];
+            pA = new Vector2[ACount];
+            APosTemp = new Vector2[ACount];
 
-            ptcCtrl = new _043_FA.Ptc._2.FACtrlPtcType2[8];
-            for (int i = 0; i < 8; i++) ptcCtrl[i] = new _043_FA.Ptc._2.FACtrlPtcType2();
+            ptcCtrl = new _043_FA.Ptc._2.FACtrlPtcType2[ACount];
+            for (int i = 0; i < ACount; i++) ptcCtrl[i] = new _043_FA.Ptc._2.FACtrlPtcType2();
 
-            isDrawA = new bool[8];
-            isDrawB = new bool[8];
-            fBR = new float[8, BCount];
-            BRo1 = new int[8, BCount];
-            BRo2 = new int[8, BCount];
-            pB1 = new Vector2[8, BCount];
-            pReal1 = new Vector2[8, BCount];
-            pB2 = new Vector2[8, BCount];
-            pReal2 = new Vector2[8, BCount];
+            isDrawA = new bool[ACount];
+            isDrawB = new bool[ACount];
+            fBR = new float[ACount, BCount];
+            BRo1 = new int[ACount, BCount];
+            BRo2 = new int[ACount, BCount];
+            pB1 = new Vector2[ACount, BCount];
+            pReal1 = new Vector2[ACount, BCount];
+            pB2 = new Vector2[ACount, BCount];
+            pReal2 = new Vector2[ACount, BCount];
         }
 
         public void Init()
@@ -128,9 +128,9 @@ int ABaseX = Convert.ToInt32(AldeRen.Res.ScrCenter.X);
             APtc2D = new RalriNix._00_Hlp.Effect2D.Ptc.Ptc2D_Laser[ACount];
             isOver = false;
 
-            IsStorm1 = new bool[8, BCount];
-            IsStorm2 = new bool[8, BCount];
-            IsStorm3 = new bool[8];
+            IsStorm1 = new bool[ACount, BCount];
+            IsStorm2 = new bool[ACount, BCount];
+            IsStorm3 = new bool[ACount];
         }
 
         public void Draw(Vector2 _pEny, bool _isHp0)
@@ -182,7 +182,7 @@ int ABaseX = Convert.ToInt32(AldeRen.Res.ScrCenter.X);
             }
             //数据计算检测完成
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < ACount; i++)
             {
                 if (isDrawA[i])
                     DrawA(i);

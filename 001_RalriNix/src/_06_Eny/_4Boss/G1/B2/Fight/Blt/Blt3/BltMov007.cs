@@ -29,28 +29,28 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt.Blt3
         private const float BgTimesLmt2 = 0.1f;
 
         public float fTimes = 0;
-        public bool[,] IsStorm = new bool[BgNum, 32];
-        public Vector2[,] V2Pos = new Vector2[BgNum, 32];
+        public bool[,] IsStorm = new bool[BgNum, BNum];
+        public Vector2[,] V2Pos = new Vector2[BgNum, BNum];
         /// <summary>
         /// Holds one spawn offset per group, so its length must equal BgNum.
         /// </summary>
-        private Vector2[] RanPosAmend = new Vector2[5];
+        private Vector2[] RanPosAmend = new Vector2[BgNum];
         private float[] BgTimes = new float[BgNum];
         private float[] fBGTimesDelay = new float[BgNum];
         private float[] fBGTimesDelayLmt = new float[BgNum];
-        private float[,] bltRo = new float[BgNum, 32];
+        private float[,] bltRo = new float[BgNum, BNum];
 
         public BltMov007()
         {
             bltRoPrm = new float[BgNum, BNum];
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < BgNum; i++)
                 for (int j = 0; j < BNum; j++)
                     bltRoPrm[i, j] = AldeRen.RanHlp.Flt(bltRoPrm_Min, bltRoPrm_Max);
         }
         public void Init()
         {
             isPlaySE = new bool[BgNum];
-            IsStorm = new bool[BgNum, 32];
+            IsStorm = new bool[BgNum, BNum];
             fTimes = 0;
 
             for (int i = 0; i < BgNum; i++)

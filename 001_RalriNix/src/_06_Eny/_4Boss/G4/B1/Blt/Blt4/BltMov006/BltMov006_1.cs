@@ -17,7 +17,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1.Blt.Blt4.BltMov006
 		const float bltRoPrm_Min = 35f;
 		const float bltRoPrm_Max = 45f;
 		public BltMov03_MultiWays[] listBltMov;
-		float[] bltRo = new float[26];
+		float[] bltRo = new float[BNum];
 		float spd;
 		float tempX;
 		float tempY;

@@ -31,7 +31,7 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_7.Blt.P1_Blt3.BltMov006
         #endregion
         private float spd;
 
-        private float[] bltRo = new float[26];
+        private float[] bltRo = new float[BNum];
         private float tempX;
         private float tempY;
         private float fTimes;
