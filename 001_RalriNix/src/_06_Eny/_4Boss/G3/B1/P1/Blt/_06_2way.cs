@@ -245,7 +245,7 @@ public class _06_2way
 
             DarkBlt((int)fAArray[i], APos[i]);
 
-            fAArray[i] += AldeRen.MovTimeHlp.TElps * 1000;
+            fAArray[i] += AldeRen.MovTimeHlp.TElps * ASpd;
 
             // Bullets only start after an emitter finishes its first full orbit.
             if (fAArray[i] >= 3600) {

@@ -281,7 +281,7 @@ public class _07_4way
 
             // Orbit steps per frame shrink as Res.W grows, so the orbit takes longer at higher
             // resolutions.
-            fAArray[i] += Cfg.ItvPlus / AldeRen.Res.W * 1000;
+            fAArray[i] += Cfg.ItvPlus / AldeRen.Res.W * ASpd;
 
             if (fAArray[i] >= 3600) {
                 fAArray[i] = 0;

@@ -215,7 +215,7 @@ namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Blt
                
                 // The orbit counts in 3600 steps. When one lap ends, the index goes back to 0 and
                 // this emitter's bullets start; the index must stay below 3600 to read the table.
-                fAArray[i] += AldeRen.MovTimeHlp.TElps * 1000;
+                fAArray[i] += AldeRen.MovTimeHlp.TElps * ASpd;
 
                 if (fAArray[i] >= 3600)
                 {

@@ -334,11 +334,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl
             // Each 甩 group starts parts 01 and 02 together. Part 03 joins once 01's fTimes is
             // above 5, and part 04 joins once 03's fTimes is above 5. The next stage starts once
             // 03's fTimes is above 10, and earlier groups keep being drawn.
-            if (this.init.bL_甩grp0_01.fTimes > 5f)
+            if (this.init.bL_甩grp0_01.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp0_03.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
-            if (this.init.bL_甩grp0_03.fTimes > 5f)
+            if (this.init.bL_甩grp0_03.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp0_04.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
@@ -630,11 +630,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl
             {
                 this.init.bL_甩grp1_01.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
                 this.init.bL_甩grp1_02.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
-                if (this.init.bL_甩grp1_01.fTimes > 5f)
+                if (this.init.bL_甩grp1_01.fTimes > bltTime_顺逆甩延迟)
                 {
                     this.init.bL_甩grp1_03.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
                 }
-                if (this.init.bL_甩grp1_03.fTimes > 5f)
+                if (this.init.bL_甩grp1_03.fTimes > bltTime_顺逆甩延迟)
                 {
                     this.init.bL_甩grp1_04.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
                 }
@@ -651,11 +651,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl
         {
             this.init.bL_甩grp2_01.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             this.init.bL_甩grp2_02.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
-            if (this.init.bL_甩grp2_01.fTimes > 5f)
+            if (this.init.bL_甩grp2_01.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp2_03.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
-            if (this.init.bL_甩grp2_03.fTimes > 5f)
+            if (this.init.bL_甩grp2_03.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp2_04.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
@@ -669,11 +669,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl
         {
             this.init.bL_甩grp3_01.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             this.init.bL_甩grp3_02.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
-            if (this.init.bL_甩grp3_01.fTimes > 5f)
+            if (this.init.bL_甩grp3_01.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp3_03.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
-            if (this.init.bL_甩grp3_03.fTimes > 5f)
+            if (this.init.bL_甩grp3_03.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp3_04.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
@@ -687,11 +687,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl
         {
             this.init.bL_甩grp4_01.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             this.init.bL_甩grp4_02.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
-            if (this.init.bL_甩grp4_01.fTimes > 5f)
+            if (this.init.bL_甩grp4_01.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp4_03.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
-            if (this.init.bL_甩grp4_03.fTimes > 5f)
+            if (this.init.bL_甩grp4_03.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp4_04.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
@@ -705,11 +705,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl
         {
             this.init.bL_甩grp5_01.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             this.init.bL_甩grp5_02.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
-            if (this.init.bL_甩grp5_01.fTimes > 5f)
+            if (this.init.bL_甩grp5_01.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp5_03.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
-            if (this.init.bL_甩grp5_03.fTimes > 5f)
+            if (this.init.bL_甩grp5_03.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp5_04.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
@@ -723,11 +723,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl
         {
             this.init.bL_甩grp6_01.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             this.init.bL_甩grp6_02.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
-            if (this.init.bL_甩grp6_01.fTimes > 5f)
+            if (this.init.bL_甩grp6_01.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp6_03.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
-            if (this.init.bL_甩grp6_03.fTimes > 5f)
+            if (this.init.bL_甩grp6_03.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp6_04.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
@@ -741,11 +741,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl
         {
             this.init.bL_甩grp7_01.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             this.init.bL_甩grp7_02.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
-            if (this.init.bL_甩grp7_01.fTimes > 5f)
+            if (this.init.bL_甩grp7_01.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp7_03.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
-            if (this.init.bL_甩grp7_03.fTimes > 5f)
+            if (this.init.bL_甩grp7_03.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp7_04.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
@@ -759,11 +759,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl
         {
             this.init.bL_甩grp8_01.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             this.init.bL_甩grp8_02.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
-            if (this.init.bL_甩grp8_01.fTimes > 5f)
+            if (this.init.bL_甩grp8_01.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp8_03.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
-            if (this.init.bL_甩grp8_03.fTimes > 5f)
+            if (this.init.bL_甩grp8_03.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp8_04.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
@@ -777,11 +777,11 @@ namespace RalriNix._06_Eny._4Boss.G4.B2.Fight.Ctrl
         {
             this.init.bL_甩grp9_01.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             this.init.bL_甩grp9_02.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
-            if (this.init.bL_甩grp9_01.fTimes > 5f)
+            if (this.init.bL_甩grp9_01.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp9_03.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
-            if (this.init.bL_甩grp9_03.fTimes > 5f)
+            if (this.init.bL_甩grp9_03.fTimes > bltTime_顺逆甩延迟)
             {
                 this.init.bL_甩grp9_04.Draw(this.init.p4L.RealPos, this.init.p4L.IsHp0);
             }
