@@ -11,96 +11,95 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P1_Blt3
     public class G1_BossBlt_5_L
     {
         /// <summary>
-        /// These constants match the literals 0x20, 0.22 and 130 written inline below.
+        /// Bullets per stream, and the time between two bullets of a stream.
         /// </summary>
         private const int BNum = 0x20;
         private const float itv = 0.22f;
         /// <summary>
-        /// Every model is built with 32 slots, and every loop here runs i from 0 to 0x20, so the
-        /// two sizes must stay equal.
+        /// Every model is built with BNum slots, as many as the loops here run i over.
         /// </summary>
-        public G1_BossBlt_4_L_BltModel model01 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model02 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model03 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model04 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model05 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model06 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model07 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model08 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model09 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model10 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model11 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model12 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model13 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model14 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model15 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model16 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model17 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model18 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model19 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model20 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model21 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model22 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model23 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model24 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model25 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model26 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model27 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model28 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model29 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model30 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model31 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model32 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model33 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model34 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model35 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model36 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model37 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model38 = new G1_BossBlt_4_L_BltModel(0x20);
-        public G1_BossBlt_4_L_BltModel model39 = new G1_BossBlt_4_L_BltModel(0x20);
+        public G1_BossBlt_4_L_BltModel model01 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model02 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model03 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model04 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model05 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model06 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model07 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model08 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model09 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model10 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model11 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model12 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model13 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model14 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model15 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model16 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model17 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model18 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model19 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model20 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model21 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model22 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model23 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model24 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model25 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model26 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model27 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model28 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model29 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model30 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model31 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model32 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model33 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model34 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model35 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model36 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model37 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model38 = new G1_BossBlt_4_L_BltModel(BNum);
+        public G1_BossBlt_4_L_BltModel model39 = new G1_BossBlt_4_L_BltModel(BNum);
         /// <summary>
         /// A true entry makes both draw loops skip that slot of the matching model: it is not
         /// moved, drawn, hit-tested, and its ring angle does not advance for it.
         /// </summary>
-        public bool[] IsStorm01 = new bool[0x20];
-        public bool[] IsStorm02 = new bool[0x20];
-        public bool[] IsStorm03 = new bool[0x20];
-        public bool[] IsStorm04 = new bool[0x20];
-        public bool[] IsStorm05 = new bool[0x20];
-        public bool[] IsStorm06 = new bool[0x20];
-        public bool[] IsStorm07 = new bool[0x20];
-        public bool[] IsStorm08 = new bool[0x20];
-        public bool[] IsStorm09 = new bool[0x20];
-        public bool[] IsStorm10 = new bool[0x20];
-        public bool[] IsStorm11 = new bool[0x20];
-        public bool[] IsStorm12 = new bool[0x20];
-        public bool[] IsStorm13 = new bool[0x20];
-        public bool[] IsStorm14 = new bool[0x20];
-        public bool[] IsStorm15 = new bool[0x20];
-        public bool[] IsStorm16 = new bool[0x20];
-        public bool[] IsStorm17 = new bool[0x20];
-        public bool[] IsStorm18 = new bool[0x20];
-        public bool[] IsStorm19 = new bool[0x20];
-        public bool[] IsStorm20 = new bool[0x20];
-        public bool[] IsStorm21 = new bool[0x20];
-        public bool[] IsStorm22 = new bool[0x20];
-        public bool[] IsStorm23 = new bool[0x20];
-        public bool[] IsStorm24 = new bool[0x20];
-        public bool[] IsStorm25 = new bool[0x20];
-        public bool[] IsStorm26 = new bool[0x20];
-        public bool[] IsStorm27 = new bool[0x20];
-        public bool[] IsStorm28 = new bool[0x20];
-        public bool[] IsStorm29 = new bool[0x20];
-        public bool[] IsStorm30 = new bool[0x20];
-        public bool[] IsStorm31 = new bool[0x20];
-        public bool[] IsStorm32 = new bool[0x20];
-        public bool[] IsStorm33 = new bool[0x20];
-        public bool[] IsStorm34 = new bool[0x20];
-        public bool[] IsStorm35 = new bool[0x20];
-        public bool[] IsStorm36 = new bool[0x20];
-        public bool[] IsStorm37 = new bool[0x20];
-        public bool[] IsStorm38 = new bool[0x20];
-        public bool[] IsStorm39 = new bool[0x20];
+        public bool[] IsStorm01 = new bool[BNum];
+        public bool[] IsStorm02 = new bool[BNum];
+        public bool[] IsStorm03 = new bool[BNum];
+        public bool[] IsStorm04 = new bool[BNum];
+        public bool[] IsStorm05 = new bool[BNum];
+        public bool[] IsStorm06 = new bool[BNum];
+        public bool[] IsStorm07 = new bool[BNum];
+        public bool[] IsStorm08 = new bool[BNum];
+        public bool[] IsStorm09 = new bool[BNum];
+        public bool[] IsStorm10 = new bool[BNum];
+        public bool[] IsStorm11 = new bool[BNum];
+        public bool[] IsStorm12 = new bool[BNum];
+        public bool[] IsStorm13 = new bool[BNum];
+        public bool[] IsStorm14 = new bool[BNum];
+        public bool[] IsStorm15 = new bool[BNum];
+        public bool[] IsStorm16 = new bool[BNum];
+        public bool[] IsStorm17 = new bool[BNum];
+        public bool[] IsStorm18 = new bool[BNum];
+        public bool[] IsStorm19 = new bool[BNum];
+        public bool[] IsStorm20 = new bool[BNum];
+        public bool[] IsStorm21 = new bool[BNum];
+        public bool[] IsStorm22 = new bool[BNum];
+        public bool[] IsStorm23 = new bool[BNum];
+        public bool[] IsStorm24 = new bool[BNum];
+        public bool[] IsStorm25 = new bool[BNum];
+        public bool[] IsStorm26 = new bool[BNum];
+        public bool[] IsStorm27 = new bool[BNum];
+        public bool[] IsStorm28 = new bool[BNum];
+        public bool[] IsStorm29 = new bool[BNum];
+        public bool[] IsStorm30 = new bool[BNum];
+        public bool[] IsStorm31 = new bool[BNum];
+        public bool[] IsStorm32 = new bool[BNum];
+        public bool[] IsStorm33 = new bool[BNum];
+        public bool[] IsStorm34 = new bool[BNum];
+        public bool[] IsStorm35 = new bool[BNum];
+        public bool[] IsStorm36 = new bool[BNum];
+        public bool[] IsStorm37 = new bool[BNum];
+        public bool[] IsStorm38 = new bool[BNum];
+        public bool[] IsStorm39 = new bool[BNum];
         /// <summary>
         /// Wave clock, in the same units as the i * 0.22 launch thresholds. Init resets it to zero.
         /// </summary>
@@ -136,9 +135,9 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P1_Blt3
             // Slot i is live once fTimes > i * 0.22. For example, at fTimes = 1.0, slots 0 to 4
             // are live (4 * 0.22 = 0.88) and slot 5 waits until 1.1. Thresholds rise with i, so
             // the first slot that is not yet due ends the loop.
-            for (int i = 0; i < 0x20; i++)
+            for (int i = 0; i < BNum; i++)
             {
-                if (this.fTimes <= (i * 0.22f))
+                if (this.fTimes <= (i * itv))
                 {
                     break;
                 }
@@ -355,9 +354,9 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P1_Blt3
         {
             // _isHp0 is taken but not read here, so waves keep launching after the enemy is gone.
             this.fTimes += MovTimeHlp.TElps * 10f;
-            for (int i = 0; i < 0x20; i++)
+            for (int i = 0; i < BNum; i++)
             {
-                if (this.fTimes <= (i * 0.22f))
+                if (this.fTimes <= (i * itv))
                 {
                     break;
                 }
@@ -612,7 +611,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P1_Blt3
             this.model33.fRoTimes = 1179f;
             // The 9999 sentinel marks a slot as not yet launched. MovBlt tests X for exactly this
             // value, so X must be set to exactly 9999f here.
-            for (int i = 0; i < 0x20; i++)
+            for (int i = 0; i < BNum; i++)
             {
                 this.model01.Pos[i].X = 9999f;
                 this.model02.Pos[i].X = 9999f;
@@ -657,45 +656,45 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P1_Blt3
             // These arrays are replaced with new ones rather than cleared in place. Any caller
             // still holding one of the old arrays will not see the reset, and its later writes
             // will not reach this instance.
-            this.IsStorm01 = new bool[0x20];
-            this.IsStorm02 = new bool[0x20];
-            this.IsStorm03 = new bool[0x20];
-            this.IsStorm04 = new bool[0x20];
-            this.IsStorm05 = new bool[0x20];
-            this.IsStorm06 = new bool[0x20];
-            this.IsStorm07 = new bool[0x20];
-            this.IsStorm08 = new bool[0x20];
-            this.IsStorm09 = new bool[0x20];
-            this.IsStorm10 = new bool[0x20];
-            this.IsStorm11 = new bool[0x20];
-            this.IsStorm12 = new bool[0x20];
-            this.IsStorm13 = new bool[0x20];
-            this.IsStorm14 = new bool[0x20];
-            this.IsStorm15 = new bool[0x20];
-            this.IsStorm16 = new bool[0x20];
-            this.IsStorm17 = new bool[0x20];
-            this.IsStorm18 = new bool[0x20];
-            this.IsStorm19 = new bool[0x20];
-            this.IsStorm20 = new bool[0x20];
-            this.IsStorm21 = new bool[0x20];
-            this.IsStorm22 = new bool[0x20];
-            this.IsStorm23 = new bool[0x20];
-            this.IsStorm24 = new bool[0x20];
-            this.IsStorm25 = new bool[0x20];
-            this.IsStorm26 = new bool[0x20];
-            this.IsStorm27 = new bool[0x20];
-            this.IsStorm28 = new bool[0x20];
-            this.IsStorm29 = new bool[0x20];
-            this.IsStorm30 = new bool[0x20];
-            this.IsStorm31 = new bool[0x20];
-            this.IsStorm32 = new bool[0x20];
-            this.IsStorm33 = new bool[0x20];
-            this.IsStorm34 = new bool[0x20];
-            this.IsStorm35 = new bool[0x20];
-            this.IsStorm36 = new bool[0x20];
-            this.IsStorm37 = new bool[0x20];
-            this.IsStorm38 = new bool[0x20];
-            this.IsStorm39 = new bool[0x20];
+            this.IsStorm01 = new bool[BNum];
+            this.IsStorm02 = new bool[BNum];
+            this.IsStorm03 = new bool[BNum];
+            this.IsStorm04 = new bool[BNum];
+            this.IsStorm05 = new bool[BNum];
+            this.IsStorm06 = new bool[BNum];
+            this.IsStorm07 = new bool[BNum];
+            this.IsStorm08 = new bool[BNum];
+            this.IsStorm09 = new bool[BNum];
+            this.IsStorm10 = new bool[BNum];
+            this.IsStorm11 = new bool[BNum];
+            this.IsStorm12 = new bool[BNum];
+            this.IsStorm13 = new bool[BNum];
+            this.IsStorm14 = new bool[BNum];
+            this.IsStorm15 = new bool[BNum];
+            this.IsStorm16 = new bool[BNum];
+            this.IsStorm17 = new bool[BNum];
+            this.IsStorm18 = new bool[BNum];
+            this.IsStorm19 = new bool[BNum];
+            this.IsStorm20 = new bool[BNum];
+            this.IsStorm21 = new bool[BNum];
+            this.IsStorm22 = new bool[BNum];
+            this.IsStorm23 = new bool[BNum];
+            this.IsStorm24 = new bool[BNum];
+            this.IsStorm25 = new bool[BNum];
+            this.IsStorm26 = new bool[BNum];
+            this.IsStorm27 = new bool[BNum];
+            this.IsStorm28 = new bool[BNum];
+            this.IsStorm29 = new bool[BNum];
+            this.IsStorm30 = new bool[BNum];
+            this.IsStorm31 = new bool[BNum];
+            this.IsStorm32 = new bool[BNum];
+            this.IsStorm33 = new bool[BNum];
+            this.IsStorm34 = new bool[BNum];
+            this.IsStorm35 = new bool[BNum];
+            this.IsStorm36 = new bool[BNum];
+            this.IsStorm37 = new bool[BNum];
+            this.IsStorm38 = new bool[BNum];
+            this.IsStorm39 = new bool[BNum];
         }
 
         /// <summary>
@@ -739,7 +738,7 @@ namespace RalriNix._06_Eny._4Boss.G4.G4B1_4.Blt.P1_Blt3
         {
             // The step is 130 times a factor that depends on whether the player's bomb has begun
             // and on Cfg.eBombType, so bombs can slow or change how fast the rings turn.
-            _m.fRoTimes += MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * 130f;
+            _m.fRoTimes += MovTimeHlp.MovFctPerSec_RoSpd_EnyBlt(Game1.Braver.Bomb.IsBegin, Cfg.eBombType) * roSpd;
             // Any value above 3599 is reset to exactly 0 rather than reduced by 3600. For example,
             // 3550 + 130 = 3680 becomes 0, not 80, so the ring's aim jumps slightly at each wrap.
             // Values up to 3599.99 are kept and truncate to index 3599.
