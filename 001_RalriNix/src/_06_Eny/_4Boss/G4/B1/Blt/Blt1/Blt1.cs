@@ -223,8 +223,7 @@ namespace RalriNix
                         // before IsOver.
                         IsLastSend = true;
 
-                        bool b = AldeRen.IsOutScr.Chk500(v2Pos0[BNum - 1]);
-                        if (b) IsOver = true;
+                        if (AldeRen.IsOutScr.Chk500(v2Pos0[BNum - 1])) IsOver = true;
                     }
                 }
                 #endregion
