@@ -1,7 +1,6 @@
 using AldeRen;
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
-using D = System.Diagnostics.Debug;
 
 namespace RalriNix._06_Eny._4Boss.G3.B1.P5_Fight.Ctrl
 {
