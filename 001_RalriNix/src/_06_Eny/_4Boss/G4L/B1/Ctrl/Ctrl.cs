@@ -7,7 +7,7 @@ namespace RalriNix._06_Eny._4Boss.G4L.B1.Ctrl
 
     /// <summary>
     /// The boss is the guide crystal (its outer ring takes the hits) and the twelve patterns of
-    /// Hng9G4L3 and Hng9G4L4 and B4_3 to B4_6, fired one after another.
+    /// B3_1 to B3_6 and B4_1 to B4_6, fired one after another.
     /// </summary>
     public class Init : InitBase
     {
