@@ -53,7 +53,7 @@ namespace RalriNix.Tests
 			f.RunFrames(1);
 			var wave = new G4LB4_3(1);
 			wave.Init();
-			var blt = (G4LB4_3Blt)typeof(G4LB4_3).GetField("blt", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wave);
+			var blt = GameFixture.Field<G4LB4_3Blt>(wave, "blt");
 			var player = new Vector2(500, 400);
 			blt.P_Small1[0, 0] = player + new Vector2(20, -30);
 			blt.P_Small1[0, 1] = player + new Vector2(300, 300);
@@ -71,9 +71,7 @@ namespace RalriNix.Tests
 			var rows = new RalriNix._06_Eny._4Boss.G3.B1.P4.Blt.Blt_2_360度成排();
 			rows.Init();
 
-			Game1.sbBltA.Begin();
-			rows.Draw(new Vector2(500, 200), false);
-			Game1.sbBltA.End();
+			GameFixture.InBatches(() => rows.Draw(new Vector2(500, 200), false));
 
 			Assert.NotEqual(9999, rows.Pos0[0].X);	// the first row is out
 		}

@@ -78,6 +78,24 @@ namespace RalriNix.Tests
 		public void Press(Keys key) { Hold(key); RunFrames(2); Hold(); RunFrames(2); }
 
 		/// <summary>
+		/// A private instance field of o, read as the game's own code reads it.
+		/// </summary>
+		public static T Field<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+		}
+
+		/// <summary>
+		/// Draws as Game1.Draw does, with the enemy and bullet batches open.
+		/// </summary>
+		public static void InBatches(Action draw)
+		{
+			Game1.sbNM.Begin(); Game1.sbBltA.Begin(); Game1.sbBltNM.Begin();
+			try { draw(); }
+			finally { Game1.sbNM.End(); Game1.sbBltA.End(); Game1.sbBltNM.End(); }
+		}
+
+		/// <summary>
 		/// Back on the main menu with nothing held, as the pause menu's second item leaves play.
 		/// </summary>
 		public void ToMainMenu()

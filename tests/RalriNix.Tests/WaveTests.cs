@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using AldeRen;
 using AldeRen.FPS;
 using Xunit;
@@ -13,21 +11,6 @@ namespace RalriNix.Tests
 	{
 		readonly GameFixture f;
 		public WaveTests(GameFixture fixture) { f = fixture; }
-
-		static T Field<T>(object o, string name)
-		{
-			return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-		}
-
-		/// <summary>
-		/// Draws as Game1.Draw does, with the enemy and bullet batches open.
-		/// </summary>
-		static void InBatches(Action draw)
-		{
-			Game1.sbNM.Begin(); Game1.sbBltA.Begin(); Game1.sbBltNM.Begin();
-			try { draw(); }
-			finally { Game1.sbNM.End(); Game1.sbBltA.End(); Game1.sbBltNM.End(); }
-		}
 
 		/// <summary>
 		/// Kills the enemy as the hit check leaves it: HP at 0 and its path's HP-zero flag set.
@@ -48,10 +31,10 @@ namespace RalriNix.Tests
 				n.Init();
 				l.Init();
 				long combo = Game1.score.GetComboInt;
-				Kill(Field<PTP._04三向下直行>(n, "w0").w1);
-				Kill(Field<PTP._04二向下直行>(l, "w5").w1);
+				Kill(GameFixture.Field<PTP._04三向下直行>(n, "w0").w1);
+				Kill(GameFixture.Field<PTP._04二向下直行>(l, "w5").w1);
 
-				InBatches(() => { n.Draw(); l.Draw(); });
+				GameFixture.InBatches(() => { n.Draw(); l.Draw(); });
 
 				Assert.Equal(combo + 2, Game1.score.GetComboInt);
 			}
@@ -70,7 +53,7 @@ namespace RalriNix.Tests
 			w.Init();
 			l.Init();
 
-			InBatches(() => { for (int frame = 0; frame < 2000 && !(w.isCplt1 && l.isCplt1); frame++) { w.Draw(); l.Draw(); } });
+			GameFixture.InBatches(() => { for (int frame = 0; frame < 2000 && !(w.isCplt1 && l.isCplt1); frame++) { w.Draw(); l.Draw(); } });
 
 			Assert.True(w.IsLastBegin);
 			Assert.True(w.isCplt1);
