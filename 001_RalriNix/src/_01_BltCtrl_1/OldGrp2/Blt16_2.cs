@@ -109,6 +109,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
             // its path.
             fTempRo = -(Cir.c3600.ro[tempRo] + Cir.c0360.ro[90]);
             Game1.Ctt.c.draw菱形紫(Pos1[_BG, _B], fTempRo, Game1.sbBltA);
+            Game1.coll._04x04_ForBraver(Pos1[_BG, _B]);
         }
 
         private void DrawBullets2(int _BG, int _B)
@@ -134,6 +135,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
 
             fTempRo = -(Cir.c3600.ro[tempRo] + Cir.c0360.ro[90]);
             Game1.Ctt.c.draw菱形紫(Pos2[_BG, _B], fTempRo, Game1.sbBltA);
+            Game1.coll._04x04_ForBraver(Pos2[_BG, _B]);
         }
     }
 }
