@@ -574,7 +574,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                         for (int j = 0; j < intBCount; j++)
                         {
                             if (!isBNeedDraw[i, j])
-                                return;
+                                continue;
 
                             if (fBR[i, 0] >= j * fBInterval)
                             {
@@ -590,7 +590,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                         for (int j = 0; j < intBCount_AfterBossDestoryed[i]; j++)
                         {
                             if (!isBNeedDraw[i, j])
-                                return;
+                                continue;
                             if (fBR[i, 0] >= j * fBInterval) DrawBulletsAndDetectCollision(i, j);
                         }
                     }
@@ -711,13 +711,13 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                 v2BPosTemp.X = v2BPos[intANum, intBNum].X + Cir.c0360.x[intRandomBRotation[intANum, intBNum]] * fBR[intANum, intBNum];
 
                 if (
-                    v2BPosTemp.X > -10 || v2BPosTemp.X < 490
+                    v2BPosTemp.X > -10 && v2BPosTemp.X < 490
                     )
                 {
                     v2BPosTemp.Y = v2BPos[intANum, intBNum].Y + Cir.c0360.y[intRandomBRotation[intANum, intBNum]] * fBR[intANum, intBNum];
 
                     if (
-                        v2BPosTemp.Y > -10 || v2BPosTemp.Y < 490
+                        v2BPosTemp.Y > -10 && v2BPosTemp.Y < 490
                         )
                     {
                         fRotationTemp = -Cir.c0360.ro[intRandomBRotation[intANum, intBNum]] - Cir.c0360.ro[90];
@@ -765,12 +765,12 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                     }
                     else
                     {
-                        isBNeedDraw[intANum, intBCount] = false;
+                        isBNeedDraw[intANum, intBNum] = false;
                     }
                 }
                 else
                 {
-                    isBNeedDraw[intANum, intBCount] = false;
+                    isBNeedDraw[intANum, intBNum] = false;
                 }
 
 
