@@ -157,13 +157,13 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt
             for (int i = 0; i < BGrp; i++)
                 for (int j = 0; j < BNum; j++) 
                 {
-                    DrawBlt_Sub(fTime0, listBPos0, APos[0],i,j);
-                    DrawBlt_Sub(fTime1, listBPos1, APos[1],i,j);
-                    DrawBlt_Sub(fTime2, listBPos2, APos[2],i,j);
-                    DrawBlt_Sub(fTime3, listBPos3, APos[3],i,j);
+                    DrawBlt_Sub(fTime0, listBPos0, IsStorm0, APos[0],i,j);
+                    DrawBlt_Sub(fTime1, listBPos1, IsStorm1, APos[1],i,j);
+                    DrawBlt_Sub(fTime2, listBPos2, IsStorm2, APos[2],i,j);
+                    DrawBlt_Sub(fTime3, listBPos3, IsStorm3, APos[3],i,j);
                 }
         }
-        private void DrawBlt_Sub(float[] _fTime, Vector2[,] listPos, Vector2 _APos, int _i, int _j)
+        private void DrawBlt_Sub(float[] _fTime, Vector2[,] listPos, bool[,] _isStorm, Vector2 _APos, int _i, int _j)
         {
             // Bullet j of a group is released itv2*j seconds after the group starts. The 55
             // bullets therefore stream out over about 0.93 seconds.
@@ -173,7 +173,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt
                 { 
                     listPos[_i, _j] = _APos;
                 }
-                else
+                else if (!_isStorm[_i, _j])
                 {
                     // Every bullet in group _i flies in the direction of entry _i of the 360-entry
                     // circle table. Each group gets its own heading, and BGrp of 300 stays within
@@ -181,6 +181,7 @@ namespace RalriNix._06_Eny._4Boss.G1.B2.Fight.Blt
                     listPos[_i, _j].X += Cir.c0360.x[_i] * Cfg.ItvPlus * bltSpd;
                     listPos[_i, _j].Y += Cir.c0360.y[_i] * Cfg.ItvPlus * bltSpd;
                     Game1.Ctt.cShot.DrawBig紫(listPos[_i, _j], Game1.sbBltA);
+                    Game1.coll._04x04_ForBraver(listPos[_i, _j]);
                 }
             }
         }
