@@ -169,17 +169,8 @@ namespace RalriNix._043_FA._3
 
             if (_hp > 0)
             {
-                // listDecPow already holds every hit, and the flags add the last member's hits
-                // again on top.
+                // Decrease is the sum of every member's hits in listDecPow.
                 for (int i = 0; i < this.listDecPow.Count; i++) this.Decrease += this.listDecPow[i];
-                if (this.isDec_Main) this.Decrease += BraverPow.Main(Game1.Braver.BltPowAdj);
-                if (this.isDec_Trace) this.Decrease += BraverPow.Trace(Game1.Braver.BltPowAdj);
-                if (this.isDec_R1) this.Decrease += BraverPow.R1(Game1.Braver.BltPowAdj);
-                if (this.isDec_R2) this.Decrease += BraverPow.R2(Game1.Braver.BltPowAdj);
-                if (this.isDec_R3) this.Decrease += BraverPow.R3(Game1.Braver.BltPowAdj);
-                if (this.isDec_R4) this.Decrease += BraverPow.R4(Game1.Braver.BltPowAdj);
-                if (this.isDec_R5) this.Decrease += BraverPow.R5(Game1.Braver.BltPowAdj);
-                if (this.isDec_R6) this.Decrease += BraverPow.R6(Game1.Braver.BltPowAdj);
                 
                 //攻击来源坐标
                 if (Game1.Braver.副3_1.pEny.X == 9999f && _hp > 0 && !IsOutScr.Chk000(_p[0]))
