@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using AldeRen;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -65,6 +67,41 @@ namespace RalriNix.Tests
 				Assert.Equal("150", score.GetStr);
 			}
 			finally { Cfg.eLv = lv; score.Init(); }
+		}
+
+		[Fact]
+		public void FA3_AHitOnTheLastMemberCountsOnce()
+		{
+			// A two-member group, as the Bezier dragons draw it, with one main shot on the second member.
+			f.RunFrames(1);
+			var tex = Game1.Ctt.c.DragonBody_Red._01Texture;
+			var fa = new RalriNix._043_FA._3.FA3(tex, new[] { 0 }, new[] { 0 }, tex.Width, tex.Height);
+			var members = new List<Vector2> { new Vector2(Res.ScrW * 0.3f, Res.ScrH * 0.3f), new Vector2(Res.ScrW * 0.6f, Res.ScrH * 0.3f) };
+			var shots = Game1.Braver.Blt_2Way.blt;
+			var trace1 = Game1.Braver.副3_1; var trace2 = Game1.Braver.副3_2;
+			var pos = new[] { (Vector2[])shots[0].Pos.Clone(), (Vector2[])shots[1].Pos.Clone() };
+			var coll = new[] { (bool[])shots[0].IsColl.Clone(), (bool[])shots[1].IsColl.Clone() };
+			var ptp = trace1.ptp; Vector2 eny1 = trace1.pEny, eny2 = trace2.pEny;
+			ECoverFireType coverFire = Cfg.eCoverFireType;
+			try
+			{
+				// Trace, with its escort not in flight, so only the main shot can hit.
+				Cfg.eCoverFireType = ECoverFireType.Trace;
+				trace1.ptp = null;
+				foreach (var way in shots)
+					for (int i = 0; i < way.Pos.Length; i++) { way.Pos[i] = new Vector2(-9999f, -9999f); way.IsColl[i] = false; }
+				shots[0].Pos[0] = members[1];
+
+				GameFixture.InBatches(() => fa.Draw(members, new Rectangle(0, 0, 40, 40), 100f, Vector2.One, new Vector2(20, 20), EBrkType.爆1_Toraiki, 1, false));
+				Assert.True(shots[0].IsColl[0]);
+				Assert.Equal(BraverPow.Main(Game1.Braver.BltPowAdj), fa.Decrease);
+			}
+			finally
+			{
+				for (int w = 0; w < 2; w++) { shots[w].Pos = pos[w]; shots[w].IsColl = coll[w]; }
+				trace1.ptp = ptp; trace1.pEny = eny1; trace2.pEny = eny2;
+				Cfg.eCoverFireType = coverFire;
+			}
 		}
 
 		/// <summary>
