@@ -850,6 +850,11 @@ namespace ContentSys.ContentCtrl
             _sb.Draw(White._01Texture, Res.ScrCenter,
                 White._02Rec, c, 0, White._03Center, _scale, SpriteEffects.None, 0);
         }
+        public void Draw_White(SpriteBatch _sb, float _scale, Color _c)
+        {
+            _sb.Draw(White._01Texture, Res.ScrCenter,
+                White._02Rec, _c, 0, White._03Center, _scale, SpriteEffects.None, 0);
+        }
 
         private void Init_Keyboard2()
         {

@@ -63,7 +63,7 @@ namespace RalriNix._00_Hlp
             c.B = (byte)MathHelper.Max(cAPrm, 0);
             c.A = (byte)MathHelper.Max(cAPrm, 0);
 
-            Game1.Ctt.c.Draw_White(_sb, scale);
+            Game1.Ctt.c.Draw_White(_sb, scale, c);
         }
     }
 }
