@@ -6,8 +6,8 @@ using RalriNix._06_Eny._3C;
 namespace RalriNix._07_Wave.G4
 {
     /// <summary>
-    /// Same layout as the right-to-left row. The start and end points are identical, so only the
-    /// class name differs.
+    /// The right-to-left row mirrored in x: it enters at the bottom left and leaves at the top
+    /// right.
     /// </summary>
     public class 一排_左下到右上 : WaveBase
     {
@@ -44,10 +44,10 @@ namespace RalriNix._07_Wave.G4
         {
             this.BaseInit();
 
-            // The start is twenty units outside WMax and the end twenty units outside WMin, both
+            // The start is twenty units outside WMin and the end twenty units outside WMax, both
             // scaled to the current screen.
-            var pBg = new Vector2((Res.WMax + 20) * Res.W, 300 * Res.H);
-            var pEd = new Vector2((Res.WMin - 20) * Res.W, 130 * Res.H);
+            var pBg = new Vector2((Res.WMin - 20) * Res.W, 300 * Res.H);
+            var pEd = new Vector2((Res.WMax + 20) * Res.W, 130 * Res.H);
 
             w01.Init(prm, pBg, pEd, score, hp);
             w02.Init(prm, pBg, pEd, score, hp);
