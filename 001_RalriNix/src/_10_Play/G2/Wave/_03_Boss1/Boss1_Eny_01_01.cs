@@ -109,7 +109,7 @@ namespace RalriNix._10_Play.G2.Wave._03_Boss1
         {
             if (IsOver) return;
 
-            // With the flag argument the release checks still run but only enemy 1 is drawn.
+            // With the flag argument each released enemy is drawn with the boss-dead flag.
             BaseDraw();
             _1_Chk1();
             _2_LastChk(w02.TimeChk);
@@ -192,7 +192,26 @@ namespace RalriNix._10_Play.G2.Wave._03_Boss1
 
         private void _3_Draw(bool _isBossHp0)
         {
-            w01.Draw("");
+            tmpI = 0; if (IsNext[tmpI]) w00.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w01.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w02.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w03.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w04.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w05.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w06.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w07.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w08.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w09.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w10.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w11.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w12.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w13.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w14.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w15.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w16.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w17.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w18.Draw(CName + tmpI.ToString(), _isBossHp0); else return;
+            tmpI++; if (IsNext[tmpI]) w19.Draw(CName + tmpI.ToString(), _isBossHp0);
         }
 
         private void _4_ScoreCombo()
