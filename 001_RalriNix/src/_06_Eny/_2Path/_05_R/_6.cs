@@ -48,17 +48,16 @@ namespace RalriNix._06_Eny._2Path._05_R
             // Equals ScrW - 188*W; for ScrW 800 and W 1 it is 612.
             float x1 = Res.ScrW + 20 * Res.W - 208 * Res.W;
             float y1 = 50 * Res.H;
-            // Here amend is multiplied by W and H, so it is in base units. For example, amend.X 10
-            // at W 2 moves the point by 20 pixels.
-            Vector2 p1 = new Vector2(x1 + _amend.X * Res.W, y1 + _amend.Y * Res.H);
+            // Amend is added as raw pixels.
+            Vector2 p1 = new Vector2(x1 + _amend.X, y1 + _amend.Y);
             float delay1 = 0;
 
             // Equals ScrW - 328*W; for ScrW 800 it is 472.
             float x2 = Res.ScrW - 120 * Res.W - 208 * Res.W;
             float y2 = 90 * Res.H;
-            // The end uses the same scaled amend as the start, so the offset shifts the whole
-            // route without changing its shape.
-            Vector2 p2 = new Vector2(x2 + _amend.X * Res.W, y2 + _amend.Y * Res.H);
+            // The end uses the same amend as the start, so the offset shifts the whole route
+            // without changing its shape.
+            Vector2 p2 = new Vector2(x2 + _amend.X, y2 + _amend.Y);
 
             // One one-shot segment with no start delay.
             Path1.Add(new PtpOneTime(p1, p2), delay1);
