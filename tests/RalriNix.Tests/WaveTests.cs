@@ -1,5 +1,6 @@
 using AldeRen;
 using AldeRen.FPS;
+using Microsoft.Xna.Framework;
 using Xunit;
 using EN = RalriNix._06_Eny._3C.G3.一个出现两段.EN;
 using PTP = RalriNix._07_Wave.G3.PTP;
@@ -59,6 +60,43 @@ namespace RalriNix.Tests
 			Assert.True(w.isCplt1);
 			Assert.True(l.IsLastBegin);
 			Assert.True(l.isCplt1);
+		}
+
+		[Fact]
+		public void G1W002_TheMirroredBatChainFlies_AndEnds()
+		{
+			// Stage 1's W002 mirrored bat chain, built as W002 builds it.
+			f.RunFrames(1);
+			Assert.True(f.RunUntil(() => FPS_Static.Fps > 30, 120));
+			var c = new RalriNix._06_Eny._3C.G1._02左上左下右下_自机狙.EN(3);
+			c.Init(0.13f, new Vector2(90, 0) * Res.V2);
+			Vector2 p = Vector2.Zero;
+
+			GameFixture.InBatches(() =>
+			{
+				for (int frame = 0; frame < 10; frame++) c.Draw("", false);
+				p = c.listCtrl[0].init.path.RealPos;
+				for (int frame = 0; frame < 3000 && !c.IsOver; frame++) c.Draw("", false);
+			});
+
+			Assert.NotEqual(p, c.listCtrl[0].init.path.RealPos);
+			Assert.True(c.IsOver);
+		}
+
+		[Fact]
+		public void G4W04_3_TheBottomLeftRowEntersOnTheLeft_AndMovesRight()
+		{
+			// Stage 4's W04_3, whose row goes from the bottom left to the top right.
+			f.RunFrames(1);
+			var w = new RalriNix._10_Play.G4.Wave.Wave_1N._1Eny1.W04_3(Hp.G4_031, Spd.E0270, 0.32f, Score.S00500);
+			w.Init();
+			var e = GameFixture.Field<RalriNix._07_Wave.G4.一排_左下到右上>(w, "w0").w01.ctrl.init.path;
+			float x0 = 0;
+
+			GameFixture.InBatches(() => { w.Draw(); x0 = e.RealPos.X; for (int frame = 0; frame < 30; frame++) w.Draw(); });
+
+			Assert.True(x0 < Res.ScrW / 2);
+			Assert.True(e.RealPos.X > x0);
 		}
 	}
 }
