@@ -59,12 +59,11 @@ namespace RalriNix._06_Eny._3C.G1._02左上左下右下_自机狙
         {
             // A boss kill counts as a kill for the wave's base drawing.
             BaseDraw(listCtrl[listCtrl.Length - 1].init.path.IsHp0 | _isBossHp0, listCtrl[listCtrl.Length - 1].init.path.RealPos, _s);
-            // This chain's Ctrl has no Draw for the boss flag, so the bats play on after a boss kill.
             for (int i = 0; i < listCtrl.Length; i++)
             {
                 IsHp0[i] = listCtrl[i].init.path.IsHp0;
                 if (  ElpsTime > i * NextTimeLmt_Sub  )
-                    listCtrl[i].Draw();
+                    listCtrl[i].Draw(_isBossHp0);
             }
         }
     }
