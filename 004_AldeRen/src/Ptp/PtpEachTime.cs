@@ -26,9 +26,10 @@ namespace AldeRen.Ptp
 			y = 	_bg.Y	- _ed.Y;
 
 			hypotenuseValue = hypotenuse(x, y);
+			// When _bg equals _ed the length is zero: the point is already on _ed, so it stays there.
+			if (hypotenuseValue == 0) return _bg;
 			
 			Dir.X =   x / hypotenuseValue;
-			// When _bg equals _ed the length is zero, so Dir and the result become NaN.
 			Dir.Y =   y / hypotenuseValue;
 			
 			// Steps toward _ed: for example, _bg (0,0), _ed (10,0), speed 5 and factor 1 give
@@ -44,6 +45,7 @@ namespace AldeRen.Ptp
 			y = 	_bg.Y	- _ed.Y;
 			
 			hypotenuseValue = hypotenuse(x, y);
+			if (hypotenuseValue == 0) return _bg;
 
 			Dir.X =   x / hypotenuseValue;
 			Dir.Y =   y / hypotenuseValue;
