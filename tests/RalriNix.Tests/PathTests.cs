@@ -66,6 +66,20 @@ namespace RalriNix.Tests
 			Assert.Equal(1f, MovTimeHlp.TPlus(true, EBombType.DefenseField));
 		}
 
+		[Fact]
+		public void PtpEachTime_StaysOnItsTargetOnceThere()
+		{
+			// (0,0) to (10,0) at speed 5: on the target after two steps, and still there (not NaN) after the third.
+			Vector2 byVector = Vector2.Zero, byFloat = Vector2.Zero;
+			for (int i = 0; i < 3; i++)
+			{
+				byVector = PtpEachTime.Update(byVector, new Vector2(10, 0), new Vector2(5), 1f);
+				byFloat = PtpEachTime.Update(byFloat, new Vector2(10, 0), 5f, 1f);
+			}
+			Assert.Equal(new Vector2(10, 0), byVector);
+			Assert.Equal(new Vector2(10, 0), byFloat);
+		}
+
 		static PathBase MakePath(float delay)
 		{
 			var path = new PathBase();
