@@ -847,8 +847,7 @@ namespace ContentSys.ContentCtrl
         /// </summary>
         public void Draw_White(SpriteBatch _sb,float _scale)
         {
-            _sb.Draw(White._01Texture, Res.ScrCenter,
-                White._02Rec, c, 0, White._03Center, _scale, SpriteEffects.None, 0);
+            Draw_White(_sb, _scale, c);
         }
         public void Draw_White(SpriteBatch _sb, float _scale, Color _c)
         {
