@@ -163,7 +163,7 @@ namespace RalriNix._01_BltCtrl_1.OldGrp2
                     MoveBulletShort(i);
                 }
                 else if (fTimes > fLongMovParam * (i + 1) && 
-                        fTimes < fLongMovParam * (i + 1) + 0f)
+                        fTimes < fLongMovParam * (i + 1) + 4.5f)
                 {
                     MoveBulletLong(i);
                 }
