@@ -213,8 +213,9 @@ namespace RalriNix._043_FA._3
                 }
 
                 for (int i = 0; i < _p.Count; i++) this.enyBreak[i].Draw(_p[i], _brk, _BrkCount);
-                // Reports drawBreak_EnyFA, not the per-member effects drawn above.
-                this.IsOver_EnyBreakFlame = this.drawBreak_EnyFA.IsOver_EnyBreakFlame;
+                // The members' effects are Init'ed together and drawn in the same frames with the
+                // same type, so they reach the end together and the first one stands for all.
+                this.IsOver_EnyBreakFlame = this.enyBreak[0].IsOver_EnyBreakFlame;
             }
 
 
