@@ -74,8 +74,8 @@ namespace RalriNix._06_Eny._4Boss.G4.B1_3.Blt.P2_Blt3
                 if (!m[i].IsStorm)
                 {
                     m[i].p += Cir.c3600.cir[m[i].p_num_int] * Cfg.ItvPlus * spd1;
-                    m[i].p.Y += Cfg.ItvPlus / Res.W * spdX;
-                    m[i].p.X -= Cfg.ItvPlus / Res.W * spdY;
+                    m[i].p.Y += Cfg.ItvPlus * spdX;
+                    m[i].p.X -= Cfg.ItvPlus * spdY;
                     Game1.Ctt.cShot.DrawBig红(m[i].p, Game1.sbBltA);
                     Game1.coll._04x04_ForBraver(m[i].p);
                 }
