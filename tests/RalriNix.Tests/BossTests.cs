@@ -5,6 +5,7 @@ using Xunit;
 using BltType6_1 = RalriNix._06_Eny._4Boss.G2.B2.Fight.Ctrl.BltType6.BltType6_1;
 using G4LB4_3 = RalriNix._06_Eny._4Boss.G4L.B1.Ctrl.B4_3;
 using G4LB4_3Blt = RalriNix._06_Eny._4Boss.G4L.B1.Blt.B4_3;
+using G4P2Blt3 = RalriNix._06_Eny._4Boss.G4.B1_3.Blt.P2_Blt3;
 
 namespace RalriNix.Tests
 {
@@ -74,6 +75,29 @@ namespace RalriNix.Tests
 			GameFixture.InBatches(() => rows.Draw(new Vector2(500, 200), false));
 
 			Assert.NotEqual(9999, rows.Pos0[0].X);	// the first row is out
+		}
+
+		[Fact]
+		public void G4Boss1_Phase2_TheRightToLeftShotsDriftAsTheirLeftToRightMirror_AtScale2()
+		{
+			// The mirror drifts the other way in X only: each shot's Y is the same in both. The step
+			// is zero until the game has measured its frame rate.
+			Assert.True(f.RunUntil(() => AldeRen.FPS.FPS_Static.Fps > 0));
+			float w = AldeRen.Res.W;
+			var braver = Game1.RecBraver;
+			try
+			{
+				AldeRen.Res.W = 2f;
+				Game1.RecBraver = new Rectangle(9999, 9999, 2, 2);	// no graze nor hit
+				var rToL = new G4P2Blt3.Blt2_RToL(300f, 200f);
+				var lToR = new G4P2Blt3.Blt2_LToR(300f, 200f);
+				rToL.Init(); lToR.Init();
+				for (int frame = 0; frame < 3; frame++)	// the first only places the shots
+					GameFixture.InBatches(() => { rToL.Draw(new Vector2(400, 200), false); lToR.Draw(new Vector2(400, 200), false); });
+
+				for (int i = 0; i < 8; i++) Assert.Equal(lToR.m[i].p.Y, rToL.m[i].p.Y);
+			}
+			finally { AldeRen.Res.W = w; Game1.RecBraver = braver; }
 		}
 	}
 }
