@@ -104,6 +104,24 @@ namespace RalriNix.Tests
 			}
 		}
 
+		[Fact]
+		public void FA3_ABrokenGroupReportsTheEndOfItsBreak()
+		{
+			// A two-member group at hp 0 draws one break effect per member, and reports when they end.
+			f.RunFrames(1);
+			var tex = Game1.Ctt.c.DragonBody_Red._01Texture;
+			var fa = new RalriNix._043_FA._3.FA3(tex, new[] { 0 }, new[] { 0 }, tex.Width, tex.Height);
+			var members = new List<Vector2> { new Vector2(Res.ScrW * 0.3f, Res.ScrH * 0.3f), new Vector2(Res.ScrW * 0.6f, Res.ScrH * 0.3f) };
+			var sounds = Game1.SE.BrkSounds; var busy = System.Array.ConvertAll(sounds, s => s.IsBg);
+			try
+			{
+				for (int n = 0; n < 300 && !fa.IsOver_EnyBreakFlame; n++)
+					GameFixture.InBatches(() => fa.Draw(members, new Rectangle(0, 0, 40, 40), 0f, Vector2.One, new Vector2(20, 20), EBrkType.爆1_Toraiki, 1, false));
+				Assert.True(fa.IsOver_EnyBreakFlame);
+			}
+			finally { for (int i = 0; i < sounds.Length; i++) sounds[i].IsBg = busy[i]; }	// the break sound takes a slot
+		}
+
 		/// <summary>
 		/// Picks the cursor's item with Enter once the screen takes keys, and waits for the screen it
 		/// leads to.
