@@ -242,7 +242,7 @@ namespace RalriNix
                     case 2: this.talk1.Draw(this.txt.m4(this.eLang).Txt[2], this.txt.m4(this.eLang).Pos[2]); break;
                     case 3: this.talk1.Draw(this.txt.m4(this.eLang).Txt[3], this.txt.m4(this.eLang).Pos[3]); break;
                     case 4: this.talk1.Draw(this.txt.m4(this.eLang).Txt[4], this.txt.m4(this.eLang).Pos[4]); break;
-                    case 5: this.step2_Over = true; break;
+                    case 5: case 6: this.step2_Over = true; break;
                 }
             }
 
@@ -286,7 +286,7 @@ namespace RalriNix
                 {
                     case 0: this.talk2.Draw(this.txt.m5(this.eLang).Txt[0], this.txt.m5(this.eLang).Pos[0]); break;
                     case 1: this.talk2.Draw(this.txt.m5(this.eLang).Txt[1], this.txt.m5(this.eLang).Pos[1]); break;
-                    case 3: this.step4_Over = true; break;
+                    case 3: case 4: this.step4_Over = true; break;
                 }
             }
 
@@ -314,8 +314,8 @@ namespace RalriNix
                 this.DrawIcon(this.icon妹3);
             }
             /// <summary>
-            /// A J press also restarts the 2.8 second timer, so the timer and the key cannot both
-            /// fire for one line.
+            /// A J press also restarts the 2.8 second timer, but the timer and the key can both fire
+            /// in one frame, the timer first, so step 2 ends the talk as step 1 does.
             /// </summary>
             private void DrawSub_Step6_Talk3_Keyboard()
             {
@@ -327,7 +327,7 @@ namespace RalriNix
                 switch (this.talk3.talkStep)
                 {
                     case 0: this.talk2.Draw(this.txt.m6(this.eLang).Txt[0], this.txt.m6(this.eLang).Pos[0]); break;
-                    case 1: this.step6_Over = true; break;
+                    case 1: case 2: this.step6_Over = true; break;
                 }
             }
 
