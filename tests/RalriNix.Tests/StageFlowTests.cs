@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using AldeRen;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Steamworks;
 using Xunit;
@@ -48,6 +49,30 @@ namespace RalriNix.Tests
 				ClearStage1();
 				Assert.Equal(ELv.MainMenu, Cfg.eLv);
 			});
+		}
+
+		[Fact]
+		public void G1Ending_AJPressInTheFrameTheLastLinesTimerEnds_StillEndsTheTalk()
+		{
+			f.RunFrames(1);
+			Assert.True(f.RunUntil(() => AldeRen.FPS.FPS_Static.Fps > 30, 120));	// the timers' step, constant from here on
+			var end = GameFixture.Field<RalriNix._10_Play.G1.Wave._04_Ending.Ending>(Game1.UI.playG1.wave, "_06_end");
+			var talk1 = GameFixture.Field<_08_UI.Talk>(end, "talk1");
+			var last = GameFixture.Field<OTT>(end, "ottTalk1_4");
+			Action draw = () => GameFixture.InBatches(() => end.Draw(Vector2.Zero, Vector2.Zero));
+			end.Init();
+			try
+			{
+				GameFixture.Field<_08_UI._4Score.ScoreEny>(end, "scoreShow").IsOver = true;	// step 1 done
+				talk1.talkStep = 4;	// the last line
+				for (int i = 0; i < 5000 && last.time + Cfg.ItvPlus / Res.W <= last.timeLmt; i++) draw();
+				f.Hold(Keys.J);	// in the draw where the timer passes its limit: 4 to 5, then 6
+				draw();
+				f.Hold();
+				for (int i = 0; i < 3; i++) draw();
+				Assert.True(end.step2_Over);
+			}
+			finally { f.Hold(); end.Init(); }
 		}
 
 		/// <summary>
