@@ -74,9 +74,7 @@ namespace RalriNix.Tests
 		{
 			// A two-member group, as the Bezier dragons draw it, with one main shot on the second member.
 			f.RunFrames(1);
-			var tex = Game1.Ctt.c.DragonBody_Red._01Texture;
-			var fa = new RalriNix._043_FA._3.FA3(tex, new[] { 0 }, new[] { 0 }, tex.Width, tex.Height);
-			var members = new List<Vector2> { new Vector2(Res.ScrW * 0.3f, Res.ScrH * 0.3f), new Vector2(Res.ScrW * 0.6f, Res.ScrH * 0.3f) };
+			var fa = NewFA3(out var members);
 			var shots = Game1.Braver.Blt_2Way.blt;
 			var trace1 = Game1.Braver.副3_1; var trace2 = Game1.Braver.副3_2;
 			var pos = new[] { (Vector2[])shots[0].Pos.Clone(), (Vector2[])shots[1].Pos.Clone() };
@@ -92,7 +90,7 @@ namespace RalriNix.Tests
 					for (int i = 0; i < way.Pos.Length; i++) { way.Pos[i] = new Vector2(-9999f, -9999f); way.IsColl[i] = false; }
 				shots[0].Pos[0] = members[1];
 
-				GameFixture.InBatches(() => fa.Draw(members, new Rectangle(0, 0, 40, 40), 100f, Vector2.One, new Vector2(20, 20), EBrkType.爆1_Toraiki, 1, false));
+				DrawFA3(fa, members, 100f);
 				Assert.True(shots[0].IsColl[0]);
 				Assert.Equal(BraverPow.Main(Game1.Braver.BltPowAdj), fa.Decrease);
 			}
@@ -109,17 +107,33 @@ namespace RalriNix.Tests
 		{
 			// A two-member group at hp 0 draws one break effect per member, and reports when they end.
 			f.RunFrames(1);
-			var tex = Game1.Ctt.c.DragonBody_Red._01Texture;
-			var fa = new RalriNix._043_FA._3.FA3(tex, new[] { 0 }, new[] { 0 }, tex.Width, tex.Height);
-			var members = new List<Vector2> { new Vector2(Res.ScrW * 0.3f, Res.ScrH * 0.3f), new Vector2(Res.ScrW * 0.6f, Res.ScrH * 0.3f) };
+			var fa = NewFA3(out var members);
 			var sounds = Game1.SE.BrkSounds; var busy = System.Array.ConvertAll(sounds, s => s.IsBg);
 			try
 			{
 				for (int n = 0; n < 300 && !fa.IsOver_EnyBreakFlame; n++)
-					GameFixture.InBatches(() => fa.Draw(members, new Rectangle(0, 0, 40, 40), 0f, Vector2.One, new Vector2(20, 20), EBrkType.爆1_Toraiki, 1, false));
+					DrawFA3(fa, members, 0f);
 				Assert.True(fa.IsOver_EnyBreakFlame);
 			}
 			finally { for (int i = 0; i < sounds.Length; i++) sounds[i].IsBg = busy[i]; }	// the break sound takes a slot
+		}
+
+		/// <summary>
+		/// A two-member FA3 group, as the Bezier dragons draw it, and its members' positions.
+		/// </summary>
+		static RalriNix._043_FA._3.FA3 NewFA3(out List<Vector2> members)
+		{
+			var tex = Game1.Ctt.c.DragonBody_Red._01Texture;
+			members = new List<Vector2> { new Vector2(Res.ScrW * 0.3f, Res.ScrH * 0.3f), new Vector2(Res.ScrW * 0.6f, Res.ScrH * 0.3f) };
+			return new RalriNix._043_FA._3.FA3(tex, new[] { 0 }, new[] { 0 }, tex.Width, tex.Height);
+		}
+
+		/// <summary>
+		/// One frame of the group at the given HP, as a dragon draws it.
+		/// </summary>
+		static void DrawFA3(RalriNix._043_FA._3.FA3 fa, List<Vector2> members, float hp)
+		{
+			GameFixture.InBatches(() => fa.Draw(members, new Rectangle(0, 0, 40, 40), hp, Vector2.One, new Vector2(20, 20), EBrkType.爆1_Toraiki, 1, false));
 		}
 
 		/// <summary>
